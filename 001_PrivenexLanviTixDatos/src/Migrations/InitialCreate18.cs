@@ -1,0 +1,33 @@
+using System;
+using System.Data.Entity.Migrations;
+using System.CodeDom.Compiler;
+using System.Data.Entity.Migrations.Infrastructure;
+using System.Data.Entity.Migrations.Model;
+using System.Resources;
+namespace Privenex.LanviTix.Datos.Migrations {
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
+    public sealed class InitialCreate18 : DbMigration, IMigrationMetadata {
+        public override void Up() {
+            AddColumn("dbo.ArchivoDespacho", "Error", c => c.String());
+        }
+        
+        public override void Down() {
+            DropColumn("dbo.ArchivoDespacho", "Error");
+        }
+        
+        string IMigrationMetadata.Id {
+            get { return "202003061703023_InitialCreate18"; }
+        }
+        
+        string IMigrationMetadata.Source {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target {
+            get { return Resources.GetString("Target"); }
+        }
+
+        private readonly ResourceManager Resources = new ResourceManager(typeof(InitialCreate18));
+    }
+}

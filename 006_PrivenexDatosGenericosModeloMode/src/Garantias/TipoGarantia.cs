@@ -1,0 +1,15 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Privenex.DatosGenericos.Modelo.Model.Garantias
+{
+    public class TipoGarantia
+    {
+        /// <summary>
+        /// The code string is the primary key, so each guarantee type code must be unique.
+        /// </summary>
+        [Key]
+        public string Codigo { get; set; }
+
+        public string Nombre { get; set; }
+    }
+}

@@ -1,0 +1,111 @@
+using Privenex.Despachos.Datos.DA.Despacho_Caratula;
+using Privenex.Despachos.Datos.DA.Despacho_Items;
+using Privenex.Despachos.Datos.DA.Despacho_Observaciones;
+using Privenex.Despachos.Modelo.Model.Despacho;
+using Privenex.Despachos.Modelo.Model.Rensatix;
+using GarneRen.General;
+using GarneRen.General.Entidades.WebService.Enums;
+using GarneRen.General.Mensajes;
+using GarneRen.General.NugetPackages;
+using Dapper;
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+
+namespace Privenex.Despachos.Datos.DA.Rensatix
+{
+    /// <summary>
+    /// Data access for Rensatix_LIT settlement lines: storing raw records and rebuilding each
+    /// dispatch's Despacho_Liquidacion from them.
+    /// </summary>
+    public static class Rensatix_LITDA
+    {
+        public static void Insertar(Rensatix_LIT Rensatix_LIT)
+        {
+            using (var db = new DespachosContext())
+            {
+                db.Rensatix_LIT.Add(Rensatix_LIT);
+                db.SaveChanges();
+            }
+        }
+
+
+        /// <summary>
+        /// Processes up to 1000 dispatches with pending LIT lines, highest dispatch number first;
+        /// any remainder waits for later runs.
+        /// </summary>
+        public static void ActualizarPendientes()
+        {
+            using (var db = new SqlConnection(ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString))
+            {
+                // ACTUALIZAR LIQUI
+
+                List<string> despachos = db.Query<string>("select distinct top 1000 NroDespacho from Rensatix_LIT where FechaTransferido is null order by nroDespacho desc").ToList();
+
+                foreach (var NroDespacho in despachos)
+                {
+                    if (DespachoDA.Existe(NroDespacho))
+                    {
+                        // All LIT lines of the dispatch are read, including ones already
+                        // transferred, because the settlement is rebuilt from scratch.
+                        List<Rensatix_LIT> L = db.Query<Rensatix_LIT>("Select * from Rensatix_LIT where NroDespacho = @NroDespacho", new { NroDespacho = NroDespacho }).ToList();
+
+                        // Existing settlement rows are deleted first so that renumbering from 1
+                        // cannot collide with old line numbers.
+                        DespachoLiquidacionDA.Eliminar(NroDespacho);
+
+                        int n = 1;
+                        foreach (var item in L)
+                        {
+                            Despacho_Liquidacion d = new Despacho_Liquidacion();
+                            d.NroDespacho = item.NroDespacho;
+                            d.CodigoConcepto = item.CLITTAX;
+                            d.NroLinea = n.ToString();
+                            d.TipoObligacion = item.CLITTYP;
+                            // An unparsable amount is swallowed and the row is still inserted with
+                            // the default MontoConcepto.
+                            try
+                            {
+                                d.MontoConcepto = float.Parse(item.MLIT);
+                            }
+                            catch (Exception ex)
+                            {
+                            }
+                            d.MotivoGarantia = item.CLITMOT;
+                            d.FechaVencimientoMotivo = item.DLITVEN;
+                            DespachoLiquidacionDA.Insertar(d);
+
+                            db.Query<Rensatix_LIT>("Update Rensatix_LIT set FechaTransferido = getdate() where ID = @ID", new { ID = item.ID });
+
+                            n++;
+                        }
+
+                        // Sums the 'P' type amounts. A value such as ".5" is first prefixed to
+                        // "0.5"; an empty MLIT would throw on Substring.
+                        List<string> totalLiquidacion = L.Where(x => x.CLITTYP.Trim().ToUpper() == "P").Select(x => x.MLIT).ToList();
+
+                        float totalLiq = 0;
+
+                        foreach (var item in totalLiquidacion)
+                        {
+                            string d = item;
+
+                            if (item.Substring(0, 1) == ".")
+                            {
+                                d = "0" + item;
+                            }
+
+                            totalLiq += float.Parse(d);
+                        }
+                    }
+
+                }
+
+            }
+        }
+
+    }
+}

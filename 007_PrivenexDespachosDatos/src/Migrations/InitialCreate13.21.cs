@@ -1,0 +1,165 @@
+namespace Privenex.Despachos.Datos.Migrations
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
+    public sealed partial class InitialCreate13 : DbMigration, IMigrationMetadata
+    {
+        public override void Up()
+        {
+            AlterColumn("dbo.AMORTIZACIONS", "MAM01", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM02", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM03", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM04", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM05", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM06", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM07", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM08", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM09", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM10", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM11", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM12", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM13", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM14", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM15", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM16", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM17", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM18", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM19", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM20", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM21", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM22", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM23", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM24", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM25", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM26", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM27", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM28", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM29", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM30", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM31", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM32", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM33", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM34", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM35", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM36", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM37", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM38", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM39", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM40", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM41", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM42", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM43", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM44", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM45", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM46", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM47", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM48", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM49", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM50", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM51", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM52", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM53", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM54", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM55", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM56", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM57", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM58", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM59", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM60", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM61", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM62", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM63", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM64", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM65", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM66", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM67", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM68", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM69", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM70", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM71", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM72", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM73", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM74", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM75", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM76", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM77", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM78", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM79", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM80", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM81", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM82", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM83", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM84", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM85", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM86", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM87", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM88", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM89", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM90", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM91", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM92", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM93", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM94", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM95", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM96", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM97", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM98", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM99", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM100", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM101", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM102", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM103", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM104", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM105", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM106", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM107", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM108", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM109", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM110", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM111", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM112", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM113", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM114", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM115", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM116", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM117", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM118", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM119", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM120", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM121", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM122", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM123", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM124", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM125", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM126", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM127", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM128", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM129", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM130", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM131", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM132", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM133", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM134", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM135", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM136", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM137", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM138", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM139", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM140", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM141", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM142", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM143", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM144", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM145", c => c.Double(nullable: false));
+            AlterColumn("dbo.AMORTIZACIONS", "MAM146", c => c.Double(nullable: false));
+        }
+        
+        public override void Down()
+        {
+        }
+    }
+}

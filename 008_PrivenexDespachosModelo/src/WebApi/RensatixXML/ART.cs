@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace Privenex.Despachos.Modelo.WebApi.RensatixXML
+{
+    /// <summary>
+    /// XmlElement("row") makes each item a repeated &lt;row&gt; directly under &lt;ART&gt;, with no
+    /// wrapper element.
+    /// </summary>
+    public class ART
+    {
+        [XmlElement("row")]
+        public List<Modelo.Model.Rensatix.Rensatix_ART> rows { get; set; }
+
+        /// <summary>
+        /// Starts empty so deserialization appends to the list and serialization works with no
+        /// rows.
+        /// </summary>
+        public ART()
+        {
+            rows = new List<Model.Rensatix.Rensatix_ART>();
+        }
+    }
+}

@@ -1,0 +1,339 @@
+using System;
+using System.Collections.Generic;
+using System.Collections;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Threading;
+using Microsoft.Extensions.Logging;
+
+
+
+using MongoDB.Driver;
+using MongoDB.Driver.Linq;
+using Privenex.ZaltanoMongo.DA.Models;
+using AutoMapper;
+using MongoDB.Bson;
+
+using System.Runtime.InteropServices;
+using MongoDB.Bson.Serialization.Attributes;
+
+namespace Privenex.ZaltanoMongo.DA
+{
+    public partial class ZaltanoAdminService
+    {
+        #region Usuario
+        public async Task<string> GetRefreshToken(int UsuarioId, string AccessToken, CancellationToken CancelToken)
+        {
+            var refreshTokenCol = await db.GetCollectionFromType<RefreshTokenUsuario>();
+
+            var tokens = refreshTokenCol.Find(r => r.UsuarioId == UsuarioId && r.AccessToken == AccessToken);
+
+           // Several records can share the same access token; the one with the latest expiry wins.
+           var refreshToken = await tokens.SortByDescending(r => r.VencimientoRefreshToken).FirstOrDefaultAsync(CancelToken);
+
+            if (refreshToken == null)
+            {
+                logger.LogDebug("No se encontro access token de usuario {0}", UsuarioId);
+            } 
+            else
+            {
+                // Expiry is compared against UtcNow, while AgregarAccessToken stores expiry from
+                // local DateTime.Now, so the two differ by the server's UTC offset.
+                if (DateTime.UtcNow > refreshToken.VencimientoRefreshToken)
+                {
+                    logger.LogDebug("Refresh token de usuario {0} se venció", UsuarioId);
+                    return null;
+                }
+                else
+                {
+                    logger.LogDebug("Refresh token encontrado para access token de usuario {0}", UsuarioId);
+                }
+            }
+
+            // This also runs when no record was found, so an unknown access token is logged as an
+            // error with all fields null before null is returned.
+            if (refreshToken?.RefreshToken == null)
+            {
+                logger.LogError("RefreshTokenUsuario usuario: {0} cliente {1} iniciosession {2} vencRefresh {3}", refreshToken?.NombreUsuario, refreshToken?.NroClientePrivenex, refreshToken?.FechaInicioSesion, refreshToken?.VencimientoRefreshToken);
+            }
+
+            return refreshToken?.RefreshToken;
+        }
+
+        public async Task AgregarAccessToken(int UsuarioId, string NombreUsuario, string IpUsuario, int NroClientePrivenex, string SessionId, string AccessToken, string RefreshToken, TimeSpan DuracionRefreshToken, Proyecto proyecto, CancellationToken CancelToken)
+        {
+            var refreshCol = await db.GetCollectionFromType<RefreshTokenUsuario>();
+
+            await refreshCol.InsertOneAsync(new RefreshTokenUsuario
+            {
+                UsuarioId = UsuarioId,
+                NombreUsuario = NombreUsuario,
+                IpUsuario = IpUsuario,
+                NroClientePrivenex = NroClientePrivenex,
+                SessionId = SessionId,
+                AccessToken = AccessToken,
+                RefreshToken = RefreshToken,
+                FechaInicioSesion = DateTime.Now,
+                Proyecto = proyecto,
+                VencimientoRefreshToken = DuracionRefreshToken == Timeout.InfiniteTimeSpan ? DateTime.MaxValue : DateTime.Now + DuracionRefreshToken
+            }, cancellationToken: CancelToken);
+        }
+
+        public async Task ReemplazarTokens(int UsuarioId, string NombreUsuario, string IpUsuario, int NroClientePrivenex, string AccessTokenViejo, string RefreshTokenViejo, string AccessTokenNuevo, string RefreshTokenNuevo, CancellationToken CancelToken)
+        {
+            var refreshTokens = await db.GetCollectionFromType<RefreshTokenUsuario>();
+
+            // The old record is read and deleted in one transaction so the new pair keeps its
+            // session id, start time and expiry; the refresh window is never extended by rotation.
+            await db.RunWithTransactionAsync(async (session) =>
+            {
+                // FirstAsync throws when no record matches this user, access token and refresh
+                // token, which aborts the transaction before anything is deleted or inserted.
+                var refreshTokenViejo = await refreshTokens.Find(session, r => r.UsuarioId == UsuarioId && r.AccessToken == AccessTokenViejo && r.RefreshToken == RefreshTokenViejo).FirstAsync(CancelToken);
+
+                var deleteResult = await refreshTokens.DeleteOneAsync(session, r => r.UsuarioId == UsuarioId && r.AccessToken == AccessTokenViejo && r.RefreshToken == RefreshTokenViejo, null, CancelToken);
+
+                // IsAcknowledged reports only that the server accepted the write, not that a
+                // document was removed.
+                if (!deleteResult.IsAcknowledged) throw new Exception("Error al reemplazar refresh token");
+
+                // Proyecto is not copied from the old record, so the new record leaves it at its
+                // default value.
+                await refreshTokens.InsertOneAsync(session, new RefreshTokenUsuario
+                {
+                    UsuarioId = UsuarioId,
+                    NombreUsuario = NombreUsuario,
+                    IpUsuario = IpUsuario,
+                    NroClientePrivenex = NroClientePrivenex,
+                    SessionId = refreshTokenViejo.SessionId,
+                    AccessToken = AccessTokenNuevo,
+                    RefreshToken = RefreshTokenNuevo,
+                    VencimientoRefreshToken = refreshTokenViejo.VencimientoRefreshToken,
+                    FechaInicioSesion = refreshTokenViejo.FechaInicioSesion
+                }, cancellationToken: CancelToken);
+
+                // The commit is explicit inside the delegate, so any throw before this point
+                // leaves the delete and insert uncommitted.
+                await session.CommitTransactionAsync(CancelToken);
+            }, CancelToken);
+        }
+
+        /// <summary>
+        /// Returns the access tokens of the closed session so the caller can reject them even
+        /// though their records are gone.
+        /// </summary>
+        public async Task<IEnumerable<string>> CerrarSesion(int NroClientePrivenex, int UsuarioId, string SessionId, CancellationToken CancelToken)
+        {
+            var candados = await db.GetCollectionClientePrivenex<Lock>(NroClientePrivenex);
+            var tokens = await db.GetCollectionFromType<RefreshTokenUsuario>();
+
+            return await db.RunWithTransactionAsync(async (session) =>
+            {
+
+                // Locks are removed only when both user and session match, so other sessions of
+                // the same user keep their locks.
+                var deleteCandadosResult = await candados.DeleteManyAsync(session, c => c.UsuarioId == UsuarioId && c.SessionId == SessionId, null, CancelToken);
+
+                if (!deleteCandadosResult.IsAcknowledged)
+                    throw new Exception($"Error al eliminar candados de caratula de usuario {UsuarioId} session id {SessionId} de cliente privenex {NroClientePrivenex}");
+
+                // The access tokens are read before the delete inside the same transaction, so the
+                // returned list matches exactly what was removed.
+                var accessTokensABloquear = await tokens.Find(session, c => c.SessionId == SessionId).Project(c => c.AccessToken).ToListAsync(CancelToken);
+
+                // Tokens are removed by session id alone, for every user in that session, unlike
+                // the locks above.
+                var deleteTokensResult = await tokens.DeleteManyAsync(session, c => c.SessionId == SessionId, null, CancelToken);
+
+                if (!deleteTokensResult.IsAcknowledged)
+                    throw new Exception($"Error al eliminar candados de caratula de usuario {UsuarioId} session id {SessionId} de cliente privenex {NroClientePrivenex}");
+
+                await session.CommitTransactionAsync(CancelToken);
+
+                return accessTokensABloquear;
+            }, CancelToken);
+        }
+
+        public async Task<bool> UsuarioTieneRefreshTokensActivos(int UsuarioId, CancellationToken cancellationToken)
+        {
+            var tokensCol = await db.GetCollectionFromType<RefreshTokenUsuario>();
+
+            // Any record with expiry at or after local now counts, including the DateTime.MaxValue
+            // ones from infinite durations.
+            var token = await tokensCol.AsQueryable().Where(r => r.UsuarioId == UsuarioId && r.VencimientoRefreshToken >= DateTime.Now).FirstOrDefaultAsync(cancellationToken);
+
+            return token != null;
+        }
+
+        #endregion
+
+        #region Caratulas
+
+        public async Task SetErrorLiquidacionCaratula(int NroClientePrivenex, string CaratulaId, CancellationToken CancelToken)
+        {
+            var caratulaCol = await db.GetCollectionClientePrivenex<CaratulaZaltano>(NroClientePrivenex);
+
+            // The state moves to ErrorLiquidacion only from ItemsArmados; in any other state, or
+            // for an unknown id, nothing changes and no error is raised.
+            await caratulaCol.UpdateOneAsync(c => c.Id == CaratulaId && c.Estado == EstadoCaratula.ItemsArmados,
+                Builders<CaratulaZaltano>.Update.Set(c => c.Estado, EstadoCaratula.ErrorLiquidacion), cancellationToken: CancelToken);
+        }
+        #endregion
+
+        #region Avisos
+        public async Task InsertMigracionAvisos(int NroClientePrivenex, IEnumerable<TextoAviso> textos, IEnumerable<TipoAviso> tipos, IEnumerable<Aviso> avisos, CancellationToken CancelToken)
+        {
+            logger?.LogInformation("Iniciando migracion zaltano avisos NroClientePrivenex {0}", NroClientePrivenex);
+            var colAvisos = await db.GetCollectionClientePrivenex<Aviso>(NroClientePrivenex);
+            var colTipos = await db.GetCollectionClientePrivenex<TipoAviso>(NroClientePrivenex);
+            var colTextos = await db.GetCollectionClientePrivenex<TextoAviso>(NroClientePrivenex);
+
+            await db.RunWithTransactionAsync(async session =>
+            {
+
+                // The selector builds, per item, the filter that matches its stored copy by Id, so
+                // re-running the import updates rather than duplicates.
+                await colTipos.BulkUpsertAsync(session, t => t2 => t2.Id == t.Id, tipos, CancelToken);
+                await colTextos.BulkUpsertAsync(session, t => t2 => t2.Id == t.Id, textos, CancelToken);
+                await colAvisos.BulkUpsertAsync(session, a => a2 => a.Id == a2.Id, avisos, CancelToken);
+
+                await session.CommitTransactionAsync(CancelToken);
+            }, CancelToken);
+        }
+
+
+        #endregion
+
+        #region Migracion Zaltano 3A4
+
+        public async Task InsertMigracionZaltano3A4(int NroClientePrivenex, int UsuarioId, IEnumerable<CaratulaZaltano> caratulas, IEnumerable<Subitem> subitems, IEnumerable<Vendedor> vendedores, IEnumerable<Despachante> despachantes, IEnumerable<Importador> importadores, IEnumerable<Catalogo> catalogos, IEnumerable<ArticuloCatalogo> articulos, IEnumerable<TipoConceptoPresupuesto> conceptosPresupuesto, IEnumerable<TipoReferenciaPresupuesto> referenciasPresupuesto, CancellationToken CancelToken)
+        {
+            logger?.LogInformation("Iniciando migracion zaltano NroClientePrivenex {0}", NroClientePrivenex);
+
+
+            var caratulasDb = await db.GetCollectionClientePrivenex<CaratulaZaltano>(NroClientePrivenex);
+            var subitemsDb = await db.GetCollectionClientePrivenex<Subitem>(NroClientePrivenex);
+            var vendedoresDb = await db.GetCollectionClientePrivenex<Vendedor>(NroClientePrivenex);
+            var despachantesDb = await db.GetCollectionClientePrivenex<Despachante>(NroClientePrivenex);
+            var importadoresDb = await db.GetCollectionClientePrivenex<Importador>(NroClientePrivenex);
+            var catalogosDb = await db.GetCollectionClientePrivenex<Catalogo>(NroClientePrivenex);
+            var articulosDb = await db.GetCollectionClientePrivenex<ArticuloCatalogo>(NroClientePrivenex);
+            var conceptosPresupuestoDb = await db.GetCollectionClientePrivenex<TipoConceptoPresupuesto>(NroClientePrivenex);
+            var referenciasPresupuestoDb = await db.GetCollectionClientePrivenex<TipoReferenciaPresupuesto>(NroClientePrivenex);
+
+            try
+            {
+                await db.RunWithTransactionAsync(async session =>
+                {
+                    // All nine upserts share one session and run concurrently through
+                    // Task.WhenAll; if any fails, the exception propagates and the commit below
+                    // never runs.
+                    async Task deleteAllOfNewDocuments()
+                    {
+                        await Task.WhenAll(caratulasDb.UpsertAllAsync(session, caratulas, CancelToken),
+                           subitemsDb.UpsertAllAsync(session, subitems, CancelToken),
+                        vendedoresDb.UpsertAllAsync(session, vendedores, CancelToken),
+                        despachantesDb.UpsertAllAsync(session, despachantes, CancelToken),
+                        importadoresDb.UpsertAllAsync(session, importadores, CancelToken),
+                        catalogosDb.UpsertAllAsync(session, catalogos, CancelToken),
+                        articulosDb.UpsertAllAsync(session, articulos, CancelToken),
+                        conceptosPresupuestoDb.UpsertAllAsync(session, conceptosPresupuesto, CancelToken),
+                        referenciasPresupuestoDb.UpsertAllAsync(session, referenciasPresupuesto, CancelToken));
+
+                        logger?.LogInformation("TRANSACCION NroClientePrivenex {0} completada", NroClientePrivenex);
+
+                    };
+
+                    await deleteAllOfNewDocuments();
+
+                    
+                    await session.CommitTransactionAsync(CancelToken);
+                }, CancelToken);
+            }
+            catch (Exception ex)
+            {
+                // The failure is logged and rethrown unchanged, so callers see the original
+                // exception after the uncommitted transaction is dropped.
+                logger?.LogInformation(ex, "Migracion fallo, abortando transaccion");
+
+                throw;
+            }
+        }
+
+
+
+
+        #endregion
+
+
+        #region Mantenimiento
+
+        public Task<IEnumerable<int>> GetClientesPrivenexConLock()
+        {
+            return db.GetClientesPrivenexConLock();
+        }
+
+        public async Task<List<Lock>> SelectLocksActivos(CancellationToken cancellationToken)
+        {
+            var colecciones = await db.GetCollectionsLock();
+            var listaLock = new List<Lock>();
+            foreach (var collecion in colecciones){
+                // A lock counts as active only while modified within LockTimeout of local now;
+                // each lock collection is queried in turn and the results merged.
+                var locks = await collecion.Find(l => l.FechaModificacion > (DateTime.Now - LockTimeout)).ToListAsync(cancellationToken);
+                listaLock.AddRange(locks);
+            }
+            // Sorted after merging, so the newest locks from all clients come first.
+            return listaLock.OrderByDescending(l => l.FechaModificacion).ToList();
+        }
+
+        public async Task<List<Lock>> SelectLocksActivosDeUsuario(int NroClientePrivenex, string SessionId, CancellationToken cancellationToken)
+        {
+            var locksCol = await db.GetCollectionClientePrivenex<Lock>(NroClientePrivenex);
+
+            // Only SessionId is filtered, so this returns the session's locks regardless of which
+            // user holds them.
+            return await locksCol.Find(l => l.SessionId == SessionId && l.FechaModificacion > (DateTime.Now - LockTimeout)).SortByDescending(l => l.FechaModificacion).ToListAsync(cancellationToken);
+        }
+
+        public async Task BorrarLocks(int NroClientePrivenex, CancellationToken cancellation)
+        {
+            var locksCol = await db.GetCollectionClientePrivenex<Lock>(NroClientePrivenex);
+
+            // Removes every lock of the client, active or expired, outside any transaction.
+            await locksCol.DeleteManyAsync(_ => true, cancellation);
+        }
+
+        public async Task BorrarLockDeUsuario(int NroClientePrivenex, string LockId, CancellationToken cancellationToken)
+        {
+            var locksCol = await db.GetCollectionClientePrivenex<Lock>(NroClientePrivenex);
+
+            await locksCol.DeleteOneAsync(l => l.Id == LockId, cancellationToken);
+        }
+
+        public async Task<bool> GetMantenimiento()
+        {
+            var mantCol = await db.GetCollectionFromType<Mantenimiento>();
+
+            // Only the first maintenance document is read; with none, the result is the bool
+            // default, false.
+            return await mantCol.Find(_ => true).Project(m => m.EnMantenimiento).FirstOrDefaultAsync();
+        }
+
+        public async Task SetMantenimiento(bool valor, CancellationToken cancellationToken)
+        {
+            var mantCol = await db.GetCollectionFromType<Mantenimiento>();
+
+            // The single maintenance document is created on first use and replaced by Id
+            // afterwards, so repeated calls keep one document.
+            var mantenimiento = await mantCol.Find(_ => true).FirstOrDefaultAsync(cancellationToken);
+
+            if (mantenimiento == null)
+                await mantCol.InsertOneAsync(new Mantenimiento { EnMantenimiento = valor }, cancellationToken: cancellationToken);
+            else
+                await mantCol.UpsertAsync(m => m.Id == mantenimiento.Id, new Mantenimiento { EnMantenimiento = valor }, cancellationToken);
+        }
+        #endregion
+
+    }
+}

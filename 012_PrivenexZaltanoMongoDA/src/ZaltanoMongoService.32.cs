@@ -1,0 +1,6 @@
+namespace Privenex.ZaltanoMongo.DA
+{
+    public partial class ZaltanoMongoService
+    {
+    }
+}

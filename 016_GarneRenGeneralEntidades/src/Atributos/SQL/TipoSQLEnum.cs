@@ -1,0 +1,17 @@
+namespace GarneRen.General.Entidades.Atributos.SQL
+{
+    /// <summary>
+    /// SQL column types for SqlAttribute.TipoSQL; the values are stable integers, so keep them when
+    /// adding members.
+    /// </summary>
+    public enum TipoSQLEnum
+    {
+        Entero     = 1,
+        Nvarchar   = 2,
+        DateTime   = 3,
+        Bit        = 4,
+        nchar      = 5,
+        varchar    = 6,
+        Float      = 7,
+    }
+}

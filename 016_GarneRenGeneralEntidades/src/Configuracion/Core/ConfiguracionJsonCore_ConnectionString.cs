@@ -1,0 +1,8 @@
+namespace GarneRen.General.Entidades.Configuracion.Core
+{
+    public class ConfiguracionJsonCore_ConnectionString
+    {
+        public string Nombre { get; set; }
+        public string ConnectionString { get; set; }
+    }
+}

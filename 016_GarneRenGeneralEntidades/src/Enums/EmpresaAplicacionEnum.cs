@@ -1,0 +1,15 @@
+namespace GarneRen.General.Entidades.Enums
+{
+    /// <summary>
+    /// Applications by company, starting at 1.
+    /// </summary>
+    public enum EmpresaAplicacionEnum
+    {
+        /// <summary>
+        /// Aplicación Privenex 2000
+        /// </summary>
+        Privenex2000 = 1,
+
+        Peltetor = 2,
+    }
+}

@@ -1,0 +1,11 @@
+namespace GarneRen.General.Entidades.Enums
+{
+    /// <summary>
+    /// Page or layout orientation.
+    /// </summary>
+    public enum OrientacionEnum
+    {
+        Horizontal = 1,
+        Vertical   = 2
+    }
+}

@@ -1,0 +1,16 @@
+namespace GarneRen.General.Entidades.Peltetor
+{
+    public class EstadoCertificadoPeltetor
+    {
+        public int ID
+        {
+            get;
+            set;
+        }
+        public string Descripcion
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Xml.Serialization;
+
+namespace GarneRen.General.Entidades.RET
+{
+    /// <summary>
+    /// SUB-ITEM, no en el XML
+    /// </summary>
+    [XmlType("SUBITEM")]
+    public class SubItemRET
+    {
+    }
+}

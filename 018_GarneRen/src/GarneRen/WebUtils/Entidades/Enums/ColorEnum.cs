@@ -1,0 +1,8 @@
+namespace GarneRen.WebUtils.Entidades.Enums
+{
+    public enum ColorEnum
+    {
+        Azul = 1,
+        Blanco = 2
+    }
+}

@@ -1,0 +1,8 @@
+namespace GarneRen.WebUtils.Entidades.Enums
+{
+    public enum DisposicionBotonEnum
+    {
+        Vertical = 1,
+        Horizontal = 2
+    }
+}

@@ -1,0 +1,12 @@
+namespace GarneRen.WebUtils.Entidades.Enums
+{
+    public enum LogoEnum
+    {
+        Privenex2000 = 1,
+        Bank = 2,
+        CAM = 3,
+        Peltetor = 4,
+        Pelratec = 5,
+        LANLADEX = 6
+    }
+}

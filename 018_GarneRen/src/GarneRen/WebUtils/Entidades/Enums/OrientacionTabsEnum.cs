@@ -1,0 +1,8 @@
+namespace GarneRen.WebUtils.Entidades.Enums
+{
+    public enum OrientacionTabsEnum
+    {
+        Horizontal = 1,
+        Vertical = 2
+    }
+}

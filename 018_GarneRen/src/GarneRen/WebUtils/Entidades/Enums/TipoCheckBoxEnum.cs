@@ -1,0 +1,9 @@
+namespace GarneRen.WebUtils.Entidades.Enums
+{
+    public enum TipoCheckBoxEnum
+    {
+        Normal = 1,
+        Icono = 2,
+        IconoSwitch = 3
+    }
+}

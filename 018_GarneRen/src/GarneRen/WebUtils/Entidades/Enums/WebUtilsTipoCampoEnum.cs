@@ -1,0 +1,40 @@
+namespace GarneRen.WebUtils.Entidades.Enums
+{
+    public enum WebUtilsTipoCampoEnum
+    {
+        Texto = 1,
+        Fecha = 2,
+        Numero = 3,
+        NumeroDecimal = 4,
+        PaisRensatix = 5,
+        Aduana = 6,
+        Divisa = 7,
+        Subregimen = 8,
+        TextoMultiple = 9,
+        Ambito = 10,
+        ImportadoresExportadores = 11,
+        Despachantes = 12,
+        CodigoInformacionComplementaria = 13,
+        TipoDatoInformacionComplementaria = 14,
+        CodigoInformacionAdicional = 15,
+        CondicionVenta = 16,
+        MotivoDestinacionSuspensiva = 17,
+        TipoProcedimientoDespacho = 18,
+        IvaImportador = 19,
+        Select = 20,
+        UsuariosAFIP = 21,
+        Ventajas = 22,
+        PuertosAeropuertos = 23,
+        AreasOrganizacion = 24,
+        CargosOrganizacion = 25,
+        SubOrganizaciones = 26,
+        CUIL = 27,
+        Contactos = 28,
+        Año = 29,
+        Mes = 30,
+        Organizacion = 31,
+        ContactosExternos = 32,
+        Contraseña = 33,
+        Bool = 34
+    }
+}

@@ -1,0 +1,26 @@
+using System.Web.Mvc;
+using System.Web.Routing;
+
+namespace GarneRen.WebUtils {
+	public class RouteConfig {
+		public static void RegisterRoutes(RouteCollection routes) {
+			
+			// Requests for .axd handlers skip MVC routing.
+			routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
+
+			routes.MapRoute(
+				name: "Default",
+				url: "{controller}/{action}/{id}",
+				defaults: new { controller = "Pruebas", action = "Index", id = UrlParameter.Optional }
+			);
+
+			// An empty URL maps to the mail configuration page, and only for GET requests.
+			routes.MapRoute(
+				name: "ConfiguracionNotificacionesMail",
+				url: "",
+				defaults: new { controller = "WebUtilsNotificacion", action = "ConfiguracionMail" },
+				constraints: new { httpMethod = new HttpMethodConstraint("GET") }
+			);
+		}
+	}
+}

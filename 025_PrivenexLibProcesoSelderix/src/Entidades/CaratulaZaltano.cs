@@ -1,0 +1,330 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace Privenex.LibProcesoSelderix.Entidades
+{
+    /// <summary>
+    /// Entity Framework maps this class to the "caratula" table; the StringLength values are
+    /// checked by EF validation on save, so widening one here without the column can still fail in
+    /// the database.
+    /// </summary>
+    [Table("caratula")]
+    public class CaratulaZaltano
+    {
+        [StringLength(10)]
+        public string idsubreg { get; set; }
+
+        [StringLength(4)]
+        public string idaduana { get; set; }
+
+        [StringLength(4)]
+        public string idaduanasal { get; set; }
+
+        [StringLength(11)]
+        public string cuitcliente { get; set; }
+
+        [StringLength(11)]
+        public string cuitdespaduana { get; set; }
+
+        [StringLength(50)]
+        public string idvendedor { get; set; }
+
+        /// <summary>
+        /// Mapped to the SQL money type, which keeps four decimal places; the paired exchange rate
+        /// is a double, so results that mix them need an explicit conversion.
+        /// </summary>
+        [Column(TypeName = "money")]
+        public decimal? fobdivisas { get; set; }
+
+        [StringLength(3)]
+        public string fobcoddivisas { get; set; }
+
+        /// <summary>
+        /// Held as double, not decimal, so multiplying it by a money amount needs a cast and may
+        /// pick up binary rounding.
+        /// </summary>
+        public double? fobdivcambio { get; set; }
+
+        [Column(TypeName = "money")]
+        public decimal? fletedivisas { get; set; }
+
+        [StringLength(3)]
+        public string fletecoddivisas { get; set; }
+
+        public double? fletedivcambio { get; set; }
+
+        [Column(TypeName = "money")]
+        public decimal? segurodivisas { get; set; }
+
+        [StringLength(3)]
+        public string segurocoddivisas { get; set; }
+
+        [Column(TypeName = "money")]
+        public decimal? seguroporcentaje { get; set; }
+
+        public double? segurodivcambio { get; set; }
+
+        [Column(TypeName = "money")]
+        public decimal? valoraprorratear { get; set; }
+
+        [Column(TypeName = "money")]
+        public decimal? ajusteincluir { get; set; }
+
+        [Column(TypeName = "money")]
+        public decimal? ajustededucir { get; set; }
+
+        [StringLength(3)]
+        public string idcondiciondeventa { get; set; }
+
+        [StringLength(5)]
+        public string idpaisdestino { get; set; }
+
+        [StringLength(11)]
+        public string motivodestsuspensiva { get; set; }
+
+        [StringLength(11)]
+        public string autorizdestsuspensiva { get; set; }
+
+        [StringLength(15)]
+        public string plazoautorizacion { get; set; }
+
+        /// <summary>
+        /// smalldatetime stores to the minute, so seconds are dropped on save and a value read back
+        /// may differ from the one written.
+        /// </summary>
+        [Column(TypeName = "smalldatetime")]
+        public DateTime? cierreventa { get; set; }
+
+        [StringLength(20)]
+        public string facilidadpago { get; set; }
+
+        /// <summary>
+        /// A single character, kept apart from the ten factura slots below.
+        /// </summary>
+        [StringLength(1)]
+        public string facturas { get; set; }
+
+        /// <summary>
+        /// Invoice slots one to ten sit in fixed columns, so an eleventh invoice has nowhere to go
+        /// without a schema change.
+        /// </summary>
+        [StringLength(90)]
+        public string factura1 { get; set; }
+
+        [StringLength(90)]
+        public string factura2 { get; set; }
+
+        [StringLength(90)]
+        public string factura3 { get; set; }
+
+        [StringLength(90)]
+        public string factura4 { get; set; }
+
+        [StringLength(90)]
+        public string factura5 { get; set; }
+
+        [StringLength(90)]
+        public string factura6 { get; set; }
+
+        [StringLength(90)]
+        public string factura7 { get; set; }
+
+        [StringLength(90)]
+        public string factura8 { get; set; }
+
+        [StringLength(90)]
+        public string factura9 { get; set; }
+
+        [StringLength(90)]
+        public string factura10 { get; set; }
+
+        [Column(TypeName = "smalldatetime")]
+        public DateTime? fecha { get; set; }
+
+        [Column(TypeName = "money")]
+        public decimal? factorconver { get; set; }
+
+        [StringLength(1)]
+        public string via { get; set; }
+
+        [StringLength(20)]
+        public string cuittrans { get; set; }
+
+        [StringLength(80)]
+        public string trans { get; set; }
+
+        [StringLength(80)]
+        public string venemb { get; set; }
+
+        [StringLength(3)]
+        public string bandera { get; set; }
+
+        [StringLength(60)]
+        public string puertoemb { get; set; }
+
+        /// <summary>
+        /// Primary key supplied by the caller, never generated by the database, so every new record
+        /// must set a unique value before it is saved.
+        /// </summary>
+        [StringLength(40)]
+        [System.ComponentModel.DataAnnotations.Schema.DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.None)]
+        [System.ComponentModel.DataAnnotations.Key]
+        public string interno { get; set; }
+
+        [StringLength(40)]
+        public string MARCABUL { get; set; }
+
+        [StringLength(255)]
+        public string BULNRO { get; set; }
+
+        [StringLength(2)]
+        public string BULCOD { get; set; }
+
+        [StringLength(1)]
+        public string BULTIP { get; set; }
+
+        public double? BULPES { get; set; }
+
+        [StringLength(255)]
+        public string BULDES { get; set; }
+
+        [StringLength(1)]
+        public string DCEstMerc { get; set; }
+
+        [StringLength(1)]
+        public string DCforzarEstMerc { get; set; }
+
+        [StringLength(3)]
+        public string DCPaisOrigen { get; set; }
+
+        [StringLength(1)]
+        public string DCForzarPaisOrigen { get; set; }
+
+        [StringLength(3)]
+        public string DCPaisDestino { get; set; }
+
+        [StringLength(1)]
+        public string DCStandard { get; set; }
+
+        [StringLength(1)]
+        public string DCRegalias { get; set; }
+
+        public double? DCKgNeto { get; set; }
+
+        public double? DCComExt { get; set; }
+
+        [StringLength(10)]
+        public string DCBancos { get; set; }
+
+        /// <summary>
+        /// Kept as text of up to ten characters rather than a date, so sorting or comparing
+        /// compares strings, not dates.
+        /// </summary>
+        [StringLength(10)]
+        public string fechaembarque { get; set; }
+
+        [StringLength(7)]
+        public string ONCCAAcuerdo { get; set; }
+
+        [StringLength(7)]
+        public string ONCCAElaborador { get; set; }
+
+        [StringLength(7)]
+        public string ONCCAEspecie { get; set; }
+
+        [StringLength(7)]
+        public string ONCCAFaneador { get; set; }
+
+        [StringLength(7)]
+        public string ONCCAMatadero { get; set; }
+
+        [StringLength(7)]
+        public string ONCCAMeccoorgbio { get; set; }
+
+        [StringLength(7)]
+        public string ONCCARes3106 { get; set; }
+
+        [StringLength(7)]
+        public string ONCCASisPro { get; set; }
+
+        [StringLength(7)]
+        public string ONCCACategoria { get; set; }
+
+        [StringLength(7)]
+        public string ONCCACortes { get; set; }
+
+        [StringLength(1)]
+        public string ONCCAHabilitado { get; set; }
+
+        public DateTime? fechaalta { get; set; }
+
+        [StringLength(10)]
+        public string OpcionesIVa { get; set; }
+
+        [StringLength(10)]
+        public string OpcionesGanancias { get; set; }
+
+        [StringLength(50)]
+        public string Anexo_Vendedor { get; set; }
+
+        [StringLength(40)]
+        public string DATOCOMPRADOR { get; set; }
+
+        [StringLength(30)]
+        public string NROTRANSINTER { get; set; }
+
+        public double? gastos_anteriores_fob { get; set; }
+
+        public double? gastos_posteriores_fob { get; set; }
+
+        public DateTime? DJAI_FECHA_EMB_APROX { get; set; }
+
+        public DateTime? DJAI_FECHA_ARRIB_APROX { get; set; }
+
+        [StringLength(1)]
+        public string DC_DJAI_ForzarDescripcionMercaderia { get; set; }
+
+        [StringLength(400)]
+        public string DC_DJAI_DescripcionMercaderia { get; set; }
+
+        [StringLength(50)]
+        public string identificador_externo { get; set; }
+
+        [StringLength(11)]
+        public string CUITTRANSPORT { get; set; }
+
+        /// <summary>
+        /// These DJAI fields are free text of up to 25 characters, even the date and percentage, so
+        /// nothing here checks their format.
+        /// </summary>
+        [StringLength(25)]
+        public string DJAI_FECHA_GIRO_DIV { get; set; }
+
+        [StringLength(25)]
+        public string DJAI_OTRO_GIRDIV { get; set; }
+
+        [StringLength(25)]
+        public string DJAI_PORCEN_GIRO { get; set; }
+
+        [StringLength(25)]
+        public string DJAI_TERCEROCUIT { get; set; }
+        /// <summary>
+        /// Non-nullable int, so a record built without setting it is saved with 0.
+        /// </summary>
+        public int idempresa { get; set; }
+
+        [StringLength(200)]
+        public string MercaderiaImpresionCaratula { get; set; }
+
+        [StringLength(5)]
+        public string idpaisfacturacion { get; set; }
+
+        /// <summary>
+        /// Virtual so EF can lazy-load the subitems through a proxy; it stays null on a new
+        /// instance until the caller assigns a collection.
+        /// </summary>
+        public virtual ICollection<SubitemZaltano> Subitems { get; set; }
+    }
+}

@@ -1,0 +1,2 @@
+using System.Reflection;
+[assembly: AssemblyVersion("0.0.0.0")]

@@ -1,0 +1,20 @@
+namespace Privenex.Persistence.Connection
+{
+    /// <summary>
+    /// Basic create, update, delete and select operations that run inside a transaction supplied by
+    /// the caller.
+    /// </summary>
+    public interface IDataAccesssssssssss
+    {
+        void setTransaction(IDaoTransaction trans);
+
+        void create(string id, string title, string directorId);
+
+        void update(string id, string title);
+
+        void delete(string id);
+
+        void selectById(string id);
+
+    }
+}

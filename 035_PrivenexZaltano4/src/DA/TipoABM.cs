@@ -1,0 +1,12 @@
+namespace Privenex.Zaltano4.DA
+{
+    /// <summary>
+    /// Add, delete or modify operation.
+    /// </summary>
+    public enum TipoABM
+    {
+        Alta,
+        Baja,
+        Modificacion
+    }
+}

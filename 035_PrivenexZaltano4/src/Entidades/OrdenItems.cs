@@ -1,0 +1,15 @@
+namespace Privenex.Zaltano4.Entidades
+{
+    /// <summary>
+    /// En que se ordenan los items al momento de hacer un ordenamiento automatico en la pantalla de items de la carpeta.
+    /// Por NCM o por carga manual (ordenan al mismo tiempo items y composiciones de flete).
+    /// </summary>
+    public enum OrdenItems
+    {
+        /// <summary>
+        /// Ncm is the default value (0).
+        /// </summary>
+        Ncm,
+        Carga,
+    }
+}

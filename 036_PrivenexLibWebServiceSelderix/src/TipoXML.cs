@@ -1,0 +1,12 @@
+using System.ComponentModel;
+
+namespace Privenex.LibWebServiceSelderix
+{
+    public enum TipoXML
+    {
+        SIMI,
+        [Description("Impo Definitiva")]
+        ImpoDefinitivo,
+        Expo
+    }
+}

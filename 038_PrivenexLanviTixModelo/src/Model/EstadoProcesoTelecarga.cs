@@ -1,0 +1,13 @@
+using GarneRen.General.Entidades.Atributos.SQL;
+
+namespace Privenex.LanviTix.Modelo.Model
+{
+    /// <summary>
+    /// Lookup table of ID and name.
+    /// </summary>
+    public class EstadoProcesoTelecarga
+    {
+        public int ID { get; set; }
+        public string Nombre { get; set; }
+    }
+}

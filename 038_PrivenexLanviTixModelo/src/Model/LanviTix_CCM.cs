@@ -1,0 +1,55 @@
+namespace Privenex.LanviTix.Modelo.Model
+{
+    using System.ComponentModel.DataAnnotations;
+    using System.Xml.Serialization;
+    using GarneRen.General.Entidades.Atributos.SQL;
+    using GarneRen.General.Entidades.Atributos.WebUtils;
+    using GarneRen.General.Entidades.Enums.WebUtils;   
+    using System.ComponentModel.DataAnnotations.Schema;  
+    
+	/// <summary>
+	/// Stored row tied to one LanviTix_DDT; the nullable numeric and string members are
+	/// written as XML attributes and simply left out when null.
+	/// </summary>
+	public class LanviTix_CCM
+	{
+		#region Propiedades
+
+		/// <summary>
+		/// Key used in the WHERE of updates and deletes and never updated itself.
+		/// </summary>
+		[SqlAttribute(WhereUpdate = true, WhereDelete = true, Actualizable = false)]
+		public int ID { get; set; }
+
+		[XmlAttribute]
+		[MaxLength(16)]
+		public string IDDT { get; set; }
+
+		/// <summary>
+		/// Foreign key that pairs with the navigation property below; it must name an existing DDT
+		/// row.
+		/// </summary>
+		public int LanviTix_DDTID { get; set; }
+		public virtual LanviTix_DDT LanviTix_DDT { get; set; } //relacion LanviTix_DDT con LanviTix_CCM
+		
+		[XmlAttribute]
+		public double? NART { get; set; }
+
+		[XmlAttribute]
+		[MaxLength(16)]
+		public string CCCM { get; set; }
+
+		[XmlAttribute]
+		[MaxLength(40)]
+		public string MCCM { get; set; }
+
+		[XmlAttribute]
+		public double? DESARROLLO { get; set; }
+
+		[XmlAttribute]
+		[MaxLength(18)]
+		public string CCCMNART { get; set; }
+
+		#endregion
+	}
+}

@@ -1,0 +1,13 @@
+using GarneRen.General.Entidades.Atributos.SQL;
+
+namespace Privenex.LanviTix.Modelo.Model
+{
+    /// <summary>
+    /// Its state reference is not virtual, so it is not lazy-loaded.
+    /// </summary>
+    public class ProcesoTelecarga : Proceso
+    {
+        public int EstadoProcesoTelecargaID { get; set; }
+        public EstadoProcesoTelecarga EstadoProcesoTelecarga { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Privenex.LanviTix.Modelo.RensatixModel.Eventos
+{
+    /// <summary>
+    /// Event carrying no data beyond the base fields.
+    /// </summary>
+    public class Evento_Oficializacion
+    : Evento
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace Privenex.LanviTix.Modelo.RensatixModel.Eventos
+{
+    /// <summary>
+    /// Window event tied to a record through LanviTix_DDTID.
+    /// </summary>
+    public class Evento_Wnd_Manifiesto_Bultos
+        : Evento
+    {
+        public int LanviTix_DDTID { get; set; }
+    }
+}
