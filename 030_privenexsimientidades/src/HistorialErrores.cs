@@ -12,7 +12,11 @@ namespace privenex.simi.entidades
 		{
 			Pendiente,
 			Error,
-			OK
+			OK,
+			// Names the client (privenex.simi.cliente) reads for the same states.
+			Procesando = Pendiente,
+			ConError = Error,
+			Finalizado_Ok = OK
 		}
 
 		/// <summary>

@@ -96,7 +96,7 @@ namespace privenex.simi.entidades
 
 		public override string getArchivo()
 		{
-			return "anexo2.pdf";
+			return "anexo4.pdf";
 		}
 
 		public override void agregarPaginas(ICollection<int> listaPaginas)
