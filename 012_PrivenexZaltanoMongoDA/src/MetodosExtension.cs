@@ -8,7 +8,7 @@ using MongoDB.Driver;
 
 namespace Privenex.ZaltanoMongo.DA
 {
-    public static class MetodosExtension
+    public static partial class MetodosExtension
     {
         public static IEnumerable<(T, U)> LeftJoin<T, U, Key>(this IEnumerable<T> inner, IEnumerable<U> outer, Func<T, Key> innerKeySelector, Func<U, Key> outerKeySelector)
         {

@@ -1,4 +1,3 @@
-using Microsoft.Data.SqlClient;
 
 using System;
 using System.Collections.Generic;
@@ -6,12 +5,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using MongoDB.Bson;
 using MongoDB.Driver;
+using MongoDB.Driver.Linq;
 using Privenex.ZaltanoMongo.DA.Models;
 using System.Collections.Concurrent;
 using Privenex.ZaltanoMongo.DA.Resultados;
 using Privenex.ZaltanoMongo.DA.Models.MOA;
 using System.ComponentModel.Design;
-using Microsoft.Data.SqlClient;
 using System.Threading;
 using Privenex.ZaltanoMongo.DA.Models.ValidacionRensatix;
 

@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using Microsoft.Extensions.Options;
 using Privenex.ZaltanoMongo.DA.Models;
 using Privenex.Util.Ale;
-using Dapper;
 using AutoMapper;
 using MongoDB.Bson;
 
@@ -46,6 +45,7 @@ namespace Privenex.ZaltanoMongo.DA
             return (await query.OrderByDescending(r => r.FechaInicioSesion).Paginado(Desde, Hasta).ToListAsync(cancellationToken), await query.CountAsync(cancellationToken));
         }
 
+#if ZALTANO_OTRA_VERSION
         /// <summary>
         /// Saves one kind of entity per call. The document store write handles only the first
         /// non-null collection, in the order they are checked below. The relational removal step
@@ -409,5 +409,6 @@ namespace Privenex.ZaltanoMongo.DA
                 }
             }
         }
+#endif
     }
 }

@@ -14,6 +14,7 @@ namespace Privenex.ZaltanoMongo.DA
 {
     public partial class ZaltanoAdminService
     {
+#if ZALTANO_OTRA_VERSION
         //----------------------------------------------------------------
         //--- Fichas de Subitem
         //----------------------------------------------------------------
@@ -57,6 +58,7 @@ namespace Privenex.ZaltanoMongo.DA
                 .ToList();
         }
 
+#endif
 
         public async Task<List<ArticuloCatalogo>> GetArticulosCatalogosPorCarpeta(int NroClientePorGenerar, Catalogo catalogo)
         {
@@ -67,6 +69,7 @@ namespace Privenex.ZaltanoMongo.DA
             return articulosCatalogosDb.AsQueryable().Where(a => a.CodigoCatalogo == catalogo.Codigo).ToList();
         }
 
+#if ZALTANO_OTRA_VERSION
         public async Task<List<FichaDespresurizada>> GetFichasDespresurizadas(int NroClientePorGenerar, CaratulaZaltano caratula)
         {
 
@@ -222,6 +225,7 @@ namespace Privenex.ZaltanoMongo.DA
             return query.ToList();
         }
 
+#endif
 
         
         public async Task<List<ResultadoReporteUsuariosQueUsanZaltano>> ReporteUsuariosQueUsanZaltano()
@@ -249,6 +253,7 @@ namespace Privenex.ZaltanoMongo.DA
         }
         
 
+#if ZALTANO_OTRA_VERSION
         
         /// <summary>
         /// Códigos de resultado
@@ -327,5 +332,6 @@ namespace Privenex.ZaltanoMongo.DA
             // Reaching this line means every client was processed, and the method returns 0.
             return CodigoResultado;
         }        
+#endif
    }
 }

@@ -11,10 +11,9 @@ using Microsoft.Extensions.Logging;
 
 namespace Privenex.ZaltanoMongo.DA 
 {
-	public class ZaltanoAdminService {
+	public partial class ZaltanoAdminService {
 		readonly ILogger logger;
 		readonly MongoServiceDatabase db;
-		static readonly CultureInfo culturaAr = CultureInfo.GetCultureInfo("es-AR");
 
 		public ZaltanoAdminService (ILogger<ZaltanoAdminService> logger, MongoServiceDatabase mongoServiceDatabase) {
 			this.logger = logger;

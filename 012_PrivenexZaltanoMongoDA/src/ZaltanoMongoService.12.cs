@@ -13,10 +13,6 @@ namespace Privenex.ZaltanoMongo.DA
 {
     public partial class ZaltanoMongoService
     {
-        private readonly MongoServiceDatabase db;
-        private readonly int NroClientePrivenex;
-        private readonly int UsuarioId;
-        private readonly string NombreUsuario;
 
 
         /// <summary>

@@ -3,7 +3,6 @@ using AutoMapper;
 using Microsoft.Extensions.Logging;
 using MongoDB.Bson;
 using MongoDB.Driver;
-using Dapper;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -169,6 +168,7 @@ namespace Privenex.ZaltanoMongo.DA
             var caratula = await cc.Find(c => c.EmpresaId == EmpresaId && c.Carpeta == Carpeta).FirstOrDefaultAsync(CancelToken);
             if (caratula == null) { return Enumerable.Empty<AvisoSubitem>(); }
 
+#if ZALTANO_OTRA_VERSION
             var ii = await db.GetCollectionClientePrivenex<Item>(NroClientePrivenex);
             var items = await ii.Find(c => c.CaratulaId == caratula.Id).ToListAsync(CancelToken);
 
@@ -208,6 +208,34 @@ namespace Privenex.ZaltanoMongo.DA
                 }));
             }
             return listado;
+#else
+            var su = await db.GetCollectionClientePrivenex<Subitem>(NroClientePrivenex);
+            var subitems = await su.Find(s => s.EmpresaId == caratula.EmpresaId && s.Carpeta == caratula.Carpeta && s.NroItemRensatix != null).ToListAsync(CancelToken);
+
+            var aa = await db.GetCollectionClientePrivenex<Aviso>(NroClientePrivenex);
+            var avisos = await aa.Find(a => a.EmpresaId == caratula.EmpresaId && (a.CodigoSubregimen == null || a.CodigoSubregimen == "" || a.CodigoSubregimen == caratula.CodigoSubregimen)).ToListAsync(CancelToken);
+
+            // Un aviso aplica a un item cuando cada dato que tiene cargado (catalogo, articulo, ncm,
+            // pais de origen) coincide con el de alguno de sus subitems; un dato vacio no restringe.
+            var listado = new List<AvisoSubitem>();
+            foreach (var s in subitems.Select(s => new { NroItem = s.NroItemRensatix.Value, s.IdCatalogo, s.IdArticulo, s.Ncm, s.CodigoPaisOrigen }).Distinct())
+            {
+                listado.AddRange(avisos.Where(a => (string.IsNullOrWhiteSpace(a.CatalogoId) || a.CatalogoId == s.IdCatalogo)
+                                                && (string.IsNullOrWhiteSpace(a.CodigoArticulo) || a.CodigoArticulo == s.IdArticulo)
+                                                && (string.IsNullOrWhiteSpace(a.Ncm) || a.Ncm == s.Ncm)
+                                                && (string.IsNullOrWhiteSpace(a.CodigoPaisOrigen) || a.CodigoPaisOrigen == s.CodigoPaisOrigen))
+                    .Select(a => new AvisoSubitem
+                    {
+                        NroItem = s.NroItem,
+                        TextoAviso = a.Texto,
+                        Ncm = s.Ncm,
+                        PaisOrigen = s.CodigoPaisOrigen,
+                        Catalogo = s.IdCatalogo,
+                        Articulo = s.IdArticulo
+                    }));
+            }
+            return listado;
+#endif
         }
 
         public async Task<(CaratulaZaltano caratula,IEnumerable<Item> items,IEnumerable<LiquidacionItem> liquidaciones)> SelectCaratulaPresupuesto(string EmpresaId, string Carpeta, CancellationToken CancelToken)

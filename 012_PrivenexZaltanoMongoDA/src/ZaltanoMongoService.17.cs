@@ -158,7 +158,7 @@ namespace Privenex.ZaltanoMongo.DA
                                 articuloCatalogo.DescripcionRensatix != articuloExcel.DescripcionRensatix)
                             {
                                 // Solo cambiar el Ncm si es valido
-                                if (articuloExcel.EstadoNCM == Common.Models.EstadoValidacionExcel.NCMValido)
+                                if (articuloExcel.EstadoNCM == EstadoNcmArticuloProcesoExcel.Archivo)
                                 {
                                     articuloCatalogo.Ncm = articuloExcel.NCM;
                                 }
@@ -236,7 +236,7 @@ namespace Privenex.ZaltanoMongo.DA
                 // get it throws, so the transaction is abandoned rather than returning (false,
                 // msg).
                 var hayLock = await ObtenerLockInterno(EmpresaId, CarpetaZaltano, null, Models.TipoLock.Caratula,
-                                                        CancelToken, reemplazarCaratulaViejas: false);
+                                                        CancelToken, false);
                 
                 if (!hayLock)
                     throw new UsuarioNoObtuvoLockException();
@@ -270,7 +270,7 @@ namespace Privenex.ZaltanoMongo.DA
 
                 // Every row must have passed validation with no errors. A single row with errors
                 // stops the whole import before any catalogue write.
-                if (articulosExcel.Any(a => a.EstadoArticulo != Common.Models.EstadoValidacionExcel.SinErrores))
+                if (articulosExcel.Any(a => a.EstadoArticulo != EstadoArticuloProcesoExcel.OK))
                     return (false, $"Hay articulos con errores en la caratula");
 
 
@@ -376,7 +376,7 @@ namespace Privenex.ZaltanoMongo.DA
                         return (false, $"La caratula {CarpetaExcel} de la empresa {EmpresaId} no existe " +
                                 $"en el cliente privenex {NroClientePrivenex}", null);
 
-                    if (articulosExcel.Any(a => a.EstadoArticulo != Common.Models.EstadoValidacionExcel.SinErrores))
+                    if (articulosExcel.Any(a => a.EstadoArticulo != EstadoArticuloProcesoExcel.OK))
                         return (false, $"Hay articulos con errores en la caratula", null);
 
 

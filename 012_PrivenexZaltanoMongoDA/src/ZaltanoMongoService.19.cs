@@ -146,7 +146,7 @@ namespace Privenex.ZaltanoMongo.DA
                 // The lock is taken with safeTransaction false inside the transaction; when the
                 // caller does not hold it, the exception rolls back the whole attempt and nothing
                 // is reset.
-                var stateObtenido = await ObtenerLockInterno(EmpresaId, Carpeta, null, TipoLock.Caratula, CancelToken, safeTransaction: false);
+                var stateObtenido = await ObtenerLockInterno(EmpresaId, Carpeta, null, TipoLock.Caratula, CancelToken, false);
 
                 if (!stateObtenido)
                 {
@@ -225,7 +225,7 @@ namespace Privenex.ZaltanoMongo.DA
                     liquidacionItem.Carpeta = caratula.Carpeta;
                 }
 
-                if (verificarLock && !await ObtenerLockInterno(caratula.EmpresaId, caratula.Carpeta, null, TipoLock.Caratula, CancelToken, safeTransaction: false))
+                if (verificarLock && !await ObtenerLockInterno(caratula.EmpresaId, caratula.Carpeta, null, TipoLock.Caratula, CancelToken, false))
                 {
                     throw new UsuarioNoObtuvoLockException();
                 }

@@ -1,25 +1,18 @@
 #region Using Directives
 
-using Privenex.ZaltanoMongo.DA.Mapeos;
 using Privenex.ZaltanoMongo.DA.Models;
 using MongoDB.Driver;
-using Privenex.ZaltanoMongo.DA.Models.ParametrosFiltrado;
 
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using Privenex.ZaltanoMongo.DA.Pipelines;
 using System;
 using System.Net.Http;
-using Privenex.ZaltanoMongo.DA.Utils;
 using Newtonsoft.Json;
 using MongoDB.Bson;
-using Privenex.Util.Ale.Entidades;
 using MongoDB.Driver.Linq;
-using Privenex.ZaltanoMongo.DA.Modelos.ParametrosFiltrado;
 using Privenex.ZaltanoMongo.DA.Resultados;
-using Privenex.ZaltanoMongo.DA.Models.Mensajes;
 
 #endregion
 

@@ -26,11 +26,18 @@ namespace Privenex.ZaltanoMongo.DA
                 .Find(session, e => e.Id.Equals(EmpresaId))
                 .FirstOrDefaultAsync(cancellationToken);
 
-            // The lookup matches on month 11 and year 1111 rather than the current date. Every
-            // counter for a company and type therefore shares a single document, and the month and
-            // year it carries come out as 11 and 1111 in generated names.
-            int? numeroMesActual = 11;
-            int? numeroAñoActual = 1111;
+            // La mascara configurada para el tipo decide el periodo del contador: si el nombre de
+            // carpeta lleva el mes, se numera por mes y año actuales; si lleva solo el año, por año
+            // actual. Sin mes ni año en la mascara (o sin mascara) hay un unico contador por empresa
+            // y tipo, guardado con mes 11 y año 1111.
+            var mascaraParaPeriodo = await (await db.GetCollectionClientePrivenex<MascaraCarpeta>(NroClientePrivenex))
+                .Find(session, c => c.EmpresaId == EmpresaId && c.CodigosTipo.Any(t => t.Nombre == Tipo))
+                .FirstOrDefaultAsync(cancellationToken);
+            var seccionesMascara = mascaraParaPeriodo?.Secciones ?? new List<MascaraCarpeta.SeccionMascara>();
+            bool numeraPorMes = seccionesMascara.Any(s => s.Tipo == TipoSeccionMascara.MES);
+            bool numeraPorAño = numeraPorMes || seccionesMascara.Any(s => s.Tipo == TipoSeccionMascara.AÑO);
+            int? numeroMesActual = numeraPorMes ? DateTime.Now.Month : 11;
+            int? numeroAñoActual = numeraPorAño ? DateTime.Now.Year : 1111;
 
             ContadorAutonumerico Contador = await (await db.GetCollectionClientePrivenex<ContadorAutonumerico>(NroClientePrivenex))
                 .Find(session, C => C.EmpresaId.Equals(EmpresaId) &&
@@ -40,16 +47,16 @@ namespace Privenex.ZaltanoMongo.DA
                 .FirstOrDefaultAsync(cancellationToken);
 
             // When no counter is stored yet, an unsaved one starting at 0 is returned, so the
-            // first number handed out is 1. It has no Id, so nothing is persisted unless the
-            // caller writes it.
+            // first number handed out is 1. Nothing is persisted unless the caller writes it.
             if (Contador == null)
             {
                 Contador = new ContadorAutonumerico
                 {
+                    Id = ObjectId.GenerateNewId().ToString(),
                     EmpresaId = EmpresaId,
                     AutonumericoCaratula = 0,
-                    Año = 1111,
-                    Mes = 11,
+                    Año = numeroAñoActual,
+                    Mes = numeroMesActual,
                     Tipo = Tipo
                 };
             }
@@ -111,9 +118,9 @@ namespace Privenex.ZaltanoMongo.DA
         }
 
         /// <summary>
-        /// Increments the counter in memory only. The caller owns the session and decides whether
-        /// anything is persisted. exito is false only when the number no longer fits the mask's
-        /// counter width.
+        /// Increments the counter and saves it in the caller's session, so the caller's commit or
+        /// abort decides whether the number is consumed. exito is false only when the number no
+        /// longer fits the mask's counter width.
         /// </summary>
         private async Task<(bool exito, string mensaje, string proximaCarpeta, bool mascaraTieneTipo)> GenerarNombreNuevaCarpetaAutonumerico(IClientSessionHandle session, string EmpresaId, string CodigoTipo, System.Threading.CancellationToken cancellation)
         {
@@ -215,6 +222,11 @@ namespace Privenex.ZaltanoMongo.DA
                 proximaCarpeta = proximaCarpeta.Insert(seccionConTipoOperacion.LongitudInterna, seccionConTipoOperacion.Formato);
             }
 
+            // El contador avanzado se guarda en la sesion del llamador: si la carpeta no llega a
+            // grabarse, la transaccion se aborta y el numero no se consume.
+            await (await db.GetCollectionClientePrivenex<ContadorAutonumerico>(NroClientePrivenex))
+                .UpsertAsync(session, c => c.Id == contador.Id, contador, cancellation);
+
             return (exito: true, mensaje: "", proximaCarpeta: proximaCarpeta, mascaraTieneTipo: mascaraTieneTipo);
         }
 
@@ -278,7 +290,7 @@ namespace Privenex.ZaltanoMongo.DA
 
         /// <summary>
         /// Generates the folder name and inserts the folder in one transaction, so the two succeed
-        /// or fail together. Note that the advanced counter is not saved here.
+        /// or fail together, together with the advanced counter.
         /// </summary>
         public async Task<(bool Exito, string Mensaje, string nombreCarpeta)>
             CrearCaratulaAutonumerico(string EmpresaId, string CodigoTipo, System.Threading.CancellationToken cancellation)

@@ -86,6 +86,7 @@ namespace Privenex.ZaltanoMongo.DA
 
 
         #region Reporte Cuenta Corriente de Clientes, Proveedores y Proveedores Terceros
+#if ZALTANO_OTRA_VERSION
         public async Task<List<AgenteContable>> SelectAgentesReporteCuentaCorriente<T>(CancellationToken cancellationToken)
             where T : IReporteCuentaCorriente
         {
@@ -205,6 +206,7 @@ namespace Privenex.ZaltanoMongo.DA
 
             return (documentos, await query.CountAsync(cancellationToken), documentos.Sum(d => d.Debe), documentos.Sum(d => d.Haber));
         }
+#endif
         #endregion Reporte Cuenta Corriente de Clientes, Proveedores y Proveedores Terceros
 
         #region Reporte Iva Compras y Ventas

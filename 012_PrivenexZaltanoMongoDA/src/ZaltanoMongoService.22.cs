@@ -4,12 +4,11 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using AutoMapper;
-using Microsoft.Data.SqlClient;
 using MongoDB.Bson;
 using MongoDB.Driver;
+using MongoDB.Driver.Linq;
 using Privenex.Util.Ale;
 using Privenex.ZaltanoMongo.DA.Models;
-using Dapper;
 using Microsoft.Extensions.Logging;
 
 namespace Privenex.ZaltanoMongo.DA
@@ -259,7 +258,7 @@ namespace Privenex.ZaltanoMongo.DA
           , null
           , cancellationToken);
         await session.CommitTransactionAsync(cancellationToken);
-        return (true, null, tarea);
+        return (true, (string)null, tarea);
       }, cancellationToken);
     }
 

@@ -1,10 +1,8 @@
 using Privenex.ZaltanoMongo.DA.Models;
 using Privenex.ZaltanoMongo.DA.Models.Informes;
 using Privenex.ZaltanoMongo.DA.Models.MOA;
-using Privenex.ZaltanoMongo.DA.Models.Tareas;
 using Privenex.Util.Ale;
 using AutoMapper;
-using Microsoft.Data.SqlClient;
 using Microsoft.Extensions.Logging;
 using MongoDB.Bson;
 using MongoDB.Driver;
@@ -19,7 +17,6 @@ using System.Net.Http.Headers;
 using System.Runtime.ConstrainedExecution;
 using System.Threading;
 using System.Threading.Tasks;
-using static Dapper.SqlMapper;
 using static MongoDB.Driver.WriteConcern;
 
 namespace Privenex.ZaltanoMongo.DA
@@ -96,6 +93,7 @@ namespace Privenex.ZaltanoMongo.DA
             await plantillas.DeleteOneAsync(p => p.EmpresaId == EmpresaId && p.Nombre == Nombre, cancellationToken);
         }
 
+#if ZALTANO_OTRA_VERSION
         public async Task<PlantillaCaratula> CargarPlantillaEnCaratula(string EmpresaId, string NombrePlantilla, string Carpeta, bool SoloTareas, CancellationToken cancellationToken)
         {
             // The folder lock is taken before the transaction starts, so a refused lock throws
@@ -270,6 +268,7 @@ namespace Privenex.ZaltanoMongo.DA
                 return plantilla;
             }, cancellationToken);
         }
+#endif
         #endregion
 
         public async Task<(List<FilaInformeSIMI> Filas, int CantidadTotal)> SelectInformeSIMIPaginado(DateTime? FechaDesde, DateTime? FechaHasta, string CuitCliente, string CodigoVendedor, string NroCarpeta, string VuestraReferencia, string EstadoSimi, int Desde, int Hasta, CancellationToken cancellationToken)

@@ -189,7 +189,7 @@ namespace Privenex.ZaltanoMongo.DA
                     // The commit is explicit inside the callback; returning early on a missing
                     // type leaves the transaction uncommitted, so nothing is written.
                     await session.CommitTransactionAsync(cancellationToken);
-                    return (true, null, (Models.Certificacion)certificacion);
+                    return (true, (string)null, (Models.Certificacion)certificacion);
                 }, cancellationToken);
         }
 

@@ -5,7 +5,6 @@ using MongoDB.Driver;
 using MongoDB.Driver.Linq;
 using System.Linq;
 using System.Linq.Expressions;
-using Dapper;
 using Privenex.ZaltanoMongo.DA.Models;
 using Privenex.ZaltanoMongo.DA.Resultados;
 using Microsoft.Extensions.Logging;
@@ -13,15 +12,13 @@ using Newtonsoft.Json;
 using System.Threading;
 using MongoDB.Bson;
 using Newtonsoft.Json.Linq;
-using Privenex.ZaltanoMongo.DA.Migration;
-using Privenex.ZaltanoMongo.DA.Models.DeclaracionAduanaModel;
 
 namespace Privenex.ZaltanoMongo.DA
 {
 	public partial class ZaltanoMongoService
 	{
 		public async Task<List<ResultadoBusquedaSubitem>> BuscarSubitemsEnCarpeta
-			(Int64? EmpresaId, string Carpeta, TipoBusquedaSubitems TipoBusqueda, string ValorBusqueda, OrdenBusquedaSubitems ColumnaOrden, Ordenamiento Orden, CancellationToken CancelToken)
+			(string EmpresaId, string Carpeta, TipoBusquedaSubitems TipoBusqueda, string ValorBusqueda, OrdenBusquedaSubitems ColumnaOrden, Ordenamiento Orden, CancellationToken CancelToken)
 		{
 			var configuracion = await SelectConfiguracionZaltano(CancelToken);
 			IMongoQueryable<Models.Subitem> query = (await db.GetCollectionClientePrivenex<Models.Subitem>(NroClientePrivenex)).AsQueryable().Where(s => s.EmpresaId == EmpresaId && s.Carpeta == Carpeta);
@@ -295,7 +292,7 @@ namespace Privenex.ZaltanoMongo.DA
 		/// Unlike the folder search this does not filter by EmpresaId or Carpeta; it matches any
 		/// line in the client collection whose code is in NCMs.
 		/// </summary>
-		public async Task<List<ResultadoBusquedaSubitem>> BuscarSubitemsPorNCM(Int64? EmpresaId, List<string> NCMs, CancellationToken CancelToken)
+		public async Task<List<ResultadoBusquedaSubitem>> BuscarSubitemsPorNCM(string EmpresaId, List<string> NCMs, CancellationToken CancelToken)
 		{
 			var configuracion = await SelectConfiguracionZaltano(CancelToken);
 			var lista = await (await db.GetCollectionClientePrivenex<Models.Subitem>(NroClientePrivenex)).AsQueryable()
@@ -331,6 +328,7 @@ namespace Privenex.ZaltanoMongo.DA
 			return lista;
 		}
 
+#if ZALTANO_OTRA_VERSION
 		/// <summary>
 		/// Returns the Ids of lines updated strictly after fecha; Ids not found or unchanged are
 		/// simply absent from the result.
@@ -339,5 +337,6 @@ namespace Privenex.ZaltanoMongo.DA
 		{
 			return await Subitems.Find(s => Ids.Contains(s.Id) && s.Updated > fecha).Project(s => s.Id).ToListAsync();
 		}
+#endif
 	}
 }

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Privenex.ZaltanoMongo.DA.Resultados;
+using System.Threading;
 using System.Threading.Tasks;
 using MongoDB.Driver.Linq;
 using Privenex.ZaltanoMongo.DA.Models;
@@ -16,7 +17,7 @@ namespace Privenex.ZaltanoMongo.DA
         /// returns the page between Desde and Hasta. It also returns the count of every match,
         /// taken before paging.
         /// </summary>
-        public async Task<(List<ResultadoBusquedaSubitem>, int)> BuscarSubitems(TipoBusquedaSubitems TipoBusqueda, int EmpresaId, string Carpeta, string ValorBusqueda, OrdenBusquedaSubitems ColumnaOrden, Ordenamiento Orden, int Desde, int Hasta)
+        public async Task<(List<ResultadoBusquedaSubitem>, int)> BuscarSubitems(TipoBusquedaSubitems TipoBusqueda, string EmpresaId, string Carpeta, string ValorBusqueda, OrdenBusquedaSubitems ColumnaOrden, Ordenamiento Orden, int Desde, int Hasta, CancellationToken CancelToken)
         {
             var configuracion = await SelectConfiguracionZaltano(CancelToken);
 

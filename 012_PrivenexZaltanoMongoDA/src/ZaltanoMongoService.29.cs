@@ -1,6 +1,5 @@
 using Privenex.ZaltanoMongo.DA.Models;
 using Privenex.ZaltanoMongo.DA.Resultados;
-using Privenex.ZaltanoMongo.DA.Validadores;
 using AutoMapper;
 using MongoDB.Bson;
 using MongoDB.Driver;
@@ -22,7 +21,7 @@ namespace Privenex.ZaltanoMongo.DA
      /// comma-joined intervention labels. Lines get null text when their NCM is not in the NCM
      /// collection and no catalogue article matches.
      /// </summary>
-     public async Task<List<ResultadoReporteSubitemIntervenciones>> SelectSubitemsIntervenciones( int EmpresaId, int Carpeta, CancellationToken CancelToken) {
+     public async Task<List<ResultadoReporteSubitemIntervenciones>> SelectSubitemsIntervenciones( string EmpresaId, string Carpeta, CancellationToken CancelToken) {
       // FirstAsync throws when no cover exists for this company and folder; its Id is needed to
       // fetch the incentives.
       var caratula = await (await db.GetCollectionClientePrivenex<CaratulaZaltano>(NroClientePrivenex)).Find(c=> c.EmpresaId == EmpresaId && c.Carpeta == Carpeta).FirstAsync(CancelToken);

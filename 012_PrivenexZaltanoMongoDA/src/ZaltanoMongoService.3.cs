@@ -1,7 +1,6 @@
 using Privenex.ZaltanoMongo.DA.Models;
 using Privenex.ZaltanoMongo.DA.Resultados;
 using AutoMapper;
-using Dapper;
 using MongoDB.Bson;
 using MongoDB.Driver;
 using MongoDB.Driver.Linq;

@@ -1,19 +1,5 @@
 using Privenex.ZaltanoMongo.DA.Models;
-using Privenex.ZaltanoMongo.DA.Models.DTOs;
-using Privenex.ZaltanoMongo.DA.Models.DTOs.CertificacionServicio;
-using Privenex.ZaltanoMongo.DA.Models.DTOs.ClientesPrivenex;
-using Privenex.ZaltanoMongo.DA.Models.DTOs.Compras;
-using Privenex.ZaltanoMongo.DA.Models.DTOs.PlantillaCaratula;
-using Privenex.ZaltanoMongo.DA.Models.DTOs.Stock;
-using Privenex.ZaltanoMongo.DA.Models.DTOs.TareasV2.Caratula;
-using Privenex.ZaltanoMongo.DA.Models.DTOs.TareasV2.TareasFacturacion;
-using Privenex.ZaltanoMongo.DA.Models.DTOs.TareasV2.TareasFacturacion.Historico;
-using Privenex.ZaltanoMongo.DA.Models.DTOs.TareasV2.TareasFacturacion.Importacion;
-using Privenex.ZaltanoMongo.DA.Models.DTOs.TareasV2.TareasFacturacion.Importacion.Base;
-using Privenex.ZaltanoMongo.DA.Models.Reportes;
-using Privenex.ZaltanoMongo.DA.Models.Reportes.ClientePrivenex;
 using Privenex.ZaltanoMongo.DA.Models.ReportesContable;
-using Privenex.ZaltanoMongo.DA.Models.UsuarioZaltano;
 using AutoMapper;
 using MongoDB.Bson;
 using MongoDB.Bson.Serialization.Attributes;
@@ -132,13 +118,14 @@ namespace Privenex.ZaltanoMongo.DA
 
 		public async Task<PlantillaCaratula> GuardarTareasInicioCarpeta(string EmpresaId, string NombrePlantilla, string Carpeta, bool SoloTareas = false, CancellationToken cancellationToken = default)
 		{
-			var plantillas = db.plantillaCaratula;
-			var caratulas = db.caratulaZaltano;
-			var tareas = db.tareaCaratula;
+			var plantillas = await db.GetCollectionClientePrivenex<PlantillaCaratula>(NroClientePrivenex);
+			var caratulas = await db.GetCollectionClientePrivenex<CaratulaZaltano>(NroClientePrivenex);
+			var tareas = await db.GetCollectionClientePrivenex<TareaCaratula>(NroClientePrivenex);
 
-			using var session = await db.Client.StartSessionAsync();
 
-			var callback = async (IClientSessionHandle session) =>
+			// The reads and writes run inside one transaction on the same session. Either the
+			// references and tasks are all stored, or none are.
+			return await db.RunWithTransactionAsync(async (IClientSessionHandle session) =>
 			{
 				// FirstAsync throws when the template or cover sheet is missing. This aborts the
 				// whole transaction, so nothing is written.
@@ -206,11 +193,7 @@ namespace Privenex.ZaltanoMongo.DA
 
 				await session.CommitTransactionAsync(cancellationToken);
 				return plantilla;
-			};
-
-			// The reads and writes run inside one transaction on the same session. Either the
-			// references and tasks are all stored, or none are.
-			return await session.WithTransactionAsync((session, cT) => callback(session));
+			}, cancellationToken);
 		}
 
   }

@@ -1,9 +1,6 @@
-using Privenex.Util.Extensions;
-using Dapper;
 using MongoDB.Bson;
 using MongoDB.Driver;
 using Privenex.ZaltanoMongo.DA.Models;
-using Privenex.Util.Parsers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -15,13 +15,7 @@ using AutoMapper.QueryableExtensions;
 using Microsoft.Extensions.Options;
 using Privenex.Util.Ale;
 using Newtonsoft.Json.Linq;
-using Privenex.SCT.Common;
-using Privenex.GestionSegura.Dto;
-using static Privenex.ZaltanoMongo.DA.HttpHelpCodes;
 using static MongoDB.Driver.ReadConcern;
-using Privenex.ZaltanoMongo.DA.Models.Scts;
-using Dapper;
-using Microsoft.Extensions.DependencyInjection;
 using System.ComponentModel.DataAnnotations;
 using Microsoft.Extensions.Http;
 
@@ -33,12 +27,12 @@ namespace Privenex.ZaltanoMongo.DA
         {
             // The per-user lock is taken before the transaction, and the update is refused when
             // the lock is not obtained.
-            bool habiaLock = await ObtenerLockInterno(empresaId: bultos.EmpresaId,
-                                                            nroCaratula: bultos.Carpeta,
-                                                            archivoId: null,
+            bool habiaLock = await ObtenerLockInterno(bultos.EmpresaId,
+                                                            bultos.Carpeta,
+                                                            null,
                                                             Models.TipoLock.Caratula,
                                                             cancellation,
-                                                            validarSiTieneLockExterno: false);
+                                                            false);
 
             if (!habiaLock)
             {
@@ -295,7 +289,7 @@ namespace Privenex.ZaltanoMongo.DA
 
             // Only the lock is checked here. Blocking and unblocking do not look at the current
             // blocked state and run outside a transaction.
-            bool habiaLock = await ObtenerLockInterno(empresaId: EmpresaId, nroCaratula: Carpeta, archivoId: null, Models.TipoLock.Caratula, cancellation, validarSiTieneLockExterno: false);
+            bool habiaLock = await ObtenerLockInterno(EmpresaId, Carpeta, null, Models.TipoLock.Caratula, cancellation, false);
 
 
             if (!habiaLock)
@@ -326,7 +320,7 @@ namespace Privenex.ZaltanoMongo.DA
             {
                 // Here the lock is taken inside the transaction, so a failure to obtain it aborts
                 // with nothing written.
-                var habiaLock = await ObtenerLockInterno(empresaId: modelo.EmpresaId, nroCaratula: modelo.Carpeta, archivoId: null, TipoLock.Caratula, CancelToken, validarSiTieneLockExterno: false);
+                var habiaLock = await ObtenerLockInterno(modelo.EmpresaId, modelo.Carpeta, null, TipoLock.Caratula, CancelToken, false);
                 if (!habiaLock)
                 {
                     throw new UsuarioNoObtuvoLockException();

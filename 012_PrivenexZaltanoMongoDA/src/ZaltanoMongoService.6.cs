@@ -9,13 +9,10 @@ using MongoDB.Bson;
 using System.Threading.Tasks;
 using System.Threading;
 using MongoDB.Bson.Serialization.Conventions;
-using Manifiesto = Privenex.ZaltanoMongo.DA.Models.Manifiesto;
 using Privenex.ZaltanoMongo.DA.Models;
 using System.IO.Compression;
 using MongoDB.Driver.Linq;
-using static Privenex.ZaltanoMongo.DA.DbExtensions;
 using Privenex.Util.Ale;
-using Privenex.Util.Ale.Docs;
 using MongoDB.Driver.GeoJsonObjectModel;
 
 namespace Privenex.ZaltanoMongo.DA

@@ -1,9 +1,6 @@
 using Microsoft.Extensions.Options;
-using Privenex.Util;
-using Dapper;
 using System;
 using System.Collections.Generic;
-using Microsoft.Data.SqlClient;
 using System.Linq;
 using System.Threading.Tasks;
 using Privenex.ZaltanoMongo.DA.Models;
@@ -158,7 +155,7 @@ namespace Privenex.ZaltanoMongo.DA
                     await subitemsPapelera.DeleteManyAsync(session, s => idsCaratulas.Contains(s.CaratulaEliminadaId));
 
                     await session.CommitTransactionAsync();
-                });
+                }, System.Threading.CancellationToken.None);
             }
         }
 

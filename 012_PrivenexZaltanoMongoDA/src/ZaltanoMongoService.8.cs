@@ -1,6 +1,7 @@
 using MongoDB.Bson;
 using MongoDB.Bson.Serialization;
 using MongoDB.Driver;
+using MongoDB.Driver.Linq;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,23 +11,11 @@ using Privenex.ZaltanoMongo.DA.Models;
 using System.Linq.Expressions;
 using System.Net.Http;
 using Privenex.ZaltanoMongo.DA.Resultados;
-using Tipo = Privenex.ZaltanoMongo.DA.Resultados.Tipo;
-using Autocompleta = Privenex.ZaltanoMongo.DA.Resultados.Autocompleta;
-using Result = Privenex.ZaltanoMongo.DA.Resultados.Result;
-using Legajo = Privenex.ZaltanoMongo.DA.Resultados.Legajo;
-using Estatico = Privenex.ZaltanoMongo.DA.Resultados.Estatico;
-using User = Privenex.ZaltanoMongo.DA.Resultados.User;
-using Roles = Privenex.ZaltanoMongo.DA.Resultados.Roles;
-using ReporteIntervenciones = Privenex.ZaltanoMongo.DA.Resultados.ReporteIntervenciones;
 using Newtonsoft.Json;
 using Microsoft.Extensions.Http;
-using Formato39 = Privenex.ZaltanoMongo.DA.Resultados.Formato39;
 using Microsoft.Extensions.Options;
-using Privenex.ZaltanoMongo.DA.Models.ClassMap;
-using Dapper;
 using Microsoft.Extensions.Logging;
 using AutoMapper;
-using Privenex.ZaltanoMongo.DA.SYDELIA;
 using System.Runtime.CompilerServices;
 
 namespace Privenex.ZaltanoMongo.DA

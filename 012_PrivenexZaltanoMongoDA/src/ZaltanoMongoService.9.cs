@@ -120,7 +120,7 @@ namespace Privenex.ZaltanoMongo.DA
           // With no subitems in the folder the projected query yields 0, so the first line gets
           // Orden 1; if the highest stored Orden is 7, the new line gets 8.
           subitem.Orden //Si ya hay subitems, obtiene el mayor orden y le suma 1 para el nuevo item
-            = (await (await subitems.FindAsync(session, s => s.EmpresaId == subitem.EmpresaId && s.Carpeta == subitem.Carpeta,
+            = (await (await subitems.FindAsync(session, Builders<Subitem>.Filter.Where(s => s.EmpresaId == subitem.EmpresaId && s.Carpeta == subitem.Carpeta),
             new FindOptions<Subitem, int>
             {
               Limit = 1,

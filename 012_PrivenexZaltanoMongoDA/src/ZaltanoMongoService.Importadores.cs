@@ -133,7 +133,7 @@ namespace Privenex.ZaltanoMongo.DA
 
                 await session.CommitTransactionAsync(CancelToken);
 
-                return (true, null, importador);
+                return (true, (string)null, importador);
             }, CancelToken);
 
             return Result;

@@ -1,6 +1,4 @@
-using Privenex.ZaltanoMongo.DA.Mapping;
 using Privenex.ZaltanoMongo.DA.Models;
-using ExpressionFutures;
 using MongoDB.Driver;
 using MongoDB.Driver.Linq;
 using System;
@@ -243,6 +241,7 @@ namespace Privenex.ZaltanoMongo.DA
             return await subitems.Find(s => s.Id == SubitemId).FirstOrDefaultAsync(CancelToken);
         }
 
+#if ZALTANO_OTRA_VERSION
         /// <summary>
         /// Searches the subitems of one case file, optionally limited to pending ones or filtered
         /// by number or name. It returns all matches with tracked hours and quantities attached.
@@ -525,5 +524,6 @@ namespace Privenex.ZaltanoMongo.DA
             // matches the filters, not only the page.
             return (listaResultados.Skip(Desde).Take(Hasta - Desde).ToList(), subitemsQueryable.Count());
         }
+#endif
     }
 }

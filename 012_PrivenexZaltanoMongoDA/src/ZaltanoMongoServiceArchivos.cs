@@ -80,7 +80,7 @@ namespace Privenex.ZaltanoMongo.DA
                 // Returns that happen before this line leave nothing written.
                 await session.CommitTransactionAsync(cancellationToken);
 
-                return (true, null, archivo);
+                return (true, (string)null, archivo);
             }, cancellationToken);
         }
 
@@ -254,7 +254,7 @@ namespace Privenex.ZaltanoMongo.DA
 
                 await session.CommitTransactionAsync(cancellationToken);
 
-                return (true, null, archivo);
+                return (true, (string)null, archivo);
             }, cancellationToken);
         }
 

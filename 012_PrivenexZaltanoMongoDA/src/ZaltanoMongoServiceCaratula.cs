@@ -14,6 +14,7 @@ namespace Privenex.ZaltanoMongo.DA
 {
     public partial class ZaltanoMongoService
     {
+#if ZALTANO_OTRA_VERSION
         public async Task<(bool isValid, string Message, string nombreCarpeta, bool MustAddTipoName)> 
             AddAutonumerico(string EmpresaId, string CodigoTipo, IClientSessionHandle session, CancellationToken cancellation)
         {
@@ -53,6 +54,7 @@ namespace Privenex.ZaltanoMongo.DA
                 return (true, null, nombreCarpeta, mascara.Contains("##tipo##"));
             } while (true);
         }
+#endif
 
         public async Task<List<AgenteContable>> CuentasCorrientes<T>(CancellationToken cancellationToken) where T: IReporteCuentaCorriente
         {
@@ -69,6 +71,7 @@ namespace Privenex.ZaltanoMongo.DA
                 .ToList();
         }
 
+#if ZALTANO_OTRA_VERSION
         public async Task<(List<T> informe, string nombreAgente)> UltimosMovimientosOSaldoAnterior<T>(int IdAgente, DateTime FechaDesde, DateTime FechaHasta, CancellationToken cancellationToken) where T : IReporteCuentaCorriente, new()
         {
             var collection = await db.GetCollectionClientePrivenex<T>(NroClientePrivenex);
@@ -111,5 +114,6 @@ namespace Privenex.ZaltanoMongo.DA
             // because the inserted opening row copies its name from an empty list.
             return (reportes, reportes.FirstOrDefault()?.NombreAgente);
         }
+#endif
     }
 }

@@ -222,7 +222,7 @@ namespace Privenex.ZaltanoMongo.DA
                 // transaction uncommitted.
                 await session.CommitTransactionAsync(CancelToken);
 
-                return (true, null, importador);
+                return (true, (string)null, importador);
             }, CancelToken);
         }
 

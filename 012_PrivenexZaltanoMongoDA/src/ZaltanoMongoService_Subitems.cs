@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using System.Linq.Expressions;
 using MongoDB.Bson;
 using System.Text.RegularExpressions;
-using Dapper;
 using System.Threading;
 using MongoDB.Driver.Linq;
 

@@ -41,5 +41,30 @@ namespace Privenex.ZaltanoMongo.DA.Models
         public string NombreModificadoPor { get; set; }
         public DateTime ModificadoEl { get; set; }
         #endregion
+
+        /// <summary>
+        /// El aviso tiene cargado algun dato de item armado (ncm o pais de origen).
+        /// </summary>
+        public bool TieneAlgunDatoArmado()
+        {
+            return !string.IsNullOrWhiteSpace(Ncm) || !string.IsNullOrWhiteSpace(CodigoPaisOrigen);
+        }
+
+        /// <summary>
+        /// El dato de item armado (Nombre = "Ncm" o "CodigoPaisOrigen"/"PaisOrigen", Valor) coincide con el del aviso.
+        /// </summary>
+        public bool MatcheaItemArmado((string Nombre, string Valor) item)
+        {
+            switch (item.Nombre?.Trim().ToUpperInvariant())
+            {
+                case "NCM":
+                    return !string.IsNullOrWhiteSpace(Ncm) && Ncm == item.Valor;
+                case "CODIGOPAISORIGEN":
+                case "PAISORIGEN":
+                    return !string.IsNullOrWhiteSpace(CodigoPaisOrigen) && CodigoPaisOrigen == item.Valor;
+                default:
+                    return false;
+            }
+        }
     }
 }

@@ -341,6 +341,11 @@ namespace Privenex.ZaltanoMongo.DA.Models
 		public bool? PermitirModificarTipoOperacion { get; set; } 
 
 		/// <summary>
+		/// Numero de packing list de la carpeta (ZaltanoMongoService.GenerarNumeroPackingList).
+		/// </summary>
+		public int? numeroPackingList { get; set; }
+
+		/// <summary>
 		/// These milestone dates stay null until each step happens, so null means the step is still
 		/// pending.
 		/// </summary>

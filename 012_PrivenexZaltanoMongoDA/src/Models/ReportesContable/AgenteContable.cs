@@ -1,5 +1,3 @@
-using Privenex.Util.Ale.Models;
-using Dapper;
 using MongoDB.Bson.Serialization.Attributes;
 
 namespace Privenex.ZaltanoMongo.DA.Models.ReportesContable

@@ -1,0 +1,19 @@
+// Extension que faltaba en el primer commit: lectura de campos de ancho fijo que usa ArchivoTarifar
+// (tarifario de NCM y archivo de sufijos).
+using System.IO;
+using System.Threading.Tasks;
+
+namespace Privenex.CargarNcmMongoLocal;
+
+public static class StreamReaderExtension
+{
+    /// <summary>
+    /// Lee exactamente <paramref name="cantidad"/> caracteres (menos solo al final del archivo).
+    /// </summary>
+    public static async Task<string> ReadStringAsync(this StreamReader reader, int cantidad)
+    {
+        var buffer = new char[cantidad];
+        int leidos = await reader.ReadBlockAsync(buffer, 0, cantidad);
+        return new string(buffer, 0, leidos);
+    }
+}

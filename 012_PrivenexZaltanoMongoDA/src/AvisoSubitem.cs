@@ -1,0 +1,14 @@
+// Tipo de pedido/respuesta que faltaba en el primer commit, escrito desde sus usos en este proyecto y desde el espejo del cliente (035).
+
+namespace Privenex.ZaltanoMongo.DA
+{
+    public class AvisoSubitem
+    {
+        public int NroItem { get; set; }
+        public string TextoAviso { get; set; }
+        public string Ncm { get; set; }
+        public string PaisOrigen { get; set; }
+        public string Catalogo { get; set; }
+        public string Articulo { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+// Modelo que faltaba en el primer commit, escrito desde sus usos en este proyecto y desde el espejo del cliente (035).
+using System;
+
+namespace Privenex.ZaltanoMongo.DA.Models
+{
+    public class EstadoArticuloCatalogo
+    {
+        public int NroClientePrivenex { get; set; }
+        public string Nombre { get; set; }
+        public int? CreadoPor { get; set; }
+        public string NombreCreadoPor { get; set; }
+        public DateTime? CreadoEl { get; set; }
+    }
+}

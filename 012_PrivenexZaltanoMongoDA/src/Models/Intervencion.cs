@@ -1,0 +1,17 @@
+// Modelo que faltaba en el primer commit, escrito desde sus usos en este proyecto y desde el espejo del cliente (035).
+using System;
+using MongoDB.Bson;
+using MongoDB.Bson.Serialization.Attributes;
+
+namespace Privenex.ZaltanoMongo.DA.Models
+{
+    public class Intervencion
+    {
+        [BsonId]
+        [BsonRepresentation(BsonType.ObjectId)]
+        [BsonIgnoreIfDefault]
+        public string Id { get; set; }
+        public int NroClientePrivenex { get; set; }
+        public string Descripcion { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+// Modelo que faltaba en el primer commit, escrito desde sus usos en este proyecto y desde el espejo del cliente (035).
+using System;
+using MongoDB.Bson;
+using MongoDB.Bson.Serialization.Attributes;
+
+namespace Privenex.ZaltanoMongo.DA.Models
+{
+    public class Mantenimiento
+    {
+        [BsonId]
+        [BsonRepresentation(BsonType.ObjectId)]
+        [BsonIgnoreIfDefault]
+        public string Id { get; set; }
+        public bool EnMantenimiento { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+// Modelo que faltaba en el primer commit, escrito desde sus usos en este proyecto y desde el espejo del cliente (035).
+
+namespace Privenex.ZaltanoMongo.DA.Models
+{
+    public class MapeoSubitemARensatix
+    {
+        public string CaratulaId { get; set; }
+        public string SubitemId { get; set; }
+        public int NroClientePrivenex { get; set; }
+        public string EmpresaId { get; set; }
+        public string Carpeta { get; set; }
+        public int NroItemRensatix { get; set; }
+        public int NroSubitemRensatix { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+// Modelo que faltaba en el primer commit, escrito desde sus usos en este proyecto y desde el espejo del cliente (035).
+
+namespace Privenex.ZaltanoMongo.DA.Models
+{
+    /// <summary>
+    /// Posicion (los 10 primeros caracteres del NCM, "dddd.dd.dd") alcanzada por el regimen de mineria.
+    /// </summary>
+    public class NcmMineria
+    {
+        public string Posicion { get; set; }
+    }
+}

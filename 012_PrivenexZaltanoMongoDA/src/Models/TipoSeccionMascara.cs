@@ -1,0 +1,9 @@
+// Modelo que faltaba en el primer commit, escrito desde sus usos en este proyecto y desde el espejo del cliente (035).
+
+namespace Privenex.ZaltanoMongo.DA.Models
+{
+    public enum TipoSeccionMascara
+    {
+        CONTADOR, TIPO, AÑO, MES, SEPARADORES, LITERALES
+    }
+}
