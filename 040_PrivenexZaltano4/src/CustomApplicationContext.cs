@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Privenex.Zaltano4.Forms;
-using Privenex.Zaltano4.Util;
+using static Privenex.Zaltano4.Util;
 
 namespace Privenex.Zaltano4
 {

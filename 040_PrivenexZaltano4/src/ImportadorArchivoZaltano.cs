@@ -59,6 +59,6 @@ namespace Privenex.Zaltano4
 		/// The internos passed here are expected to come from the Interno values that
 		/// GetFilasSeleccion returned.
 		/// </summary>
-		public abstract (List<CaratulaZaltano> caratulas, List<Subitem> subitems, List<CancelacionSubitem> cancelaciones) ImportarCaratulas(IEnumerable<string> internos);
+		public abstract (List<CaratulaZaltano> Caratulas, List<Subitem> Subitems, List<CancelacionSubitem> Cancelaciones) ImportarCaratulas(IEnumerable<string> internos);
 	}
 }

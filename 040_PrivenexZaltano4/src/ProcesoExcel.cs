@@ -12,10 +12,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Privenex.Zaltano4.DA;
-using Privenex.Zaltano4.DA.Entidades.Articulo;
-using Privenex.Zaltano4.DA.Entidades.CapituloNCM;
-using Privenex.Zaltano4.DA.Entidades.Catalogo;
-using Privenex.Ale.Contract;
 
 namespace Privenex.Zaltano4
 {
@@ -402,16 +398,16 @@ namespace Privenex.Zaltano4
 				mapeo.ModificadoEl = DateTime.Now;
 			}
 
-			foreach (var mapeoUnidad in mapeoUnidadAGuardar)
+			foreach (var mapeoUnidadNuevo in mapeoUnidadAGuardar)
 			{
-				mapeoUnidad.CreadoEl = DateTime.Now;
-				mapeoUnidad.ModificadoEl = DateTime.Now;
+				mapeoUnidadNuevo.CreadoEl = DateTime.Now;
+				mapeoUnidadNuevo.ModificadoEl = DateTime.Now;
 			}
 
-			foreach (var mapeoEstadoMer in mapeoEstadoMercaderiaAGuardar)
+			foreach (var mapeoEstadoMerNuevo in mapeoEstadoMercaderiaAGuardar)
 			{
-				mapeoEstadoMer.CreadoEl = DateTime.Now;
-				mapeoEstadoMer.ModificadoEl = DateTime.Now;
+				mapeoEstadoMerNuevo.CreadoEl = DateTime.Now;
+				mapeoEstadoMerNuevo.ModificadoEl = DateTime.Now;
 			}
 
 			return (true, listaArticulos, mapeoPaisesAGuardar, mapeoUnidadAGuardar, mapeoEstadoMercaderiaAGuardar);
@@ -896,16 +892,16 @@ namespace Privenex.Zaltano4
 				mapeo.ModificadoEl = DateTime.Now;
 			}
 
-			foreach (var mapeoUnidad in mapeoUnidadAGuardar)
+			foreach (var mapeoUnidadNuevo in mapeoUnidadAGuardar)
 			{
-				mapeoUnidad.CreadoEl = DateTime.Now;
-				mapeoUnidad.ModificadoEl = DateTime.Now;
+				mapeoUnidadNuevo.CreadoEl = DateTime.Now;
+				mapeoUnidadNuevo.ModificadoEl = DateTime.Now;
 			}
 
-			foreach (var mapeoEstadoMer in mapeoEstadoMercaderiaAGuardar)
+			foreach (var mapeoEstadoMerNuevo in mapeoEstadoMercaderiaAGuardar)
 			{
-				mapeoEstadoMer.CreadoEl = DateTime.Now;
-				mapeoEstadoMer.ModificadoEl = DateTime.Now;
+				mapeoEstadoMerNuevo.CreadoEl = DateTime.Now;
+				mapeoEstadoMerNuevo.ModificadoEl = DateTime.Now;
 			}
 
 			return (true, caratula, listaArticulos, mapeoPaisesAGuardar, mapeoUnidadAGuardar, mapeoEstadoMercaderiaAGuardar);
@@ -937,7 +933,7 @@ namespace Privenex.Zaltano4
 			CrearCeldaConCellStyle(fila, 4, "Sufijos", estiloFuente);
 			// The Error header is written only when some item is not OK, but column 5 is filled in
 			// for every row.
-			if(articulos.Any(a => a.EstadoArticulo != EstadoArticuloImportar.OK))
+			if(articulos.Any(a => a.EstadoArticulo != EstadoArticuloProcesoExcel.OK))
 				CrearCeldaConCellStyle(fila, 5, "Error", estiloFuente);
 
 			for (int i = 0; i < articulos.Count; i++)

@@ -145,7 +145,7 @@ namespace Privenex.Zaltano4
 			get
 			{
 				var resultado = "Zaltano v" + VersionAplicacion.ToString()
-					+ " (" + DateTime.Parse(Resources.BuildDate, null, DateTimeStyles.RoundtripKind).ToShortDateString() + ")";
+					+ " (" + DateTimeOffset.FromUnixTimeSeconds(long.Parse(Resources.BuildDate, CultureInfo.InvariantCulture)).LocalDateTime.ToShortDateString() + ")";
 				if (UsuarioActual?.ModoDebug == true) resultado = resultado + " (MODO DEBUG ACTIVADO)";
 				return resultado;
 			}

@@ -17,9 +17,9 @@ namespace Privenex.Zaltano4
             this.formPadre = formPadre;
         }
 
-        public (bool cancelar, string sufijo) IngresarSufijoListbox(string codigo, List<Sufijo> listaSufijos, string valorDefecto)
+        public (bool result, string codigoSufijoSeleccionado) IngresarSufijoListbox(string codigo, List<Sufijo> listaSufijos, string valorDefecto)
         {
-            return formPadre.Invoke(() =>
+            return MetodosExtension.Invoke(formPadre, () =>
             {
                 if (ListBoxSufijos.Mostrar($"Ingrese sufijo {codigo}", listaSufijos, out int indiceSeleccionado, valorDefecto, null) != DialogResult.OK)
                 {
@@ -29,9 +29,9 @@ namespace Privenex.Zaltano4
             });
         }
 
-        public (bool cancelar, string sufijo, bool sobreescribirValores) IngresarSufijoListboxConSobreescribir(string codigo, List<Sufijo> listaSufijos)
+        public (bool result, string codigoSufijoSeleccionado, bool sobreescribir) IngresarSufijoListboxConSobreescribir(string codigo, List<Sufijo> listaSufijos)
         {
-            return formPadre.Invoke(() =>
+            return MetodosExtension.Invoke(formPadre, () =>
             {
                 if (ListBoxSufijos.MostrarConSobreescribir($"Ingrese sufijo {codigo}", listaSufijos, out int indiceSeleccionado, out bool sobreescribirValores, "", formPadre) != DialogResult.OK)
                 {
@@ -42,9 +42,9 @@ namespace Privenex.Zaltano4
             });
         }
 
-        public (bool cancelar, string sufijo) IngresarSufijoTexto(string codigo, string detalle, bool soloDigitos, string valorDefecto)
+        public (bool result, string texto) IngresarSufijoTexto(string codigo, string detalle, bool soloDigitos, string valorDefecto)
         {
-            return formPadre.Invoke(() =>
+            return MetodosExtension.Invoke(formPadre, () =>
             {
                 if (InputBoxSufijos.Mostrar("Ingrese sufijo", $"{codigo}: {detalle}", out string resultado, soloDigitos, valorDefecto, formPadre) != DialogResult.OK)
                 {
@@ -54,9 +54,9 @@ namespace Privenex.Zaltano4
             });
         }
 
-        public (bool cancelar, string sufijo, bool sobreescribirValores) IngresarSufijoTextoConSobreescribir(string codigo, string detalle, bool soloDigitos)
+        public (bool result, string texto, bool sobreescribir) IngresarSufijoTextoConSobreescribir(string codigo, string detalle, bool soloDigitos)
         {
-            return formPadre.Invoke(() =>
+            return MetodosExtension.Invoke(formPadre, () =>
             {
                 if (InputBoxSufijos.MostrarConSobreescribir("Ingrese sufijo", $"{codigo}: {detalle}", out string resultado, out bool sobreescribirValores, soloDigitos, "", formPadre) != DialogResult.OK)
                 {

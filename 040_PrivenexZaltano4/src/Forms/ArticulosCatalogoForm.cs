@@ -345,7 +345,7 @@ namespace Privenex.Zaltano4.Forms {
         private async void bbiCargarExcel_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
             if (FormCargarExcelCargaMasiva.Mostrar(catalogo, out IWorkbook datosExcel, out int primeraFila, out int? ultimaFila, out bool validarNcm, out var campos) == DialogResult.OK) {
                 await Util.Try(async () => {
-                    (var resultado, var articulos, var paises, var unidades, var estadosMercaderia) = await this.FindForm().EjecutarConProgressDialog("Importando articulos desde Excel...", ProcesoExcel.ImportarDatosExcelCargaMasiva(primeraFila, ultimaFila, catalogo, datosExcel, campos));
+                    (var resultado, var articulos, var paises, var unidades, var estadosMercaderia) = await this.FindForm().EjecutarConProgressDialog("Importando articulos desde Excel...", global::Privenex.Zaltano4.ProcesoExcel.ImportarDatosExcelCargaMasiva(primeraFila, ultimaFila, catalogo, datosExcel, campos));
                     if (resultado) {
                         if (VistaPreviaCargaMasivaForm.Mostrar(articulos, campos.Keys, validarNcm, paises, unidades, estadosMercaderia) == DialogResult.OK) {
                             await CargarArticulos();

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Privenex.Zaltano4.DA;
 using Privenex.Zaltano4.Entidades;
-using Privenex.Zaltano4.GeneradorReportes;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Data.SqlClient;

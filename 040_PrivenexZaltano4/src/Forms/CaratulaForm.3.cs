@@ -1,17 +1,10 @@
-using Google.Apis.Drive.v3;
 using Privenex.Zaltano4.DA;
-using Privenex.Zaltano4.DA.Excel;
 using Privenex.Zaltano4.Entidades;
-using Privenex.Zaltano4.Entidades.ExtensionMethods;
-using Privenex.Zaltano4.GeneradorReportes;
-using Privenex.Zaltano4.Permisos;
 using Privenex.Util;
 using DevExpress.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
-using Ookii.Dialogs.WinForms;
 using Serilog;
 using System;
 using System.Data;

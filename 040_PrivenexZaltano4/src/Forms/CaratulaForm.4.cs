@@ -6,14 +6,10 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 
 using Privenex.Zaltano4.Entidades;
-using Privenex.Zaltano4.Entidades.AFIP;
-using Privenex.Zaltano4.Entidades.Exceptions;
 using Privenex.Zaltano4.DA;
 using Privenex.ControlesPersonalisados;
-using Privenex.ControlesPersonalisados.TextBoxCalendario;
 using System.Windows.Forms.VisualStyles;
 using Privenex.LibReporteExcel4;
-using Privenex.Zaltano4.Entidades.Mongo;
 
 namespace Privenex.Zaltano4.Forms
 {

@@ -9,14 +9,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Privenex.Zaltano4.Common;
-using Privenex.Zaltano4.Forms.ControlesDevExpress;
-using Privenex.Zaltano4.Entidades.Extensiones;
 using Serilog.Context;
 using Serilog;
-using Privenex.Zaltano4.Validar;
 using Privenex.Util.Ale;
-using Privenex.Zaltano4.GeneradorReportes;
 
 namespace Privenex.Zaltano4.Forms
 {

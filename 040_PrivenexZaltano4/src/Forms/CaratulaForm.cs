@@ -1,7 +1,6 @@
 using Privenex.ControlesPersonalisados;
 using Privenex.Zaltano4.Entidades;
-using Privenex.Zaltano4.Util;
-using Privenex.Zaltano4.Entidades.enums;
+using static Privenex.Zaltano4.Util;
 using DevExpress.XtraGrid.Columns;
 using System;
 using System.Collections.Generic;
@@ -9,7 +8,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using Privenex.Zaltano4.DA;
-using static Privenex.Zaltano4.Entidades.enums.TipoConstancia;
 
 namespace Privenex.Zaltano4.Forms {
 	public partial class CaratulaForm : BaseForm {

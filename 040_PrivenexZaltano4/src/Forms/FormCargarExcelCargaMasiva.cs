@@ -276,7 +276,7 @@ namespace Privenex.Zaltano4.Forms
 					await this.EjecutarConProgressDialog("Cargando Excel...", Task.Run(() =>
 					{
 						ImportarExcel(openFileDialog1.FileName);
-						ProcesoExcel.BorrarCeldasVacias(_datosExcel);
+						global::Privenex.Zaltano4.ProcesoExcel.BorrarCeldasVacias(_datosExcel);
 					}));
 
 					CargarDatosExcelAGrilla();

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Privenex.ControlesPersonalisados;
 using Privenex.LibReporteExcel4;
-using DevExpress.XtraPrinting;
 using System.Reflection;
 using System.ComponentModel.DataAnnotations;
 using DevExpress.XtraGrid.Views.Base;
@@ -16,7 +15,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace Privenex.Zaltano4.Forms
 {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Privenex.Zaltano4.Entidades;
 using Privenex.Util.Ale;
 
-using static Privenex.Zaltano4.Forms.MetodosExtension;
+using static Privenex.Zaltano4.MetodosExtension;
 using static Privenex.Util.Ale.MetodosExtension;
 
 namespace Privenex.Zaltano4.Forms

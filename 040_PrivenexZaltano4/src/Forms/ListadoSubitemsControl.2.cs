@@ -1,7 +1,6 @@
 using Privenex.ControlesPersonalisados;
 using Privenex.Zaltano4.DA;
 using Privenex.Zaltano4.Entidades;
-using Privenex.Zaltano4.GeneradorReportes;
 using Privenex.Zaltano4.ResultadoApi;
 using Privenex.Util.Ale;
 using DevExpress.XtraEditors;
@@ -273,7 +272,7 @@ namespace Privenex.Zaltano4.Forms
                 {
                     // The update runs only while holding the lock; if another user holds it,
                     // nothing is written and a warning is shown.
-                    await this.ParentForm.EjecutarConProgressDialog("Estableciendo kilos en cero...", Program.GetMongoDA().EstablecerKilosEnCeroSubitems(Carpeta, seleccion));
+                    await this.ParentForm.EjecutarConProgressDialog("Estableciendo kilos en cero...", Program.GetMongoDA().EstablecerKilosEnCeroSubitems(Carpeta, seleccion, false));
                     // Reloading after the write shows the new values and discards any rows the
                     // grid still held from before the change.
                     await CargarSubitems(Carpeta, true);

@@ -1,10 +1,7 @@
 using Privenex.ControlesPersonalisados;
-using Privenex.Excepciones;
 using Privenex.LibReporteExcel4;
-using Privenex.Zaltano4.Auditoria;
 using Privenex.Zaltano4.DA;
 using Privenex.Zaltano4.Entidades;
-using Privenex.Zaltano4.GeneradorReportes;
 using Privenex.Zaltano4.ResultadoApi;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
@@ -12,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.Reporting.WinForms;
 using Microsoft.Win32.SafeHandles;
@@ -42,7 +38,7 @@ namespace Privenex.Zaltano4.Forms
 					if (await this.ParentForm.EjecutarConProgressDialog("Obteniendo acceso...", Program.GetMongoDA().ObtenerLock(TipoLock.Carpeta, Carpeta)))
 					{
 						await this.ParentForm.EjecutarConProgressDialog("Estableciendo pais de procedencia...", Program.GetMongoDA().EstablecerPaisProcedenciaSubitems(Carpeta, seleccion, pais));
-						await CargarSubitems(Carpeta, conBuscar: true);
+						await CargarSubitems(Carpeta, mantenerPagina: true);
 					}
 					else
 					{
@@ -59,7 +55,7 @@ namespace Privenex.Zaltano4.Forms
 				if (await this.ParentForm.EjecutarConProgressDialog("Obteniendo acceso...", Program.GetMongoDA().ObtenerLock(TipoLock.Carpeta, Carpeta)))
 				{
 					await this.ParentForm.EjecutarConProgressDialog("Estableciendo filler distintos...", Program.GetMongoDA().EstablecerFillerDistintosSubitems(Carpeta, seleccion));
-					await CargarSubitems(Carpeta, conBuscar: true);
+					await CargarSubitems(Carpeta, mantenerPagina: true);
 				}
 				else
 				{
@@ -79,7 +75,7 @@ namespace Privenex.Zaltano4.Forms
 					var mensaje = resultado.Item2;
 					if (exito)
 					{
-						await CargarSubitems(Carpeta, conBuscar: true);
+						await CargarSubitems(Carpeta, mantenerPagina: true);
 					}
 					else
 					{
@@ -115,8 +111,8 @@ namespace Privenex.Zaltano4.Forms
 					{
 						// Despite the label, the cantidad estadistica is passed with
 						// establecerCantidadEstadisticaAUno set to true.
-						await this.ParentForm.EjecutarConProgressDialog("Estableciendo kilos en cero...", Program.GetMongoDA().EstablecerKilosEnCeroSubitems(Carpeta, seleccion, establecerCantidadEstadisticaAUno: true));
-						await CargarSubitems(Carpeta, conBuscar: true);
+						await this.ParentForm.EjecutarConProgressDialog("Estableciendo kilos en cero...", Program.GetMongoDA().EstablecerKilosEnCeroSubitems(Carpeta, seleccion, EstablecerCantidadEstadistica: true));
+						await CargarSubitems(Carpeta, mantenerPagina: true);
 					}
 					else
 					{
@@ -133,7 +129,7 @@ namespace Privenex.Zaltano4.Forms
 				if (await this.ParentForm.EjecutarConProgressDialog("Obteniendo acceso...", Program.GetMongoDA().ObtenerLock(TipoLock.Carpeta, Carpeta)))
 				{
 					await this.ParentForm.EjecutarConProgressDialog("Estableciendo filler por nro de factura...", Program.GetMongoDA().EstablecerFillerPorNroFacturaSubitems(Carpeta, seleccion));
-					await CargarSubitems(Carpeta, conBuscar: true);
+					await CargarSubitems(Carpeta, mantenerPagina: true);
 				}
 				else
 				{
@@ -169,7 +165,7 @@ namespace Privenex.Zaltano4.Forms
 						// Replaces ncmViejo with ncmNuevo across the folder; seleccion is not
 						// passed here, so the selected rows play no part.
 						await this.ParentForm.EjecutarConProgressDialog("Estableciendo ncm a subitems...", Program.GetMongoDA().EstablecerNcmSubitems(Carpeta, ncmViejo, ncmNuevo));
-						await CargarSubitems(Carpeta, conBuscar: true);
+						await CargarSubitems(Carpeta, mantenerPagina: true);
 					}
 					else
 					{
@@ -199,7 +195,7 @@ namespace Privenex.Zaltano4.Forms
 						// A null filler value empties the filler on the selected subitems, or on
 						// all of them when nothing is selected.
 						await this.ParentForm.EjecutarConProgressDialog("Vaciando filler...", Program.GetMongoDA().EstablecerFillerSubitems(Carpeta, null, seleccion));
-						await CargarSubitems(Carpeta, conBuscar: true);
+						await CargarSubitems(Carpeta, mantenerPagina: true);
 					}
 					else
 					{
@@ -283,7 +279,7 @@ namespace Privenex.Zaltano4.Forms
 						{
 							// The reload runs inside the same progress dialog, and its result
 							// takes the place of the delete result.
-							exito = await CargarSubitems(conBuscar: true);
+							exito = await CargarSubitems(mantenerPagina: true);
 							// If the subitem open in the detail form was deleted, the form is
 							// reset to a new subitem and disabled, and the splitter is resized.
 							if (exito && seleccion.Contains(subitemForm1.IdSubitem))
@@ -436,7 +432,7 @@ namespace Privenex.Zaltano4.Forms
 						{
 							string archivosSubidos = resultadoEdicion.Item3;
 							subitemForm1.ActualizarNivelActualConArchivosSubidos(archivosSubidos);
-							await CargarSubitems(Carpeta, conBuscar: true);
+							await CargarSubitems(Carpeta, mantenerPagina: true);
 							SeleccionarItemGrilla(subitemForm1.Entidad.Id);
 							// Moves focus down one row at a time until the edited Id is focused;
 							// the loop is bounded by DataRowCount.

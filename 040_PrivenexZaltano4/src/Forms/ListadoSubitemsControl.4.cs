@@ -16,7 +16,7 @@ namespace Privenex.Zaltano4.Forms
 		/// Reloads the current search into the grid; when mantenerPagina is true it tries to stay
 		/// on the page shown, otherwise it returns to page 1. The selection set is always cleared.
 		/// </summary>
-		public async Task<bool> CargarSubitems(bool mantenerPagina)
+		public async Task<bool> CargarSubitems(bool mantenerPagina = true)
 		{
 			var mainForm = FindForm() as MainForm;
 			if (mainForm != null)

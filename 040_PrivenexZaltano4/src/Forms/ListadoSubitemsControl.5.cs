@@ -51,7 +51,7 @@ namespace Privenex.Zaltano4.Forms
             string texto = null;
             // On OK the search type and trimmed text replace the previous search before the list
             // is reloaded.
-            if (InputBoxRequerido.Mostrar("Ingresar busqueda descripcion", "Ingrese la descripción que desea buscar", ref texto) == System.Windows.Forms.DialogResult.OK)
+            if (InputBoxRequerido.Mostrar("Ingresar busqueda descripcion", "Ingrese la descripción que desea buscar", out texto) == System.Windows.Forms.DialogResult.OK)
             {
                 tipoBusquedaSubitems = TipoBusquedaSubitems.Descripcion;
                 valorBusquedaSubitems = texto.Trim();
@@ -62,7 +62,7 @@ namespace Privenex.Zaltano4.Forms
         private async void BuscarPorNcm()
         {
             string texto = null;
-            if (InputBoxRequerido.Mostrar("Ingresar busqueda NCM", "Ingrese la posición que desea buscar", ref texto) == System.Windows.Forms.DialogResult.OK)
+            if (InputBoxRequerido.Mostrar("Ingresar busqueda NCM", "Ingrese la posición que desea buscar", out texto) == System.Windows.Forms.DialogResult.OK)
             {
                 tipoBusquedaSubitems = TipoBusquedaSubitems.NCM;
                 valorBusquedaSubitems = texto.Trim();
@@ -73,7 +73,7 @@ namespace Privenex.Zaltano4.Forms
         private async void BuscarPorSufijo()
         {
             string texto = null;
-            if (InputBoxRequerido.Mostrar("Ingresar busqueda sufijos", "Ingrese el valor que desea buscar en los sufijos", ref texto) == System.Windows.Forms.DialogResult.OK)
+            if (InputBoxRequerido.Mostrar("Ingresar busqueda sufijos", "Ingrese el valor que desea buscar en los sufijos", out texto) == System.Windows.Forms.DialogResult.OK)
             {
                 tipoBusquedaSubitems = TipoBusquedaSubitems.Sufijo;
                 valorBusquedaSubitems = texto.Trim();

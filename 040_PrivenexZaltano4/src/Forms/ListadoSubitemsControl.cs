@@ -1,6 +1,5 @@
 using Privenex.ControlesPersonalisados;
 using Privenex.Zaltano4.DA;
-using Privenex.Zaltano4.Modelos;
 using Privenex.Zaltano4.ResultadoApi;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -293,6 +292,7 @@ public partial class ListadoSubitemsControl : UserControl
         beiPagina.EditValue = pagina.ToString();
     }
 
+#if VERSION_SIN_PAGINADO // other-version unpaged load (BusquedaSubitemsDeCaratula paged by row, GetCantidadSubitemsCaratula): replaced by the paged CargarSubitems in ListadoSubitemsControl.4.cs
     /// <summary>
     /// Every step runs inside Util.Try, and the method returns true only when the load finishes.
     /// Callers use the result to decide whether to reset the entry panel. The grid source is
@@ -323,6 +323,7 @@ public partial class ListadoSubitemsControl : UserControl
             return true;
         }, "Error al cargar los subitems de la carpeta " + Carpeta);
     }
+#endif
 
     /// <summary>
     /// Public entry point for opening a folder: it resets the filter to all items and clears the
@@ -483,9 +484,7 @@ public partial class ListadoSubitemsControl : UserControl
     {
         await Util.Try(async () =>
         {
-            await Program.GetMongoDA().Eliminar<Subitem>(subitem.Id);
-            await Program.GetDA().EliminarSubitem(subitem.Id);
-            await CargarSubitems(Carpeta);
+            await EliminarSubitem(subitem);
         }, "Error al eliminar subitem " + subitem.Id + " de carpeta " + Carpeta);
     }
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Privenex.Zaltano4.DA.Entities;
 
 namespace Privenex.Zaltano4.Forms
 {

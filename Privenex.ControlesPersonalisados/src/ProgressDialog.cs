@@ -1,0 +1,101 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Privenex.ControlesPersonalisados
+{
+    /// <summary>
+    /// Ventana de progreso. Los métodos se pueden llamar desde cualquier hilo una vez creada la ventana: fuera del hilo
+    /// de la interfaz se encolan con BeginInvoke.
+    /// </summary>
+    public class ProgressDialog : Form
+    {
+        protected readonly ProgressBar progressBar1 = new ProgressBar();
+        protected readonly Label label1 = new Label();
+
+        public ProgressDialog() : this("Espere...", FormStartPosition.CenterScreen)
+        {
+        }
+
+        public ProgressDialog(string texto, FormStartPosition posicion)
+        {
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            ControlBox = false;
+            ShowInTaskbar = false;
+            StartPosition = posicion;
+            ClientSize = new Size(292, 76);
+
+            label1.AutoSize = true;
+            label1.Location = new Point(13, 13);
+            label1.Text = texto;
+            progressBar1.Location = new Point(12, 41);
+            progressBar1.Size = new Size(268, 23);
+
+            Controls.Add(label1);
+            Controls.Add(progressBar1);
+        }
+
+        private void EnHiloInterfaz(Control control, Action accion)
+        {
+            if (control.InvokeRequired)
+                control.BeginInvoke(accion);
+            else
+                accion();
+        }
+
+        public void SetTexto(string texto) => EnHiloInterfaz(label1, () => label1.Text = texto);
+
+        public void SetMaximo(int maximo) => EnHiloInterfaz(progressBar1, () =>
+        {
+            progressBar1.Minimum = 0;
+            progressBar1.Maximum = maximo;
+        });
+
+        /// <summary>
+        /// El valor debe estar entre 0 y el último máximo indicado.
+        /// </summary>
+        public void ActualizarProgressBar(int valor) => EnHiloInterfaz(progressBar1, () => progressBar1.Value = valor);
+
+        /// <summary>
+        /// Marquee para trabajos de duración desconocida; Blocks vuelve a la barra normal.
+        /// </summary>
+        public void SetIndeterminado(bool esIndeterminado) => EnHiloInterfaz(progressBar1, () =>
+            progressBar1.Style = esIndeterminado ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks);
+    }
+
+    /// <summary>
+    /// Ventana de progreso con un botón para cancelar. Sin manejador, el botón cierra la ventana como cancelada; un
+    /// manejador de <see cref="EventoClickCancelar"/> puede mantenerla abierta poniendo Cancel en true.
+    /// </summary>
+    public class ProgressDialogCancelable : ProgressDialog
+    {
+        private readonly Button btnCancelar = new Button();
+
+        public ProgressDialogCancelable(string texto, FormStartPosition posicion) : base(texto, posicion)
+        {
+            ClientSize = new Size(292, 110);
+            btnCancelar.Location = new Point(12, 75);
+            btnCancelar.Size = new Size(268, 25);
+            btnCancelar.Text = "Cancelar";
+            btnCancelar.Click += BtnCancelar_Click;
+            Controls.Add(btnCancelar);
+        }
+
+        public event EventHandler<CancelEventArgs> EventoClickCancelar;
+
+        public string TextoBoton
+        {
+            get => btnCancelar.Text;
+            set => btnCancelar.Text = value;
+        }
+
+        private void BtnCancelar_Click(object sender, EventArgs e)
+        {
+            var args = new CancelEventArgs(false);
+            EventoClickCancelar?.Invoke(this, args);
+            if (!args.Cancel)
+                DialogResult = DialogResult.Cancel;
+        }
+    }
+}
