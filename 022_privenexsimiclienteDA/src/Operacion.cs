@@ -37,6 +37,11 @@ namespace privenex.simi.cliente.DA
         Pendiente,
         Error,
         OK,
-        PdfGenerado
+        PdfGenerado,
+        ViajandoAAfip,
+        // Names the client (privenex.simi.cliente) uses for the same states.
+        Guardado = NoFueEnviada,
+        Procesando = Pendiente,
+        FinalizadoLocalmente = PdfGenerado
     }
 }
