@@ -907,7 +907,7 @@ namespace GarneRen.General
             if (Aplicacion == null || (DateTime.Now - Aplicacion.FechaObtenidaApiLogin.Value).TotalMinutes > 30)
             {
                 RespuestaWeb RespuestaLogin;
-                RespuestaLogin = WebUtils.Get<UtilidadesAplicacion>("https://api2.login.empresa.example//api/Aplicacion/GetAplicacion?AplicacionID=" + AplicacionID, null, null, null, null, null, TipoResultadoWebEnum.json_no_error, true, null, null, null, false, null, true, true, true, 600);
+                RespuestaLogin = WebUtils.Get<UtilidadesAplicacion>(UrlUtils.ObtenerUrlConfigurada("UrlApiLoginEmpresa", "https://api2.login.empresa.example/") + "/api/Aplicacion/GetAplicacion?AplicacionID=" + AplicacionID, null, null, null, null, null, TipoResultadoWebEnum.json_no_error, true, null, null, null, false, null, true, true, true, 600);
 
                 // If the web call returns no result, the older cached entry, if any, is still
                 // used.
@@ -947,7 +947,7 @@ namespace GarneRen.General
             // Same 30-minute rule as ObtenerURL; an entry fetched here is used for this call only.
             if (UtilidadesAplicacion == null || (DateTime.Now - UtilidadesAplicacion.FechaObtenidaApiLogin.Value).TotalMinutes > 30)
             {
-                RespuestaWeb RespuestaLogin = WebUtils.Get<UtilidadesAplicacion>("https://api2.login.empresa.example//api/Aplicacion/GetAplicacion?AplicacionID=" + ((int)Aplicacion).ToString(), null, null, null, null, null, TipoResultadoWebEnum.json_no_error, true, null, null, null, false, null, true, true, false);
+                RespuestaWeb RespuestaLogin = WebUtils.Get<UtilidadesAplicacion>(UrlUtils.ObtenerUrlConfigurada("UrlApiLoginEmpresa", "https://api2.login.empresa.example/") + "/api/Aplicacion/GetAplicacion?AplicacionID=" + ((int)Aplicacion).ToString(), null, null, null, null, null, TipoResultadoWebEnum.json_no_error, true, null, null, null, false, null, true, true, false);
 
                 if (RespuestaLogin.Resultado != null)
                 {
@@ -964,6 +964,11 @@ namespace GarneRen.General
             {
                 return "";
             }
+        }
+
+        public static string ObtenerNombreAplicacionWhatsApp(UtilidadesAplicacionEnum Aplicacion)
+        {
+            return ObtenerNombreAplicacionWhatsApp((int)Aplicacion);
         }
 
         /// <summary>

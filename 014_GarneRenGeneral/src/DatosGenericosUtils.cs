@@ -114,7 +114,7 @@ namespace GarneRen.General
         /// </summary>
         public static string ObtenerUrlDatosGenericos()
         {
-            return "https://DatosGenericos.example/";
+            return UrlUtils.ObtenerUrlConfigurada("UrlApiDatosGenericos", "https://DatosGenericos.example/");
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace GarneRen.General
         }
         public static string ObtenerUrlDespachos()
         {
-            return "http://registros-aduana.example/";
+            return UrlUtils.ObtenerUrlConfigurada("UrlApiDespachos", "http://registros-aduana.example/");
         }
         /// <summary>
         /// The dispatch number is added to the query string as is, without URL encoding. The

@@ -35,6 +35,8 @@ namespace GarneRen.General
             NumericoSinCeros = 1,
             NumericoConCeros = 2,
             Palabras = 3,
+            // El nombre completo del mes, igual que Palabras
+            Completo = Palabras,
         }
 
         /// <summary>

@@ -188,7 +188,7 @@ namespace GarneRen.General
             iTextSharp.text.pdf.AcroFields.Item fi = af.GetFieldItem("Signature1");
 
 
-            List<string> names = af.GetSignatureNames();
+            List<string> names = new List<string>(af.GetSignatureNames());
 
             return names.Count;
         }

@@ -33,7 +33,7 @@ namespace GarneRen.General
         /// <param name="FormatoJson"></param>
         /// <param name="Formatting"></param>
         /// <returns></returns>
-        public static string ConvertirObjetoJson<T>(T Object, FormatoJsonEnum? FormatoJson = null, Formatting? Formatting = null)
+        public static string ConvertirObjetoJson<T>(this T Object, FormatoJsonEnum? FormatoJson = null, Formatting? Formatting = null)
         {
             JsonSerializerSettings DefinicionesJson = null;
 

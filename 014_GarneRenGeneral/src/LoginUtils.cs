@@ -32,22 +32,22 @@ namespace GarneRen.General
         public static string ObtenerUrlLogin()
         {
             if (SesionUtilidades.Ambiente == AmbienteEnum.Desarrollo)
-                return "https://api2.login.plataforma.example/";
+                return UrlUtils.ObtenerUrlConfigurada("UrlApiLogin", "https://api2.login.plataforma.example/");
             else if (SesionUtilidades.Ambiente == AmbienteEnum.Preproduccion)
-                return "https://api2.login.plataforma.example/";
+                return UrlUtils.ObtenerUrlConfigurada("UrlApiLogin", "https://api2.login.plataforma.example/");
             else if (SesionUtilidades.Ambiente == AmbienteEnum.Checker)
-                return "https://api2.login.plataforma.example/";
+                return UrlUtils.ObtenerUrlConfigurada("UrlApiLogin", "https://api2.login.plataforma.example/");
             else if (SesionUtilidades.Ambiente == AmbienteEnum.Produccion)
-                return "https://api2.login.plataforma.example/";
+                return UrlUtils.ObtenerUrlConfigurada("UrlApiLogin", "https://api2.login.plataforma.example/");
             else if (SesionUtilidades.Ambiente == AmbienteEnum.Test)
-                return "https://apiloginaplicaciones.example/";
+                return UrlUtils.ObtenerUrlConfigurada("UrlApiLoginTest", "https://apiloginaplicaciones.example/");
 
-            return "https://api2.login.plataforma.example/";
+            return UrlUtils.ObtenerUrlConfigurada("UrlApiLogin", "https://api2.login.plataforma.example/");
         }
 
         public static string ObtenerUrlLogin2()
         {
-            return "https://api2.login.plataforma.example/";
+            return UrlUtils.ObtenerUrlConfigurada("UrlApiLogin", "https://api2.login.plataforma.example/");
         }
 
         public static string ObtenerUrlWebApiLogin()
@@ -58,19 +58,19 @@ namespace GarneRen.General
             {
                 if (SesionUtilidades.AmbienteWebApiLoginAccesos == AmbienteEnum.Preproduccion || SesionUtilidades.AmbienteWebApiLoginAccesos == AmbienteEnum.Checker)
                 {
-                    return "https://api2.login.plataforma.example/";
+                    return UrlUtils.ObtenerUrlConfigurada("UrlApiLogin", "https://api2.login.plataforma.example/");
                 }
 
-                return "https://api2.login.plataforma.example/";
+                return UrlUtils.ObtenerUrlConfigurada("UrlApiLogin", "https://api2.login.plataforma.example/");
             }
             else
             {
                 if (SesionUtilidades.Ambiente == AmbienteEnum.Desarrollo || SesionUtilidades.Ambiente == AmbienteEnum.Preproduccion || SesionUtilidades.Ambiente == AmbienteEnum.Checker)
-                    return "https://api2.login.plataforma.example/";
+                    return UrlUtils.ObtenerUrlConfigurada("UrlApiLogin", "https://api2.login.plataforma.example/");
                 else if (SesionUtilidades.Ambiente == AmbienteEnum.Test)
                     return ObtenerUrlLogin();
 
-                return "https://api2.login.plataforma.example/";
+                return UrlUtils.ObtenerUrlConfigurada("UrlApiLogin", "https://api2.login.plataforma.example/");
             }
         }
 
@@ -340,7 +340,7 @@ namespace GarneRen.General
             }
             catch (Exception ex)
             {
-                LogsUtils.Loguear(Tipo: TipoLogEnum.Warning, Exception: ex);
+                LogsUtils.Loguear(Tipo: TipoLogEnum.Warning, Excepcion: ex);
                 return null;
             }
         }
@@ -587,7 +587,7 @@ namespace GarneRen.General
             }
             catch (Exception ex)
             {
-                LogsUtils.Loguear(Tipo: TipoLogEnum.Warning, Exception: ex);
+                LogsUtils.Loguear(Tipo: TipoLogEnum.Warning, Excepcion: ex);
 
                 if (Respuesta != null && Respuesta.Resultado != null)
                 {
@@ -702,7 +702,7 @@ namespace GarneRen.General
             }
             catch (Exception ex)
             {
-                LogsUtils.Loguear(Tipo: TipoLogEnum.Warning, Exception: ex, EscribirEnConsola: false);
+                LogsUtils.Loguear(Tipo: TipoLogEnum.Warning, Excepcion: ex, EscribirEnConsola: false);
                 return null;
             }
         }
@@ -925,7 +925,7 @@ namespace GarneRen.General
             RespuestaWeb Respuesta = WebUtils.Post<UtilidadesMensaje>(LoginUtils.ObtenerUrlLogin() + "api/Mensaje/PostInsertarMensajeContacto", Parametros, TipoResultado: TipoResultadoWebEnum.String);
         }
 
-        public static void InsertarMensaje(int UserId, string Texto, int? ServicioID, int? UserIdReceptor, byte[] Archivo, string ExtensionArchivo)
+        public static void InsertarMensaje(int UserId, string Texto, int? ServicioID, int? UserIdReceptor, byte[] Archivo = null, string ExtensionArchivo = null)
         {
             ParametrosInsertarMensaje Parametros = new ParametrosInsertarMensaje();
             Parametros.UserId = UserId;
@@ -1227,7 +1227,7 @@ namespace GarneRen.General
             string CadenaOriginal = "LOGIN" + "|" + DiaFecha + "|" + Usuario + "|" + Contraseña;
 
             string Encriptado = SeguridadUtils.Encriptar(CadenaOriginal, WebUtilsClaves.Privenex2000);
-            string Codificado = WebUtility.UrlEncode(Encriptado);
+            string Codificado = HttpServerUtility.UrlTokenEncode(System.Text.Encoding.UTF8.GetBytes(Encriptado));
 
             return Codificado;
         }
@@ -1239,7 +1239,7 @@ namespace GarneRen.General
             string CadenaOriginal = "LOGIN" + "|" + DiaFecha + "|" + Usuario;
 
             string Encriptado = SeguridadUtils.Encriptar(CadenaOriginal, WebUtilsClaves.Privenex2000);
-            string Codificado = WebUtility.UrlEncode(Encriptado);
+            string Codificado = HttpServerUtility.UrlTokenEncode(System.Text.Encoding.UTF8.GetBytes(Encriptado));
 
             return Codificado;
         }
@@ -1251,7 +1251,7 @@ namespace GarneRen.General
             string CadenaOriginal = "LOGIN" + "|" + DiaFecha + "|" + Usuario + "|" + "<CLAVE>";
 
             string Encriptado = SeguridadUtils.Encriptar(CadenaOriginal, WebUtilsClaves.Alritro);
-            string Codificado = WebUtility.UrlEncode(Encriptado);
+            string Codificado = HttpServerUtility.UrlTokenEncode(System.Text.Encoding.UTF8.GetBytes(Encriptado));
 
             return Codificado;
         }
@@ -1392,6 +1392,7 @@ namespace GarneRen.General
                 Mail.Enviar = true;
                 Mail.Plantilla = PlantillaEmailEnum.Administracion;
                 Mail.Remitente = RemitenteEmailEnum.SistemaPruebaYSeguridad;
+                EmailsUtils.Enviar(Mail);
             }
         }
 

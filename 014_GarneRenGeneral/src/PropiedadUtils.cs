@@ -28,7 +28,7 @@ namespace GarneRen.General
         /// </summary>
         /// <param name="Propiedad"></param>
         /// <returns></returns>
-        public static bool EsPropiedadBasica(PropertyInfo Propiedad)
+        public static bool EsPropiedadBasica(this PropertyInfo Propiedad)
         {
             // Propiedad must not be null, because PropertyType is read directly.
             return EsPropiedadBasica(Propiedad.PropertyType);
@@ -55,7 +55,7 @@ namespace GarneRen.General
         /// </summary>
         /// <param name="Propiedad"></param>
         /// <returns></returns>
-        public static bool EsPropiedadLista(PropertyInfo Propiedad)
+        public static bool EsPropiedadLista(this PropertyInfo Propiedad)
         {
             // True only for List<T> itself. Arrays, IList<T> and classes derived from List<T>
             // return false.
@@ -111,7 +111,7 @@ namespace GarneRen.General
         /// <param name="Valor"></param>
         /// <param name="Tipo"></param>
         /// <returns></returns>
-        public static object ObtenerValorDefecto(object Valor, Type Tipo)
+        public static object ObtenerValorDefecto(this object Valor, Type Tipo)
         {
             // These are sample values, not the language defaults. DateTime.Now changes on every
             // call. Types with no branch, including decimal and byte[], return Valor unchanged.

@@ -6,10 +6,20 @@ namespace GarneRen.General
     public static class UrlUtils
     {
 
-        public const string ApiLogin = "https://api2.login.example/";
-        public const string ApiAccesoLogin = "https://api2.login.example/";
-        public const string ApiLoginAzure = "https://apilogin-azure.example/";
-        public const string ApiTelegram = "https://api.telegram.org/";
+        public static readonly string ApiLogin = ObtenerUrlConfigurada("UrlApiLoginAplicacion", "https://api2.login.example/");
+        public static readonly string ApiAccesoLogin = ObtenerUrlConfigurada("UrlApiAccesoLogin", "https://api2.login.example/");
+        public static readonly string ApiLoginAzure = ObtenerUrlConfigurada("UrlApiLoginAzure", "https://apilogin-azure.example/");
+        public static readonly string ApiTelegram = ObtenerUrlConfigurada("UrlApiTelegram", "https://api.telegram.org/");
+
+        /// <summary>
+        /// URL base de una API remota: el appSetting Clave del archivo de configuración, o la URL predeterminada si no está.
+        /// </summary>
+        public static string ObtenerUrlConfigurada(string Clave, string UrlPredeterminada)
+        {
+            string Url = System.Configuration.ConfigurationManager.AppSettings[Clave];
+
+            return Url != null && Url.Trim() != "" ? Url.Trim() : UrlPredeterminada;
+        }
 
 
         public static string CorregirURL(string URL)

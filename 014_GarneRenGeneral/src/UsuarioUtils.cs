@@ -108,7 +108,7 @@ namespace GarneRen.General
             byte[] salt;
             byte[] key;
 
-            derivador = new Rfc2898DeriveBytes(password, saltSize, 1000);
+            derivador = passwordSalt != null && passwordSalt != "" ? new Rfc2898DeriveBytes(password, Convert.FromBase64String(passwordSalt), 1000) : new Rfc2898DeriveBytes(password, saltSize, 1000);
 
             // Generamos salt
             salt = derivador.Salt;

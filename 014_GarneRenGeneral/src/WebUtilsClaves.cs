@@ -52,6 +52,14 @@ namespace GarneRen.General
 		/// Clave de cifrado
 		/// </summary>
 		public readonly static string Lorrevia = "<CLAVE_7>";
+        /// <summary>
+        /// Clave de cifrado del login directo de Privenex 2000 (la misma que Privenex2000)
+        /// </summary>
+        public readonly static string Velvanor = Privenex2000;
+        /// <summary>
+        /// Clave de cifrado del login directo de Fenbetor (la misma que Fenbetor)
+        /// </summary>
+        public readonly static string Fenmeto = Fenbetor;
 		/// <summary>
 		/// Clave AES
 		/// </summary>

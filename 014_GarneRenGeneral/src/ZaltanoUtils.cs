@@ -23,7 +23,7 @@ namespace GarneRen.General
                 // The request always sends project 0.
                 L.Proyecto = 0;
 
-                var Resultado = WebUtils.Post<ResultadoLoginZaltano>("https://api.zaltano.com.ar/mongo/api/Account/Login",L);
+                var Resultado = WebUtils.Post<ResultadoLoginZaltano>(UrlUtils.ObtenerUrlConfigurada("UrlApiZaltano", "https://api.zaltano.com.ar/mongo/") + "api/Account/Login",L);
 
                 // Cast from the wrapper's untyped result.
                 return (ResultadoLoginZaltano)Resultado.Resultado;
@@ -53,7 +53,7 @@ namespace GarneRen.General
                     B.IgnorarLimite = true;
 
                     // The token goes in the Authorization header as "Bearer <token>".
-                    var RetornoArticulos = WebUtils.Post<List<ArticuloZaltano>>("https://api.zaltano.com.ar/mongo/api/Catalogo/BusquedaArticulosCompleto", B, null, null, null, null, null, "Bearer " + Resultado.AccessToken);
+                    var RetornoArticulos = WebUtils.Post<List<ArticuloZaltano>>(UrlUtils.ObtenerUrlConfigurada("UrlApiZaltano", "https://api.zaltano.com.ar/mongo/") + "api/Catalogo/BusquedaArticulosCompleto", B, null, null, null, null, null, "Bearer " + Resultado.AccessToken);
 
                     return (List<ArticuloZaltano>)RetornoArticulos.Resultado;
                 }
@@ -80,7 +80,7 @@ namespace GarneRen.General
 
                 if (Resultado != null)
                 {
-                    var RetornoCatalogos = WebUtils.Get<List<CatalogoZaltano>>("https://api.zaltano.com.ar/mongo/api/Catalogo/GetCatalogos", null, null, null, "Bearer " + Resultado.AccessToken);
+                    var RetornoCatalogos = WebUtils.Get<List<CatalogoZaltano>>(UrlUtils.ObtenerUrlConfigurada("UrlApiZaltano", "https://api.zaltano.com.ar/mongo/") + "api/Catalogo/GetCatalogos", null, null, null, "Bearer " + Resultado.AccessToken);
 
                     return (List<CatalogoZaltano>)RetornoCatalogos.Resultado;
                 }

@@ -15,7 +15,10 @@ namespace GarneRen.General.BaseDatos
         /// The numbers are explicit, so renumbering changes any value already stored or sent as an
         /// integer and makes it read as a different direction.
         /// </summary>
-        Descendente = 2
+        Descendente = 2,
+        // Otras grafías de los mismos órdenes
+        ASC = Ascendente,
+        DESC = Descendente
     }
 
     /// <summary>
@@ -63,6 +66,9 @@ namespace GarneRen.General.BaseDatos
         /// <summary>
         /// El valor de una propiedad no es nulo
         /// </summary>
-        NoEsNULL = 10
+        NoEsNULL = 10,
+        // Otras grafías de Igual
+        IgualA = Igual,
+        IgualQue = Igual
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Drawing;
 using ImageMagick;
-using Ghostscript.NET;
 
 namespace GarneRen.General.Imagen
 {

@@ -223,6 +223,16 @@ namespace GarneRen.General.BaseDatos.SQL
             }
         }
 
+        /// <summary>
+        /// Inserta el objeto; con IdentityInsert devuelve el ID (identidad) generado por la inserción, si no 0.
+        /// </summary>
+        public static int Insertar(object Objeto, string ConnectionString, bool IdentityInsert)
+        {
+            int ID = Insertar(Objeto, ConnectionString);
+
+            return IdentityInsert ? ID : 0;
+        }
+
         public static int Insertar(object Objeto, string ConnectionString, string NombreTabla = null, bool? ChequearExiste = null, bool? ActualizarSiExiste = null, bool? CrearTablaSiNoExiste = null, bool ModificarSoloSiCambia = false, int? UserId = null)
         {
             try

@@ -85,7 +85,7 @@ namespace GarneRen.General.BaseDatos.Utilidades
                     {
                         // A null UserId matches no rows through "UserId = @UserId", so only
                         // default templates come back.
-                        resultado = conn.Query<WebUtilsListaPlantilla>("Select * from WebUtilsListaPlantilla where Nombre = @ListaID and (UserId = @UserId or Predeterminada = 1)", new { ListaID = lista.ID, UserId }).ToList();
+                        resultado = conn.Query<WebUtilsListaPlantilla>("Select * from WebUtilsListaPlantilla where ListaID = @ListaID and (UserId = @UserId or Predeterminada = 1)", new { ListaID = lista.ID, UserId }).ToList();
                     }
                 }
                 return resultado;

@@ -8,9 +8,7 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Collections.Generic;
 using System.Linq;
-using GarneRen.General.Comunicaciones.Mails;
 using GarneRen.General.Entidades;
-using GarneRen.General.Excepciones;
 
 namespace GarneRen.General.BaseDatos.Utilidades
 {

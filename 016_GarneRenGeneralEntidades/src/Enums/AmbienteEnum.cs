@@ -11,5 +11,11 @@ namespace GarneRen.General.Entidades.Enums
         Local            = 3,
         Produccion2      = 4,
         ProduccionAzure  = 5,
+        // Nombres que usa GarneRen.General: los que significan lo mismo toman el valor existente.
+        Prueba           = Test,
+        PRODUCTIVO       = Produccion,
+        Desarrollo       = 6,
+        Preproduccion    = 7,
+        Checker          = 8,
     }
 }

@@ -28,5 +28,21 @@ namespace GarneRen.General.Entidades.Enums
         IEXT              = 21,
         REF               = 22,
         QDDTREGSUS        = 23,
+        // Campos de carátula por nombre (DespachoUtils)
+        TipoOperaciónID    = 24,
+        Número             = 25,
+        VIA                = 26,
+        AduanaID           = 27,
+        CONSIGNACIÓN       = 28,
+        BOGUNES            = 29,
+        ULTIMACONFIRMACION = 30,
+        FOBEstimado        = 31,
+        PesoEstimado       = 32,
+        TEXTO              = 33,
+        RealizacionInspeccion = 34,
+        VIADEPUERTO        = 35,
+        PuertoID           = 36,
+        DespachanteCUIT    = 37,
+        ImportadorCUIT     = 38,
     }
 }

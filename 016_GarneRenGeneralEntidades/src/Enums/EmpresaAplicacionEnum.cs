@@ -11,5 +11,7 @@ namespace GarneRen.General.Entidades.Enums
         Privenex2000 = 1,
 
         Peltetor = 2,
+        Privenex = Privenex2000,
+        OpenMarket = 3,
     }
 }

@@ -17,6 +17,8 @@ namespace GarneRen.General.Entidades.Enums
         Aleman,
 
         // Portugués
-        Portugues
+        Portugues,
+        // Español (España): mismo valor que Español
+        ES_ES = Español
     }
 }

@@ -13,5 +13,11 @@ namespace GarneRen.General.Entidades.Enums
         Organizacion              =  5,
         Pelratec                   =  6,
         PrivenexDrive                =  7,
+        // Nombres de las plantillas publicadas ({nombre}.htm); las tres primeras son las de Privenex2000.
+        Velvanor                  =  Privenex2000,
+        VelvanorClasifica         =  Privenex2000_Clasifica,
+        VelvanorSoloEncabezado    =  Privenex2000_SoloEncabezado,
+        DocumentosWeb             =  8,
+        Estandar                  =  9,
     }
 }

@@ -6,6 +6,8 @@ namespace GarneRen.General.Entidades.Enums
     public enum TipoSeparacionListaEnum
     {
         Bloque = 1,
-        Coma = 2
+        Coma = 2,
+        Cajas = Bloque,
+        ComasVaRecibiendo = Coma
     }
 }

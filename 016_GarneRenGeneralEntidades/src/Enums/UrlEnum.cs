@@ -12,5 +12,11 @@ namespace GarneRen.General.Entidades.Enums
         Test_IP       = 4,
         Local_IP      = 5,
         ProduccionAzure = 6,
+        // Otras grafías de los mismos destinos
+        PRODUCCION    = Produccion,
+        produccion    = Produccion,
+        Prueba        = Test,
+        test          = Test,
+        local         = Local,
     }
 }

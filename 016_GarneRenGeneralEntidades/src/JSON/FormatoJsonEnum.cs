@@ -13,6 +13,10 @@ namespace GarneRen.General.Entidades.JSON
         /// <summary>
         /// Devuelve la definición de un JSON aceptable para el método
         /// </summary>
-        Definicion = 2
+        Definicion = 2,
+        /// <summary>
+        /// Igual que Definicion: la definición completa del JSON
+        /// </summary>
+        Completo = Definicion
     }
 }

@@ -35,6 +35,27 @@ namespace GarneRen.General.Entidades.Login
         /// <summary>
         /// Se pueden escribir uno o mas opciones, separadas con comas
         /// </summary>
-        TextoMultiple = 20
+        TextoMultiple = 20,
+        // Nombres que usan las vistas de búsqueda para los mismos tipos
+        Campo = Texto,
+        CampoFecha = FechaRango,
+        CampoTags = TextoMultiple,
+        Select2MultipleAduanas = Aduanas,
+        Select2MultipleAmbitos = Ambito,
+        Select2MultipleClasesDevolucionReintegro = ClaseDevolucionReintegro,
+        Select2MultipleClasesGarantia = ClaseGarantia,
+        Select2MultipleEstadosDeclaracion = EstadoDeclaracion,
+        Select2MultipleEstadosGarantia = EstadoGarantia,
+        Select2MultipleEstadosPSAD = EstadoPSAD,
+        Select2MultipleEstadosPSADAFIP = EstadoPSADAFIP,
+        Select2MultipleEstadosReintegro = EstadoReintegro,
+        Select2MultipleTransportes = MedioTransporte,
+        Select2MultipleMotivosDevolucionReintegro = MotivoDevolucionReintegro,
+        Select2MultipleMotivosGarantia = MotivoGarantia,
+        Select2MultiplePaises = PaisRensatix,
+        Select2MultipleSubregimenes = Subregimen,
+        Select2MultipleTiposGarantia = TipoGarantia,
+        Select2MultipleImportadoresExportadores = ImportadoresExportadores,
+        Select2MultipleDespachantes = Despachantes,
     }
 }

@@ -31,6 +31,8 @@ namespace GarneRen.General.Entidades.Login
 
         public List<UtilidadesOrganizacion> Organizaciones { get; set; }
 
+        public List<UtilidadesUsuario> Contactos { get; set; }
+
         public List<UtilidadesPersonaPosicionOrganizacion> PosicionesOrganizacion { get; set; }
 
         public List<UtilidadesUsuarioPosicionOrganizacion> PosicionesUsuarioOrganizacion { get; set; }

@@ -6,7 +6,7 @@ namespace GarneRen.General.Entidades.RET
     /// SUB-ITEM, no en el XML
     /// </summary>
     [XmlType("SUBITEM")]
-    public class SubItemRET
+    public partial class SubItemRET
     {
     }
 }

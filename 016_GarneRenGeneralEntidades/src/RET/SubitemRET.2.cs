@@ -7,8 +7,7 @@ namespace GarneRen.General.Entidades.RET
     /// Binds one SUBITEM element; every value is an XML attribute kept as a string, so no number
     /// parsing happens during deserialization and malformed amounts load unchanged.
     /// </summary>
-    [XmlType(TypeName = "SUBITEM")]
-    public class SubItemRET
+    public partial class SubItemRET
     {
         /// <summary>
         /// An empty DisplayName means this property has no export column code attached, unlike its

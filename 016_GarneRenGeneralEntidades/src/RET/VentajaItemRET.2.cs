@@ -7,8 +7,7 @@ namespace GarneRen.General.Entidades.RET
     /// Shares the LINEAS_VENTAJAS type name with VentajaRET, so both cannot be registered in one
     /// XmlSerializer without a namespace to tell them apart.
     /// </summary>
-    [XmlType(TypeName = "LINEAS_VENTAJAS")]
-    public class VentajaItemRET
+    public partial class VentajaItemRET
     {
         [XmlAttribute, DisplayName("CSRG")]
         public string CODIGO { get; set; }

@@ -5,8 +5,8 @@ namespace GarneRen.General.Entidades.RET
     /// <summary>
     /// VENTAJAS del ITEM, NO LO TIENE EN EL XML
     /// </summary>
-    [XmlType(Namespace = "Item")]
-    public class VentajaItemRET
+    [XmlType(TypeName = "LINEAS_VENTAJAS", Namespace = "Item")]
+    public partial class VentajaItemRET
     {
     }
 }

@@ -15,6 +15,7 @@ namespace GarneRen.General.Entidades.SQL
         Dentro = 8,
         EsNULL = 9,
         NoEsNULL = 10,
-        NoContiene = 11
+        NoContiene = 11,
+        NotLike = NoContiene
 }
     }

@@ -13,5 +13,13 @@ namespace GarneRen.General.Entidades.Atributos.SQL
         nchar      = 5,
         varchar    = 6,
         Float      = 7,
+        // Nombres que usa SqlUtils (BaseDatos) para los mismos tipos
+        SQLInt       = Entero,
+        SQLStringMax = Nvarchar,
+        SQLDateTime  = DateTime,
+        SQLBit       = Bit,
+        SQLChar      = nchar,
+        SQLVarchar   = varchar,
+        SQLFloat     = Float,
     }
 }

@@ -8,5 +8,10 @@ namespace GarneRen.General.Entidades.Enums.WebUtils
         Izquierda = 1,
         Derecha = 2,
         Centro = 3,
+        IZQUIERDA = Izquierda,
+        CENTRO = Centro,
+        Centrado = Centro,
+        // Números: alineados a la derecha
+        Numero = Derecha,
     }
 }

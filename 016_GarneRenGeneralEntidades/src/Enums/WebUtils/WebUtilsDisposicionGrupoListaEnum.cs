@@ -6,6 +6,7 @@ namespace GarneRen.General.Entidades.Enums.WebUtils
     public enum WebUtilsDisposicionGrupoListaEnum
     {
         Vertical = 1,
-        Horizontal = 2
+        Horizontal = 2,
+        EnLinea = Horizontal
     }
 }

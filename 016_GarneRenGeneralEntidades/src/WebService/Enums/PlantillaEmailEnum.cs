@@ -13,5 +13,6 @@ namespace GarneRen.General.Entidades.WebService.Enums
         Privenex2000_SoloEncabezado= 6,
         Organizacion            = 7,
         Dalraren                 = 8,
+        Administracion          = 9,
     }
 }

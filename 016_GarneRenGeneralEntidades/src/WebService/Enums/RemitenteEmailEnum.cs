@@ -28,6 +28,10 @@ namespace GarneRen.General.Entidades.WebService.Enums
         /// <summary>
         /// Value 5, after the named senders.
         /// </summary>
-        NoResponder = 5
+        NoResponder = 5,
+        /// <summary>
+        /// Sistema de prueba y seguridad
+        /// </summary>
+        SistemaPruebaYSeguridad = 6
     }
 }

@@ -25,6 +25,10 @@ namespace GarneRen.General.Entidades.WebUtils.Enums
         /// <summary>
         /// El usuario no tiene permisos para la acción
         /// </summary>
-        SinPermisos = 4
+        SinPermisos = 4,
+        /// <summary>
+        /// Mismo valor que Error
+        /// </summary>
+        ResultadoNoOk = Error
     }
 }

@@ -7,6 +7,7 @@ namespace GarneRen.General.Entidades.WebUtils.Enums
     {
         Izquierda = 1,
         Centro = 2,
-        Derecha = 3
+        Derecha = 3,
+        Centrado = Centro
     }
 }
