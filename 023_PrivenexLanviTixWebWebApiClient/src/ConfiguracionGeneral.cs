@@ -11,7 +11,7 @@ namespace Privenex.LanviTix.Web.WebApiClient
         public static string ObtenerRutaWebApi()
         {
             // Endpoint paths are appended directly, so this must keep its trailing slash.
-            return "https://api.example/api/";
+            return System.Configuration.ConfigurationManager.AppSettings["RutaWebApiLanviTix"] ?? "https://api.example/api/";
         }
     }
 }

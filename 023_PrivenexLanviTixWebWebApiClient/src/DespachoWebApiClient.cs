@@ -17,7 +17,7 @@ namespace Privenex.LanviTix.Web.WebApiClient
         /// </summary>
         public static ListaDespachos ObtenerDespachos(FiltrosDespachosWebApi Filtros)
         {
-            RespuestaWeb respuestaWeb = WebUtils.Post<List<LanviTix_DDT>>(Url: ConfiguracionGeneral.ObtenerRutaWebApi() + "Despacho/PostObtenerDespachos", parametro: Filtros,
+            RespuestaWeb respuestaWeb = WebUtils.Post<ListaDespachos>(Url: ConfiguracionGeneral.ObtenerRutaWebApi() + "Despacho/PostObtenerDespachos", parametro: Filtros,
                 tipoResultado: TipoResultadoWebEnum.JSON, usarCertificadoDigitalCliente: true);
 
             return (ListaDespachos)respuestaWeb.Resultado;

@@ -4,15 +4,10 @@ using System.Configuration;
 using Privenex.Coordinador.Interfaces;
 using Privenex.Coordinador.Interfaces.Models;
 using System.Linq;
-using Privenex.Lib.Dirs;
-using Privenex.Lib.Debug;
-using Privenex.Lib.Load;
 using System.Threading.Tasks;
 using Privenex.VMService.Lib;
 using System.Reflection;
 using System.Diagnostics;
-using Privenex.Lib.CustomData;
-using static Privenex.VMService.Lib.Server.API_Server;
 
 namespace Privenex.VMService
 {

@@ -2,7 +2,6 @@ using System.Linq;
 using Privenex.LanviTix.Modelo.Model;
 using GarneRen.General.BaseDatos.SQL;
 using Dapper;
-using GarneRen.General.Util;
 using System.Collections.Generic;
 
 namespace Privenex.LanviTix.Datos.DA

@@ -1,8 +1,6 @@
 using Privenex.LanviTix.Modelo.Model;
 using GarneRen.General.BaseDatos.SQL;
-using GarneRen.General.Constantes;
 using GarneRen.General.Entidades.Grilla;
-using GarneRen.General.Texto;
 using Dapper;
 using System;
 using System.Collections.Generic;
@@ -102,7 +100,7 @@ namespace Privenex.LanviTix.Datos.DA
                     {
                         // IncluirRespuestasPerfil is passed through as given, null included, to
                         // decide whether the profile's answers are loaded.
-                        var PerfilVentanaRensatix = PerfilVentanasRensatixDA.Seleccionar(PerfilVentanasRensatixID: Despacho.PerfilVentanasRensatixID, IncluirRespuestasPerfilVentanas: IncluirRespuestasPerfil).FirstOrDefault();
+                        var PerfilVentanaRensatix = PerfilVentanasRensatixDA.Seleccionar(PerfilID: Despacho.PerfilVentanasRensatixID, IncluirRespuestasVentanaRensatix: IncluirRespuestasPerfil).FirstOrDefault();
 
                         Despacho.PerfilVentanasRensatix = PerfilVentanaRensatix;
                     }
@@ -126,7 +124,7 @@ namespace Privenex.LanviTix.Datos.DA
 
             if (!ModificarDespacho)
             {
-                Utilidades.General.LogsUtils.Loguear("LanviTix_DDTDA - Error al modificar", Utilidades.General.Entidades.WebService.Enums.TipoLogEnum.Error);
+                GarneRen.General.LogsUtils.Loguear("LanviTix_DDTDA - Error al modificar", GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Error);
             }
         }
 
@@ -188,7 +186,7 @@ namespace Privenex.LanviTix.Datos.DA
 
             using (System.Data.IDbConnection con = new SqlConnection(connection))
             {
-                return con.Query<int>("SELECT MAX(ID) FROM LanviTix_DDT").FirstOrDefault();
+                return con.Query<int?>("SELECT MAX(ID) FROM LanviTix_DDT").FirstOrDefault() ?? 0;
             }
         }
 

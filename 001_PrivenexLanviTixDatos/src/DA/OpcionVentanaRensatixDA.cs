@@ -28,7 +28,7 @@ namespace Privenex.LanviTix.Datos.DA
         }
         public static int Insertar(OpcionVentanaRensatix OpcionVentanaRensatix)
         {
-            return Utilidades.General.BaseDatos.SQL.SqlUtils.Insertar(OpcionVentanaRensatix, ConnectionString.LanviTix());
+            return GarneRen.General.BaseDatos.SQL.SqlUtils.Insertar(OpcionVentanaRensatix, ConnectionString.LanviTix());
 			
         }
 			

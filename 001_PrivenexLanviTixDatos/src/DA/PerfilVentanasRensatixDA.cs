@@ -25,13 +25,13 @@ namespace Privenex.LanviTix.Datos.DA
             foreach (var Perfil in Resultado)
             {
                 if (IncluirRespuestasVentanaRensatix == null || IncluirRespuestasVentanaRensatix == true)
-                    Perfil.Respuestas = RespuestaVentanaRensatixDA.Seleccionar(PerfilID: Perfil.ID, IncluirRespuestasBoton: IncluirRespuestasBotonVentanaRensatix, IncluirRespuestasOpcion: IncluirRespuestasOpcionVentanaRensatix);
+                    Perfil.Respuestas = RespuestaVentanaRensatixDA.Seleccionar(PerfilID: Perfil.ID, IncluirBotonVentanaRensatix: IncluirRespuestasBotonVentanaRensatix, IncluirOpcionVentanaRensatix: IncluirRespuestasOpcionVentanaRensatix);
             }
             return Resultado;
         }
         public static int Insertar(PerfilVentanasRensatix Perfil)
         {
-            return Utilidades.General.BaseDatos.SQL.SqlUtils.Insertar(Perfil, ConnectionString.LanviTix());
+            return GarneRen.General.BaseDatos.SQL.SqlUtils.Insertar(Perfil, ConnectionString.LanviTix());
 			
         }
 		

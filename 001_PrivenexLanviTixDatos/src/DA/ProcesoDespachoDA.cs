@@ -113,14 +113,14 @@ namespace Privenex.LanviTix.Datos.DA
         public static ProcesoDespacho SeleccionarUltimo(int DespachoID)
         {
             ProcesoDespacho ProcesoDespacho = new ProcesoDespacho();
-            List<Utilidades.General.BaseDatos.FiltroWhere> filtroWheres = new List<Utilidades.General.BaseDatos.FiltroWhere>();
+            List<GarneRen.General.BaseDatos.FiltroWhere> filtroWheres = new List<GarneRen.General.BaseDatos.FiltroWhere>();
             // Only the filter column's value is set on this instance; it carries the value for the
             // IgualQue filter below.
             ProcesoDespacho.LanviTix_DDTID = DespachoID;
-            filtroWheres.Add(new Utilidades.General.BaseDatos.FiltroWhere() { NombreColumna = "LanviTix_DDTID", TipoComparacion = Utilidades.General.BaseDatos.TipoComparacionFiltroWhereEnum.IgualQue});
-            Utilidades.General.BaseDatos.OrderBy orderBy = new Utilidades.General.BaseDatos.OrderBy();
+            filtroWheres.Add(new GarneRen.General.BaseDatos.FiltroWhere() { NombreColumna = "LanviTix_DDTID", TipoComparacion = GarneRen.General.BaseDatos.TipoComparacionFiltroWhereEnum.IgualQue});
+            GarneRen.General.BaseDatos.OrderBy orderBy = new GarneRen.General.BaseDatos.OrderBy();
             orderBy.NombreColumna = "ID";
-            orderBy.Tipo = Utilidades.General.BaseDatos.TIpoOrderByEnum.DESC;
+            orderBy.Tipo = GarneRen.General.BaseDatos.TIpoOrderByEnum.DESC;
             // Limit of 1 with ID descending picks the newest row.
             ProcesoDespacho ProcesoOriginal = SqlUtils.Seleccionar<ProcesoDespacho>(ProcesoDespacho, ConnectionString.LanviTix(), filtroWheres, 1, orderBy).FirstOrDefault();
             return ProcesoOriginal;

@@ -1,5 +1,6 @@
 using Privenex.LanviTix.Modelo.Model;
 using Privenex.LanviTix.Modelo.Ventanas;
+using Privenex.LanviTix.Modelo.Enum;
 using GarneRen.General.BaseDatos.SQL;
 using Dapper;
 using System.Collections.Generic;
@@ -66,41 +67,41 @@ namespace Privenex.LanviTix.Datos.DA
                 {
                     VentanaRensatix_InputBox Events_InputBox = (VentanaRensatix_InputBox)VentanaEvents;
                     VentanaRensatix.Texto = Events_InputBox.Texto;
-                    VentanaRensatix.TipoVentanaRensatixID = (int)Tipo_Ventana.InputBox;
+                    VentanaRensatix.TipoVentanaRensatixID = (int)TipoVentanaRensatixEnum.InputBox;
                 }
                 else if (VentanaEvents is VentanaRensatix_MessageBox)
                 {
                     VentanaRensatix_MessageBox Events_MessageBox = (VentanaRensatix_MessageBox)VentanaEvents;
                     VentanaRensatix.Texto = Events_MessageBox.Mensaje;
-                    VentanaRensatix.TipoVentanaRensatixID = (int)Tipo_Ventana.MessageBox;
+                    VentanaRensatix.TipoVentanaRensatixID = (int)TipoVentanaRensatixEnum.MessageBox;
                 }
                 else if (VentanaEvents is VentanaRensatix_ListView)
                 {
-                    VentanaRensatix.TipoVentanaRensatixID = (int)Tipo_Ventana.ListView;
+                    VentanaRensatix.TipoVentanaRensatixID = (int)TipoVentanaRensatixEnum.ListView;
                 }
                 else if (VentanaEvents is VentanaRensatix_Documentos)
                 {
-                    VentanaRensatix.TipoVentanaRensatixID = (int)Tipo_Ventana.Documentos;
+                    VentanaRensatix.TipoVentanaRensatixID = (int)TipoVentanaRensatixEnum.Documentos;
                 }
                 else if (VentanaEvents is VentanaRensatix_Documentos_Error)
                 {
-                    VentanaRensatix.TipoVentanaRensatixID = (int)Tipo_Ventana.Documentos_Error;
+                    VentanaRensatix.TipoVentanaRensatixID = (int)TipoVentanaRensatixEnum.DocumentosError;
                 }
                 else if (VentanaEvents is VentanaRensatix_Manifiesto_Bultos)
                 {
-                    VentanaRensatix.TipoVentanaRensatixID = (int)Tipo_Ventana.Manifiesto_Bultos;
+                    VentanaRensatix.TipoVentanaRensatixID = (int)TipoVentanaRensatixEnum.Bultos;
                 }
                 else if (VentanaEvents is VentanaRensatix_Manifiesto_Bultos_Error)
                 {
-                    VentanaRensatix.TipoVentanaRensatixID = (int)Tipo_Ventana.Manifiesto_Bultos_Error;
+                    VentanaRensatix.TipoVentanaRensatixID = (int)TipoVentanaRensatixEnum.BultosError;
                 }
                 else if (VentanaEvents is VentanaRensatix_Certificacion_Pac)
                 {
-                    VentanaRensatix.TipoVentanaRensatixID = (int)Tipo_Ventana.Certificacion_Pac;
+                    VentanaRensatix.TipoVentanaRensatixID = (int)TipoVentanaRensatixEnum.Certificaciones;
                 }
                 else if (VentanaEvents is VentanaRensatix_Certificacion_Pac_Error)
                 {
-                    VentanaRensatix.TipoVentanaRensatixID = (int)Tipo_Ventana.Certificacion_Pac_Error;
+                    VentanaRensatix.TipoVentanaRensatixID = (int)TipoVentanaRensatixEnum.CertificacionesError;
                 }
                 // The window is inserted first so its buttons and options can reference its new
                 // ID. The inserts are not in a transaction.

@@ -29,6 +29,7 @@ namespace Privenex.LanviTix.Datos.Migrations
             get { return Resources.GetString("Target"); }
         }
 
+#if LANVITIX_REPETIDO // repite el Down de InitialCreate.cs
         /// <summary>
         /// Rollback drops all seventeen tables together with their rows.
         /// </summary>
@@ -52,5 +53,6 @@ namespace Privenex.LanviTix.Datos.Migrations
             DropTable("dbo.LanviTix_BUL");
             DropTable("dbo.LanviTix_ART");
         }
+#endif
     }
 }

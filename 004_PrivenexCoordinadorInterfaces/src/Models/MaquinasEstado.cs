@@ -9,6 +9,11 @@ namespace Privenex.Coordinador.Interfaces.Models
 
         Running,
 
-        Off
+        Off,
+
+        // Nombres con que el servicio de máquinas (Privenex.VMService) guarda los mismos estados
+        Encendido = Running,
+
+        Apagado = Off
     }
 }

@@ -105,21 +105,21 @@ namespace Privenex.LanviTix.Modelo.Auxiliar
         [WebUtilsListaAtributo(MostrarEnLista = false, Filtro = false)]
         public List<int> NrosItems { get; set; }
         [DisplayName("Items")]
-        [WebUtilsListaAtributo(Alineacion = Utilidades.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.CENTRO, MostrarEnLista = true, Filtro = false)]
+        [WebUtilsListaAtributo(Alineacion = GarneRen.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.CENTRO, MostrarEnLista = true, Filtro = false)]
         public string Items { get; set; }
         [DisplayName("Codigo")]
         [XmlAttribute]
-        [WebUtilsListaAtributo(Alineacion = Utilidades.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.CENTRO, NombreIdentificador = true, MostrarEnLista = true)]
+        [WebUtilsListaAtributo(Alineacion = GarneRen.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.CENTRO, NombreIdentificador = true, MostrarEnLista = true)]
         [MaxLength(16)]
         public string CCPL { get; set; }
         [DisplayName("Tipo de dato")]
         [XmlAttribute]
-        [WebUtilsListaAtributo(Alineacion = Utilidades.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.CENTRO, MostrarEnLista = true)]
+        [WebUtilsListaAtributo(Alineacion = GarneRen.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.CENTRO, MostrarEnLista = true)]
         [MaxLength(1)]
         public string ICPLDIF { get; set; }
         [DisplayName("Valor")]
         [XmlAttribute]
-        [WebUtilsListaAtributo(Alineacion = Utilidades.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.IZQUIERDA, MostrarEnLista = true)]
+        [WebUtilsListaAtributo(Alineacion = GarneRen.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.IZQUIERDA, MostrarEnLista = true)]
         [MaxLength(40)]
         public string MCPL { get; set; }
 
@@ -138,9 +138,9 @@ namespace Privenex.LanviTix.Modelo.Auxiliar
         [WebUtilsListaAtributo(MostrarEnLista = false, Filtro = false)]
         public List<int> NrosItems { get; set; }
         [DisplayName("Items")]
-        [WebUtilsListaAtributo(Alineacion = Utilidades.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.CENTRO, MostrarEnLista = true, Filtro = false)]
+        [WebUtilsListaAtributo(Alineacion = GarneRen.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.CENTRO, MostrarEnLista = true, Filtro = false)]
         public string Items { get; set; }
-        [Utilidades.General.Entidades.Atributos.SQL.SqlAttribute(WhereUpdate = true, WhereDelete = true, Actualizable = false)]
+        [GarneRen.General.Entidades.Atributos.SQL.SqlAttribute(WhereUpdate = true, WhereDelete = true, Actualizable = false)]
         [WebUtilsListaAtributo(EsIdentificador = true, MostrarEnLista = false, Filtro = false)]
         public int ID { get; set; }
         [XmlAttribute]
@@ -154,7 +154,7 @@ namespace Privenex.LanviTix.Modelo.Auxiliar
         public virtual LanviTix_DDT LanviTix_DDT { get; set; }
         [DisplayName("Codigo")]
         [XmlAttribute]
-        [WebUtilsListaAtributo(Alineacion = Utilidades.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.CENTRO, MostrarEnLista = true, NombreIdentificador = true)]
+        [WebUtilsListaAtributo(Alineacion = GarneRen.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.CENTRO, MostrarEnLista = true, NombreIdentificador = true)]
         [MaxLength(16)]
         public string CSRG { get; set; }
 

@@ -11,6 +11,6 @@ namespace Privenex.LanviTix.Modelo.Auxiliar
     {
         public List<LanviTix_DDT> Despachos { get; set; }
 
-        public Utilidades.General.Entidades.Grilla.Paginador Paginador { get; set; }
+        public GarneRen.General.Entidades.Grilla.Paginador Paginador { get; set; }
     }
 }

@@ -1,4 +1,3 @@
-using Privenex.LanviTix.Modelo.Enums;
 using GarneRen.General.Entidades.Atributos.SQL;
 
 namespace Privenex.LanviTix.Modelo.Model

@@ -1,4 +1,3 @@
-using Privenex.LanviTix.Modelo.Eventos;
 using Privenex.LanviTix.Modelo.WebApi;
 using GarneRen.General.Entidades.Atributos.SQL;
 using System;

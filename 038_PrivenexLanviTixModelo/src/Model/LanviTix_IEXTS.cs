@@ -12,7 +12,7 @@ namespace Privenex.LanviTix.Modelo.Model
 	{
 		[Key]
 		[XmlAttribute]
-        [Utilidades.General.Entidades.Atributos.SQL.Sql(Actualizable=false,WhereUpdate=true)]
+        [GarneRen.General.Entidades.Atributos.SQL.Sql(Actualizable=false,WhereUpdate=true)]
 		public string OFIC { get; set; }
 		[XmlAttribute]
 		[MaxLength(20)]

@@ -34,7 +34,7 @@ namespace Privenex.LanviTix.Modelo.Model
         /// ISBT is the name shown as the row label in lists.
         /// </summary>
         [XmlAttribute,DisplayName("Nro. Subitem")]
-        [WebUtilsListaAtributo(NombreIdentificador=true, MostrarEnLista=true, Alineacion=Utilidades.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.Centrado, NombreColumna="Nro. Subitem")]
+        [WebUtilsListaAtributo(NombreIdentificador=true, MostrarEnLista=true, Alineacion=GarneRen.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.Centrado, NombreColumna="Nro. Subitem")]
         [MaxLength(4)]
         public string ISBT { get; set; }
 		
@@ -42,12 +42,12 @@ namespace Privenex.LanviTix.Modelo.Model
         /// Totalizar sums this column, so null values have to be tolerated by the totalling.
         /// </summary>
         [XmlAttribute,DisplayName("Monto FOB")]
-        [WebUtilsListaAtributo(Totalizar=true, MostrarEnLista=true, Alineacion=Utilidades.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.Derecha, NombreColumna="Monto FOB")]
+        [WebUtilsListaAtributo(Totalizar=true, MostrarEnLista=true, Alineacion=GarneRen.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.Derecha, NombreColumna="Monto FOB")]
         public double? MSBTFOB { get; set; }
 
         // Cantidad Declarada
         [XmlAttribute, DisplayName("Cantidad Declarada")]
-            [WebUtilsListaAtributo(NombreColumna = "Cantidad Declarada", Alineacion = Utilidades.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.Derecha, MostrarEnLista = true, Totalizar = true)]
+            [WebUtilsListaAtributo(NombreColumna = "Cantidad Declarada", Alineacion = GarneRen.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.Derecha, MostrarEnLista = true, Totalizar = true)]
         public double? QSBTUNTDCL { get; set; }
 		[XmlAttribute]
 		public double? MSBTUNITAR { get; set; }
@@ -55,10 +55,10 @@ namespace Privenex.LanviTix.Modelo.Model
 		[MaxLength(40)]
 		public string LSBTMARCA { get; set; }
 		[XmlAttribute, DisplayName("Cantidad Unidades Derecho Especifico")]
-            [WebUtilsListaAtributo(NombreColumna = "Cant. Unid. Der. Espec.", Alineacion = Utilidades.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.Derecha, MostrarEnLista = true, Totalizar = true)]
+            [WebUtilsListaAtributo(NombreColumna = "Cant. Unid. Der. Espec.", Alineacion = GarneRen.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.Derecha, MostrarEnLista = true, Totalizar = true)]
         public double? QSBTDE { get; set; }
         [XmlAttribute, DisplayName("Sufijos")]
-            [WebUtilsListaAtributo(NombreColumna = "Sufijos", Alineacion=Utilidades.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.Izquierda, MostrarEnLista=true)]
+            [WebUtilsListaAtributo(NombreColumna = "Sufijos", Alineacion=GarneRen.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.Izquierda, MostrarEnLista=true)]
         [MaxLength(250)]
         public string CSBTSVL { get; set; }
 		[XmlAttribute]
@@ -72,13 +72,13 @@ namespace Privenex.LanviTix.Modelo.Model
 		[XmlAttribute]
 		public double? MSBTFOBDOL { get; set; }
 		[XmlAttribute, DisplayName("Cantidad estadistica")]
-            [WebUtilsListaAtributo(NombreColumna = "Cant. Est.", Alineacion = Utilidades.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.Derecha, MostrarEnLista = true, Totalizar = true)]
+            [WebUtilsListaAtributo(NombreColumna = "Cant. Est.", Alineacion = GarneRen.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.Derecha, MostrarEnLista = true, Totalizar = true)]
         public double? QSBTUNTEST { get; set; }
 		[XmlAttribute]
 		public double? QSBTVALST { get; set; }
 
         [XmlAttribute, DisplayName("Codigo Producto")]
-            [WebUtilsListaAtributo(NombreColumna = "Codigo Producto", Alineacion=Utilidades.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.Izquierda, MostrarEnLista=true)]
+            [WebUtilsListaAtributo(NombreColumna = "Codigo Producto", Alineacion=GarneRen.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.Izquierda, MostrarEnLista=true)]
         [MaxLength(14)]
         public string CSBTCODEAN { get; set; }
 

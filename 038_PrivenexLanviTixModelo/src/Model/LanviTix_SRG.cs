@@ -24,16 +24,16 @@ namespace Privenex.LanviTix.Modelo.Model
 		/// </summary>
 		[XmlAttribute]
         [MaxLength(4)]
-        [Utilidades.General.Entidades.Atributos.SQL.Sql(WhereExiste = true)]
+        [GarneRen.General.Entidades.Atributos.SQL.Sql(WhereExiste = true)]
         public string NART { get; set; }
 
-        [Utilidades.General.Entidades.Atributos.SQL.Sql(WhereExiste = true)]
+        [GarneRen.General.Entidades.Atributos.SQL.Sql(WhereExiste = true)]
         public int LanviTix_DDTID { get; set; }
         public virtual LanviTix_DDT LanviTix_DDT { get; set; }
         [XmlAttribute,DisplayName("Codigo")]
-        [WebUtilsListaAtributo(Alineacion=Utilidades.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.Centrado, MostrarEnLista=true, NombreColumna="Codigo", NombreIdentificador=true)]
+        [WebUtilsListaAtributo(Alineacion=GarneRen.General.Entidades.Enums.WebUtils.WebUtilsAlineacionEnum.Centrado, MostrarEnLista=true, NombreColumna="Codigo", NombreIdentificador=true)]
         [MaxLength(16)]
-        [Utilidades.General.Entidades.Atributos.SQL.Sql(WhereExiste = true)]
+        [GarneRen.General.Entidades.Atributos.SQL.Sql(WhereExiste = true)]
         public string CSRG { get; set; }
 
         /// <summary>

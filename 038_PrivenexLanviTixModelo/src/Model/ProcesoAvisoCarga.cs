@@ -3,6 +3,7 @@ namespace Privenex.LanviTix.Modelo.Model
     /// <summary>
     /// Process run for a cargo notice; the notice link is optional but the state is required.
     /// </summary>
+    [System.ComponentModel.DataAnnotations.Schema.Table("ProcesoAvisoCarga")]
     public class ProcesoAvisoCarga : Proceso
     {
         public int? AvisoCargaID { get; set; }

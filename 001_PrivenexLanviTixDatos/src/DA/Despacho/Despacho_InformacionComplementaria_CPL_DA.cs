@@ -25,7 +25,7 @@ namespace Privenex.LanviTix.Datos.DA.Despacho
         public static void Insertar(LanviTix_CPL Rensatix_CPL)
         {
             // Unlike the other inserts here, this passes conIdentity: true to SqlUtils.
-            SqlUtils.Insertar(Rensatix_CPL, ConnectionString.LanviTix(), conIdentity: true);
+            SqlUtils.Insertar(Rensatix_CPL, ConnectionString.LanviTix(), IdentityInsert: true);
         }
 
         public static void Eliminar(List<int> ID)

@@ -1,5 +1,4 @@
 using Privenex.LanviTix.Modelo.Atributos;
-using Privenex.LanviTix.Modelo.Autorizacion;
 using Privenex.LanviTix.Modelo.Ventanas;
 using System.Collections.Generic;
 

@@ -1,0 +1,82 @@
+using System;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using GarneRen.General.Entidades.Grilla;
+using Privenex.Despachos.Datos.DA.Rensatix;
+using Privenex.LanviTix.Datos.DA;
+using Privenex.LanviTix.Datos.DA.Despacho;
+using Privenex.LanviTix.Modelo.Model;
+using Privenex.LanviTix.Txt.Model;
+using Privenex.Tests.Shared;
+using Xunit;
+
+namespace Privenex.LanviTix.Datos.Tests
+{
+    /// <summary>The LanviTix database (sql/LanviTix.sql) on the SQL Server stand-in; LanviTixContext points at it.</summary>
+    public sealed class BaseLanviTix : IDisposable
+    {
+        public readonly SqlServerStandIn Servidor = SqlServerStandIn.Iniciar(new[] { "LanviTix=sql/LanviTix.sql" });
+
+        public BaseLanviTix()
+        {
+            // The program's connection string is read from the config; the stand-in's port is only known now.
+            var cs = ConfigurationManager.ConnectionStrings["LanviTixContext"];
+            var soloLectura = typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)
+                ?? typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic);
+            soloLectura.SetValue(cs, false);
+            cs.ConnectionString = Servidor.CadenaConexion("LanviTix");
+        }
+
+        public void Dispose() { Servidor.Dispose(); }
+    }
+
+    public class BaseLanviTixTests : IClassFixture<BaseLanviTix>
+    {
+        readonly string conexion;
+
+        public BaseLanviTixTests(BaseLanviTix b) { conexion = b.Servidor.CadenaConexion("LanviTix"); }
+
+        [Fact]
+        public void SimTxtDA_ImportaElDespachoConSusItemsYSubitems()
+        {
+            var resultado = SimTxtDA.Insert(SimTxtInsertData.FromFile(SimTxtTests.EscribirTxt(SimTxtTests.Txt)), conexion);
+
+            Assert.False(resultado.HasFatalErrors, resultado.InnerErrorMessage);
+            Assert.True(resultado.DDTID > 0);
+            Assert.Equal(resultado.DDTID, DespachoDA.ObtenerUltimoIdDdt(conexion));
+            Assert.Equal(1, Item_ART_DA.CantidadItems(resultado.DDTID));
+            var subitem = Item_Subitems_SBT_DA.Seleccionar(LanviTix_DDTID: resultado.DDTID, NroItem: "0001").Single();
+            Assert.Equal(1500.5, subitem.MSBTFOB);
+        }
+
+        [Fact]
+        public void SimTxtDA_ConUnErrorFatalNoEscribeNada()
+        {
+            int antes = DespachoDA.ObtenerUltimoIdDdt(conexion);
+            var resultado = SimTxtDA.Insert(SimTxtInsertData.FromFile(SimTxtTests.EscribirTxt("[DDT]\nCDDTAGR=20222222223\nDDDTDJV=ayer\n")), conexion);
+
+            Assert.True(resultado.HasFatalErrors);
+            Assert.Equal("Se encontró 1 error en el archivo.", resultado.UserResultMessage);
+            Assert.Equal(antes, DespachoDA.ObtenerUltimoIdDdt(conexion));
+        }
+
+        [Fact]
+        public void DespachoDA_FiltraPorDespachanteYEstadoYPagina()
+        {
+            foreach (var (cuit, estado) in new[] { ("20111111112", 2), ("20111111112", 3), ("20333333334", 2) })
+            {
+                LanviTix_DDTDA.Insertar(new LanviTix_DDT { IDDT = "24001IC0400000" + estado + "X", CDDTAGR = cuit, EstadoValidacionID = estado, ISTA = "IC04" });
+            }
+
+            var pagina = DespachoDA.Seleccionar(CuitsDespachantes: new[] { "20111111112", "20999999999" }.ToList(), EstadosValidacionID: new[] { 2, 3 }.ToList(),
+                Paginador: new Paginador { Pagina = 2, TamañoPagina = 1 }, IncluirPerfilVentanasRensatix: false);
+
+            var despacho = Assert.Single(pagina);
+            Assert.Equal(2, despacho.CantidadRegistros);
+            Assert.Equal(2, despacho.EstadoValidacionID);
+            Assert.True(despacho.CargaFinalizada);
+            Assert.Empty(DespachoDA.Seleccionar(CuitsDespachantes: new[] { "20333333334" }.ToList(), EstadosValidacionID: new[] { 3 }.ToList()));
+        }
+    }
+}
