@@ -293,7 +293,7 @@ namespace GarneRen.General
             //Entre MicroServicios
             string URL = ObtenerUrlWebApiLogin() + "api/Login/GetObtenerMisUsuarios";
 
-            RespuestaWeb Respuesta = WebUtils.Get<List<UtilidadesUsuario>>(URL + UserId, "<APP_ID>", "<APP_SECRET>", TipoResultado: TipoResultadoWebEnum.String, UtilizaCacheID: false);
+            RespuestaWeb Respuesta = WebUtils.Get<List<UtilidadesUsuario>>(URL + "?UserId=" + UserId, "<APP_ID>", "<APP_SECRET>", TipoResultado: TipoResultadoWebEnum.String, UtilizaCacheID: false);
 
             return (List<UtilidadesUsuario>)Respuesta.Resultado;
         }

@@ -1,0 +1,80 @@
+using System;
+using System.Linq;
+using GarneRen.General;
+using GarneRen.General.Entidades.Login;
+using Privenex.Tests.Shared;
+using Xunit;
+
+namespace GarneRen.General.LoginApi.Tests
+{
+    /// <summary>The Login/DatosGenericos API stand-in with its own datos.json; 014's URL settings point at it.</summary>
+    public sealed class ApiLogin : IDisposable
+    {
+        public readonly LoginApiStandIn Servidor = LoginApiStandIn.Iniciar();
+
+        public ApiLogin() { Servidor.ApuntarConfiguracion(); }
+
+        public void Dispose() { Servidor.Dispose(); }
+    }
+
+    public class LoginApiTests : IClassFixture<ApiLogin>
+    {
+        readonly ApiLogin api;
+
+        public LoginApiTests(ApiLogin api) { this.api = api; }
+
+        [Fact]
+        public void Login_ConLaContraseñaDevuelveElUsuarioConLasAplicacionesDeSusRoles()
+        {
+            UtilidadesUsuario Usuario = LoginUtils.Login("admin@privenex.example", "Admin.2024", "GarneRen.WebUtils");
+
+            Assert.True(Usuario != null, api.Servidor.Salida);
+            Assert.Equal(1, Usuario.UserId);
+            Assert.True(Usuario.TieneRol("Administrador", "Privenex.Coordinador.WebApp"));
+            Assert.False(Usuario.TieneRol("Usuario", "Privenex.Coordinador.WebApp"));
+            Assert.True(LoginUtils.ModuloHabilitado(Usuario, "GarneRen.WebUtils", 2));
+            Assert.Equal(new[] { "20111111112", "20222222223" }, Usuario.Despachantes.Select(D => D.CUIT));
+        }
+
+        [Fact]
+        public void Login_ConOtraContraseñaNoDevuelveUsuario()
+        {
+            Assert.Null(LoginUtils.Login("admin@privenex.example", "admin.2024", "GarneRen.WebUtils"));
+            Assert.Null(LoginUtils.Login("nadie@privenex.example", "Admin.2024", "GarneRen.WebUtils"));
+        }
+
+        [Fact]
+        public void CrearUsuario_QuedaConLaAplicacionDeSuRol()
+        {
+            // The Coordinador's Account/Create: look the user up, create it with role 45, look it up again.
+            Assert.Null(LoginUtils.ObtenerUsuarioLogin("cabina7@privenex.example"));
+
+            LoginUtils.CrearUsuario(new UtilidadesNuevoUsuario { Usuario = "cabina7@privenex.example", Password = "Cabina.7", RolAplicacionID = 45 });
+
+            UtilidadesUsuario Creado = LoginUtils.ObtenerUsuarioLogin("cabina7@privenex.example");
+            Assert.True(Creado != null, api.Servidor.Salida);
+            Assert.True(Creado.TieneRol("Usuario", "Privenex.Coordinador.WebApp"));
+            Assert.Equal(Creado.UserId, LoginUtils.Login("cabina7@privenex.example", "Cabina.7", "Privenex.Coordinador.WebApp").UserId);
+        }
+
+        [Fact]
+        public void ServicioRensatix_ObtieneDespachantesEImportadoresExportadores()
+        {
+            var Despachantes = LoginUtils.ObtenerDespachantes();
+            var ImportadoresExportadores = LoginUtils.ObtenerImportadoresExportadores();
+
+            Assert.True(Despachantes != null, api.Servidor.Salida);
+            Assert.Equal("LOPEZ MARIA INES", Despachantes.Single(D => D.CUIT == "20222222223").Nombre);
+            Assert.Equal(3, ImportadoresExportadores.Count);
+            Assert.Equal("IMPORTADORA DE PRUEBA S.R.L.", ImportadoresExportadores.Single(I => I.CUIT == "30798765430").Nombre);
+        }
+
+        [Fact]
+        public void DatosGenericos_AduanasFiltradasPorTermino()
+        {
+            Assert.Equal(3, DatosGenericosUtils.ObtenerAduanas().Count);
+            Assert.Equal("073", DatosGenericosUtils.ObtenerAduanas(" eze ").Single().Codigo);
+            Assert.Equal(new[] { "IC04", "IT04" }, DatosGenericosUtils.ObtenerSubregimenes("IMPORTACION").Select(S => S.Codigo));
+        }
+    }
+}
