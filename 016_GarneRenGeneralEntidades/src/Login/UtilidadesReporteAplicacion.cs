@@ -15,6 +15,7 @@ namespace GarneRen.General.Entidades.Login
         public List<UtilidadesCampoBusqueda> CamposBusqueda { get; set; }
         public List<UtilidadesCampoBusqueda> CamposBusquedaGuardados { get; set; }
         public bool PuedeCompartir { get; set; }
+        public bool EsCreador { get; set; }
         public bool PuedeEditar { get; set; }
         public bool PuedeEliminar { get; set; }
     }

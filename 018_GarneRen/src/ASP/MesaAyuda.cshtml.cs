@@ -4,7 +4,6 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -19,7 +18,7 @@ namespace ASP {
 
             
             #line 2 "..\..\Views\WebUtilsLogin\MesaAyuda.cshtml"
-Write(Html.Partial("_ChatMesa"));
+Write(Html.Partial("~/Views/Shared/Chat/_ChatMesa.cshtml"));
 
             
             #line default

@@ -155,7 +155,7 @@ WriteLiteral("\r\n\r\n            ]\r\n\r\n");
 
             
             #line 52 "..\..\Views\Shared\_WebUtilsGraficoBarra.cshtml"
-              foreach (Entidades.WebUtilsFilaTablaGrafico FilaActual in Model.TablaValores.Filas)
+              foreach (GarneRen.WebUtils.Entidades.WebUtilsFilaTablaGrafico FilaActual in Model.TablaValores.Filas)
                 {
                     string strNumeros = "";
             

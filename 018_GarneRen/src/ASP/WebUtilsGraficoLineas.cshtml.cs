@@ -206,7 +206,7 @@ WriteLiteral("\r\n\r\n            ]\r\n\r\n");
 
             
             #line 65 "..\..\Views\Shared\_WebUtilsGraficoLineas.cshtml"
-              foreach (Entidades.WebUtilsFilaTablaGrafico filaActual in Model.TablaValores.Filas)
+              foreach (GarneRen.WebUtils.Entidades.WebUtilsFilaTablaGrafico filaActual in Model.TablaValores.Filas)
                 {
                     string strNumeros = "";
             
@@ -584,7 +584,7 @@ WriteLiteral(">\r\n");
      	double TotalValoresGlobal = 0;
     	if (Model.TablaValores.Filas.Count > 0) { 
 
-            foreach (Entidades.WebUtilsFilaTablaGrafico FilaActual in Model.TablaValores.Filas)
+            foreach (GarneRen.WebUtils.Entidades.WebUtilsFilaTablaGrafico FilaActual in Model.TablaValores.Filas)
         	   TotalValoresGlobal += FilaActual.Valores.Sum(); 
             
             

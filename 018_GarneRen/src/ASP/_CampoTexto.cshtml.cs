@@ -8,6 +8,8 @@ namespace ASP
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
+    using System.Web.Mvc;
+    using System.Web.Mvc.Html;
     
     #line 3 "..\..\Views\Shared\_CampoTexto.cshtml"
     using GarneRen.WebUtils.Entidades.Parametros;
@@ -16,13 +18,11 @@ namespace ASP
     #line hidden
     
     #line 4 "..\..\Views\Shared\_CampoTexto.cshtml"
-    using GarneRen.WebUtils.Entidades.General;
     
     #line default
     #line hidden
     
     #line 5 "..\..\Views\Shared\_CampoTexto.cshtml"
-    using GarneRen.WebUtils.Twilio;
     
     #line default
     #line hidden

@@ -7,6 +7,8 @@ namespace ASP
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
+    using System.Web.Mvc;
+    using System.Web.Mvc.Html;
     
     #line 3 "..\..\Views\Shared\_CargandoDescarga.cshtml"
     using GarneRen.WebUtils.Entidades.Parametros;
@@ -15,13 +17,11 @@ namespace ASP
     #line hidden
     
     #line 4 "..\..\Views\Shared\_CargandoDescarga.cshtml"
-    using GarneRen.WebUtils.Entidades.General;
     
     #line default
     #line hidden
     
     #line 5 "..\..\Views\Shared\_CargandoDescarga.cshtml"
-    using GarneRen.WebUtils.Twilio;
     
     #line default
     #line hidden

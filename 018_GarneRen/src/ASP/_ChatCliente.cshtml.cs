@@ -7,6 +7,7 @@ namespace ASP
     using System.Web;
     using System.Web.Helpers;
     using System.Web.Mvc;
+    using System.Web.Mvc.Html;
     using System.Web.UI;
     using System.Web.WebPages;
     

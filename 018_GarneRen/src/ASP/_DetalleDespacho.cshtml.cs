@@ -12,7 +12,6 @@ namespace ASP
     using System.Web.UI;
     using System.Web.WebPages;
     using GarneRen.WebUtils.Entidades;
-    using System.Web.Optimization;
     
     using GarneRen.WebUtils;
     using GarneRen.WebUtils.Utils;
@@ -20,7 +19,7 @@ namespace ASP
     using GarneRen.General.Entidades;
     using GarneRen.WebUtils.Entidades.Parametros;
     using GarneRen.General.Entidades.Despacho;
-    using GarneRen.General.Entidades.Despacho.Detalle;
+    using GarneRen.General.Entidades.WebUtils;
     
     #line 5 "..\..\Views\Despacho\_DetalleDespacho.cshtml"
     using GarneRen.WebUtils.Utils;
@@ -38,7 +37,6 @@ namespace ASP
     using GarneRen.General.Entidades.Despacho;
     
     #line 10 "..\..\Views\Despacho\_DetalleDespacho.cshtml"
-    using GarneRen.General.Entidades.Despacho.Detalle;
     
     /// <summary>
     /// Despacho__DetalleDespacho_cshtml

@@ -91,7 +91,6 @@ namespace ASP
     #line default
     #line hidden
     #line 20 "..\..\Views\UtilidadesDespacho\_DetalleDespacho_Archivos.cshtml"
-    using GarneRen.General.Entidades.Paginador;
     
     #line default
     #line hidden
@@ -101,7 +100,6 @@ namespace ASP
     #line default
     #line hidden
     #line 22 "..\..\Views\UtilidadesDespacho\_DetalleDespacho_Archivos.cshtml"
-    using GarneRen.WebUtils.Entidades.DespachoVistaModelo;
     
     #line default
     #line hidden
@@ -111,7 +109,6 @@ namespace ASP
     #line default
     #line hidden
     #line 24 "..\..\Views\UtilidadesDespacho\_DetalleDespacho_Archivos.cshtml"
-    using GarneRen.WebUtils.Entidades.EquipoCalibracionVistaModelo;
     
     #line default
     #line hidden
@@ -121,32 +118,26 @@ namespace ASP
     #line default
     #line hidden
     #line 26 "..\..\Views\UtilidadesDespacho\_DetalleDespacho_Archivos.cshtml"
-    using GarneRen.General.Entidades.Pésaje;
     
     #line default
     #line hidden
     #line 27 "..\..\Views\UtilidadesDespacho\_DetalleDespacho_Archivos.cshtml"
-    using GarneRen.General.Entidades.ConciliacionPosición;
     
     #line default
     #line hidden
     #line 28 "..\..\Views\UtilidadesDespacho\_DetalleDespacho_Archivos.cshtml"
-    using GarneRen.General.Entidades.ConciliacionTarifa;
     
     #line default
     #line hidden
     #line 29 "..\..\Views\UtilidadesDespacho\_DetalleDespacho_Archivos.cshtml"
-    using GarneRen.General.Entidades.OrdenRetiro;
     
     #line default
     #line hidden
     #line 30 "..\..\Views\UtilidadesDespacho\_DetalleDespacho_Archivos.cshtml"
-    using GarneRen.General.Entidades.Scada;
     
     #line default
     #line hidden
     #line 31 "..\..\Views\UtilidadesDespacho\_DetalleDespacho_Archivos.cshtml"
-    using WebActivatorEx;
     
     #line default
     #line hidden

@@ -10,11 +10,9 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
-    using GarneRen.GarneRen.WebUtils;
     using GarneRen.General;
     using GarneRen.General.Entidades.Enums.WebUtils;
     using GarneRen.General.Entidades.WebUtils;
@@ -26,7 +24,6 @@ namespace ASP
     
     #line default
     #line hidden
-    using WebGrease;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/UtilidadesDespacho/_DetalleDespacho_Digitalizacion.cshtml")]

@@ -7,22 +7,18 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
     using System.Dynamic;
     using System.Linq;
-    using GarneRen.General.AccesoDatos;
     using GarneRen.General.BaseDatos;
     using GarneRen.General.Entidades;
     using GarneRen.General.Entidades.Login;
     using GarneRen.General.Entidades.WebUtils;
     using GarneRen.WebUtils.Entidades.Enums;
     using GarneRen.WebUtils.Entidades.Parametros;
-    using GarneRen.WebUtils.Excepciones;
-    using GarneRen.WebUtils.Negocio;
     using GarneRen.WebUtils.Utils;
     
     #line 2 "..\..\Views\Shared\_EncabezadoLogin.cshtml"
@@ -32,7 +28,6 @@ namespace ASP
     #line hidden
     
     #line 3 "..\..\Views\Shared\_EncabezadoLogin.cshtml"
-    using GarneRen.General.AccesoDatos;
     
     #line default
     #line hidden
@@ -74,13 +69,11 @@ namespace ASP
     #line hidden
     
     #line 10 "..\..\Views\Shared\_EncabezadoLogin.cshtml"
-    using GarneRen.WebUtils.Excepciones;
     
     #line default
     #line hidden
     
     #line 11 "..\..\Views\Shared\_EncabezadoLogin.cshtml"
-    using GarneRen.WebUtils.Negocio;
     
     #line default
     #line hidden

@@ -12,33 +12,13 @@ namespace ASP {
     using System.Web.UI;
     using System.Web.WebPages;
     using GarneRen.General.Entidades.General;
-    using GarneRen.WebUtils.Entidades.Extensiones.Site.Controller;
-    using GarneRen.WebUtils.AppCode.Controllers.Base;
-    using GarneRen.General.BaseDatos.AccesoDatos;
-    using GarneRen.General.Entidades.Archivos;
-    using GarneRen.General.Entidades.Envios;
     using GarneRen.General.Entidades.Login;
-    using GarneRen.General.Entidades.Opciones;
-    using GarneRen.WebUtils.Entidades.General.AccesoDatos;
-    using GarneRen.WebUtils.Entidades.General.Busqueda;
-    using GarneRen.WebUtils.Entidades.General.Grilla;
-    using GarneRen.WebUtils.Entidades.General.Vistas;
-    using GarneRen.WebUtils.Entidades.General.Vistas.HTML;
-    using GarneRen.WebUtils.Entidades.General.Vistas.HTML.Busqueda;
-    using GarneRen.WebUtils.Entidades.General.Vistas.HTML.Formulario;
-    using GarneRen.WebUtils.Entidades.General.Vistas.HTML.Grilla;
     using GarneRen.WebUtils.Entidades.Parametros;
-    using GarneRen.WebUtils.Entidades.PuntoPago;
     using System.Net.Mail;
     using System.Data.OleDb;
     using ClosedXML.Excel;
-    using GarneRen.General.BaseDatos.Clases;
-    using GarneRen.General.BaseDatos.Conversion;
-    using GarneRen.General.BaseDatos.Entidades;
-    using GarneRen.General.Entidades.Busqueda;
     using System.IO;
     using Newtonsoft.Json;
-    using GarneRen.WebUtils.Clases;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/_FiltrosBusqueda.cshtml")]

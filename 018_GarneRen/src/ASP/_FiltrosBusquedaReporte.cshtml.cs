@@ -13,8 +13,6 @@ namespace ASP
     using System.Web.Routing;
     using RazorGenerator.Mvc;
     using GarneRen.WebUtils.Entidades.Parametros;
-    using GarneRen.WebUtils.Entidades.BaseDatos;
-    using GarneRen.WebUtils.Models.Shared;
     
     [PageVirtualPath("~/Views/Shared/_FiltrosBusquedaReporte.cshtml")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]

@@ -1,6 +1,7 @@
 #pragma warning disable 1591
 namespace ASP
 {
+    using System.Web.Mvc.Html;
     #line hidden
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]

@@ -55,7 +55,6 @@ namespace ASP
     #line hidden
     
     #line 9 "G:/CODIGO/UTILIDADES_WEB/GarneRen.WebUtils/Vistas/Shared/_InformacionAplicacionLogin.cshtml"
-    using GarneRen.WebUtils.Entidades.WebUtilsUsuario;
     
     #line default
     #line hidden
@@ -67,13 +66,11 @@ namespace ASP
     #line hidden
     
     #line 11 "G:/CODIGO/UTILIDADES_WEB/GarneRen.WebUtils/Vistas/Shared/_InformacionAplicacionLogin.cshtml"
-    using GarneRen.General.Entidades.Enumerados;
     
     #line default
     #line hidden
     
     #line 12 "G:/CODIGO/UTILIDADES_WEB/GarneRen.WebUtils/Vistas/Shared/_InformacionAplicacionLogin.cshtml"
-    using GarneRen.WebUtils.Entidades.Enumerados.UtilidadesWebSistemaEnum;
     
     #line default
     #line hidden
@@ -97,7 +94,6 @@ namespace ASP
     #line hidden
     
     #line 16 "G:/CODIGO/UTILIDADES_WEB/GarneRen.WebUtils/Vistas/Shared/_InformacionAplicacionLogin.cshtml"
-    using GarneRen.General.Mensajeria;
     
     #line default
     #line hidden

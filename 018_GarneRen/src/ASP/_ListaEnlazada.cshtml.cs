@@ -19,7 +19,6 @@ namespace ASP
     #line hidden
     using GarneRen.General.Entidades.WebUtils;
     using GarneRen.WebUtils;
-    using GarneRen.WebUtils.Classes;
     using GarneRen.WebUtils.Controllers;
     using GarneRen.WebUtils.Entidades;
     using GarneRen.WebUtils.Entidades.Enums;

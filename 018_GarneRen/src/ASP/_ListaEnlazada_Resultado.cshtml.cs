@@ -24,10 +24,8 @@ namespace ASP
     using GarneRen.General.Entidades.Enums;
     using Microsoft.AspNet.SignalR;
     using GarneRen.General.Entidades.Login;
-    using GarneRen.General.Entidades.Cuenta;
     
     #line 2 "..\..\Views\Shared\_ListaEnlazada_Resultado.cshtml"
-    using GarneRen.General.Entidades.Params.Generales;
     
     #line default
     #line hidden
@@ -51,16 +49,12 @@ namespace ASP
     #line hidden
     
     #line 6 "..\..\Views\Shared\_ListaEnlazada_Resultado.cshtml"
-    using UtilitariosExcel;
     
     #line default
     #line hidden
     using System.IO;
-    using GarneRen.General.Comunes;
-    using GarneRen.General.Entidades.Seguridad;
     using Newtonsoft.Json;
     using System.Security.Cryptography;
-    using GarneRen.General.Entidades.Notificacion;
     using Google.Authenticator;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]

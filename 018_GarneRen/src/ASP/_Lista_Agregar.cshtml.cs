@@ -15,7 +15,6 @@ namespace ASP
     #line hidden
     
     #line 3 "..\..\Views\Shared\_Lista_Agregar.cshtml"
-    using GarneRen.WebUtils.Utils.Lista;
     
     #line default
     #line hidden

@@ -1639,7 +1639,7 @@ WriteLiteral("></i>\r\n                                    </td>\r\n            
 
             
             #line 663 "..\..\Views\Shared\_Lista_Encabezado.cshtml"
-                                         foreach (WebUtilsListaAtributo Propiedad in Model.PropiedadesListaAtributo.Where(P => P.ListaAtributo.Filtro))
+                                         foreach (InformacionPropiedad_WebUtilsListaAtributo Propiedad in Model.PropiedadesListaAtributo.Where(P => P.ListaAtributo.Filtro))
                                         {
                                             String Display = "inline-block";
                                             if (Propiedad.ListaAtributo.FiltroOculto)

@@ -9,16 +9,12 @@ namespace ASP
     using GarneRen.General;
     using GarneRen.General.BaseDatos;
     using GarneRen.General.Entidades;
-    using GarneRen.General.Funcionalidades;
-    using GarneRen.WebUtils.AccesoWebUtils;
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
-    using WebGrease.Css.Extensions;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/_Lista_Filas_Celda.cshtml")]

@@ -6,7 +6,6 @@ namespace ASP
     using System;
     using System.Collections.Generic;
     using System.Dynamic;
-    using System.Data.Objects;
     using System.Data.SqlClient;
     using System.Data.SqlTypes;
     using System.IO;
@@ -20,7 +19,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]

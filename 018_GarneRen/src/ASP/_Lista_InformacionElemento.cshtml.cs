@@ -1,37 +1,15 @@
 namespace ASP
 {
     using GarneRen.General;
-    using GarneRen.General.Entidades.Exception;
     using GarneRen.General.Entidades.Atributos.WebUtils;
-    using GarneRen.General.Entidades.DialogoSeleccionarCarpeta;
     using GarneRen.General.Entidades.Enums;
-    using GarneRen.General.Entidades.Enums.Busqueda;
     using GarneRen.General.Entidades.Enums.WebUtils;
-    using GarneRen.General.Entidades.Logica.Parametros;
     using GarneRen.General.Entidades.Objeto;
-    using GarneRen.General.Entidades.Parametros;
-    using GarneRen.General.Excel;
-    using GarneRen.General.Excel.Entidades.Parametros;
-    using GarneRen.General.Exception;
-    using GarneRen.General.Modelos.Busqueda;
-    using GarneRen.General.Modelos.WebUtils;
-    using GarneRen.General.Objeto;
-    using GarneRen.General.Seguridad.BaseDatos;
-    using GarneRen.General.Seguridad.Sesion;
     using GarneRen.General.Sesion;
-    using GarneRen.WebUtils.Entidades.Atributos.WebUtilsAcciones;
-    using GarneRen.WebUtils.Entidades.Atributos.WebUtilsElementoHTML;
     using GarneRen.WebUtils.Entidades.Enums;
-    using GarneRen.WebUtils.Entidades.Logica.Parametros;
-    using GarneRen.WebUtils.Entidades.Modelos.Busqueda;
     using GarneRen.WebUtils.Entidades.Parametros;
-    using GarneRen.WebUtils.Entidades.Parametros.Elementos;
     using GarneRen.WebUtils.Entidades.Parametros.Lista;
-    using GarneRen.WebUtils.Excel;
-    using GarneRen.WebUtils.Excel.Entidades;
-    using GarneRen.WebUtils.Excel.Entidades.Parametros;
     using GarneRen.WebUtils.Models;
-    using GarneRen.WebUtils.Seguridad;
     using GarneRen.WebUtils.Utils;
     using Google.Authenticator;
     using Microsoft.AspNet.SignalR;
@@ -69,7 +47,7 @@ WriteLiteral("\r\n");
 
 WriteLiteral("\r\n");
 
-        List<InformacionPropiedad_WebUtilsListaAtributo> Propiedades = Utils.WebUtilsListaUtils.ObtenerPropiedadesListaAtributo(new List<object>() { Model.Objeto });
+        List<InformacionPropiedad_WebUtilsListaAtributo> Propiedades = GarneRen.WebUtils.Utils.WebUtilsListaUtils.ObtenerPropiedadesListaAtributo(new List<object>() { Model.Objeto });
         List<InformacionPropiedad> Informacion = ObjetoUtils.ObtenerPropiedades(Model.Objeto);
 
 WriteLiteral("\r\n\r\n\r\n\r\n<table");

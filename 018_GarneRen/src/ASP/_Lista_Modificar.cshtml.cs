@@ -1,37 +1,15 @@
 namespace ASP
 {
     using GarneRen.General;
-    using GarneRen.General.Entidades.Exception;
     using GarneRen.General.Entidades.Atributos.WebUtils;
-    using GarneRen.General.Entidades.DialogoSeleccionarCarpeta;
     using GarneRen.General.Entidades.Enums;
-    using GarneRen.General.Entidades.Enums.Busqueda;
     using GarneRen.General.Entidades.Enums.WebUtils;
-    using GarneRen.General.Entidades.Logica.Parametros;
     using GarneRen.General.Entidades.Objeto;
-    using GarneRen.General.Entidades.Parametros;
-    using GarneRen.General.Excel;
-    using GarneRen.General.Excel.Entidades.Parametros;
-    using GarneRen.General.Exception;
-    using GarneRen.General.Modelos.Busqueda;
-    using GarneRen.General.Modelos.WebUtils;
-    using GarneRen.General.Objeto;
-    using GarneRen.General.Seguridad.BaseDatos;
-    using GarneRen.General.Seguridad.Sesion;
     using GarneRen.General.Sesion;
-    using GarneRen.WebUtils.Entidades.Atributos.WebUtilsAcciones;
-    using GarneRen.WebUtils.Entidades.Atributos.WebUtilsElementoHTML;
     using GarneRen.WebUtils.Entidades.Enums;
-    using GarneRen.WebUtils.Entidades.Logica.Parametros;
-    using GarneRen.WebUtils.Entidades.Modelos.Busqueda;
     using GarneRen.WebUtils.Entidades.Parametros;
-    using GarneRen.WebUtils.Entidades.Parametros.Elementos;
     using GarneRen.WebUtils.Entidades.Parametros.Lista;
-    using GarneRen.WebUtils.Excel;
-    using GarneRen.WebUtils.Excel.Entidades;
-    using GarneRen.WebUtils.Excel.Entidades.Parametros;
     using GarneRen.WebUtils.Models;
-    using GarneRen.WebUtils.Seguridad;
     using GarneRen.WebUtils.Utils;
     using Google.Authenticator;
     using Microsoft.AspNet.SignalR;
@@ -81,7 +59,7 @@ WriteLiteral("\r\n");
  
     Object Elemento = Model.Objeto;
     string ListaID = Model.ListaID;
-    List<InformacionPropiedad_WebUtilsListaAtributo> Propiedades = Utils.WebUtilsListaUtils.ObtenerPropiedadesListaAtributo(new List<object>() { Model.Objeto });
+    List<InformacionPropiedad_WebUtilsListaAtributo> Propiedades = GarneRen.WebUtils.Utils.WebUtilsListaUtils.ObtenerPropiedadesListaAtributo(new List<object>() { Model.Objeto });
     int CantidadAtributos = Propiedades.Count();
 
                 
@@ -460,7 +438,7 @@ WriteLiteral("                ");
 
                 
                 #line 151 "..\..\Views\Shared\_Lista_Modificar.cshtml"
-           Write(Html.Partial(Utils.WebUtilsVistasParciales.Campo(), new ParametrosVistaParcialCampo() { ID = Id, Nombre = Nombre, Valor = ValorDefecto, Tipo = TipoCampo }));
+           Write(Html.Partial(GarneRen.WebUtils.Utils.WebUtilsVistasParciales.Campo(), new ParametrosVistaParcialCampo() { ID = Id, Nombre = Nombre, Valor = ValorDefecto, Tipo = TipoCampo }));
 
             
             #line default

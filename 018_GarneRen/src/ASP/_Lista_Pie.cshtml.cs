@@ -44,7 +44,6 @@ namespace ASP
     using System.Web.Http.WebHost;
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
-    using System.Web.Optimization;
     using System.Web.Security;
     using System.Web.Security.AntiXss;
     using System.Web.SessionState;
@@ -60,7 +59,6 @@ namespace ASP
     #line hidden
     
     #line 11 "..\..\Vistas\Shared\_Lista_Pie.cshtml"
-    using GarneRen.General.Constantes;
     
     #line default
     #line hidden

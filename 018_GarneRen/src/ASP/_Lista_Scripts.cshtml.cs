@@ -16,6 +16,7 @@ namespace ASP
     ///<summary>
     ///Clase para la vista ~/Views/Shared/_Lista_Scripts.cshtml
     ///</summary>
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/_Lista_Scripts.cshtml")]
     public partial class _Views_Shared__Lista_Scripts_cshtml : System.Web.Mvc.WebViewPage<GarneRen.WebUtils.Entidades.Parametros.ParametrosVistaParcialLista>
     {
         public override void Execute()

@@ -16,9 +16,7 @@ namespace ASP
     using GarneRen.General.Entidades.Login;
     using GarneRen.General.Entidades.WebUtils;
     using GarneRen.WebUtils.Entidades;
-    using GarneRen.WebUtils.Entidades.Exceptions;
     using GarneRen.WebUtils.Entidades.Parametros;
-    using GarneRen.WebUtils.Entidades.ReportViewerASP;
     using Dapper;
 
     #line 2 "..\..\Views\Shared\Chat\_MensajesChat.cshtml"

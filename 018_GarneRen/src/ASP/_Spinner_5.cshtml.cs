@@ -10,7 +10,6 @@ namespace ASP
     using GarneRen.WebUtils.Entidades.Parametros;
     
     #line 2 "..\..\Views\Shared\Spinners\_Spinner_5.cshtml"
-    using System.Web.Optimization;
     
     #line default
     #line hidden
@@ -18,8 +17,6 @@ namespace ASP
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
     using System.Web.Routing;
-    using GarneRen.WebUtils.Extensiones;
-    using GarneRen.WebUtils.Helpers;
     
     using RazorGenerator.Mvc;
     

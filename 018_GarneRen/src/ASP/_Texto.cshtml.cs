@@ -21,10 +21,8 @@ namespace ASP
     using GarneRen.General.Entidades.Enums;
     using Microsoft.AspNet.SignalR;
     using GarneRen.General.Entidades.Login;
-    using GarneRen.General.Entidades.Cuenta;
     
     #line 2 "..\..\Views\Shared\_Texto.cshtml"
-    using GarneRen.General.Entidades.Params.Generales;
     
     #line default
     #line hidden
@@ -46,11 +44,8 @@ namespace ASP
     
     #line default
     #line hidden
-    using GarneRen.General.Comunes;
-    using GarneRen.General.Entidades.Seguridad;
     using Newtonsoft.Json;
     using System.Security.Cryptography;
-    using GarneRen.General.Entidades.Notificacion;
     using Google.Authenticator;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]

@@ -20,7 +20,6 @@ namespace ASP
     using GarneRen.WebUtils.Entidades;
     using GarneRen.WebUtils.Entidades.Enums;
     using GarneRen.WebUtils.Entidades.Parametros;
-    using GarneRen.WebUtils.Resources;
     
     #line 2 "..\..\Views\Shared\_UsuarioLoginLocal.cshtml"
     using GarneRen.General;

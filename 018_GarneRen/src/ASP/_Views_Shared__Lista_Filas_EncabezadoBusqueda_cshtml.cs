@@ -16,16 +16,8 @@ namespace ASP {
     using GarneRen.General.Entidades;
     using GarneRen.WebUtils;
     using GarneRen.WebUtils.Entidades;
-    using GarneRen.WebUtils.Entidades.BaseDatos;
-    using GarneRen.WebUtils.Entidades.Base.IncludesEntidades;
-    using GarneRen.WebUtils.Entidades.Base.IncludesEntidadesBD;
-    using GarneRen.WebUtils.Entidades.Numerador;
     using GarneRen.WebUtils.Entidades.Parametros;
-    using GarneRen.WebUtils.Entidades.Requests;
-    using GarneRen.WebUtils.Entidades.Sesion;
-    using GarneRen.WebUtils.Entidades.Maestros;
     using GarneRen.WebUtils.Utils;
-    using GarneRen.WebUtils.Utils._Privenex;
     using System.Net.Mail;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]

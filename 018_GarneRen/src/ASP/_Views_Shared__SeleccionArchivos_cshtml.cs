@@ -27,13 +27,11 @@ namespace ASP {
 	using System.Web.WebPages.Html;
 	
 	#line 4 "D:\Proyectos\GarneRen.WebUtils\Libreria\GarneRen.WebUtils\Views\Shared\_SeleccionArchivos.cshtml"
-	using GarneRen.WebUtils.Entidades.Shared.Enums;
 	
 	#line default
 	#line hidden
 	
 	#line 5 "D:\Proyectos\GarneRen.WebUtils\Libreria\GarneRen.WebUtils\Views\Shared\_SeleccionArchivos.cshtml"
-	using GarneRen.WebUtils.Entidades.AsyncModels;
 	
 	#line default
 	#line hidden

@@ -30,18 +30,11 @@ namespace ASP
     using Microsoft.Reporting.WinForms;
     using System.Web.UI.WebControls;
 
-    using GarneRen.Clases;
     using GarneRen.General;
     using GarneRen.General.BaseDatos;
-    using GarneRen.General.Conversiones;
     using GarneRen.General.Entidades;
-    using GarneRen.General.EstructurasDatos;
-    using GarneRen.General.Mensaje;
-    using GarneRen.General.Parametros;
-    using GarneRen.General.Rutinas;
     using GarneRen.General.Sesion;
     using GarneRen.WebUtils.Entidades;
-    using GarneRen.WebUtils.Entidades.Reportes;
     using GarneRen.WebUtils.Entidades.Parametros;
     using GarneRen.WebUtils.Entidades.Iconos;
     

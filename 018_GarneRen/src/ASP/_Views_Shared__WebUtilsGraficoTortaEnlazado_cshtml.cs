@@ -18,7 +18,6 @@ namespace ASP
     
     #line default
     #line hidden
-    using WebActivatorEx;
     using GarneRen.WebUtils;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]

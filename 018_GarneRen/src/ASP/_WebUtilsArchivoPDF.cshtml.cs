@@ -9,7 +9,6 @@ namespace ASP
     using System.Web.Routing;
     using GarneRen.General.Sesion;
     using Newtonsoft.Json;
-    using GarneRen.General.Entidades.Bases;
     using Dapper;
     using GarneRen.General.Entidades;
     using GarneRen.General.BaseDatos;

@@ -8,11 +8,9 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.UI;
-    using GarneRen.WebUtils.Definiciones.Enumeradores;
     using GarneRen.WebUtils.Entidades.Parametros;
     
     #line 1 "..\..\Views\Shared\_WebUtilsCalendario.cshtml"
-    using System.Web.Optimization;
     
     #line default
     #line hidden

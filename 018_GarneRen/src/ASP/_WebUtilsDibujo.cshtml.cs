@@ -16,19 +16,16 @@ namespace ASP
     using GarneRen.WebUtils;
     
     #line 1 "..\..\Views\Shared\_WebUtilsDibujo.cshtml"
-    using GarneRen.WebUtils.Entidades.Constantes;
     
     #line default
     #line hidden
     
     #line 2 "..\..\Views\Shared\_WebUtilsDibujo.cshtml"
-    using GarneRen.WebUtils.Entidades.Funcionales;
     
     #line default
     #line hidden
     
     #line 3 "..\..\Views\Shared\_WebUtilsDibujo.cshtml"
-    using GarneRen.WebUtils.Entidades.Herramientas;
     
     #line default
     #line hidden
@@ -40,7 +37,6 @@ namespace ASP
     #line hidden
     
     #line 5 "..\..\Views\Shared\_WebUtilsDibujo.cshtml"
-    using GarneRen.WebUtils.Funcionales;
     
     #line default
     #line hidden

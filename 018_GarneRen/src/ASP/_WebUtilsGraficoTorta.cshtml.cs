@@ -23,7 +23,6 @@ namespace ASP
     using GarneRen.WebUtils.Entidades.Parametros;
     
     #line 2 "..\..\Views\Shared\_WebUtilsGraficoTorta.cshtml"
-    using GarneRen.WebUtils.Entidades.Response;
     
     #line default
     #line hidden

@@ -9,6 +9,7 @@ namespace GarneRen.WebUtils {
 			// Hub routes are added first, so they are matched before area, Web API and MVC routes.
 			RouteTable.Routes.MapHubs();
 			AreaRegistration.RegisterAllAreas();
+			RazorGeneratorMvcStart.Start();
 			WebApiConfig.Register(GlobalConfiguration.Configuration);
 			FilterConfig.RegisterGlobalFilters(GlobalFilters.Filters);
 			RouteConfig.RegisterRoutes(RouteTable.Routes);

@@ -1,4 +1,5 @@
 using GarneRen.WebUtils.Entidades.Enums;
+using GarneRen.General.Entidades.Enums.WebUtils;
 
 using System;
 

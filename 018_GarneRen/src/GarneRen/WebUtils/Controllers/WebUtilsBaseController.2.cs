@@ -334,7 +334,7 @@ namespace GarneRen.WebUtils.Controllers
 
         protected override void OnActionExecuting(ActionExecutingContext filterContext)
         {
-            ResultadoAccion = new Utilidades.General.Entidades.WebUtils.WebUtilsResultadoAccion();
+            ResultadoAccion = new GarneRen.General.Entidades.WebUtils.WebUtilsResultadoAccion();
 
 
             // Route values are read before anything else; a route without controller or action

@@ -1,5 +1,4 @@
 using GarneRen.WebUtils.Entidades;
-using GarneRen.General.DBHelper;
 using GarneRen.General.Entidades.Excel;
 using ClosedXML.Excel;
 using System;

@@ -2,7 +2,6 @@ using GarneRen.General;
 using GarneRen.General.Entidades.Login;
 using GarneRen.WebUtils.Entidades;
 using GarneRen.WebUtils.Entidades.Parametros;
-using GarneRen.WebUtils.Entidades.WebUtilsGraficoTortaEnlazado;
 using GarneRen.WebUtils.Utils;
 using System;
 using System.Collections.Generic;
@@ -46,7 +45,7 @@ namespace GarneRen.WebUtils.Controllers
 
                 IEnumerable<dynamic> rows = dbConnection.Query(
                                                                 NombreStoredProcedure,
-                                                                ParametrosStoredProcedure,
+                                                                (object)ParametrosStoredProcedure,
                                                                 null,
                                                                 true,
                                                                 null,

@@ -151,7 +151,7 @@ namespace GarneRen.WebUtils.Controllers
 
                 if (ParametrosAgregados == true)
                 {
-                    Busqueda = Busqueda + "(" + BusquedaQueryParametros + ")";
+                    Busqueda = Busqueda + (Busqueda != "" ? " and " : "") + "(" + BusquedaQueryParametros + ")";
                 }
 
             }
@@ -748,7 +748,7 @@ namespace GarneRen.WebUtils.Controllers
 
             if (UsuarioActual != null)
             {
-                ListaUtils.ObtenerPlantillas(NombreLista, UsuarioActual.UserId);
+                Plantillas = ListaUtils.ObtenerPlantillas(NombreLista, UsuarioActual.UserId);
             }
 
             ParametrosVistaParcialPlantillasLista Parametros = new ParametrosVistaParcialPlantillasLista();

@@ -1,6 +1,5 @@
 using GarneRen.General;
 using GarneRen.General.BaseDatos.Utilidades;
-using GarneRen.General.DBHelper;
 using GarneRen.General.Entidades.WebUtils.Notificaciones;
 using GarneRen.WebUtils.Entidades;
 using GarneRen.WebUtils.Entidades.Parametros;

@@ -1,5 +1,4 @@
 using GarneRen.General.BaseDatos.Utilidades;
-using GarneRen.General.Entidades.Generales;
 using GarneRen.WebUtils.Logica;
 using GarneRen.WebUtils.Utils;
 using Dapper;

@@ -2,7 +2,7 @@ using GarneRen.General.BaseDatos.Utilidades;
 using GarneRen.General.Entidades.Login;
 using GarneRen.General.Entidades.WebService.Enums;
 using GarneRen.General.Entidades.WebUtils.Lista;
-using GarneRen.General.LogsUtils;
+using GarneRen.General;
 using GarneRen.General.Sesion;
 using GarneRen.WebUtils.Controllers;
 using GarneRen.WebUtils.Entidades.Enums;

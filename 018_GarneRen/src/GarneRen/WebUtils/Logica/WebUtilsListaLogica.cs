@@ -4,7 +4,6 @@ using GarneRen.General.BaseDatos.Utilidades;
 using GarneRen.General.Entidades.WebUtils.Lista;
 using GarneRen.WebUtils.Entidades;
 using GarneRen.WebUtils.Entidades.Parametros;
-using GarneRen.WebUtils.Servicios;
 using GarneRen.WebUtils.Utils;
 using Dapper;
 using System;

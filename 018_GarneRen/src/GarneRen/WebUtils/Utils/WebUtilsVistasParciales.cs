@@ -67,22 +67,22 @@ namespace GarneRen.WebUtils.Utils
 
         public static string WebUtilsGrillaEnlazada()
         {
-            return "~/Views/Shared/GrillaEnlazada/_WebUtilsGrillaEnlazada";
+            return "~/Views/Shared/GrillaEnlazada/_WebUtilsGrillaEnlazada.cshtml";
         }
 
         public static string WebUtilsGrillaEnlazada_Reportes()
         {
-            return "~/Views/Shared/GrillaEnlazada/_WebUtilsGrillaEnlazada_Reportes";
+            return "~/Views/Shared/GrillaEnlazada/_WebUtilsGrillaEnlazada_Reportes.cshtml";
         }
 
         public static string WebUtilsGrillaEnlazada_Reportes_Tabla()
         {
-            return "~/Views/Shared/GrillaEnlazada/_WebUtilsGrillaEnlazada_Reportes_Tabla";
+            return "~/Views/Shared/GrillaEnlazada/_WebUtilsGrillaEnlazada_Reportes_Tabla.cshtml";
         }
 
         public static string WebUtilsGrillaEnlazada_Graficos()
         {
-            return "~/Views/Shared/GrillaEnlazada/_WebUtilsGrillaEnlazada_Graficos";
+            return "~/Views/Shared/GrillaEnlazada/_WebUtilsGrillaEnlazada_Graficos.cshtml";
         }
 
         public static string WebUtilsTabs()

@@ -131,7 +131,7 @@ namespace GarneRen.WebUtils.Entidades.Parametros {
         public ParametrosVistaParcialBoton() {
             // DiseñoIcono starts as an empty design object, so the view can read it without a null
             // check.
-            DiseñoIcono = new General.Entidades.WebUtils.ParametrosDiseño();
+            DiseñoIcono = new GarneRen.General.Entidades.WebUtils.ParametrosDiseño();
             DisposicionBoton = DisposicionBotonEnum.Horizontal;
             DiseñoBoton = new ParametrosDiseño();
             // Default look: white 16px text on #6a97bd, auto width, left aligned.
@@ -139,7 +139,7 @@ namespace GarneRen.WebUtils.Entidades.Parametros {
             DiseñoBoton.Color = "#ffffff";
             DiseñoBoton.FontSize = "16px";
             DiseñoBoton.Width = "auto";
-            DiseñoBoton.Alineacion = General.Entidades.WebUtils.Enums.ParametrosAlineacionEnum.Izquierda;
+            DiseñoBoton.Alineacion = GarneRen.General.Entidades.WebUtils.Enums.ParametrosAlineacionEnum.Izquierda;
             // IconoTexto4 is the default button type, and Efecto is on by default.
             TipoBoton = ParametrosTipoBotonEnum.IconoTexto4;
             this.MensajeVentanaDescargando = "Preparando Descarga";
@@ -157,13 +157,13 @@ namespace GarneRen.WebUtils.Entidades.Parametros {
         /// </summary>
         /// <returns></returns>
         public string ObtenerAlineacionStyle() {
-            if (DiseñoBoton.Alineacion == General.Entidades.WebUtils.Enums.ParametrosAlineacionEnum.Izquierda) {
+            if (DiseñoBoton.Alineacion == GarneRen.General.Entidades.WebUtils.Enums.ParametrosAlineacionEnum.Izquierda) {
                 return "left";
             }
-            else if (DiseñoBoton.Alineacion == General.Entidades.WebUtils.Enums.ParametrosAlineacionEnum.Derecha) {
+            else if (DiseñoBoton.Alineacion == GarneRen.General.Entidades.WebUtils.Enums.ParametrosAlineacionEnum.Derecha) {
                 return "right";
             }
-            else if (DiseñoBoton.Alineacion == General.Entidades.WebUtils.Enums.ParametrosAlineacionEnum.Centrado) {
+            else if (DiseñoBoton.Alineacion == GarneRen.General.Entidades.WebUtils.Enums.ParametrosAlineacionEnum.Centrado) {
                 return "center";
             }
             else {

@@ -26,12 +26,12 @@ namespace GarneRen.WebUtils.Entidades.Parametros {
         /// <summary>
         /// Diseño del icono
         /// </summary>
-        public General.Entidades.WebUtils.ParametrosDiseño DiseñoIcono { get; set; }
+        public GarneRen.General.Entidades.WebUtils.ParametrosDiseño DiseñoIcono { get; set; }
 
         /// <summary>
         /// Diseño del botón
         /// </summary>
-        public General.Entidades.WebUtils.ParametrosDiseño DiseñoBoton { get; set; }
+        public GarneRen.General.Entidades.WebUtils.ParametrosDiseño DiseñoBoton { get; set; }
 
         /// <summary>
         /// Tipo de botón
@@ -63,7 +63,7 @@ namespace GarneRen.WebUtils.Entidades.Parametros {
         /// </summary>
         public ParametrosVistaParcialBotonDescarga() {
             // The default icon is "cloud_download" at 40px in black.
-            DiseñoIcono = new General.Entidades.WebUtils.ParametrosDiseño();
+            DiseñoIcono = new GarneRen.General.Entidades.WebUtils.ParametrosDiseño();
             DiseñoIcono.IconoFontAwesome = "cloud_download";
             DiseñoIcono.FontSize = "40px";
             DiseñoIcono.Color = "#000000";

@@ -48,12 +48,12 @@ namespace GarneRen.WebUtils.Entidades.Parametros {
         /// <summary>
         /// Valor en caso de ser un campo Select 2
         /// </summary>
-        public List<General.Entidades.Select2Item> ValoresSelect2 { get; set; }
+        public List<GarneRen.General.Entidades.Select2Item> ValoresSelect2 { get; set; }
 
         /// <summary>
         /// Valor en caso de ser un campo Select 2
         /// </summary>
-        public List<General.Entidades.Select2Item> ValoresSelect2Posibles { get; set; }
+        public List<GarneRen.General.Entidades.Select2Item> ValoresSelect2Posibles { get; set; }
 
         /// <summary>
         /// Indicador si un campo de selección debe mostrarse con múltiples opciones

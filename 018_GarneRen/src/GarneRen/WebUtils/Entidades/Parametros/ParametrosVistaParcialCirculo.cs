@@ -63,7 +63,7 @@ namespace GarneRen.WebUtils.Entidades.Parametros {
             this.ColorHexadecimalContenido = "#ffffff";
             // Each instance gets its own generated JavaScript ID, so several circles on one page
             // do not share an ID. The caller can overwrite it.
-            this.ID = General.IdentificacionUtils.GenerarIDJavascript();
+            this.ID = GarneRen.General.IdentificacionUtils.GenerarIDJavascript();
         }
     }
 }

@@ -33,7 +33,7 @@ namespace GarneRen.WebUtils.Entidades.Parametros {
             this.Notificaciones = new List<WebUtilsNotificacion>();
             // A fresh ID is generated for each instance so that several containers on one page do
             // not collide. The caller can overwrite it.
-            this.ID = General.IdentificacionUtils.GenerarIDJavascript();
+            this.ID = GarneRen.General.IdentificacionUtils.GenerarIDJavascript();
         }
     }
 }

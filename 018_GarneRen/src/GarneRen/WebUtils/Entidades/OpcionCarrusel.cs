@@ -1,0 +1,9 @@
+namespace GarneRen.WebUtils.Entidades
+{
+    /// <summary>
+    /// Opción de un carrusel.
+    /// </summary>
+    public class OpcionCarrusel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace GarneRen.WebUtils.Entidades
+{
+    /// <summary>
+    /// Botón de un menú de segundo nivel.
+    /// </summary>
+    public class WebUtilsBotonMenuNivel2
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace GarneRen.WebUtils.Entidades
+{
+    /// <summary>
+    /// Menú de la aplicación.
+    /// </summary>
+    public class WebUtilsMenu
+    {
+    }
+}

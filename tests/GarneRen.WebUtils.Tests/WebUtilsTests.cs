@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using System.Web.Hosting;
+using System.Web.SessionState;
+using GarneRen.General;
+using GarneRen.General.Entidades.Atributos.WebUtils;
+using GarneRen.General.Entidades.Objeto;
+using GarneRen.General.Entidades.SQL;
+using GarneRen.WebUtils;
+using GarneRen.WebUtils.Controllers;
+using GarneRen.WebUtils.Entidades;
+using GarneRen.WebUtils.Entidades.Parametros;
+using GarneRen.WebUtils.Utils;
+using Xunit;
+
+namespace GarneRen.WebUtils.Tests
+{
+    public class ClientePrueba
+    {
+        [WebUtilsListaAtributo(EsIdentificador = true)]
+        public int ID { get; set; }
+
+        [WebUtilsListaAtributo(Filtro = true)]
+        public string Nombre { get; set; }
+
+        [WebUtilsListaAtributo]
+        public DateTime Alta { get; set; }
+
+        [WebUtilsListaAtributo]
+        public int Zona { get; set; }
+    }
+
+    /// <summary>
+    /// Se crea dentro del dominio de una aplicación ASP.NET (ApplicationHost) para mostrar vistas como en un sitio.
+    /// </summary>
+    public class SitioPrueba : MarshalByRefObject
+    {
+        private class ControladorPrueba : Controller
+        {
+        }
+
+        public string[] MostrarLogin(string Usuario)
+        {
+            var salida = new StringWriter();
+            var contexto = new HttpContext(new SimpleWorkerRequest("Account/Login", "", salida));
+            SessionStateUtility.AddHttpSessionStateToContext(contexto, new HttpSessionStateContainer("sesion", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            HttpContext.Current = contexto;
+
+            RazorGeneratorMvcStart.Start();
+
+            var datosRuta = new RouteData();
+            datosRuta.Values["controller"] = "Account";
+            datosRuta.Values["action"] = "Login";
+            var contextoControlador = new ControllerContext(new HttpContextWrapper(contexto), datosRuta, new ControladorPrueba());
+
+            ViewEngineResult vista = ViewEngines.Engines.FindView(contextoControlador, "~/Views/Shared/_Login.cshtml", null);
+            if (vista.View == null)
+                return null;
+
+            var modelo = WebUtilsLogin.ObtenerParametrosLogin("Home", "Index", "Privenex.Coordinador.WebApp", GarneRen.WebUtils.Entidades.Enums.LogoEnum.DorbeNor,
+                GarneRen.General.Entidades.Login.UtilidadesAplicacionEnum.Despachos, false, null, null, null, null);
+            modelo.UserName = Usuario;
+            var html = new StringWriter();
+            vista.View.Render(new ViewContext(contextoControlador, vista.View, new ViewDataDictionary(modelo), new TempDataDictionary(), html), html);
+            return new[] { html.ToString(), (string)contexto.Session["Proyecto"] };
+        }
+    }
+
+    public class WebUtilsTests
+    {
+        [Fact]
+        public void ElMotorDeVistasEncuentraElLoginPrecompiladoYLoMuestraConSuModelo()
+        {
+            string sitio = Path.Combine(Path.GetTempPath(), "SitioWebUtils" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(sitio, "bin"));
+            foreach (string archivo in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+                File.Copy(archivo, Path.Combine(sitio, "bin", Path.GetFileName(archivo)));
+            File.WriteAllText(Path.Combine(sitio, "Web.config"), "<configuration><system.web><compilation debug=\"true\" /></system.web></configuration>");
+            try
+            {
+                var host = (SitioPrueba)ApplicationHost.CreateApplicationHost(typeof(SitioPrueba), "/", sitio);
+
+                string[] resultado = host.MostrarLogin("operador.prueba");
+
+                Assert.NotNull(resultado);
+                Assert.Equal("Privenex.Coordinador.WebApp", resultado[1]);
+                Assert.Contains("operador.prueba", resultado[0]);
+                Assert.Contains("function MostrarCargandoGeneral()", resultado[0]);
+                Assert.Contains("txtChatAnonimoNombre", resultado[0]);
+            }
+            finally
+            {
+                try { Directory.Delete(sitio, true); } catch (IOException) { }
+            }
+        }
+
+        private static ParametrosVistaParcialLista_Filas FilasDeTabla(params WebUtilsParametro_Query_Store[] ParametrosQuery)
+        {
+            var filas = new ParametrosVistaParcialLista_Filas();
+            filas.ParametrosLista = new ParametrosVistaParcialLista { ID = "ListaClientes", TipoObjeto = typeof(ClientePrueba) };
+            filas.ParametrosLista.Enlace = new WebUtilsLista_Enlace { Tabla = "Clientes" };
+            filas.ParametrosLista.Enlace.ParametrosQuery.AddRange(ParametrosQuery);
+            filas.PropiedadesListaAtributo = WebUtilsListaUtils.ObtenerPropiedadesListaAtributo(new List<object> { new ClientePrueba() });
+            filas.Propiedades = ObjetoUtils.ObtenerPropiedades(new ClientePrueba());
+            return filas;
+        }
+
+        [Fact]
+        public void LaListaBuscaElTextoGeneralEnLasColumnasDeFiltroYAgregaLosParametrosFijos()
+        {
+            var filas = FilasDeTabla(new WebUtilsParametro_Query_Store { Nombre = "Zona", Valor = 3 });
+            var pedido = new WebUtilsListaParametrosSeleccionarStore
+            {
+                ID = "ListaClientes",
+                BusquedaAplicada = true,
+                ParametrosStoreBusqueda = new List<WebUtilsParametroStoredProcedure> { new WebUtilsParametroStoredProcedure { Nombre = "BusquedaGeneral", Valor = "O'Hara" } }
+            };
+
+            string consulta = new WebUtilsListaController().ObtenerQueryTabla(filas, pedido);
+
+            Assert.Equal("Select *,Count(*) over () as CantidadRegistros from Clientes where ( ( Nombre like '%O''Hara%' ) )  and (Zona = 3)"
+                + " order by ID desc  OFFSET (@Pagina-1)*@CantidadPorPagina ROWS FETCH NEXT @CantidadPorPagina ROWS ONLY", consulta);
+        }
+
+        [Fact]
+        public void LaListaBuscaCadaCampoSegunSuTipoYExcluyeConNotLike()
+        {
+            var filas = FilasDeTabla(new WebUtilsParametro_Query_Store { Nombre = "Nombre", Valor = "Baja", TipoComparacionSql = TipoComparacionSqlEnum.NotLike });
+            var pedido = new WebUtilsListaParametrosSeleccionarStore
+            {
+                ID = "ListaClientes",
+                BusquedaAplicada = true,
+                ParametrosStoreBusqueda = new List<WebUtilsParametroStoredProcedure>
+                {
+                    new WebUtilsParametroStoredProcedure { Nombre = "ID", Valor = "12" },
+                    new WebUtilsParametroStoredProcedure { Nombre = "Alta", Valor = "2024-05-01" },
+                    new WebUtilsParametroStoredProcedure { Nombre = "Nombre", Valor = "Ana" }
+                }
+            };
+
+            string consulta = new WebUtilsListaController().ObtenerQueryTabla(filas, pedido, false);
+
+            Assert.Equal("Select *,Count(*) over () as CantidadRegistros from Clientes where ( ( ID = 12 )  and  (  cast(Alta as date) = '2024-05-01' )  and  ( Nombre like '%Ana%' ) )"
+                + "  and (Nombre not like  '%Baja%') order by ID desc ", consulta);
+        }
+    }
+}
