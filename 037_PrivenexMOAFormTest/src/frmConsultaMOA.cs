@@ -8,6 +8,7 @@ using Privenex.MOA.ParseXml;
 using Privenex.MOA.Web.HtmlTag;
 using System.IO;
 using Privenex.Util;
+using Privenex.CALRIREN.WebScraping.Apps;
 
 namespace Privenex.MOA.FormTest
 {

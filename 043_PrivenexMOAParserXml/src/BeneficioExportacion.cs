@@ -1,4 +1,4 @@
-namespace Privenex.MOA.ParserXml
+namespace Privenex.MOA.ParseXml
 {
     /// <summary>
     /// Record for one export benefit entry. The parser fills only declaracion and the seven status

@@ -1,4 +1,4 @@
-namespace Privenex.MOA.ParserXml
+namespace Privenex.MOA.ParseXml
 {
    public class Bloqueo
    {

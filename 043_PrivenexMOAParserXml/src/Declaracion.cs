@@ -1,4 +1,4 @@
-namespace Privenex.MOA.ParserXml
+namespace Privenex.MOA.ParseXml
 {
     /// <summary>
     /// Record for one declaration. The parser fills every field except FechaEstado-only paths;

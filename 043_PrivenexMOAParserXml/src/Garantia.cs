@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Privenex.MOA.ParserXml
+namespace Privenex.MOA.ParseXml
 {
    public class Garantia
     {

@@ -6,7 +6,7 @@ using Privenex.Util.Log;
 
 
 
-namespace Privenex.MOA.ParserXml
+namespace Privenex.MOA.ParseXml
 {
     /// <summary>
     /// Result of HasError: codigo 0 means no error element was found, 1 means an error was reported
@@ -80,9 +80,9 @@ namespace Privenex.MOA.ParserXml
         /// <summary>
         /// Throws on malformed XML or when a djai item lacks any of the expected child elements.
         /// </summary>
-        public List<Privenex.MOA.ParserXml.SeguimientoDjai> parseXmlSeguimientoDjai(string xml)
+        public List<Privenex.MOA.ParseXml.SeguimientoDjai> parseXmlSeguimientoDjai(string xml)
         {
-            List<Privenex.MOA.ParserXml.SeguimientoDjai> listSeguimientoDjai = null;
+            List<Privenex.MOA.ParseXml.SeguimientoDjai> listSeguimientoDjai = null;
             XmlDocument xDoc = new XmlDocument();
             xDoc.XmlResolver = null;
             xDoc.LoadXml(xml);
@@ -93,9 +93,9 @@ namespace Privenex.MOA.ParserXml
             return listSeguimientoDjai;
         }
 
-        private List<Privenex.MOA.ParserXml.SeguimientoDjai> doSeguimientoDJAI(XmlDocument xDoc)
+        private List<Privenex.MOA.ParseXml.SeguimientoDjai> doSeguimientoDJAI(XmlDocument xDoc)
         {
-            List<Privenex.MOA.ParserXml.SeguimientoDjai> listdjai = new List<Privenex.MOA.ParserXml.SeguimientoDjai>();
+            List<Privenex.MOA.ParseXml.SeguimientoDjai> listdjai = new List<Privenex.MOA.ParseXml.SeguimientoDjai>();
             SeguimientoDjai djaItem = null;
             // The null check below never skips anything, since GetElementsByTagName returns an
             // empty list when there are no matches; no djai elements gives an empty list.

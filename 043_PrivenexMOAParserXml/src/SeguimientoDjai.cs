@@ -1,4 +1,4 @@
-namespace Privenex.MOA.ParserXml
+namespace Privenex.MOA.ParseXml
 {
     /// <summary>
     /// One follow-up item of an import affidavit; each field holds the raw text of the child

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Privenex.Util.Log;
 
-namespace Privenex.MOA.ParserXml
+namespace Privenex.MOA.ParseXml
 {
   /// <summary>
   /// Declaration status with the blocks set by other agencies. listBloqueos starts empty, so it is

@@ -15,8 +15,9 @@ namespace Privenex.MOA.Web
     /// reports. Each step records its result in respuesta, so callers read respuesta after each
     /// call.
     /// </summary>
-    public class AfipHttpEngine
+    public partial class AfipHttpEngine
     {
+#if MOA_WEB_044_REPETIDO
          /// <summary>
          /// Both helpers hold the session between calls, so one engine instance must drive the
          /// whole sequence in order.
@@ -33,6 +34,7 @@ namespace Privenex.MOA.Web
          /// that call passes null.
          /// </summary>
          Privenex.MOA.Web.HtmlTag.CaptchaReporte captcha = null;
+#endif
 
         public AfipHttpEngine(){
         
@@ -58,6 +60,7 @@ namespace Privenex.MOA.Web
                 resul = _AfipLogin.LoginAfip(user, password);
                 if (!resul) { respuesta.Code = 2; respuesta.Message = "Usuario o Password incorrecto"; MyLog.getLog().Error("AfipGarantia->LoginAfip()" + respuesta.Message); return respuesta.Code; }
                 
+                _AfipLogin.textoMenu = "Mis Operaciones Aduaneras";
                 resul = _AfipLogin.loginAfipPassword(user, password);
                 if (!resul) { respuesta.Code = 2; respuesta.Message = "Usuario o Password incorrecto"; MyLog.getLog().Error("AfipGarantia->LoginAfip()" + respuesta.Message); return respuesta.Code; }
                 
@@ -91,6 +94,7 @@ namespace Privenex.MOA.Web
                 
         }
 
+#if MOA_WEB_044_REPETIDO
         /// <summary>
         /// Returns null when the external user page cannot be loaded; the cause is then in
         /// respuesta.
@@ -162,6 +166,7 @@ namespace Privenex.MOA.Web
             return null;
         }
 
+#endif
         /// <summary>
         /// Returns the captcha image for the global query, or null. CuitSeleccionado follows
         /// whether a captcha was found.
@@ -190,6 +195,7 @@ namespace Privenex.MOA.Web
             return null;
         }
 
+#if MOA_WEB_044_REPETIDO
         /// <summary>
         /// Leaves respuesta unchanged, unlike sendCaptcha.
         /// </summary>
@@ -287,5 +293,6 @@ namespace Privenex.MOA.Web
       
 
 
+#endif
     }
 }

@@ -15,8 +15,9 @@ namespace Privenex.MOA.Web
     /// getReporteGarantias, DownloadImage, sendCaptchaResolucion, obtenerGarantias. Each step
     /// relies on cookies or hidden values left by the steps before it.
     /// </summary>
-    public class AfipLogin
+    public partial class AfipLogin
     {
+#if MOA_WEB_044_REPETIDO
 
 
         #region "Private Attributes"
@@ -80,7 +81,9 @@ namespace Privenex.MOA.Web
 
         }
 
+#endif
         #region "Miembros Publicos"
+#if MOA_WEB_044_REPETIDO
 
         /* 
          * Obtiene la pagina default
@@ -130,6 +133,7 @@ namespace Privenex.MOA.Web
             }
 
         }
+#endif
         /*
          * Hace el login por el usuario=CUIT
          * */
@@ -149,7 +153,7 @@ namespace Privenex.MOA.Web
 
                 _urlToLogin = "https://auth.afip.gob.ar/contribuyente_/login.xhtml";
                 Util.Log.MyLog.getLog().Debug("_urlToLogin =" + _urlToLogin);
-                HttpWebRequest httpWRequest = WebRequest.Create(_urlToLogin) as HttpWebRequest;
+                HttpWebRequest httpWRequest = WebRequest.Create(Configuracion.getUrlAfip(_urlToLogin)) as HttpWebRequest;
 
                 httpWRequest.Method = "POST";
                 httpWRequest.UserAgent = UserAgent;
@@ -197,6 +201,7 @@ namespace Privenex.MOA.Web
             }
 
         }
+#if MOA_WEB_044_REPETIDO
 
         /*
          * Hace el login por el usuario=CUIT, y password 
@@ -809,6 +814,7 @@ namespace Privenex.MOA.Web
         public Respuesta fResponse = new Respuesta();
         private bool afip;
 
+#endif
         #endregion [Miembros Publicos]
 
     }

@@ -14,8 +14,9 @@ using Privenex.MOA.Web.ParseHtml;
 
 namespace Privenex.MOA.Web
 {
-    public class AfipSystemLogin
+    public partial class AfipSystemLogin
     {
+#if MOA_WEB_044_REPETIDO
         private CookieContainer _cookie;
         public Respuesta fResponse = new Respuesta();
         private string UserAgent = "Mozilla/4.0 (compatible; MSIE 8.0; Windows NT 5.1; Trident/4.0; .NET CLR 1.1.4322; .NET CLR 2.0.50727; .NET CLR 3.0.4506.2152; .NET CLR 3.5.30729)";
@@ -467,6 +468,7 @@ namespace Privenex.MOA.Web
             return true;
         }
 
+#endif
 
         /// <summary>
         /// Obtiene el objeto de captcha, su src, viewstate, eventvalidation por medio de get
@@ -498,7 +500,7 @@ namespace Privenex.MOA.Web
                                         "xml_declaracion=&" +
                                         "xml_perfil=DESP";
                 MyLog.getLog().Debug("Get: " + urlGetAlerta);
-                HttpWebRequest requestGen = WebRequest.Create(urlGetAlerta) as HttpWebRequest;
+                HttpWebRequest requestGen = WebRequest.Create(Configuracion.getUrlAfip(urlGetAlerta)) as HttpWebRequest;
 
                 requestGen.Method = "GET";
                 requestGen.UserAgent = UserAgent;
@@ -556,7 +558,7 @@ namespace Privenex.MOA.Web
 
                 MyLog.getLog().Debug("AfipGarantias.DownloadImage() INI");
 
-                HttpWebRequest myFileDownLoadRequest = (HttpWebRequest)HttpWebRequest.Create(urlCaptcha);
+                HttpWebRequest myFileDownLoadRequest = (HttpWebRequest)HttpWebRequest.Create(Configuracion.getUrlAfip(urlCaptcha));
                 myFileDownLoadRequest.AllowWriteStreamBuffering = true;
                 myFileDownLoadRequest.UserAgent = UserAgent;
                 myFileDownLoadRequest.Referer = "https://servicios1.afip.gov.ar/DIA/CONS/Gen.WebApp.Reportes/formularios/visor.aspx?idReporte=rmoaDecDetCab&reportPath=http://servicios1.afip.gov.ar/dia/cons/moa.webapp.gen/&xml_cuitImEx=" + m_cuitImpoExpo + "&xml_cuitDsp=" + m_cuitdespachante + "&xml_fdesde=" + m_fechaDesde + "&xml_fhasta=" + m_fechaHasta + "&xml_estado=&xml_subregimen=&xml_operacion=&xml_declaracion=&xml_perfil=DESP";
@@ -582,6 +584,7 @@ namespace Privenex.MOA.Web
             }
         }
 
+#if MOA_WEB_044_REPETIDO
         /// <summary>
         /// Envía el viewstate y la resolución del captcha para certificar que puedo consultar un reporte
         /// </summary>
@@ -1056,5 +1059,6 @@ namespace Privenex.MOA.Web
                 MyLog.getLog().Debug(" AfipSystemLogin.getHtml() FIN");
             }
         }
+#endif
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Privenex.Util.Ale;
 
@@ -26,7 +27,8 @@ namespace Privenex.Util.Gui
         /// </summary>
         public static bool isValidForm(Control.ControlCollection controles, ErrorProvider errorProvider)
         {
-            foreach (Control control in controles)
+            // Sobre una copia: ErrorProvider.GetError de Mono agrega al contenedor el control de su icono.
+            foreach (Control control in controles.Cast<Control>().ToArray())
             {
                 if (errorProvider.GetError(control) != "")
                 {

@@ -13,7 +13,7 @@ namespace Privenex.MOA.Web
     /// Facade over the login and system sessions. Each call copies the last status into respuesta,
     /// which callers should read after a failed or null result.
     /// </summary>
-    public class AfipHttpEngine
+    public partial class AfipHttpEngine
     {
         private AfipLogin _AfipLogin = new AfipLogin();
         private AfipSystemLogin _AfipSystemLogin = new AfipSystemLogin();

@@ -11,13 +11,16 @@ using Newtonsoft.Json;
 
 namespace Privenex.MOA.Web
 {
-    public class AfipLogin
+    public partial class AfipLogin
     {
         private CookieContainer _cookie;
 
         private string viewState;
 
         public SelectPortalCf selectPortal;
+
+        // Texto del enlace del menu que lleva al sistema elegido (getJsMenu).
+        public string textoMenu = "SC-Solicitud de Contacto";
 
         private bool afip;
 
@@ -156,7 +159,7 @@ namespace Privenex.MOA.Web
                 {
                     // Exact string match: a trailing-slash or scheme change on the server side
                     // makes this method return null even after a successful login.
-                    if (paginaApp == "https://portalcf.cloud.afip.gob.ar/portal/app/")
+                    if (paginaApp == Configuracion.getUrlAfip("https://portalcf.cloud.afip.gob.ar/portal/app/"))
                     {
                         return paginaApp;
                     }
@@ -231,7 +234,7 @@ namespace Privenex.MOA.Web
                 string requestUriString = "https://portalcf.cloud.afip.gob.ar/portal/api/servicios/" + this._usuario +
                                           "/servicio/mecon_contactosci/autorizacion";
                 MyLog.getLog().Debug("get: " + requestUriString);
-                HttpWebRequest Request = WebRequest.Create(requestUriString) as HttpWebRequest;
+                HttpWebRequest Request = WebRequest.Create(Configuracion.getUrlAfip(requestUriString)) as HttpWebRequest;
                 Request.Method = "GET";
                 Request.UserAgent = this.UserAgent;
                 Request.ContentType = "application/x-www-form-urlencoded";
@@ -267,7 +270,7 @@ namespace Privenex.MOA.Web
                 string requestUriString = "https://portalcf.cloud.afip.gob.ar/portal/api/servicios/" + this._usuario +
                                           "/servicio/mecon_contactosci";
                 MyLog.getLog().Debug("get: " + requestUriString);
-                HttpWebRequest Request = WebRequest.Create(requestUriString) as HttpWebRequest;
+                HttpWebRequest Request = WebRequest.Create(Configuracion.getUrlAfip(requestUriString)) as HttpWebRequest;
                 Request.Method = "GET";
                 Request.UserAgent = this.UserAgent;
                 Request.ContentType = "application/x-www-form-urlencoded";
@@ -304,7 +307,7 @@ namespace Privenex.MOA.Web
 
                 string requestUriString = "https://portalcf.cloud.afip.gob.ar/portal/api/servicios/" + cuit;
                 MyLog.getLog().Debug("get: " + requestUriString);
-                HttpWebRequest Request = WebRequest.Create(requestUriString) as HttpWebRequest;
+                HttpWebRequest Request = WebRequest.Create(Configuracion.getUrlAfip(requestUriString)) as HttpWebRequest;
                 Request.Method = "GET";
                 Request.UserAgent =
                     "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; SV1; .NET CLR 2.0.50727; .NET CLR 3.0.4506.2152; .NET CLR 3.5.30729)";
@@ -437,7 +440,7 @@ namespace Privenex.MOA.Web
                     "F1=F1&F1%3Acaptcha=&F1%3Ausername={0}&F1%3Apassword={1}&F1%3AbtnIngresar=INGRESAR&javax.faces.ViewState={2}",
                     this._usuario, this._password, HttpUtility.UrlEncode(this.viewState));
                 HttpWebRequest Request =
-                    WebRequest.Create("https://auth.afip.gob.ar/contribuyente_/loginClave.xhtml") as HttpWebRequest;
+                    WebRequest.Create(Configuracion.getUrlAfip("https://auth.afip.gob.ar/contribuyente_/loginClave.xhtml")) as HttpWebRequest;
                 Request.Accept = "text/html, application/xhtml+xml, image/jxr, */*";
                 Request.UserAgent = this.UserAgent;
                 Request.ContentType = "application/x-www-form-urlencoded";
@@ -468,7 +471,7 @@ namespace Privenex.MOA.Web
                     // The menu script holds the names of the two hidden fields that the
                     // SelectSystem POSTs need. If it is absent, hidden1 and hidden2 keep their
                     // previous values, which are null on a fresh instance.
-                    string menujs = ParseHtmlAfipResp.getJsMenu(source);
+                    string menujs = ParseHtmlAfipResp.getJsMenu(source, this.textoMenu);
                     if (menujs != null)
                     {
                         this.hidden1 = ParseHtmlAfipResp.getHiden1(menujs);
@@ -599,7 +602,7 @@ namespace Privenex.MOA.Web
                         hidden1, HttpUtility.UrlEncode(viewState), HttpUtility.UrlEncode(this.hidden2),
                         HttpUtility.UrlEncode(this.hidden2), usuario);
 
-                HttpWebRequest Request = WebRequest.Create("https://auth.afip.gob.ar/contribuyente_/menu.xhtml") as HttpWebRequest;
+                HttpWebRequest Request = WebRequest.Create(Configuracion.getUrlAfip("https://auth.afip.gob.ar/contribuyente_/menu.xhtml")) as HttpWebRequest;
                 MyLog.getLog().Debug("requestUriString:" + _urlSelectSystem);
                 MyLog.getLog().Debug("PostData:" + PostData);
                 Request.Method = "POST";
@@ -773,7 +776,7 @@ namespace Privenex.MOA.Web
                 string requestUriString =
                     "https://servicios1.afip.gov.ar/DIA/CONS/Gen.Webapp/formularios/mgenEntradaUsuarioExterno.aspx";
                 MyLog.getLog().Debug("get: " + requestUriString);
-                HttpWebRequest Request = WebRequest.Create(requestUriString) as HttpWebRequest;
+                HttpWebRequest Request = WebRequest.Create(Configuracion.getUrlAfip(requestUriString)) as HttpWebRequest;
                 Request.Method = "GET";
                 Request.UserAgent = this.UserAgent;
                 Request.ContentType = "application/x-www-form-urlencoded";
@@ -814,7 +817,7 @@ namespace Privenex.MOA.Web
                 string requestUriString =
                     "https://servicios1.afip.gov.ar/DIA/CONS/Gen.WebApp.Reportes/formularios/visor.aspx?" + query;
                 MyLog.getLog().Debug("Get: " + requestUriString);
-                HttpWebRequest Request = WebRequest.Create(requestUriString) as HttpWebRequest;
+                HttpWebRequest Request = WebRequest.Create(Configuracion.getUrlAfip(requestUriString)) as HttpWebRequest;
                 Request.Method = "GET";
                 Request.UserAgent = this.UserAgent;
                 // Sends an empty Referer header.
@@ -860,7 +863,7 @@ namespace Privenex.MOA.Web
             {
                 MyLog.getLog().Debug("AfipGarantias.DownloadImage() INI");
                 System.Net.HttpWebRequest webRequest =
-                    (System.Net.HttpWebRequest)System.Net.WebRequest.Create(requestUriString);
+                    (System.Net.HttpWebRequest)System.Net.WebRequest.Create(Configuracion.getUrlAfip(requestUriString));
                 webRequest.AllowWriteStreamBuffering = true;
                 webRequest.UserAgent = this.UserAgent;
                 webRequest.Referer =
@@ -905,7 +908,7 @@ namespace Privenex.MOA.Web
                         "CaptchaControl1", captchavalue);
                 string requestUriString = captcha.myForm.Action;
 
-                HttpWebRequest Request = WebRequest.Create(requestUriString) as HttpWebRequest;
+                HttpWebRequest Request = WebRequest.Create(Configuracion.getUrlAfip(requestUriString)) as HttpWebRequest;
                 MyLog.getLog().Debug("Request: " + requestUriString);
                 MyLog.getLog().Debug("Post: " + PostData);
                 Request.Method = "POST";
@@ -956,7 +959,7 @@ namespace Privenex.MOA.Web
                     xml_cuitdsp + "&xml_fdesde=" + xml_fdesde + "&xml_fhasta=" + xml_fhasta +
                     "&xml_estado=&xml_tipo=&xml_motivo=&xml_garantia=&xml_perfil=desp ";
                 MyLog.getLog().Debug("GET: " + requestUriString);
-                HttpWebRequest Request = WebRequest.Create(requestUriString) as HttpWebRequest;
+                HttpWebRequest Request = WebRequest.Create(Configuracion.getUrlAfip(requestUriString)) as HttpWebRequest;
                 Request.Method = "GET";
                 Request.UserAgent = this.UserAgent;
                 Request.Referer =

@@ -15,7 +15,7 @@ using Privenex.Afip.Upload.Sydelia;
 
 namespace Privenex.MOA.Web
 {
-    public class AfipSystemLogin
+    public partial class AfipSystemLogin
     {
         private CookieContainer _cookie = null;
         private SelectSystem m_selectSystem;
@@ -972,7 +972,7 @@ namespace Privenex.MOA.Web
 
                 MyLog.getLog().Debug("get: " + getData);
 
-                HttpWebRequest myHttpWebRequest = WebRequest.Create(getData) as HttpWebRequest;
+                HttpWebRequest myHttpWebRequest = WebRequest.Create(Configuracion.getUrlAfip(getData)) as HttpWebRequest;
                 myHttpWebRequest.Method = "GET";
 
                 myHttpWebRequest.UserAgent = UserAgent;
@@ -1021,7 +1021,7 @@ namespace Privenex.MOA.Web
 
                 MyLog.getLog().Debug("get: " + getData);
 
-                HttpWebRequest myHttpWebRequest = WebRequest.Create(getData) as HttpWebRequest;
+                HttpWebRequest myHttpWebRequest = WebRequest.Create(Configuracion.getUrlAfip(getData)) as HttpWebRequest;
                 myHttpWebRequest.Method = "GET";
 
                 myHttpWebRequest.UserAgent = UserAgent;
@@ -1081,7 +1081,7 @@ namespace Privenex.MOA.Web
                                                    m_cuitdespachante
                                                );
 
-            HttpWebRequest myHttpWebRequest = WebRequest.Create("https://servicios1.afip.gov.ar/DIA/CONS/Gen.Webapp/formularios/mgenEntradaUsuarioExterno.aspx") as HttpWebRequest;
+            HttpWebRequest myHttpWebRequest = WebRequest.Create(Configuracion.getUrlAfip("https://servicios1.afip.gov.ar/DIA/CONS/Gen.Webapp/formularios/mgenEntradaUsuarioExterno.aspx")) as HttpWebRequest;
 
             MyLog.getLog().Debug("Post: " + postData);
 
@@ -1149,7 +1149,7 @@ namespace Privenex.MOA.Web
                                                    m_cuitdespachante
                                                );
 
-            HttpWebRequest myHttpWebRequest = WebRequest.Create("https://servicios1.afip.gov.ar/DIA/CONS/Gen.Webapp/formularios/mgenEntradaUsuarioExterno.aspx") as HttpWebRequest;
+            HttpWebRequest myHttpWebRequest = WebRequest.Create(Configuracion.getUrlAfip("https://servicios1.afip.gov.ar/DIA/CONS/Gen.Webapp/formularios/mgenEntradaUsuarioExterno.aspx")) as HttpWebRequest;
 
             MyLog.getLog().Debug("Post: " + postData);
 
@@ -1209,7 +1209,7 @@ namespace Privenex.MOA.Web
                 string getData = "https://servicios1.afip.gov.ar/DIA/CONS/Moa.WebApp.Gen/formularios/mmoaDecDet.aspx";
                 MyLog.getLog().Debug("Get: " + getData);
 
-                HttpWebRequest myHttpWebRequest = WebRequest.Create(getData) as HttpWebRequest;
+                HttpWebRequest myHttpWebRequest = WebRequest.Create(Configuracion.getUrlAfip(getData)) as HttpWebRequest;
                 myHttpWebRequest.Method = "GET";
 
                 myHttpWebRequest.UserAgent = UserAgent;
@@ -1260,7 +1260,7 @@ namespace Privenex.MOA.Web
                 string getData = "https://servicios1.afip.gov.ar/DIA/CONS/Moa.WebApp.Gen/formularios/mmoaDecDet.aspx";
                 MyLog.getLog().Debug("Get: " + getData);
 
-                HttpWebRequest myHttpWebRequest = WebRequest.Create(getData) as HttpWebRequest;
+                HttpWebRequest myHttpWebRequest = WebRequest.Create(Configuracion.getUrlAfip(getData)) as HttpWebRequest;
                 myHttpWebRequest.Method = "GET";
 
                 myHttpWebRequest.UserAgent = UserAgent;
@@ -1852,7 +1852,7 @@ namespace Privenex.MOA.Web
 
                 string urlResocion = aux;
 
-                HttpWebRequest myHttpWebRequest = WebRequest.Create(urlResocion) as HttpWebRequest;
+                HttpWebRequest myHttpWebRequest = WebRequest.Create(Configuracion.getUrlAfip(urlResocion)) as HttpWebRequest;
                 MyLog.getLog().Debug("Request: " + urlResocion);
                 MyLog.getLog().Debug("Post: " + postData);
 
@@ -1915,7 +1915,7 @@ namespace Privenex.MOA.Web
 
                 MyLog.getLog().Debug("Get: " + getData);
 
-                HttpWebRequest myHttpWebRequest = WebRequest.Create(getData) as HttpWebRequest;
+                HttpWebRequest myHttpWebRequest = WebRequest.Create(Configuracion.getUrlAfip(getData)) as HttpWebRequest;
                 myHttpWebRequest.Method = "GET";
                 
                 myHttpWebRequest.UserAgent = UserAgent;
@@ -1973,7 +1973,7 @@ namespace Privenex.MOA.Web
                 
                 MyLog.getLog().Debug("Get: " + getData);
 
-                HttpWebRequest myHttpWebRequest = WebRequest.Create(getData) as HttpWebRequest;
+                HttpWebRequest myHttpWebRequest = WebRequest.Create(Configuracion.getUrlAfip(getData)) as HttpWebRequest;
                 myHttpWebRequest.Method = "GET";
 
                 myHttpWebRequest.UserAgent = UserAgent;
@@ -2028,7 +2028,7 @@ namespace Privenex.MOA.Web
 
                 MyLog.getLog().Debug("Get: " + getData);
 
-                HttpWebRequest myHttpWebRequest = WebRequest.Create(getData) as HttpWebRequest;
+                HttpWebRequest myHttpWebRequest = WebRequest.Create(Configuracion.getUrlAfip(getData)) as HttpWebRequest;
                 myHttpWebRequest.Method = "GET";
 
                 myHttpWebRequest.UserAgent = UserAgent;
@@ -2076,7 +2076,7 @@ namespace Privenex.MOA.Web
                    m_cuitdespachante + "&xml_declaracion=" + djai + "&xml_item=&xml_subitem=&xml_perfil=desp";
                 MyLog.getLog().Debug("Get: " + getData);
 
-                HttpWebRequest myHttpWebRequest = WebRequest.Create(getData) as HttpWebRequest;
+                HttpWebRequest myHttpWebRequest = WebRequest.Create(Configuracion.getUrlAfip(getData)) as HttpWebRequest;
                 myHttpWebRequest.Method = "GET";
 
                 myHttpWebRequest.UserAgent = UserAgent;
@@ -2129,7 +2129,7 @@ namespace Privenex.MOA.Web
                 
                 MyLog.getLog().Debug("Get: " + getData);
 
-                HttpWebRequest myHttpWebRequest = WebRequest.Create(getData) as HttpWebRequest;
+                HttpWebRequest myHttpWebRequest = WebRequest.Create(Configuracion.getUrlAfip(getData)) as HttpWebRequest;
                 myHttpWebRequest.Method = "GET";
 
                 myHttpWebRequest.UserAgent = UserAgent;
@@ -2186,7 +2186,7 @@ namespace Privenex.MOA.Web
 
                 MyLog.getLog().Debug("Get: " + getData);
 
-                HttpWebRequest myHttpWebRequest = WebRequest.Create(getData) as HttpWebRequest;
+                HttpWebRequest myHttpWebRequest = WebRequest.Create(Configuracion.getUrlAfip(getData)) as HttpWebRequest;
                 myHttpWebRequest.Method = "GET";
 
                 myHttpWebRequest.UserAgent = UserAgent;
@@ -2252,7 +2252,7 @@ namespace Privenex.MOA.Web
                 
                 MyLog.getLog().Debug("Get: " + getData);
 
-                HttpWebRequest myHttpWebRequest = WebRequest.Create(getData) as HttpWebRequest;
+                HttpWebRequest myHttpWebRequest = WebRequest.Create(Configuracion.getUrlAfip(getData)) as HttpWebRequest;
                 myHttpWebRequest.Method = "GET";
 
                 myHttpWebRequest.UserAgent = UserAgent;

@@ -9,8 +9,26 @@ namespace Privenex.MOA.Web
     /// </summary>
     public class Configuracion : ConfiguracionBase
     {
-        public static void setHostDummy(string hostDummy) { _HostDummy = hostDummy; }
-        public static string getHostDummy() { return _HostDummy; }
+        public static void setHostDummy(string hostDummy) { _HostDummy = hostDummy; _HostDummyLeido = true; }
+        public static string getHostDummy() {
+            // Sin setHostDummy se toma HostDummy del archivo de configuracion, si lo tiene.
+            if (!_HostDummyLeido) { _HostDummyLeido = true; _HostDummy = getConfigString("HostDummy", _HostDummy); }
+            return _HostDummy;
+        }
+        private static bool _HostDummyLeido = false;
+
+        /// <summary>
+        /// URL fija de un sitio de AFIP o mecon: en modo dummy va al HostDummy con la misma ruta y consulta.
+        /// </summary>
+        public static string getUrlAfip(string url)
+        {
+            int inicio = url.IndexOf("://") + 3;
+            int fin = url.IndexOf('/', inicio);
+            string host = url.Substring(inicio, fin - inicio);
+            if (!getDoAfipDummy() || !(host.EndsWith(".afip.gob.ar") || host.EndsWith(".afip.gov.ar") || host.EndsWith(".mecon.gob.ar")))
+                return url;
+            return "http://" + getHostDummy() + url.Substring(fin);
+        }
 
         /// <summary>
         /// Setting a value here takes precedence over the configuration, because getDoAfipDummy

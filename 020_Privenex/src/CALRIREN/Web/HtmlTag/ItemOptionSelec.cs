@@ -6,7 +6,7 @@ using System.Web.UI.WebControls.WebParts;
 
 
 
-namespace Privenex.CALRIREN.Web.HtmlTag
+namespace Privenex.MOA.Web.HtmlTag
 {
 	/// <summary>
 	/// One list option; fields start as empty strings and false, so the parameterless constructor

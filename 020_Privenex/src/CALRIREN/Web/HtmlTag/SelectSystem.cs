@@ -4,7 +4,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-namespace Privenex.CALRIREN.Web.HtmlTag
+namespace Privenex.MOA.Web.HtmlTag
 {
 	public class SelectSystem
 	{
