@@ -72,7 +72,7 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                     using (StreamReader sr = new StreamReader(archivo))
                     {
                         var jsonText = sr.ReadToEnd();
-                        DespachoRensatixWebApi jsonObject = JsonUtils.ConvertirJsonObjeto<DespachoRensatixWebApi>(jsonText);
+                        DespachoRensatixWebApi jsonObject = (DespachoRensatixWebApi)JsonUtils.ConvertirJsonObjeto<DespachoRensatixWebApi>(jsonText);
                         var dataString = jsonObject.xml;
                         // Only the file name, not the full path, is stored with each row as
                         // NombreArchivoJson.
@@ -83,7 +83,7 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                     // that reaches this point leaves the input folder. File.Move in .NET Framework
                     // does not overwrite, so it throws if a file with the same name already exists
                     // in the destination.
-                    if (resultado == ResultadoCargaJsonEnum.Correcto)
+                    if (resultado == ResultadoCargaJsonEnum.Cargado)
                     {
                         File.Move(archivo, rutaCarpetaArchivosRensatix + "/Procesados/" + Path.GetFileName(archivo));
                     }
@@ -143,7 +143,7 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                     using (StreamReader sr = new StreamReader(archivo))
                     {
                         var jsonText = sr.ReadToEnd();
-                        DespachoRensatixWebApi jsonObject = JsonUtils.ConvertirJsonObjeto<DespachoRensatixWebApi>(jsonText);
+                        DespachoRensatixWebApi jsonObject = (DespachoRensatixWebApi)JsonUtils.ConvertirJsonObjeto<DespachoRensatixWebApi>(jsonText);
                         var dataStringBase64 = jsonObject.xml;
                         // Convert.FromBase64String throws FormatException on text that is not
                         // valid Base64. The general catch below then sends the file to Error.
@@ -169,7 +169,7 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                     // the same rules as the plain JSON loader.
                     if (procesado)
                     {
-                        if (resultado == ResultadoCargaJsonEnum.Correcto)
+                        if (resultado == ResultadoCargaJsonEnum.Cargado)
                         {
                             File.Move(archivo, rutaCarpetaArchivosRensatix + "/Procesados/" + Path.GetFileName(archivo));
                         }
@@ -235,7 +235,7 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                     using (StreamReader sr = new StreamReader(archivo))
                     {
                         var jsonText = sr.ReadToEnd();
-                        DespachoRensatixWebApi jsonObject = JsonUtils.ConvertirJsonObjeto<DespachoRensatixWebApi>(jsonText);
+                        DespachoRensatixWebApi jsonObject = (DespachoRensatixWebApi)JsonUtils.ConvertirJsonObjeto<DespachoRensatixWebApi>(jsonText);
                         var dataStringBase64 = jsonObject.xml;
                         var data = Convert.FromBase64String(dataStringBase64);
                         string dataString = "";
@@ -252,7 +252,7 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                         resultado = CargarDatosXml(XmlUtils.StringXmlAObjeto<Data>(dataString), Path.GetFileName(archivo));
                     }
 
-                    if (resultado == ResultadoCargaJsonEnum.Correcto)
+                    if (resultado == ResultadoCargaJsonEnum.Cargado)
                     {
                         File.Move(archivo, rutaCarpetaArchivosRensatix + "/Procesados/" + Path.GetFileName(archivo));
                     }
@@ -316,7 +316,7 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                         resultado = CargarDatosXml(XmlUtils.StringXmlAObjeto<Data>(dataString), Path.GetFileName(archivo));
                     }
 
-                    if (resultado == ResultadoCargaJsonEnum.Correcto)
+                    if (resultado == ResultadoCargaJsonEnum.Cargado)
                     {
                         File.Move(archivo, rutaCarpetaArchivosRensatix + "/Procesados/" + Path.GetFileName(archivo));
                     }
@@ -357,7 +357,7 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
             // database on every call. Its values are trimmed so they compare equal to the trimmed
             // CDDTAGR and NDDTIMMIOE.
             var cuitsRegeneracionPdfs = Despachos.Datos.DA.CuitRegeneradorPdfDA.GetCuitsRegeneradorPdf().Select(c => c.Trim());
-            var resultado = ResultadoCargaJsonEnum.Correcto;
+            var resultado = ResultadoCargaJsonEnum.Cargado;
             try
             {
                 if (Data.IEXTS != null)
@@ -388,11 +388,13 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                                 // Automatizador routes each row to the Automatizador tables
                                 // through ToAutomatizador(). Every loader in this class passes
                                 // false.
+#if RENSATIX_AUTOMATIZADOR_OTRA_VERSION
                                 if (Automatizador)
                                 {
                                     LanviTix_IEXTSDA.Insertar(row.ToAutomatizador());
                                 }
                                 else
+#endif
                                 {
                                     Rensatix_IEXTSDA.Insertar(row);
                                 }
@@ -409,7 +411,7 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                                 // CUIT in the regeneration list. Otherwise the IMP section is
                                 // skipped without changing the result.
                                 if ((Data.IMP != null && !string.IsNullOrWhiteSpace(CDDTAGR) && cuitsRegeneracionPdfs.Any(c => c == CDDTAGR.Trim())) ||
-                                    (!string.IsNullOrWhiteSpace(NDDTIMMIOE) && cuitsRegeneracionPdfs.Any(c => c == NDDTIMMIOE.Trim()))
+                                    (Data.IMP != null && !string.IsNullOrWhiteSpace(NDDTIMMIOE) && cuitsRegeneracionPdfs.Any(c => c == NDDTIMMIOE.Trim()))
                                     )
                                 {
                                     foreach (var row in Data.IMP.rows)
@@ -421,11 +423,13 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                                             // how rows of one declaration are tied together.
                                             row.NroDespacho = OFICDestino;
                                             row.NombreArchivoJson = NombreArchivoJson;
+#if RENSATIX_AUTOMATIZADOR_OTRA_VERSION
                                             if (Automatizador)
                                             {
                                                 LanviTix_IMPDA.Insertar(row.ToAutomatizador());
                                             }
                                             else
+#endif
                                             {
                                                 Rensatix_IMPDA.Insertar(row);
                                             }
@@ -455,11 +459,13 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                                         {
                                             row.NombreArchivoJson = NombreArchivoJson;
                                             row.NroDespacho = OFICDestino;
+#if RENSATIX_AUTOMATIZADOR_OTRA_VERSION
                                             if (Automatizador)
                                             {
                                                 LanviTix_ARTDA.Insertar(row.ToAutomatizador());
                                             }
                                             else
+#endif
                                             {
                                                 Rensatix_ARTDA.Insertar(row);
                                             }
@@ -490,11 +496,13 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                                         {
                                             row.NombreArchivoJson = NombreArchivoJson;
                                             row.NroDespacho = OFICDestino;
+#if RENSATIX_AUTOMATIZADOR_OTRA_VERSION
                                             if (Automatizador)
                                             {
                                                 LanviTix_BULDA.Insertar(row.ToAutomatizador());
                                             }
                                             else
+#endif
                                             {
                                                 Rensatix_BULDA.Insertar(row);
                                             }
@@ -525,11 +533,13 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                                         {
                                             row.NombreArchivoJson = NombreArchivoJson;
                                             row.NroDespacho = OFICDestino;
+#if RENSATIX_AUTOMATIZADOR_OTRA_VERSION
                                             if (Automatizador)
                                             {
                                                 LanviTix_CPLDA.Insertar(row.ToAutomatizador());
                                             }
                                             else
+#endif
                                             {
                                                 Rensatix_CPLDA.Insertar(row);
                                             }
@@ -560,11 +570,13 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                                         {
                                             row.NombreArchivoJson = NombreArchivoJson;
                                             row.NroDespacho = OFICDestino;
+#if RENSATIX_AUTOMATIZADOR_OTRA_VERSION
                                             if (Automatizador)
                                             {
                                                 LanviTix_DCNDA.Insertar(row.ToAutomatizador());
                                             }
                                             else
+#endif
                                             {
                                                 Rensatix_DCNDA.Insertar(row);
                                             }
@@ -595,11 +607,13 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                                         {
                                             row.NombreArchivoJson = NombreArchivoJson;
                                             row.NroDespacho = OFICDestino;
+#if RENSATIX_AUTOMATIZADOR_OTRA_VERSION
                                             if (Automatizador)
                                             {
                                                 LanviTix_DDTDA.Insertar(row.ToAutomatizador());
                                             }
                                             else
+#endif
                                             {
                                                 Rensatix_DDTDA.Insertar(row);
                                             }
@@ -630,11 +644,13 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                                         {
                                             row.NombreArchivoJson = NombreArchivoJson;
                                             row.NroDespacho = OFICDestino;
+#if RENSATIX_AUTOMATIZADOR_OTRA_VERSION
                                             if (Automatizador)
                                             {
                                                 LanviTix_DHADA.Insertar(row.ToAutomatizador());
                                             }
                                             else
+#endif
                                             {
                                                 Rensatix_DHADA.Insertar(row);
                                             }
@@ -665,11 +681,13 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                                         {
                                             row.NombreArchivoJson = NombreArchivoJson;
                                             row.NroDespacho = OFICDestino;
+#if RENSATIX_AUTOMATIZADOR_OTRA_VERSION
                                             if (Automatizador)
                                             {
                                                 LanviTix_DVDDA.Insertar(row.ToAutomatizador());
                                             }
                                             else
+#endif
                                             {
                                                 Rensatix_DVDDA.Insertar(row);
                                             }
@@ -700,11 +718,13 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                                         {
                                             row.NombreArchivoJson = NombreArchivoJson;
                                             row.NroDespacho = OFICDestino;
+#if RENSATIX_AUTOMATIZADOR_OTRA_VERSION
                                             if (Automatizador)
                                             {
                                                 LanviTix_LITDA.Insertar(row.ToAutomatizador());
                                             }
                                             else
+#endif
                                             {
                                                 Rensatix_LITDA.Insertar(row);
                                             }
@@ -735,11 +755,13 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                                         {
                                             row.NombreArchivoJson = NombreArchivoJson;
                                             row.NroDespacho = OFICDestino;
+#if RENSATIX_AUTOMATIZADOR_OTRA_VERSION
                                             if (Automatizador)
                                             {
                                                 LanviTix_LQADA.Insertar(row.ToAutomatizador());
                                             }
                                             else
+#endif
                                             {
                                                 Rensatix_LQADA.Insertar(row);
                                             }
@@ -770,11 +792,13 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                                         {
                                             row.NombreArchivoJson = NombreArchivoJson;
                                             row.NroDespacho = OFICDestino;
+#if RENSATIX_AUTOMATIZADOR_OTRA_VERSION
                                             if (Automatizador)
                                             {
                                                 LanviTix_SBTDA.Insertar(row.ToAutomatizador());
                                             }
                                             else
+#endif
                                             {
                                                 Rensatix_SBTDA.Insertar(row);
                                             }
@@ -805,11 +829,13 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                                         {
                                             row.NombreArchivoJson = NombreArchivoJson;
                                             row.NroDespacho = OFICDestino;
+#if RENSATIX_AUTOMATIZADOR_OTRA_VERSION
                                             if (Automatizador)
                                             {
                                                 LanviTix_SRGDA.Insertar(row.ToAutomatizador());
                                             }
                                             else
+#endif
                                             {
                                                 Rensatix_SRGDA.Insertar(row);
                                             }

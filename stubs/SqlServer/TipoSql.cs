@@ -450,11 +450,9 @@ namespace SqlServerStub
                     {
                         r.ReadInt32();
                         if (tipo != 0x22) { r.ReadBytes(5); }
-                        int ptr = r.ReadByte();
-                        if (ptr > 0)
+                        int n = r.ReadInt32();
+                        if (n >= 0)
                         {
-                            r.ReadBytes(ptr + 8);
-                            int n = r.ReadInt32();
                             var b = r.ReadBytes(n);
                             valor = tipo == 0x63 ? (object)Encoding.Unicode.GetString(b) : tipo == 0x23 ? (object)Encoding.GetEncoding(1252).GetString(b) : b;
                         }

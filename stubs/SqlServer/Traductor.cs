@@ -273,6 +273,7 @@ namespace SqlServerStub
                 case "scope_identity": sb.Append(ej.UltimaIdentidad.HasValue ? ej.UltimaIdentidad.Value.ToString(CultureInfo.InvariantCulture) : "NULL"); return;
                 case "ident_current": sb.Append(ej.IdentidadActual(ps[0])); return;
                 case "object_id": sb.Append(ej.ObjectId(ps[0])); return;
+                case "col_length": sb.Append("(SELECT 1 FROM pragma_table_info(").Append(Texto(ps[0])).Append(") WHERE name = ").Append(Texto(ps[1])).Append(" COLLATE NOCASE)"); return;
                 case "db_name": sb.Append(Literal(ej.NombreBase)); return;
                 case "db_id": sb.Append("1"); return;
                 case "error_message": case "error_number": case "error_severity": case "error_state": case "error_line": case "error_procedure":

@@ -8,7 +8,6 @@ using Dapper;
 using System.Data;
 using Privenex.Despachos.Modelo.View.Bank;
 using System.IO;
-using Privenex.Persistence.Context;
 using GarneRen.General;
 
 namespace Privenex.Despachos.Datos.BankDA
@@ -47,17 +46,17 @@ namespace Privenex.Despachos.Datos.BankDA
                     }
                     else
                     {
-                        LogsUtils.Loguear("ERROR_NOMBRE_ARCHIVO_VACIO", Utilidades.General.Entidades.WebService.Enums.TipoLogEnum.Error);
+                        LogsUtils.Loguear("ERROR_NOMBRE_ARCHIVO_VACIO", GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Error);
                         return null;
                     }
 
-                LogsUtils.Loguear("Ruta Archivo: " + path, Utilidades.General.Entidades.WebService.Enums.TipoLogEnum.Info);
+                LogsUtils.Loguear("Ruta Archivo: " + path, GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Info);
 
                 // Null is returned both when no row matches and when the file is not on disk;
                 // callers cannot tell the two apart.
                 if (!File.Exists(path))
                 {
-                    LogsUtils.Loguear("ERROR_EL_ARCHIVO_NO_EXISTE", Utilidades.General.Entidades.WebService.Enums.TipoLogEnum.Error);
+                    LogsUtils.Loguear("ERROR_EL_ARCHIVO_NO_EXISTE", GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Error);
                     return null;
                 }
 

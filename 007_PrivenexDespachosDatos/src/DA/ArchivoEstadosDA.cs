@@ -1,5 +1,4 @@
   using Privenex.Despachos.Modelo.Model.Despacho;
-using Privenex.Despachos.Modelo.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -50,8 +49,8 @@ namespace Privenex.Despachos.Datos.DA
             Parametros.Add(new SqlParameter { ParameterName = "Time", Value = ArchivoEstados.NombreArchivo.Trim(), Direction = ParameterDirection.Input });            
             // The connection string is a static shared setting, so it is reassigned before each
             // call; concurrent callers all write the same value.
-            Utilidades.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-            Utilidades.General.BaseDatosUtils.EjecutarStoredProcedure("ActualizarEstado", Parametros);
+            GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
+            GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("ActualizarEstado", Parametros);
         }
         /// <summary>
         /// Only the dispatch number and both tax IDs are sent; status, channel and date are left
@@ -63,23 +62,23 @@ namespace Privenex.Despachos.Datos.DA
             Parametros.Add(new SqlParameter { ParameterName = "NroDespacho", Value = ArchivoEstados.NroDespacho.Trim(), Direction = ParameterDirection.Input });
             Parametros.Add(new SqlParameter { ParameterName = "CuitDespachante", Value = ArchivoEstados.CUITDespachante.Trim(), Direction = ParameterDirection.Input });
             Parametros.Add(new SqlParameter { ParameterName = "CuitImpoExpo", Value = ArchivoEstados.CUITEmpresa.Trim(), Direction = ParameterDirection.Input });
-            Utilidades.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-            Utilidades.General.BaseDatosUtils.EjecutarStoredProcedure("ActualizarSoloCUITS", Parametros);
+            GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
+            GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("ActualizarSoloCUITS", Parametros);
         }
         public static void ActualizarCUITSNombres()
         {            
-            Utilidades.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
+            GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
             // Passes no parameters; the third argument is false here while the other calls use the
             // default.
-            Utilidades.General.BaseDatosUtils.EjecutarStoredProcedure("sp_actualizarNombreImpoExpoDRAVARIO", null, false);
+            GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("sp_actualizarNombreImpoExpoDRAVARIO", null, false);
         }
         public static void MarcarProcesado(ArchivoEstados ArchivoEstados)
         {
             List<SqlParameter> Parametros = new List<SqlParameter>();
             // ID is not trimmed, so unlike the other updates a null field cannot throw here.
             Parametros.Add(new SqlParameter { ParameterName = "ID", Value = ArchivoEstados.ID, Direction = ParameterDirection.Input });
-            Utilidades.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-            Utilidades.General.BaseDatosUtils.EjecutarStoredProcedure("MarcarProcesadoArchivoEstados", Parametros);
+            GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
+            GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("MarcarProcesadoArchivoEstados", Parametros);
         }
     }
 }

@@ -1,5 +1,4 @@
   using Privenex.Despachos.Modelo.Model.Despacho;
-using Privenex.Despachos.Modelo.ViewModels;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
@@ -15,8 +14,8 @@ namespace Privenex.Despachos.Datos.DA
         {
             List<SqlParameter> Parametros = new List<SqlParameter>();
             Parametros.Add(new SqlParameter { ParameterName = "Tabla", Value = Tabla, Direction = ParameterDirection.Input });
-            Utilidades.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-            var Datos = Utilidades.General.BaseDatosUtils.EjecutarStoredProcedure("SeleccionarColumnas", Parametros);
+            GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
+            var Datos = GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("SeleccionarColumnas", Parametros);
             List<string> Nombres = new List<string>();
             // Tables[0] throws if the procedure returns a DataSet with no tables; an empty result
             // set yields an empty list.

@@ -1,6 +1,5 @@
 using Privenex.Despachos.Modelo.Model.Despacho;
 using Privenex.Despachos.Modelo.Model.Maestras;
-using Privenex.Despachos.Modelo.ViewModels;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;

@@ -9,7 +9,6 @@ using Privenex.Despachos.Modelo.View;
 using GarneRen.General;
 using Dapper;
 using System.Data.SqlClient;
-using GarneRen.General.Entidades.Global;
 using GarneRen.General.Entidades.Grilla;
 using System.Data.Entity;
 

@@ -6,23 +6,14 @@ using Privenex.Despachos.Modelo.Views;
 using GarneRen.General.BaseDatos;
 using Dapper;
 using System.Configuration;
-using Privenex.Despachos.Modelo.APIBase;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using GarneRen.General.Modelo;
 using GarneRen.General.Entidades;
 using System.Data;
-using GarneRen.General.Extensions.Tipos.Enumerable;
-using GarneRen.General.Exceptions;
-using GarneRen.General.Extensions.Tipos.Generico;
-using Privenex.Despachos.Datos.DA.Base;
-using Privenex.Persistence.Sql;
 using Privenex.Persistence;
 using GarneRen.General.Entidades.Grilla;
-using GarneRen.General.Extensions;
-using GarneRen.General.Extensions.Tipos.Generico.Booleano;
 
 namespace Privenex.Despachos.Datos.DA
 {

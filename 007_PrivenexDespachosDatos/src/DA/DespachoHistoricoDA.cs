@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using Privenex.Despachos.Datos.DA.Base;
 using Privenex.Despachos.Modelo.Model.Despacho;
 using Privenex.Persistence;
-using Privenex.Persistence.Sql;
 using GarneRen.General.Entidades.Grilla;
-using GarneRen.General.Extensions;
-using GarneRen.General.Extensions.Tipos.Generico.Booleano;
 using System;
 namespace Privenex.Despachos.Datos.DA
 {

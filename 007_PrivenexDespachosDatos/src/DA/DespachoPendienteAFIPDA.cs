@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using Privenex.Despachos.Modelo.Enums;
 using GarneRen.General.BaseDatos;
-using Privenex.Despachos.Datos.Parametros.Despacho;
 using System.Data.Entity;
 using System.Configuration;
 using Dapper;
@@ -111,10 +110,10 @@ namespace Privenex.Despachos.Datos.DA
                 if (ColumnaOrdenamiento == null)
                     Query = Query.OrderByDescending(D => D.NroDespacho);
                 else
-                    if (ColumnaOrdenamiento == ColumnaOrdenamientoDespachoPendienteAFIPEnum.FechaEstados)
+                    if (ColumnaOrdenamiento == ColumnaOrdenamientoDespachoPendienteAFIPEnum.FechaConsultaEstados)
                     Query = Query.OrderBy(D => D.FechaConsultaEstados);
                 else
-                        if (ColumnaOrdenamiento == ColumnaOrdenamientoDespachoPendienteAFIPEnum.FechaBloqueos)
+                        if (ColumnaOrdenamiento == ColumnaOrdenamientoDespachoPendienteAFIPEnum.FechaConsultaBloqueos)
                     Query = Query.OrderBy(D => D.FechaConsultaBloqueos);
                 else
                             if (ColumnaOrdenamiento == ColumnaOrdenamientoDespachoPendienteAFIPEnum.NroDespacho)

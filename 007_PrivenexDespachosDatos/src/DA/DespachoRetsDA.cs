@@ -7,7 +7,6 @@ using Privenex.Despachos.Modelo;
 using System.Data.SqlClient;
 using System.Data;
 using Privenex.Despachos.Modelo.View;
-using GarneRen.General.Entidades.Session;
 using GarneRen.General.Entidades.Login;
 
 namespace Privenex.Despachos.Datos.DA
@@ -33,7 +32,7 @@ namespace Privenex.Despachos.Datos.DA
             }
             catch (Exception ex)
             {
-                LogsUtils.Loguear(ex.Message, Utilidades.General.Entidades.WebService.Enums.TipoLogEnum.Error, ex.ToString());
+                LogsUtils.Loguear(ex.Message, GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Error, ex.ToString());
                 return 0;
             }
         }

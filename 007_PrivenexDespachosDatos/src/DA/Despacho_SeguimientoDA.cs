@@ -6,8 +6,6 @@ using System.Linq;
 using Privenex.Despachos.Datos;
 using Privenex.Despachos.Modelo;
 using Privenex.Despachos.Modelo.Model.Despacho;
-using Privenex.Despachos.Modelo.Model.Seguimiento;
-using GarneRen.General.Entidades.Global;
 using System.Data;
 using Dapper;
 using Privenex.Despachos.Datos.DA.Despacho_Caratula;

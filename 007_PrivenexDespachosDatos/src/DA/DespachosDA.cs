@@ -1,7 +1,6 @@
 using Privenex.Despachos.Modelo.Model.Despacho;
 using System.Collections.Generic;
 using System.Data.Entity.Migrations;
-using Privenex.Despachos.Modelo.Models.Despacho;
 using Privenex.Despachos.Modelo.View;
 using System.Linq;
 using GarneRen.General;
@@ -44,7 +43,7 @@ namespace Privenex.Despachos.Datos.DA
                 // CUITs must have no padding to match. The text filters trim and uppercase both
                 // sides, so they ignore case and outer spaces. Subregimen is compared exactly
                 // against Destinacion.
-                var Consulta = Ent.Despacho.Where(D => (CuitsDespachantes.Count() == 0 || CuitsDespachantes.Any(C => C.Trim() == D.CuitDespachante))
+                IQueryable<Modelo.Model.Despacho.Despacho> Consulta = Ent.Despacho.Where(D => (CuitsDespachantes.Count() == 0 || CuitsDespachantes.Any(C => C.Trim() == D.CuitDespachante))
                                                   && (CuitsImpoExpo.Count() == 0 || CuitsImpoExpo.Any(C => C.Trim() == D.CuitImpoExpo))
                                                   && (NroDespacho == null || D.NroDespacho.Trim() == NroDespacho.Trim())
                                                   && (TipoImpoExpo == null || D.TipoImpoExpo.Trim().ToUpper() == TipoImpoExpo.Trim().ToUpper())

@@ -1,7 +1,6 @@
 using GarneRen.General;
 using Privenex.Despachos.Datos;
 using Privenex.Despachos.Modelo.Model;
-using GarneRen.General.Enumeradores;
 using System;
 using System.Collections.Generic;
 using System.Configuration;

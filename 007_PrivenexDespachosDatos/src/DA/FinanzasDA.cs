@@ -2,7 +2,6 @@ using GarneRen.General;
 using Privenex.Despachos.Datos;
 using Privenex.Despachos.Datos.DA.Despacho_Caratula;
 using Privenex.Despachos.Modelo.Model;
-using GarneRen.General.Enumeradores;
 using System;
 using System.Data;
 using System.Data.Entity;

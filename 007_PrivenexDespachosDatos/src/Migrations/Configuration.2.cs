@@ -4,7 +4,6 @@ namespace Privenex.Despachos.Datos.Migrations
     using System.Data.Entity.Migrations;
 
     using Privenex.Despachos.Datos;
-    using Privenex.Despachos.Modelo.Entidades;
 
 
     internal sealed class Configuration : DbMigrationsConfiguration<Privenex.Despachos.Datos.DespachosContext>

@@ -34,6 +34,7 @@ namespace Privenex.Despachos.Datos.Migrations
             get { return Resources.GetString("Target"); }
         }
         
+#if MIGRACION_REPETIDA
         /// <summary>
         /// Everything is undone in three passes: foreign keys, then indexes, then tables. SQL
         /// Server refuses to drop a table that a foreign key still references, so the passes cannot
@@ -155,5 +156,6 @@ namespace Privenex.Despachos.Datos.Migrations
             DropTable("dbo.AduanaLugarOperativo");
             DropTable("dbo.Aduanas");
         }
+#endif
     }
 }

@@ -5,9 +5,12 @@ namespace Privenex.Despachos.Datos.Migrations
     using System.Data.Entity.Migrations.Infrastructure;
     using System.Resources;
 
+#if MIGRACION_OTRA_VERSION
     [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
+#endif
     public sealed partial class InitialCreate12 : DbMigration, IMigrationMetadata
     {
+#if MIGRACION_OTRA_VERSION
         private readonly ResourceManager Resources = new ResourceManager(typeof(InitialCreate12));
         
         string IMigrationMetadata.Id
@@ -25,6 +28,7 @@ namespace Privenex.Despachos.Datos.Migrations
             get { return Resources.GetString("Target"); }
         }
 
+#endif
         public override void Down()
         {
             AddColumn("dbo.Finanzas", "X900", c => c.Int(nullable: false));

@@ -5,7 +5,9 @@ namespace Privenex.Despachos.Datos.Migrations
     using System.Data.Entity.Migrations;
     using System.Data.Entity.Migrations.Infrastructure;
     
+#if MIGRACION_REPETIDA
     [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
+#endif
     public sealed partial class InitialCreate12 : DbMigration, IMigrationMetadata
     {
         public override void Up()

@@ -1,4 +1,5 @@
 using Privenex.Despachos.Modelo.Model.Soporte;
+using GarneRen.General.Entidades.Enumeraciones;
 using System.ComponentModel;
 
 namespace Privenex.Despachos.Modelo.Enums

@@ -1,6 +1,4 @@
 using System;
-using Privenex.Despachos.Modelo.Model.Gastos.BasesCalculos;
-using Privenex.Despachos.Modelo.Model.Telegramas;
 using System.ComponentModel.DataAnnotations;
 
 namespace Privenex.Despachos.Modelo.Model

@@ -7,7 +7,6 @@ using System.Configuration;
 using Dapper;
 using Privenex.Despachos.Modelo.Model.Despacho;
 using GarneRen.General;
-using GarneRen.General.Entidades.Despacho.Enums;
 
 namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
 {

@@ -22,8 +22,8 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
 
             // The connection string sits in a shared static on BaseDatosUtils, so it is set again
             // right before every call that relies on it.
-            Utilidades.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-            DataSet Tabla = Utilidades.General.BaseDatosUtils.EjecutarStoredProcedure("SeleccionarDespachoBultos", Parametros, true);
+            GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
+            DataSet Tabla = GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("SeleccionarDespachoBultos", Parametros, true);
 
             List<Despacho_Bultos> Datos = new List<Despacho_Bultos>();
             // The procedure must return at least one result set, or Tables[0] throws; an empty set
@@ -52,8 +52,8 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
             List<SqlParameter> Parametros = new List<SqlParameter>();
             Parametros.Add(new SqlParameter { ParameterName = "NroDespacho", Value = NroDespacho, Direction = ParameterDirection.Input });
 
-            Utilidades.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-            Utilidades.General.BaseDatosUtils.EjecutarStoredProcedure("EliminarDespachoBultos", Parametros, true);
+            GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
+            GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("EliminarDespachoBultos", Parametros, true);
         }
 
         public static void Insertar(Despacho_Bultos Bultos)
@@ -92,8 +92,8 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
             Parametros.Add(new SqlParameter { ParameterName = "CantidadBultosDeclarados", Value = Bultos.CantidadBultosDeclarados, Direction = ParameterDirection.Input });
             Parametros.Add(new SqlParameter { ParameterName = "NroBultos", Value = Bultos.NroBultos, Direction = ParameterDirection.Input });
             Parametros.Add(new SqlParameter { ParameterName = "CodigoEmbalaje", Value = Bultos.CodigoEmbalaje, Direction = ParameterDirection.Input });
-            Utilidades.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-            Utilidades.General.BaseDatosUtils.EjecutarStoredProcedure("ActualizarDespachoBultos", Parametros, true);
+            GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
+            GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("ActualizarDespachoBultos", Parametros, true);
         }
     }
 }

@@ -200,7 +200,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
                             {
                                 // The error is swallowed, so the row is retried on the next run
                                 // only if the pending-selection procedure still returns it.
-                                LogsUtils.Loguear(ex.Message, Utilidades.General.Entidades.WebService.Enums.TipoLogEnum.Error, ex.ToString());
+                                LogsUtils.Loguear(ex.Message, GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Error, ex.ToString());
 
                             }
                         }
@@ -208,7 +208,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
                     }
                     catch (Exception Ex)
                     {
-                        LogsUtils.Loguear(Ex.Message, Utilidades.General.Entidades.WebService.Enums.TipoLogEnum.Error, Ex.ToString());
+                        LogsUtils.Loguear(Ex.Message, GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Error, Ex.ToString());
                     }
                 }
             }
@@ -251,7 +251,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
                             }
                             catch (Exception ex)
                             {
-                                LogsUtils.Loguear(ex.Message, Utilidades.General.Entidades.WebService.Enums.TipoLogEnum.Error, ex.ToString());
+                                LogsUtils.Loguear(ex.Message, GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Error, ex.ToString());
 
                             }
                         }
@@ -259,7 +259,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
                     }
                     catch (Exception Ex)
                     {
-                        LogsUtils.Loguear(Ex.Message, Utilidades.General.Entidades.WebService.Enums.TipoLogEnum.Error, Ex.ToString());
+                        LogsUtils.Loguear(Ex.Message, GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Error, Ex.ToString());
                     }
                 }
             }
@@ -276,7 +276,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
             {
                 fechasEmbarque = cnn.Query<Despacho_InformacionComplementaria>(@"SeleccionarFechasEmbarquePendientes", commandType: CommandType.StoredProcedure).ToList();
             }
-            LogsUtils.Loguear("Actualizando " + fechasEmbarque.Count + " Fechas", Utilidades.General.Entidades.WebService.Enums.TipoLogEnum.Informacion);
+            LogsUtils.Loguear("Actualizando " + fechasEmbarque.Count + " Fechas", GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Informacion);
             foreach (var item in fechasEmbarque)
             {
                 try
@@ -300,7 +300,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
                 {
                     // Here the full exception text goes in the message argument and the short
                     // message in the detail argument, which is the reverse of the other handlers.
-                    LogsUtils.Loguear(Ex.ToString(), Utilidades.General.Entidades.WebService.Enums.TipoLogEnum.Error, Ex.Message);
+                    LogsUtils.Loguear(Ex.ToString(), GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Error, Ex.Message);
                 }               
             }            
         }

@@ -170,8 +170,8 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
 
             // The connection string is set on a shared static before each call, so the utility
             // runs against this database.
-            Utilidades.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-            DataSet ds = Utilidades.General.BaseDatosUtils.EjecutarStoredProcedure("EliminarDespachoReintegros", parms, true);
+            GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
+            DataSet ds = GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("EliminarDespachoReintegros", parms, true);
         }
 
         /// <summary>
@@ -189,8 +189,8 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
                 param.Direction = ParameterDirection.Input;
                 parms.Add(param);
 
-                Utilidades.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-                DataSet ds = Utilidades.General.BaseDatosUtils.EjecutarStoredProcedure("SeleccionarBloqueosReintegros", parms, true);
+                GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
+                DataSet ds = GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("SeleccionarBloqueosReintegros", parms, true);
 
                 List<Despacho_ReintegrosBloqueos> Salida = new List<Despacho_ReintegrosBloqueos>();
                 foreach (DataRow Row in ds.Tables[0].Rows)

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using Privenex.Despachos.Modelo.Model.Despacho;
 using GarneRen.General;
-using GarneRen.General.Entidades.Despacho.Enums;
 
 namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
 {

@@ -1,5 +1,3 @@
-using Privenex.DatosGenericos.Datos.Contexto;
-using Privenex.Despachos.Datos.Parametros;
 using Privenex.Despachos.Modelo.Model.Despacho;
 using Privenex.Despachos.Modelo.View;
 using GarneRen.General;
@@ -270,7 +268,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
         /// </summary>
         public static void TransferirDeclaracionesCancelar()
         {
-            using (IDbConnection conexion = new SqlConnection(Parametros.ConnectionString.Despachos()))
+            using (IDbConnection conexion = new SqlConnection(ConnectionString.Despachos()))
             {
                 conexion.Query("ActualizarDeclaracionCancelarCaratula", null, null, true, commandType: CommandType.StoredProcedure);
             }
@@ -287,7 +285,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
             {
                 // Returns dispatch numbers, not items. Each number is handled once, and all of its
                 // items are totalled and stamped together.
-                var items = conexion.Query<string>("SeleccionarItemsPendientesTransferir", null, null, true, commandType: CommandType.StoredProcedure).ToList();
+                var items = conexion.Query<string>("SeleccionarItemsPendientesTransferir", param: null, transaction: null, buffered: true, commandType: CommandType.StoredProcedure).ToList();
                     foreach (var item in items)
                     {
                         try
@@ -343,7 +341,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
                         ,[ZD],[ValorAS] from Despacho inner join ItemSubitems_Sufijos on Despacho.nrodespacho = ItemSubitems_Sufijos.NroDespacho 
                         where FechaOficializacion>='01/04/2021' and CuitImpoExpo='33679139369' and (AB = @AB or AI = @AI)";
 
-            using (IDbConnection conexion = new SqlConnection(Parametros.ConnectionString.Despachos()))
+            using (IDbConnection conexion = new SqlConnection(ConnectionString.Despachos()))
             {
                 // The same article code is bound to both AB and AI, so a match in either column
                 // selects the row.

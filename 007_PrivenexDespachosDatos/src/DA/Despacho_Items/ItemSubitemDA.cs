@@ -1,8 +1,6 @@
-using Privenex.DatosGenericos.Modelo.Model.Login;
 using Privenex.Despachos.Modelo.Model.Despacho;
 using Privenex.Despachos.Modelo.View;
 using GarneRen.General;
-using GarneRen.General.Entidades.Excepciones;
 using GarneRen.General.Entidades.Login;
 using GarneRen.General.Entidades.WebService.Enums;
 using Dapper;

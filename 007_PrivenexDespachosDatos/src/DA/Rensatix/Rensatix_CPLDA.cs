@@ -34,7 +34,7 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
             {
                 var Rensatix_CPLss = db.Query<Rensatix_CPL>(@"[SeleccionarRensatix_CPL_Pendientes]").ToList();
 
-                Utilidades.General.LogsUtils.Loguear("Actualizando Pendientes Rensatix_CPL: " + Rensatix_CPLss.Count.ToString() + " Informaciones Complementarias", Utilidades.General.Entidades.WebService.Enums.TipoLogEnum.Info);
+                GarneRen.General.LogsUtils.Loguear("Actualizando Pendientes Rensatix_CPL: " + Rensatix_CPLss.Count.ToString() + " Informaciones Complementarias", GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Info);
                 foreach (var Rensatix_CPL in Rensatix_CPLss)
                 {
                     // Rows whose dispatch is missing or unknown are still marked transferred below

@@ -101,7 +101,7 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
                                 }
                                 catch (Exception ex)
                                 {
-                                    Utilidades.General.LogsUtils.Loguear(ex.Message, Utilidades.General.Entidades.WebService.Enums.TipoLogEnum.Error, ex.ToString());
+                                    GarneRen.General.LogsUtils.Loguear(ex.Message, GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Error, ex.ToString());
                                 }
 
                             }

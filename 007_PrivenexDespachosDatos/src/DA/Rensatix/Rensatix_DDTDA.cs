@@ -162,8 +162,8 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
                     }
                     catch (Exception ex)
                     {
-                        Utilidades.General.LogsUtils.Loguear("Rensatix_DDT.ID" + Rensatix_DDT.ID.ToString(), Utilidades.General.Entidades.WebService.Enums.TipoLogEnum.Info);
-                        Utilidades.General.LogsUtils.Loguear(ex.Message, Utilidades.General.Entidades.WebService.Enums.TipoLogEnum.Error, ex.ToString());
+                        GarneRen.General.LogsUtils.Loguear("Rensatix_DDT.ID" + Rensatix_DDT.ID.ToString(), GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Info);
+                        GarneRen.General.LogsUtils.Loguear(ex.Message, GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Error, ex.ToString());
                     }
 
                     try
@@ -242,7 +242,7 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
                     }
                     catch (Exception ex)
                     {
-                        Utilidades.General.LogsUtils.Loguear(ex.Message, Utilidades.General.Entidades.WebService.Enums.TipoLogEnum.Error, ex.ToString());
+                        GarneRen.General.LogsUtils.Loguear(ex.Message, GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Error, ex.ToString());
                     }
 
                     // A row with a problem is neither saved nor marked, so it will be retried on

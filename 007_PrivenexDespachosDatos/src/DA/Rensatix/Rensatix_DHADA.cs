@@ -4,7 +4,6 @@ using Privenex.Despachos.Modelo.Model.Rensatix;
 using GarneRen.General;
 using GarneRen.General.Entidades.Login;
 using GarneRen.General.Entidades.WebService.Enums;
-using GarneRen.General.NugetPackages;
 using Dapper;
 using System.Data.SqlClient;
 using System.Runtime.Remoting;

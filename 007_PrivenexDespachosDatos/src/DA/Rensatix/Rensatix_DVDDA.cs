@@ -2,7 +2,6 @@ using Privenex.Despachos.Datos.DA.Despacho_Caratula;
 using Privenex.Despachos.Modelo.Model.Despacho;
 using Privenex.Despachos.Modelo.Model.Rensatix;
 using GarneRen.General;
-using GarneRen.General.NugetPackages;
 using Dapper;
 using System;
 using System.Collections.Generic;

@@ -1,12 +1,9 @@
 using Privenex.Despachos.Datos.DA.Despacho_Caratula;
 using Privenex.Despachos.Datos.DA.Despacho_Items;
-using Privenex.Despachos.Datos.DA.Despacho_Observaciones;
 using Privenex.Despachos.Modelo.Model.Despacho;
 using Privenex.Despachos.Modelo.Model.Rensatix;
 using GarneRen.General;
 using GarneRen.General.Entidades.WebService.Enums;
-using GarneRen.General.Mensajes;
-using GarneRen.General.NugetPackages;
 using Dapper;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using Privenex.Despachos.Modelo.Model.Despacho;
 using Privenex.Despachos.Modelo.Model.Rensatix;
 using GarneRen.General;
 using GarneRen.General.Entidades.WebService.Enums;
-using GarneRen.General.NugetPackages;
 using Dapper;
 using System;
 using System.Collections.Generic;
@@ -138,7 +137,7 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
                     {
                         // Only the still-untransferred lines of this dispatch are read. DISTINCT
                         // over these columns collapses lines that repeat the same values.
-                        List<Rensatix_LQA> L = db.Query<Rensatix_LQA>("select distinct NroDespacho,NART,CLQATAX,CLQATYP,CLQAMOTGAR,MLQA,MLQABAS,QLQACOEFIC,MLQABOC from Rensatix_LQA " +                           
+                        List<Rensatix_LQA> L = db.Query<Rensatix_LQA>("select distinct ID,NroDespacho,NART,CLQATAX,CLQATYP,CLQAMOTGAR,MLQA,MLQABAS,QLQACOEFIC,MLQABOC from Rensatix_LQA " +                           
                            "where NroDespacho = @NroDespacho and FechaTransferido is null",
                            new { NroDespacho = NroDespacho }).ToList();
 

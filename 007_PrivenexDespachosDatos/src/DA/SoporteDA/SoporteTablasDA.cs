@@ -1,4 +1,5 @@
 using Privenex.Despachos.Datos.DA.SoporteDA.Helpers;
+using GarneRen.General.Entidades.Enumeraciones;
 using Privenex.Despachos.Modelo.Enums;
 using Privenex.Despachos.Modelo.Model.Soporte;
 using Dapper;

@@ -438,7 +438,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
         /// to parse leaves its property null instead of aborting the whole record. Properties the
         /// record does not carry keep their defaults.
         /// </summary>
-        public Despacho(Utilidades.General.Entidades.RET.CaratulaRET RET)
+        public Despacho(GarneRen.General.Entidades.RET.CaratulaRET RET)
         {
             this.IdentificadorPropio = RET.IDENTIFICADOR_PROPIO;
             if (RET.PESO_GUIA != null)
@@ -700,7 +700,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
             DespachoView.Familia4Hasta = this.Familia4Hasta;
             DespachoView.Familia5Desde = this.Familia5Desde;
             DespachoView.Familia5Hasta = this.Familia5Hasta;
-            DespachoView.UnidadNegocio = this.UnidadServicio;
+            DespachoView.UnidadNegocio = this.UnidadNegocio;
 
             DespachoView.FechaTransferenciaFacturacion = this.FechaTransferenciaFacturacion;
             DespachoView.FechaWsDok = this.FechaWsDok;

@@ -1,4 +1,3 @@
-using GarneRen.General.Extenciones;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Common;

@@ -28,7 +28,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
         /// one, leaves its property null while the other fields are still copied. Parsing follows
         /// the current culture, so the decimal separator depends on the machine's locale settings.
         /// </summary>
-        public Despacho_BeneficioReintegro(Utilidades.General.Entidades.RET.BeneficioReintegroRET RET, string NroDespacho)
+        public Despacho_BeneficioReintegro(GarneRen.General.Entidades.RET.BeneficioReintegroRET RET, string NroDespacho)
         {
 
             this.NroDespacho = NroDespacho;
@@ -53,16 +53,16 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
     /// </summary>
     public class Despacho_Bloqueos
     {
-        [Utilidades.General.Entidades.Atributos.SQL.SqlAttribute(Actualizable = false, Identidad = true, Insert = false, PK = true)]
+        [GarneRen.General.Entidades.Atributos.SQL.SqlAttribute(Actualizable = false, Identidad = true, Insert = false, PK = true)]
         public int ID { get; set; }
-        [Utilidades.General.Entidades.Atributos.SQL.SqlAttribute(WhereDelete = true, WhereExiste = true, WhereUpdate = true)]
+        [GarneRen.General.Entidades.Atributos.SQL.SqlAttribute(WhereDelete = true, WhereExiste = true, WhereUpdate = true)]
         public string NroDespacho { get; set; }
         public virtual Despacho Despacho { get; set; }
-        [Utilidades.General.Entidades.Atributos.SQL.SqlAttribute(WhereDelete = true, WhereExiste = true, WhereUpdate = true)]
+        [GarneRen.General.Entidades.Atributos.SQL.SqlAttribute(WhereDelete = true, WhereExiste = true, WhereUpdate = true)]
         public string CuitImportador { get; set; }
-        [Utilidades.General.Entidades.Atributos.SQL.SqlAttribute(WhereDelete = true, WhereExiste = true, WhereUpdate = true)]
+        [GarneRen.General.Entidades.Atributos.SQL.SqlAttribute(WhereDelete = true, WhereExiste = true, WhereUpdate = true)]
         public string CuitDespachante { get; set; }
-        [Utilidades.General.Entidades.Atributos.SQL.SqlAttribute(WhereDelete = true,WhereExiste=true,WhereUpdate=true)]
+        [GarneRen.General.Entidades.Atributos.SQL.SqlAttribute(WhereDelete = true,WhereExiste=true,WhereUpdate=true)]
         public string CodigoBloqueo { get; set; }
         public DateTime? FechaBloqueo { get; set; }
         public DateTime? FechaDesbloqueo { get; set; }
@@ -99,9 +99,9 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
         /// Copies the block into the shared utilities type. This is the only place where the text
         /// field fInterv becomes a date.
         /// </summary>
-        public Utilidades.General.Entidades.Despacho.UtilidadesDespacho_Bloqueo ToUtilidades() {
+        public GarneRen.General.Entidades.Despacho.UtilidadesDespacho_Bloqueo ToUtilidades() {
         
-            Utilidades.General.Entidades.Despacho.UtilidadesDespacho_Bloqueo o=new Utilidades.General.Entidades.Despacho.UtilidadesDespacho_Bloqueo();
+            GarneRen.General.Entidades.Despacho.UtilidadesDespacho_Bloqueo o=new GarneRen.General.Entidades.Despacho.UtilidadesDespacho_Bloqueo();
 
             o.CausaDenegacion = this.CausaDenegacion;
             o.CodigoBloqueo = this.CodigoBloqueo;
@@ -153,7 +153,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
         /// CantidadBultosDeclarados and CantidadUnidadMedida stay null when their text does not
         /// parse. The other fields are copied as given.
         /// </summary>
-        public Despacho_Bultos(Utilidades.General.Entidades.RET.BultoRET RET, string NroDespacho)
+        public Despacho_Bultos(GarneRen.General.Entidades.RET.BultoRET RET, string NroDespacho)
         {
 
             this.NroDespacho = NroDespacho;
@@ -205,7 +205,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
         /// <summary>
         /// No parsing is done here. Every field is copied as the string received.
         /// </summary>
-        public Despacho_Documentos(Utilidades.General.Entidades.RET.DocumentoRET DocumentoRET, string NroDespacho) {
+        public Despacho_Documentos(GarneRen.General.Entidades.RET.DocumentoRET DocumentoRET, string NroDespacho) {
             this.NroDespacho = NroDespacho;
             NroLinea = DocumentoRET.NRO_LINEA;
             Codigo = DocumentoRET.CODIGO;
@@ -268,7 +268,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
         /// Fills only the line number, amount, motive and guarantee number. Every other property
         /// keeps its default. An unparsable MONTO_AFECTADO leaves MontoAfectado null.
         /// </summary>
-        public Despacho_Garantia(Utilidades.General.Entidades.RET.GarantiaRET GarantiaRET, string NroDespacho)
+        public Despacho_Garantia(GarneRen.General.Entidades.RET.GarantiaRET GarantiaRET, string NroDespacho)
         {
             this.NroDespacho = NroDespacho;
             NroLinea = GarantiaRET.NRO_LINEA;
@@ -308,7 +308,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
         public DateTime? TransferidoDespacho { get; set; }
 
         public Despacho_InformacionComplementaria() { }
-        public Despacho_InformacionComplementaria(Utilidades.General.Entidades.RET.InformacionComplementariaRET InformacionComplementariaRET, string NroDespacho) 
+        public Despacho_InformacionComplementaria(GarneRen.General.Entidades.RET.InformacionComplementariaRET InformacionComplementariaRET, string NroDespacho) 
         {
             this.NroDespacho = NroDespacho;
             NroLinea = InformacionComplementariaRET.NRO_LINEA;
@@ -333,7 +333,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
 
         public Despacho_IngresosBrutos() { }
 
-        public Despacho_IngresosBrutos(Utilidades.General.Entidades.RET.IngresosBrutosRET IngresosBrutosRET, string NroDespacho)
+        public Despacho_IngresosBrutos(GarneRen.General.Entidades.RET.IngresosBrutosRET IngresosBrutosRET, string NroDespacho)
         {
             this.NroDespacho = NroDespacho;
             NumeroInscrip = IngresosBrutosRET.NUMERO_INSCRIP;
@@ -360,7 +360,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
     public class Despacho_Liquidacion
     {
         [Key, Column(Order = 0)]
-        [Utilidades.General.Entidades.Atributos.SQL.SqlAttribute(WhereDelete=true,WhereExiste=true,WhereUpdate=true)]
+        [GarneRen.General.Entidades.Atributos.SQL.SqlAttribute(WhereDelete=true,WhereExiste=true,WhereUpdate=true)]
         public string NroDespacho { get; set; }
         public virtual Despacho Despacho { get; set; }
         [Key, Column(Order = 1)]
@@ -369,7 +369,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
         public string MotivoGarantia { get; set; }
         public System.Nullable<float> MontoConcepto { get; set; }
         public string TipoObligacion { get; set; }
-        [Utilidades.General.Entidades.Atributos.SQL.SqlAttribute(WhereDelete = true, WhereExiste = true, WhereUpdate = true)]
+        [GarneRen.General.Entidades.Atributos.SQL.SqlAttribute(WhereDelete = true, WhereExiste = true, WhereUpdate = true)]
         public string CodigoConcepto { get; set; }
 
         /// <summary>
@@ -390,7 +390,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
         /// An unparsable MONTO_CONCEPTO leaves MontoConcepto null. FechaVencimientoMotivo is copied
         /// as text without parsing.
         /// </summary>
-        public Despacho_Liquidacion(Utilidades.General.Entidades.RET.LiquidacionRET LiquidacionRET, string NroDespacho)
+        public Despacho_Liquidacion(GarneRen.General.Entidades.RET.LiquidacionRET LiquidacionRET, string NroDespacho)
         {
             this.NroDespacho = NroDespacho;
             NroLinea = LiquidacionRET.NRO_LINEA;
@@ -423,7 +423,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
         /// Each of BaseImponible, MontoConcepto and Coeficiente is parsed on its own, so one
         /// failure leaves only that field null.
         /// </summary>
-        public Despacho_LiquidacionItem(Utilidades.General.Entidades.RET.LiquidacionItemRET LiquidacionItemRET, string NroDespacho)
+        public Despacho_LiquidacionItem(GarneRen.General.Entidades.RET.LiquidacionItemRET LiquidacionItemRET, string NroDespacho)
         {
             this.NroDespacho = NroDespacho;
             NroLinea = LiquidacionItemRET.NRO_LINEA;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Privenex.Despachos.Modelo.Model.Actualizaciones;
-using Privenex.LanviTix.Modelo.Tecnico;
 using GarneRen.General.Entidades.Atributos.SQL;
 using GarneRen.General.Entidades.Atributos.WebUtils;
 

@@ -50,6 +50,7 @@ namespace Privenex.Despachos.Modelo.Model.Rensatix
         public string NombreArchivoJson { get; set; }
         public string NroDespacho { get; set; }
 
+#if RENSATIX_AUTOMATIZADOR_OTRA_VERSION
         /// <summary>
         /// Copies every field one to one into the filing tool's type without converting anything. A
         /// field added here must also be added to this initializer, or it is dropped from the copy.
@@ -80,5 +81,6 @@ namespace Privenex.Despachos.Modelo.Model.Rensatix
                 NroDespacho = NroDespacho
             };
         }
+#endif
     }
 }

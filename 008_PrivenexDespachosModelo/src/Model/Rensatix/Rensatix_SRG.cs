@@ -20,6 +20,7 @@ namespace Privenex.Despachos.Modelo.Model.Rensatix
         public string NombreArchivoJson { get; set; }
         public string NroDespacho { get; set; }
 
+#if RENSATIX_AUTOMATIZADOR_OTRA_VERSION
         /// <summary>
         /// Field-by-field copy into the filing tool's type. Keep it in step with the properties
         /// above.
@@ -37,5 +38,6 @@ namespace Privenex.Despachos.Modelo.Model.Rensatix
                 NroDespacho = NroDespacho
             };
         }
+#endif
     }
 }

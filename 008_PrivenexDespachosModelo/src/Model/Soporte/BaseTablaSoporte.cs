@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GarneRen.General.Entidades.Enumeraciones;
 
 namespace Privenex.Despachos.Modelo.Model.Soporte{
     /// <summary>

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GarneRen.General.Entidades.Enumeraciones;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 

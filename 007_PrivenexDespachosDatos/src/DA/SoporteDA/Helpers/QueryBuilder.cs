@@ -1,4 +1,5 @@
 using Privenex.Despachos.Modelo.Enums;
+using GarneRen.General.Entidades.Enumeraciones;
 using Privenex.Despachos.Modelo.Model.Soporte;
 using Dapper;
 using System;

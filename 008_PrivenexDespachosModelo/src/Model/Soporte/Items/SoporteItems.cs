@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GarneRen.General.Entidades.Enumeraciones;
 using Privenex.Despachos.Modelo.Enums;
 
 namespace Privenex.Despachos.Modelo.Model.Soporte.Items
