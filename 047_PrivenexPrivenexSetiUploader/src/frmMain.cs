@@ -954,6 +954,8 @@ namespace Privenex.Privenex.SetiUploader
         {
             setiUpload = new SetiUpload(Configuracion.getSizePacketUpload, Configuracion.getDelayUpload, Configuracion.getKeepAlive,
                 Configuracion.DoAfipDummy, Configuracion.HostDummy );
+            ConfiguracionAfip.setDoAfipDummy(Configuracion.DoAfipDummy);
+            ConfiguracionAfip.setHostDummy(Configuracion.HostDummy);
 
             notifyIcon1.Text = "Privenex Seti";
             notifyIcon1.ContextMenuStrip = mnuAdmin;

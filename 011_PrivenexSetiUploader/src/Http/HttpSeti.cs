@@ -231,6 +231,17 @@ namespace Privenex.SetiUploader.Http
 	
         }
 
+        /// <summary>
+        /// Las direcciones fijas del login, del portal y de Seti: en modo dummy van al host de prueba
+        /// (HostTest + HostDummy) con el mismo path y query.
+        /// </summary>
+        private string urlAfip(string url)
+        {
+            if (afip)
+                return url;
+            return HostTest + Configuracion.getHostDummy() + new Uri(url).PathAndQuery;
+        }
+
         public bool getConfirmacionSuccessNotDuplicate()
         {
 
@@ -287,7 +298,7 @@ namespace Privenex.SetiUploader.Http
             {
                 MyLog.getLog().Debug("HttpSeti.LoadDefault() INI ");
 
-                HttpWebRequest req = WebRequest.Create("https://auth.afip.gob.ar/contribuyente_/login.xhtml") as HttpWebRequest;
+                HttpWebRequest req = WebRequest.Create(urlAfip("https://auth.afip.gob.ar/contribuyente_/login.xhtml")) as HttpWebRequest;
                 req.Method = "POST";
                 req.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; " +
                                 "SV1; .NET CLR 2.0.50727; .NET CLR 3.0.4506.2152; " +
@@ -338,7 +349,7 @@ namespace Privenex.SetiUploader.Http
                 // send it later.
                 string postData = string.Format("F1=F1&F1%3Ausername={0}&F1%3AbtnSiguiente=SIGUIENTE&javax.faces.ViewState={1}",_usuario,viewState);
 
-                HttpWebRequest req = WebRequest.Create("https://auth.afip.gob.ar/contribuyente_/login.xhtml") as HttpWebRequest;
+                HttpWebRequest req = WebRequest.Create(urlAfip("https://auth.afip.gob.ar/contribuyente_/login.xhtml")) as HttpWebRequest;
                 req.Method = "POST";
                 req.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; " +
                                 "SV1; .NET CLR 2.0.50727; .NET CLR 3.0.4506.2152; " +
@@ -394,7 +405,7 @@ namespace Privenex.SetiUploader.Http
                 // loginAfip and not from the argument.
                 string postData = string.Format("F1=F1&F1%3Acaptcha=&F1%3Ausername={0}&F1%3Apassword={1}&F1%3AbtnIngresar=INGRESAR&javax.faces.ViewState={2}", _usuario, System.Web.HttpUtility.UrlEncode(_password), viewState);
 
-                HttpWebRequest req = WebRequest.Create("https://auth.afip.gob.ar/contribuyente_/loginClave.xhtml") as HttpWebRequest;
+                HttpWebRequest req = WebRequest.Create(urlAfip("https://auth.afip.gob.ar/contribuyente_/loginClave.xhtml")) as HttpWebRequest;
                 req.Method = "POST";
                 req.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; " +
                                 "SV1; .NET CLR 2.0.50727; .NET CLR 3.0.4506.2152; " +
@@ -514,7 +525,7 @@ namespace Privenex.SetiUploader.Http
 
                 string postData = string.Format("F1=F1&F1%3Acaptcha=&F1%3Ausername={0}&F1%3Aotp={1}&F1%3AbtnIngresar=INGRESAR&javax.faces.ViewState={2}", _usuario, _token, viewState);
 
-                HttpWebRequest req = WebRequest.Create("https://auth.afip.gob.ar/contribuyente_/loginClaveOTP.xhtml") as HttpWebRequest;
+                HttpWebRequest req = WebRequest.Create(urlAfip("https://auth.afip.gob.ar/contribuyente_/loginClaveOTP.xhtml")) as HttpWebRequest;
                 req.Method = "POST";
                 req.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; " +
                                 "SV1; .NET CLR 2.0.50727; .NET CLR 3.0.4506.2152; " +
@@ -670,7 +681,7 @@ namespace Privenex.SetiUploader.Http
                 {
                     // Only an exact match with the expected portal address is returned. A session
                     // error, or a redirect to anywhere else, gives null.
-                    if (loc == "https://portalcf.cloud.afip.gob.ar/portal/app/")
+                    if (loc == urlAfip("https://portalcf.cloud.afip.gob.ar/portal/app/"))
                         return loc;
                 }
                 else
@@ -746,7 +757,7 @@ namespace Privenex.SetiUploader.Http
             {
                 MyLog.getLog().Debug("AfipGarantias.getPortalUrl() INI");
                 // Only logs the list of services for the taxpayer. Nothing is returned or kept.
-                string url = "https://portalcf.cloud.afip.gob.ar/portal/api/servicios/"+cuit;
+                string url = urlAfip("https://portalcf.cloud.afip.gob.ar/portal/api/servicios/" + cuit);
                 MyLog.getLog().Debug("get: " + url);
 
                 HttpWebRequest req = WebRequest.Create(url) as HttpWebRequest;
@@ -784,7 +795,7 @@ namespace Privenex.SetiUploader.Http
             {
                 // The services API is addressed by the taxpayer ID saved in loginAfip, so this
                 // must run after sign-in.
-                string url = "https://portalcf.cloud.afip.gob.ar/portal/api/servicios/" + _usuario + "/servicio/seti_aduana_nivel_4";
+                string url = urlAfip("https://portalcf.cloud.afip.gob.ar/portal/api/servicios/" + _usuario + "/servicio/seti_aduana_nivel_4");
                 MyLog.getLog().Debug("get: " + url);
 
                 HttpWebRequest req = WebRequest.Create(url) as HttpWebRequest;
@@ -829,7 +840,7 @@ namespace Privenex.SetiUploader.Http
                 MyLog.getLog().Debug("AfipGarantias.getPortalServicioMisOperacionesAduanerasAutorizacion() INI");
                 // Asks for the authorisation of the customs level-4 service, also by the saved
                 // taxpayer ID.
-                string url = "https://portalcf.cloud.afip.gob.ar/portal/api/servicios/" + _usuario + "/servicio/seti_aduana_nivel_4/autorizacion";
+                string url = urlAfip("https://portalcf.cloud.afip.gob.ar/portal/api/servicios/" + _usuario + "/servicio/seti_aduana_nivel_4/autorizacion");
                 MyLog.getLog().Debug("get: " + url);
 
                 HttpWebRequest req = WebRequest.Create(url) as HttpWebRequest;
@@ -877,7 +888,7 @@ namespace Privenex.SetiUploader.Http
                 string postData = string.Format("{0}={1}&javax.faces.ViewState={2}&{3}={4}&serviceName=seti_aduana_nivel_4&userId={5}",
                     hidden1, hidden1, System.Web.HttpUtility.UrlEncode(viewState), System.Web.HttpUtility.UrlEncode(hidden2), System.Web.HttpUtility.UrlEncode(hidden2), usuario);
 
-                HttpWebRequest req = WebRequest.Create("https://auth.afip.gob.ar/contribuyente_/menu.xhtml") as HttpWebRequest;
+                HttpWebRequest req = WebRequest.Create(urlAfip("https://auth.afip.gob.ar/contribuyente_/menu.xhtml")) as HttpWebRequest;
                 req.Method = "POST";
                 req.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; " +
                                 "SV1; .NET CLR 2.0.50727; .NET CLR 3.0.4506.2152; " +
@@ -1309,7 +1320,7 @@ namespace Privenex.SetiUploader.Http
 
                 // The address ends in a trailing space, which is passed to the request exactly as
                 // written.
-                HttpWebRequest req = WebRequest.Create(@"https://seti.afip.gob.ar/setiweb/presentacion/presentacion.jsp?menuId=menu_presentacion ") as HttpWebRequest;
+                HttpWebRequest req = WebRequest.Create(urlAfip(@"https://seti.afip.gob.ar/setiweb/presentacion/presentacion.jsp?menuId=menu_presentacion ")) as HttpWebRequest;
                 req.Method = "GET";
                 req.ContentType = "application/x-www-form-urlencoded";
                 req.CookieContainer = _cookie;
@@ -1618,7 +1629,7 @@ namespace Privenex.SetiUploader.Http
         /// neither an error page nor the filed-declaration page, and MsgResponse tells these cases
         /// apart.
         /// </summary>
-        public Privenex.SetiUploader.HtmlTag.DatoDJPresenada sendCodigoCaptcha(string captcha)
+        public Privenex.SetiUploader.Http.DatoDJPresenada sendCodigoCaptcha(string captcha)
 		{
             DatoDJPresenada ticketOut = null;
 
@@ -1753,7 +1764,7 @@ namespace Privenex.SetiUploader.Http
                 MyLog.getLog().Debug("HttpSeti.getTicketHtml() INI ");
 
 
-                HttpWebRequest req = WebRequest.Create("https://seti.afip.gob.ar/setiweb/DisplayTicket.do?dispatch=displayTicketFromSession&maxresultsuserselect=1&framedCollectionName=framedCollectionDjFromSession&pager=paginadorDjFromSession&framedCollection=PresentacionPago") as HttpWebRequest;
+                HttpWebRequest req = WebRequest.Create(urlAfip("https://seti.afip.gob.ar/setiweb/DisplayTicket.do?dispatch=displayTicketFromSession&maxresultsuserselect=1&framedCollectionName=framedCollectionDjFromSession&pager=paginadorDjFromSession&framedCollection=PresentacionPago")) as HttpWebRequest;
                 req.Method = "GET";
                 req.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; " +
                                 "SV1; .NET CLR 2.0.50727; .NET CLR 3.0.4506.2152; " +

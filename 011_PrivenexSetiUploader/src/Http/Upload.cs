@@ -50,7 +50,14 @@ namespace Privenex.SetiUploader.Http
         Captcha_Correcto = 1002,
         Error_Parseando_Respuesta_Validacion_Captcha = 1003,
         captcha_Error_Recuperando = 1004,
-        Captcha_OK = 1005
+        Captcha_OK = 1005,
+        // Nombres con que llama a estos resultados el Privenex Seti (047).
+        Ok = OK,
+        PerdioLaSesion = SesionVencida,
+        ErrorGeneral = ErrorNoControlado,
+        ErrorArchivoNoExiste = File_Not_Exist,
+        ErrorAlSubirSinErrores = 16,
+        ErrorEstadoF3101Pre = 17
     }
 
     public static class Upload
