@@ -1,7 +1,7 @@
 using Privenex.ControlesPersonalisados;
 using Privenex.LibreriaProcesoEvritra;
 using Privenex.Util.Log;
-using LiveUpdate;
+using Privenex.Util.LiveUpdate;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

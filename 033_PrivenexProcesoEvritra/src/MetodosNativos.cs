@@ -17,6 +17,6 @@ namespace Privenex.ProcesoEvritra
 		/// <summary>
 		/// Same message id in every process that registers this exact name.
 		/// </summary>
-		public static readonly int WM_MOSTRAME = RegisterWindowMessage("WM_MOSTRAME");
+		public static readonly int WM_MOSTRAME = Environment.OSVersion.Platform == PlatformID.Win32NT ? RegisterWindowMessage("WM_MOSTRAME") : -1;
 	}
 }

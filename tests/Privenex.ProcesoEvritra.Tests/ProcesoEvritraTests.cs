@@ -1,0 +1,195 @@
+using System;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Dapper;
+using EvritraApi;
+using Privenex.ProcesoEvritra;
+using Privenex.Tests.Shared;
+using ServidorFtpStub;
+using Xunit;
+
+// Both tests write DataAccessConfig.xml beside the assemblies, so they run one after the other.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Privenex.ProcesoEvritra.Tests
+{
+    public class ProcesoEvritraTests
+    {
+        static readonly string Carpeta = AppDomain.CurrentDomain.BaseDirectory;
+
+        static void EscribirDataAccessConfig(SqlServerStandIn sql)
+        {
+            new XElement("DataAccessConfig",
+                new XElement("Entidad", new XAttribute("Nombre", "INTERNOS"), new XAttribute("ConnectionString", sql.CadenaConexion("INTERNOS"))),
+                new XElement("Entidad", new XAttribute("Nombre", "HISTORIAL"), new XAttribute("ConnectionString", sql.CadenaConexion("PROCESOXML"))))
+                .Save(Path.Combine(Carpeta, "DataAccessConfig.xml"));
+        }
+
+        [Fact]
+        public void InstaladorSql_CreaLasTablasEvritraYSePuedeCorrerOtraVez()
+        {
+            using (var sql = SqlServerStandIn.Iniciar(null))
+            {
+                EscribirDataAccessConfig(sql);
+                for (int corrida = 0; corrida < 2; corrida++)
+                {
+                    bool mono = Type.GetType("Mono.Runtime") != null;
+                    string exe = Path.Combine(Carpeta, "InstaladorSql.exe");
+                    var info = new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\"" : "") { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Carpeta };
+                    using (var proceso = Process.Start(info))
+                    {
+                        string salida = proceso.StandardOutput.ReadToEnd();
+                        proceso.WaitForExit();
+                        Assert.Contains("Las tablas para el proceso Evritra se crearon exitosamente", salida);
+                    }
+                }
+                using (var con = new SqlConnection(sql.CadenaConexion("INTERNOS")))
+                {
+                    Assert.Equal(0, con.ExecuteScalar<int>("SELECT COUNT(*) FROM InfoXML"));
+                    Assert.Equal(0, con.ExecuteScalar<int>("SELECT COUNT(*) FROM CaratulaEvritra"));
+                    Assert.Equal(0, con.ExecuteScalar<int>("SELECT COUNT(NroItemRensatix) + COUNT(NroSubitemRensatix) FROM ArticuloEvritra"));
+                }
+            }
+        }
+
+        // The program's main form, run on its own UI thread and driven through its buttons and dialogs.
+        Form1 form1;
+
+        T Esperar<T>(Func<T> buscar, string que) where T : class
+        {
+            var limite = DateTime.Now.AddSeconds(60);
+            while (DateTime.Now < limite)
+            {
+                T t = (T)form1.Invoke(buscar);
+                if (t != null) return t;
+                Thread.Sleep(200);
+            }
+            throw new TimeoutException("No apareció " + que);
+        }
+
+        Form Dialogo(string tipo) => Esperar(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == tipo && f.Visible), tipo);
+
+        void Esperar(Func<bool> condicion, string que) => Esperar(() => condicion() ? "" : null, que);
+
+        static Control Control(Control padre, string nombre) => padre.Controls.Find(nombre, true).Single();
+
+        void Clic(Control padre, string boton) => form1.BeginInvoke(new Action(() => ((Button)Control(padre, boton)).PerformClick()));
+
+        /// <summary>Closes the message box the program shows and gives its title.</summary>
+        string CerrarMensaje()
+        {
+            Form mensaje = Dialogo("MessageBoxForm");
+            return (string)form1.Invoke(new Func<string>(() => { string titulo = mensaje.Text; mensaje.Close(); return titulo; }));
+        }
+
+        bool SinProgreso() => !Application.OpenForms.Cast<Form>().Any(f => f is Privenex.ControlesPersonalisados.ProgressDialog);
+
+        [Fact]
+        public void CreaUnaOperacionDesdeUnXml_LaCruzaConElCatalogo_LaEnviaAZaltano_YExportaElCUSRES2()
+        {
+            string trabajo = Path.Combine(Path.GetTempPath(), "evritra-" + Guid.NewGuid().ToString("N"));
+            string carpetaFtp = Path.Combine(trabajo, "ftp"), carpetaCusres = Path.Combine(trabajo, "cusres"), xml = Path.Combine(trabajo, "factura.xml");
+            Directory.CreateDirectory(carpetaCusres);
+            File.WriteAllText(xml, "<Evritra><NroFactura>F-0001</NroFactura><NroDocTransporte>HAWB-123</NroDocTransporte>" +
+                "<Articulo><ArticuloNro>A-100</ArticuloNro><Descripcion>Bomba centrifuga</Descripcion><Cantidad>2</Cantidad><Unitario>150.50</Unitario><Total>301.00</Total></Articulo>" +
+                "<Articulo><ArticuloNro>B-200</ArticuloNro><Descripcion>Valvula</Descripcion><Cantidad>10</Cantidad><Unidad>01</Unidad><Unitario>3.25</Unitario><Total>32.50</Total></Articulo></Evritra>");
+            using (var sql = SqlServerStandIn.Iniciar(new[] { "INTERNOS=CrearTablasEvritra.sql", "INTERNOS=ActualizarTablasEvritra.sql", "INTERNOS=sql/Internos.sql", "PRIVENEX2000=sql/Privenex2000.sql" }))
+            using (var ftp = new ServidorFtp(0, carpetaFtp))
+            {
+                var libre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                libre.Start();
+                int puertoApi = ((System.Net.IPEndPoint)libre.LocalEndpoint).Port;
+                libre.Stop();
+                using (var api = new ServidorEvritra(puertoApi, sql.CadenaConexion("INTERNOS"), Path.Combine(carpetaFtp, "entrada"), Path.Combine(trabajo, "xml"), TimeSpan.FromMinutes(10)))
+                {
+                    api.RecibirXml();
+                    EscribirDataAccessConfig(sql);
+                    var ajustes = (ApplicationSettingsBase)typeof(Form1).Assembly.GetType("Privenex.ProcesoEvritra.Properties.Settings").GetProperty("Default").GetValue(null);
+                    ajustes["urlWebService"] = "http://127.0.0.1:" + puertoApi + "/";
+                    ajustes["direccionFtp"] = "127.0.0.1:" + ftp.Puerto;
+                    ajustes["nombreUsuario"] = "evritra";
+                    ajustes["password"] = "evritra";
+                    ajustes["claveSftp"] = "";
+                    ajustes["rutaDeArchivoCUSRES"] = carpetaCusres;
+                    ajustes["unidadDeclaradaDefecto"] = "07";
+
+                    var creado = new ManualResetEventSlim();
+                    var ui = new Thread(() => { form1 = new Form1(); form1.HandleCreated += (s, e) => creado.Set(); Application.Run(form1); });
+                    ui.SetApartmentState(ApartmentState.STA);
+                    ui.Start();
+                    Assert.True(creado.Wait(60000));
+                    try
+                    {
+                        var principal = Esperar(() => Control(form1, "pantallaPrincipal1"), "la pantalla principal");
+                        Esperar(() => SinProgreso() && ((Privenex.ControlesPersonalisados.PantallaPrincipal)principal).DataSourceGrillaCaratulas != null, "la carga de carátulas");
+
+                        // Crear operación desde archivo: the XML, the JBA interno and the catalogue.
+                        Clic(principal, "botonCrearOperacionDesdeArchivo");
+                        Form crear = Dialogo("FormCrearOperacion");
+                        form1.Invoke(new Action(() =>
+                        {
+                            Control(crear, "textBoxArchivo").Text = xml;
+                            Control(crear, "textBoxInterno").Text = "24001EVR000001A";
+                            Control(crear, "textBoxCatalogo").Text = "CAT1";
+                        }));
+                        Clic(crear, "botonOK");
+                        Esperar(() => SinProgreso() && ((Privenex.ControlesPersonalisados.PantallaPrincipal)principal).DataSourceGrillaCaratulas.Count == 1, "la carátula creada");
+
+                        using (var con = new SqlConnection(sql.CadenaConexion("INTERNOS")))
+                        {
+                            var articulos = con.Query("SELECT ArticuloNro, NCMActual, Sufijos, PaisOrigen, CantidadEstadistica, UnidadEstadistica, UnidadEspecifica, UnidadDeclarada, EstadoNCM FROM ArticuloEvritra WHERE InternoNro='24001EVR000001A' ORDER BY LineaNro").ToList();
+                            Assert.Equal(2, articulos.Count);
+                            Assert.Equal("8413.70.10.000A", (string)articulos[0].NCMActual);
+                            Assert.Equal("AA(EVRITRA)-", (string)articulos[0].Sufijos);
+                            Assert.Equal("07", (string)articulos[0].UnidadDeclarada);
+                            Assert.Equal("UNIDAD", (string)articulos[0].UnidadEstadistica);
+                            Assert.Equal(5m, (decimal)articulos[1].CantidadEstadistica);
+                            Assert.Equal("UNIDAD", (string)articulos[1].UnidadEspecifica);
+                            Assert.All(articulos, a => Assert.Equal(1, (int)a.EstadoNCM));
+                        }
+                        // CUSRES1: the XML itself, uploaded to the FTP.
+                        string cusres1 = Directory.GetFiles(carpetaFtp, "Evritra_CUSRES_*.xml").Single();
+                        Assert.Equal(File.ReadAllText(xml), File.ReadAllText(cusres1));
+
+                        // The carátula screen: send to Zaltano, where the items get built, then export CUSRES2.
+                        form1.Invoke(new Action(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(Control(principal, "grillaCaratulas"), new object[] { new DataGridViewCellEventArgs(0, 0) })));
+                        var pantallaCaratula = Esperar(() => { var p = Control(form1, "pantallaCaratula1"); return p.Visible && SinProgreso() ? p : null; }, "la pantalla de la carátula");
+                        Esperar(() => Control(pantallaCaratula, "botonEnviarAZaltano").Enabled, "el envío a Zaltano habilitado");
+                        Clic(pantallaCaratula, "botonEnviarAZaltano");
+                        Assert.Equal("", CerrarMensaje());
+                        using (var con = new SqlConnection(sql.CadenaConexion("INTERNOS")))
+                        {
+                            Assert.Equal(2, con.ExecuteScalar<int>("SELECT COUNT(*) FROM subitems WHERE interno='24001EVR000001A'"));
+                            con.Execute("UPDATE subitems SET NROITEM='1', NROSUBITEM=otros WHERE interno='24001EVR000001A'");
+                        }
+                        Esperar(SinProgreso, "el fin del envío");
+
+                        Clic(pantallaCaratula, "botonExportarXml");
+                        Assert.Equal("", CerrarMensaje());
+                        string cusres2 = Directory.GetFiles(carpetaCusres, "Evritra_CUSRES_*.xml").Single();
+                        Assert.True(File.Exists(Path.Combine(carpetaFtp, Path.GetFileName(cusres2))));
+                        XElement raiz = XDocument.Load(cusres2).Root;
+                        Assert.Equal("2", (string)raiz.Element("Tipo"));
+                        Assert.Equal(new[] { "1-1", "1-2" }, raiz.Elements("Articulo").Select(a => a.Element("NroItem").Value + "-" + a.Element("NroSubitem").Value));
+                        Assert.Equal("8481.80.99.000W", raiz.Elements("Articulo").Last().Element("NCM").Value);
+                        Esperar(SinProgreso, "el fin de la exportación");
+                    }
+                    finally
+                    {
+                        form1.Invoke(new Action(Application.ExitThread));
+                        ui.Join(30000);
+                        try { Directory.Delete(trabajo, true); } catch (IOException) { }
+                    }
+                }
+            }
+        }
+    }
+}
