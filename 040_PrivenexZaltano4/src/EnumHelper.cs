@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Reflection;
@@ -50,9 +51,9 @@ namespace Privenex.Zaltano4
 
             List<KeyValuePair<Enum, string>> list = new List<KeyValuePair<Enum, string>>();
 
-            // Throws ArgumentException for a non-enum type. Members sharing a value each yield an
-            // entry, all described through the same name.
-            foreach (Enum value in Enum.GetValues(type))
+            // Throws ArgumentException for a non-enum type. Members sharing a value (the names the
+            // screens use for a member of the service) yield one entry.
+            foreach (Enum value in Enum.GetValues(type).Cast<Enum>().Distinct())
             {
                 list.Add(new KeyValuePair<Enum, string>(value, value.GetDescription()));
             }

@@ -77,7 +77,7 @@ namespace Privenex.Zaltano4
 			reporteExcelItems.AgregarColumna("Standard");
 			reporteExcelItems.AgregarColumna("Coeficiente Expo", nameof(Item.CoeficienteExpo));
 			reporteExcelItems.AgregarColumna("Base Imponible", nameof(Item.BaseImponible));
-			reporteExcelItems.AgregarColumna("Base IVA", nameof(Item.BaseIVA));
+			reporteExcelItems.AgregarColumna("Base IVA", nameof(Item.BaseIva));
 			reporteExcelItems.AgregarColumna("Tiene Multas", nameof(Item.CalcularMultas));
 			reporteExcelItems.AgregarColumna("Pais Cooperante Anticipo Ganancias", nameof(Item.PaisCooperanteAnticipoGanancias));
 

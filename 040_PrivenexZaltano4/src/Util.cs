@@ -115,7 +115,7 @@ namespace Privenex.Zaltano4
                 finallyAction?.Invoke();
             }
         }
-        public static async Task Try(Func<Task> action,
+        public static async Task Try(this Func<Task> action,
             string mensajeError = "Error",
             Action catchAction = null,
             Action finallyAction = null)

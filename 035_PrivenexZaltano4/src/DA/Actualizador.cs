@@ -3,7 +3,6 @@ using System.Configuration;
 using System.Xml.Linq;
 using System.Threading.Tasks;
 using System.Net.Mail;
-using Privenex.LanviTix.Entidades;
 using System.Net;
 
 namespace Privenex.Zaltano4.DA

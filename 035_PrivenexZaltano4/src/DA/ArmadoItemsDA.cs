@@ -91,7 +91,7 @@ namespace Privenex.Zaltano4.DA
 
         private async Task<CamposSubregimen> GetCamposSubregimen(string Codigo)
         {
-            var url = Url.Combine("https://api.servicios.example/mongo", "api", "DatosGenericos", "CamposSubregimen").SetQueryParams(new { Codigo });
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicios.example/mongo"), "api", "DatosGenericos", "CamposSubregimen").SetQueryParams(new { Codigo });
 
             var response = await httpClient.GetAsync(url);
             response.EnsureSuccessStatusCode();
@@ -102,7 +102,7 @@ namespace Privenex.Zaltano4.DA
 
         private async Task<Subregimen> GetSubregimen(string Codigo)
         {
-            var url = Url.Combine("https://api.servicios.example/mongo", "api", "DatosGenericos", "Subregimen").SetQueryParams(new { Codigo });
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicios.example/mongo"), "api", "DatosGenericos", "Subregimen").SetQueryParams(new { Codigo });
 
             var response = await httpClient.GetAsync(url);
             response.EnsureSuccessStatusCode();
@@ -113,7 +113,7 @@ namespace Privenex.Zaltano4.DA
 
         private async Task<List<ValorCriterio>> GetValoresCriterio()
         {
-            var url = Url.Combine("https://api.servicios.example/mongo", "api", "DatosGenericos", "ValorCriterio");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicios.example/mongo"), "api", "DatosGenericos", "ValorCriterio");
 
             var response = await httpClient.GetAsync(url);
             response.EnsureSuccessStatusCode();
@@ -124,7 +124,7 @@ namespace Privenex.Zaltano4.DA
 
         public async Task<List<Unidad>> GetUnidades()
         {
-            var url = Url.Combine("https://api.servicios.example/mongo", "api", "DatosGenericos", "Unidad");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicios.example/mongo"), "api", "DatosGenericos", "Unidad");
 
             var response = await httpClient.GetAsync(url);
             response.EnsureSuccessStatusCode();
@@ -135,7 +135,7 @@ namespace Privenex.Zaltano4.DA
 
         public async Task<ImportadorMongo> GetImportador(string Cuit)
         {
-            var url = Url.Combine("https://api.servicios.example/mongo", "api", "DespachanteImportador", "GetImportador").SetQueryParam("Cuit", Cuit);
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicios.example/mongo"), "api", "DespachanteImportador", "GetImportador").SetQueryParam("Cuit", Cuit);
 
             var response = await httpClient.GetAsync(url);
             response.EnsureSuccessStatusCode();

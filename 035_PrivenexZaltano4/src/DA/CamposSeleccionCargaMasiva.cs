@@ -53,5 +53,14 @@ namespace Privenex.Zaltano4.DA
         SufijoZC,
         [Display(Name = "Sufijos (Parcial)")]
         SufijosParcial,
+        // Nombres con que los usa la versión de las pantallas (040); valen lo mismo que el miembro indicado.
+        [Display(Name = "Codigo Articulo")]
+        Codigo = CodigoArticulo,
+        [Display(Name = "Kg Unitario")]
+        KgNeto = KiloUnitario,
+        Ncm = NCM,
+        UnidadDeclarada = Unidad,
+        [Display(Name = "Estado Articulo")]
+        Estado = EstadoArticulo
     }
 }

@@ -36,7 +36,7 @@ namespace Privenex.Zaltano4.DA
         /// </summary>
         private async Task<Subregimen> GetSubregimen(string Codigo)
         {
-            var url = "https://api.liquidacion.example/mongo".AppendPathSegments("api", "DatosGenericos", "Subregimen").SetQueryParams(new
+            var url = AppConfiguration.UrlMongo("https://api.liquidacion.example/mongo").AppendPathSegments("api", "DatosGenericos", "Subregimen").SetQueryParams(new
             {
                 Codigo =Codigo
             });
@@ -71,7 +71,7 @@ namespace Privenex.Zaltano4.DA
         /// </summary>
         private async Task<(List<ConceptoLiquidacion>, List<ConceptoLiquidacionSubregimen>)> GetConceptos(string Subregimen)
         {
-            var url = "https://api.liquidacion.example/mongo".AppendPathSegments("api", "DatosGenericos", "ConceptosLiquidacionSubregimen").SetQueryParams(new
+            var url = AppConfiguration.UrlMongo("https://api.liquidacion.example/mongo").AppendPathSegments("api", "DatosGenericos", "ConceptosLiquidacionSubregimen").SetQueryParams(new
             {
                 Subregimen
             });
@@ -88,7 +88,7 @@ namespace Privenex.Zaltano4.DA
         /// </summary>
         private async Task<ImportadorMongo> GetImportador(string Cuit, int NroClientePrivenex)
         {
-            var url = "https://api.liquidacion.example/mongo".AppendPathSegments("api", "DespachanteImportador", "GetImportadorAdmin").SetQueryParams(new
+            var url = AppConfiguration.UrlMongo("https://api.liquidacion.example/mongo").AppendPathSegments("api", "DespachanteImportador", "GetImportadorAdmin").SetQueryParams(new
             {
                 Cuit,
                 NroClientePrivenex
@@ -105,7 +105,7 @@ namespace Privenex.Zaltano4.DA
         }
         private async Task<List<ValorCriterio>> GetValoresCriterio()
         {
-            var url = "https://api.liquidacion.example/mongo".AppendPathSegments("api", "DatosGenericos", "ValorCriterio");
+            var url = AppConfiguration.UrlMongo("https://api.liquidacion.example/mongo").AppendPathSegments("api", "DatosGenericos", "ValorCriterio");
 
             var response = await httpClient.GetAsync(url, TimeSpan.FromMinutes(5));
             response.EnsureSuccessStatusCode();
@@ -115,7 +115,7 @@ namespace Privenex.Zaltano4.DA
 
         private async Task<List<NcmPase3>> GetNcmPase3()
         {
-            var url = "https://api.liquidacion.example/mongo".AppendPathSegments("api", "Ncm", "PosicionesPase3");
+            var url = AppConfiguration.UrlMongo("https://api.liquidacion.example/mongo").AppendPathSegments("api", "Ncm", "PosicionesPase3");
 
             var response = await httpClient.GetAsync(url, TimeSpan.FromMinutes(5));
             response.EnsureSuccessStatusCode();
@@ -125,7 +125,7 @@ namespace Privenex.Zaltano4.DA
 
         private async Task<List<JurisdiccionCooperante>> GetJurisdiccionesCooperantes()
         {
-            var url = "https://api.liquidacion.example/mongo".AppendPathSegments("api", "DatosGenericos", "JurisdiccionCooperante");
+            var url = AppConfiguration.UrlMongo("https://api.liquidacion.example/mongo").AppendPathSegments("api", "DatosGenericos", "JurisdiccionCooperante");
 
             var response = await httpClient.GetAsync(url, TimeSpan.FromMinutes(5));
             response.EnsureSuccessStatusCode();
@@ -829,27 +829,27 @@ namespace Privenex.Zaltano4.DA
                     if (conceptoSubregimenTasaEstadistica != null)
                     {
                         var baseImponibleConceptoCriterio = calculadoraDif.CalcularConcepto(conceptoSubregimenTasaEstadistica.Concepto);
-                        porcentajeDifValCriterio += Math.Abs(baseImponibleConceptoCriterio.Total - baseTasaEstadistica);
-                        baseImponibleDifValCriterio += baseImponibleConceptoCriterio.Total;
+                        porcentajeDifValCriterio += Math.Abs(baseImponibleConceptoCriterio.Tasa - baseTasaEstadistica);
+                        baseImponibleDifValCriterio += baseImponibleConceptoCriterio.Tasa;
                     }
                     if (conceptoSubregimenDerechoImportacion != null)
                     {
                         var baseImponibleConceptoCriterio = calculadoraDif.CalcularConcepto(conceptoSubregimenDerechoImportacion.Concepto);
-                        porcentajeDifValCriterio += Math.Abs(baseImponibleConceptoCriterio.Total - totalDerechoImportacion);
-                        baseImponibleDifValCriterio += baseImponibleConceptoCriterio.Total;
+                        porcentajeDifValCriterio += Math.Abs(baseImponibleConceptoCriterio.Tasa - totalDerechoImportacion);
+                        baseImponibleDifValCriterio += baseImponibleConceptoCriterio.Tasa;
                     }
 
                     calculadoraDif.BaseIva = baseImponibleDifValCriterio;
                     if (conceptoSubregimenIva != null)
                     {
                         var baseImponibleConceptoCriterio = calculadoraDif.CalcularConcepto(conceptoSubregimenIva.Concepto);
-                        porcentajeDifValCriterio += Math.Abs(baseImponibleConceptoCriterio.Total - totalIva);
+                        porcentajeDifValCriterio += Math.Abs(baseImponibleConceptoCriterio.Tasa - totalIva);
                     }
 
                     if (conceptoSubregimenIvaAdicional != null)
                     {
                         var baseImponibleConceptoCriterio = calculadoraDif.CalcularConcepto(conceptoSubregimenIvaAdicional.Concepto);
-                        porcentajeDifValCriterio += Math.Abs(baseImponibleConceptoCriterio.Total - totalIvaAdicional);
+                        porcentajeDifValCriterio += Math.Abs(baseImponibleConceptoCriterio.Tasa - totalIvaAdicional);
                     }
                     liquidacion.Add(new LiquidacionItem
                     {

@@ -79,7 +79,7 @@ namespace Privenex.Zaltano4.DA
                         {
                             // The endpoint is chosen by the simple type name, so two element types
                             // with the same name in different namespaces would hit the same URL.
-                            var url = "https://api.servicio.example/mongo/api/DatosGenericos/" + typeof(T).Name;
+                            var url = AppConfiguration.UrlMongo("https://api.servicio.example/mongo/api/DatosGenericos/") + typeof(T).Name;
                             var resultado = await cacheHttpClient.GetAsync(url, cancellationToken).ConfigureAwait(false);
                             // A non-success status throws here, before Datos is assigned, so a
                             // failed response is never cached.
@@ -131,7 +131,7 @@ namespace Privenex.Zaltano4.DA
         public async Task<T> GetGoogleDriveAuthStoreValue<T>(string key)
         {
             LogNombreFuncion();
-            string url = "https://api.servicio.example/mongo/api/Account/GetGoogleDriveAuthStoreValue".SetQueryParam("Key", key);
+            string url = AppConfiguration.UrlMongo("https://api.servicio.example/mongo/api/Account/GetGoogleDriveAuthStoreValue").SetQueryParam("Key", key);
             // A non-success status throws HttpRequestException. Cancelling cts aborts the request
             // with OperationCanceledException.
             var resultado = await httpClient.GetAsync(url, cts.Token);
@@ -150,7 +150,7 @@ namespace Privenex.Zaltano4.DA
         public async Task SetGoogleDriveAuthStoreValue(string key, object value)
         {
             LogNombreFuncion();
-            var url = "https://api.servicio.example/mongo/api/Account/SetGoogleDriveAuthStoreValue";
+            var url = AppConfiguration.UrlMongo("https://api.servicio.example/mongo/api/Account/SetGoogleDriveAuthStoreValue");
             // A null value goes out as a null Value, not as the Base64 of the JSON text "null".
             // GetGoogleDriveAuthStoreValue has to cope with whatever the server returns for that
             // key.
@@ -168,7 +168,7 @@ namespace Privenex.Zaltano4.DA
         public async Task ClearGoogleDriveAuthStore()
         {
             LogNombreFuncion();
-            var url = "https://api.servicio.example/mongo/api/Account/ClearGoogleDriveAuthStore";
+            var url = AppConfiguration.UrlMongo("https://api.servicio.example/mongo/api/Account/ClearGoogleDriveAuthStore");
             // The request has no body. The server is expected to know which store to clear from
             // the client's own session.
             var resultado = await httpClient.PostAsync(url, null, cts.Token);
@@ -188,7 +188,7 @@ namespace Privenex.Zaltano4.DA
         public async Task UpdateUsuarioGoogleDrive(string UsuarioGoogleDrive)
         {
             LogNombreFuncion();
-            var url = "https://api.servicio.example/mongo/api/Configuracion/UpdateUsuarioGoogleDrive";
+            var url = AppConfiguration.UrlMongo("https://api.servicio.example/mongo/api/Configuracion/UpdateUsuarioGoogleDrive");
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloUpdateUsuarioGoogleDrive { UsuarioGoogleDrive = UsuarioGoogleDrive }, cts.Token);
             resultado.EnsureSuccessStatusCode();
         }
@@ -226,7 +226,7 @@ namespace Privenex.Zaltano4.DA
         public async Task<List<ArchivoAdjuntoArticuloCatalogo>> SelectArchivosAdjuntosArticuloCatalogo(string Catalogo, string Articulo)
         {
             LogNombreFuncion();
-            string url = "https://api.servicio.example/mongo/api/Catalogo/GetArchivosAdjuntosArticuloCatalogo".SetQueryParam("Catalogo", Catalogo).SetQueryParam("Articulo", Articulo);
+            string url = AppConfiguration.UrlMongo("https://api.servicio.example/mongo/api/Catalogo/GetArchivosAdjuntosArticuloCatalogo").SetQueryParam("Catalogo", Catalogo).SetQueryParam("Articulo", Articulo);
             var resultado = await httpClient.GetAsync(url, cts.Token);
             resultado.EnsureSuccessStatusCode();
             // An empty JSON array yields an empty list, not null.
@@ -275,7 +275,7 @@ namespace Privenex.Zaltano4.DA
                 Referencia = Referencia,
                 Comentario = Comentario
             };
-            var url = "https://api.servicio.example/mongo/api/Catalogo/InsertArchivoAdjuntoArticuloCatalogo";
+            var url = AppConfiguration.UrlMongo("https://api.servicio.example/mongo/api/Catalogo/InsertArchivoAdjuntoArticuloCatalogo");
             var resultado = await httpClient.PostAsJsonAsync(url, archivoAdjunto, cts.Token);
             // BadRequest must be checked before EnsureSuccessStatusCode, which would otherwise
             // turn it into an exception and lose the message.
@@ -301,7 +301,7 @@ namespace Privenex.Zaltano4.DA
         public async Task<(bool exito, string mensaje, ArchivoAdjuntoArticuloCatalogo archivoAdjunto)> UpdateArchivoAdjuntoArticuloCatalogo(string Catalogo, string Articulo, string Id, string TipoDocumentoId, string Referencia, string Comentario)
         {
             LogNombreFuncion();
-            var url = "https://api.servicio.example/mongo/api/Catalogo/UpdateArchivoAdjuntoArticuloCatalogo";
+            var url = AppConfiguration.UrlMongo("https://api.servicio.example/mongo/api/Catalogo/UpdateArchivoAdjuntoArticuloCatalogo");
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloUpdateArchivoAdjuntoArticuloCatalogo
             {
                 Catalogo = Catalogo,
@@ -345,7 +345,7 @@ namespace Privenex.Zaltano4.DA
         public async Task DeleteArchivoAdjuntoArticuloCatalogo(string Catalogo, string Articulo, string Id)
         {
             LogNombreFuncion();
-            var url = "https://api.servicio.example/mongo/api/Catalogo/DeleteArchivoAdjuntoArticuloCatalogo";
+            var url = AppConfiguration.UrlMongo("https://api.servicio.example/mongo/api/Catalogo/DeleteArchivoAdjuntoArticuloCatalogo");
             var resultado = await httpClient.PostAsJsonAsync(url, new ArchivoAdjuntoArticuloCatalogo
             {
                 NroClientePrivenex = nroClientePrivenex,
@@ -359,7 +359,7 @@ namespace Privenex.Zaltano4.DA
         public async Task<string> GenerarTokenLoginSYDELIA()
         {
             LogNombreFuncion();
-            var url = "https://api.servicio.example/mongo/api/Account/GenerarTokenLoginSYDELIA";
+            var url = AppConfiguration.UrlMongo("https://api.servicio.example/mongo/api/Account/GenerarTokenLoginSYDELIA");
             // The request has no body, and the token is returned as the raw response text without
             // any parsing.
             var resultado = await httpClient.PostAsync(url, null, cts.Token);

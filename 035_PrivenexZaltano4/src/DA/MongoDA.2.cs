@@ -28,7 +28,7 @@ namespace Privenex.Zaltano4.DA
             // if the request later fails.
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "EstablecerSufijosSubitems");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "EstablecerSufijosSubitems");
             // The suffix change is applied to all listed sub-items in one request within the
             // current company's folder.
             var msg = await httpClient.PostAsJsonAsync(url, new ModeloModificarSufijoVariosSubitems
@@ -59,7 +59,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Transportista", "Select");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Transportista", "Select");
             var response = await httpClient.GetAsync(url, cts.Token);
             // Any non-success status throws HttpRequestException. An empty list comes only from
             // the service returning no rows.
@@ -76,7 +76,7 @@ namespace Privenex.Zaltano4.DA
             // it is posted.
             transportista.NroClientePrivenex = this.nroClientePrivenex;
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Transportista", "Insert");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Transportista", "Insert");
             var msg = await httpClient.PostAsJsonAsync(url, transportista, cts.Token);
             msg.EnsureSuccessStatusCode();
 
@@ -87,7 +87,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Transportista", "Delete");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Transportista", "Delete");
 
             var msg = await httpClient.PostAsJsonAsync(url, new ModeloDeleteTransportista
             {
@@ -101,7 +101,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Vendedor", "Select");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Vendedor", "Select");
             // Salespeople are scoped by company, so the current company id is always added as a
             // query parameter.
             url = new Url(url).SetQueryParam("EmpresaId", this.empresaActual);
@@ -115,7 +115,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Vendedor", "Select");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Vendedor", "Select");
             // The same Select endpoint as the list call. Adding Codigo narrows it to a single
             // salesperson, still scoped by the current company.
             url = new Url(url)
@@ -145,7 +145,7 @@ namespace Privenex.Zaltano4.DA
             vendedor.NroClientePrivenex = this.nroClientePrivenex;
             vendedor.EmpresaId = this.empresaActual;
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Vendedor", "Insert");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Vendedor", "Insert");
             var msg = await httpClient.PostAsJsonAsync(url, vendedor, cts.Token);
             msg.EnsureSuccessStatusCode();
 
@@ -156,7 +156,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Vendedor", "Delete");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Vendedor", "Delete");
 
             // Deletion is keyed by company plus code, so a code shared across companies only
             // affects the current one.
@@ -173,7 +173,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "TipoCambio", "Select");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "TipoCambio", "Select");
 
             url = new Url(url).SetQueryParam("CodigoMoneda", CodigoMoneda);
 
@@ -192,7 +192,7 @@ namespace Privenex.Zaltano4.DA
             // posting.
             tipoCambioMoneda.NroClientePrivenex = this.nroClientePrivenex;
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "TipoCambio", "Insert");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "TipoCambio", "Insert");
 
             var msg = await httpClient.PostAsJsonAsync(url, tipoCambioMoneda, cts.Token);
             msg.EnsureSuccessStatusCode();
@@ -204,7 +204,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "DatosGenericos", "FechasActualizacion");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "DatosGenericos", "FechasActualizacion");
 
             var response = await httpClient.GetAsync(url, cts.Token);
             response.EnsureSuccessStatusCode();
@@ -230,7 +230,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "BusquedaCaratula");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "BusquedaCaratula");
             Logger?.Debug($"Buscando caratulas en {url}");
             // Filters that are null are sent as JSON nulls. Whether a null filter means "no
             // restriction" is decided by the service. The current company id is always included.
@@ -258,7 +258,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "BusquedaCaratulaExtendida");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "BusquedaCaratulaExtendida");
             Logger?.Debug($"Buscando caratulas en {url}");
             // The request model is the same as BuscarCaratulas. Only the endpoint and the richer
             // result type differ.
@@ -284,7 +284,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Ncm", "BusquedaNcm");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Ncm", "BusquedaNcm");
             var msg = await httpClient.PostAsJsonAsync(url, new ModeloBusquedaNcm
             {
                 BusquedaPosicion = BusquedaPosicion,
@@ -298,7 +298,7 @@ namespace Privenex.Zaltano4.DA
             return await msg.Content.ReadAsAsync<List<ResultadoBusquedaNcm>>(cts.Token);
         }
 
-        public Task<(Ncm ncm, SYDELIA sydelia, NcmImpuestoInterno nii, List<string> regimenes, NcmImpuestoPais nip)> DetalleNcm
+        public Task<(Ncm Ncm, SYDELIA SYDELIA, NcmImpuestoInterno ImpuestoInterno, List<string> ImpuestosAdicionales, NcmImpuestoPais ImpuestoPais)> DetalleNcm
             (string PosicionArancelaria)
         {
             // This delegates to the tariff-code data access without logging its own name. Logging,
@@ -316,7 +316,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "GetCatalogos");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "GetCatalogos");
 
             // ConfigureAwait(false) is used here, unlike most other calls in this class, so the
             // code after the await may resume on a thread-pool thread.
@@ -330,7 +330,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "GetCatalogo");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "GetCatalogo");
             url = new Url(url).SetQueryParam("Codigo", Codigo);
 
             var response = await this.httpClient.GetAsync(url, cts.Token);
@@ -355,7 +355,7 @@ namespace Privenex.Zaltano4.DA
             // description and SufijoAA go into the request model below.
             catalogo.NroClientePrivenex = nroClientePrivenex;
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "InsertCatalogo");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "InsertCatalogo");
             var msg = await this.httpClient.PostAsJsonAsync(url, new ModeloInsertCatalogo
             {
                 Codigo = catalogo.Codigo,
@@ -380,7 +380,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "DeleteCatalogoVacio");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "DeleteCatalogoVacio");
             var msg = await this.httpClient.PostAsJsonAsync(url, new ModeloDeleteCatalogo
             {
                 CodigoCatalogo = CodigoCatalogo
@@ -422,7 +422,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "BusquedaArticulos");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "BusquedaArticulos");
             // IgnorarLimite is passed through to the service, which decides whether a result cap
             // applies.
             var msg = await this.httpClient.PostAsJsonAsync(url, new ModeloBusquedaArticulosCatalogo
@@ -451,7 +451,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "BusquedaArticulosCompleto");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "BusquedaArticulosCompleto");
             // The filters are identical to BusquedaArticulos, but this returns full article
             // entities rather than search summaries.
             var msg = await this.httpClient.PostAsJsonAsync(url, new ModeloBusquedaArticulosCatalogo
@@ -474,7 +474,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "ArticulosExisten");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "ArticulosExisten");
             // This overload carries an explicit one-minute timeout, since the item list can be
             // long. The Select is lazy, so Codigos is enumerated only when the request body is
             // serialized. If Codigos is empty, an empty item list is sent.
@@ -495,7 +495,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "GetArticulo");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "GetArticulo");
             url = new Url(url)
                 .SetQueryParam("CodigoCatalogo", CodigoCatalogo)
                 .SetQueryParam("CodigoArticulo", CodigoArticulo);
@@ -521,7 +521,7 @@ namespace Privenex.Zaltano4.DA
             // including that field, is the request body.
             articulo.NroClientePrivenex = nroClientePrivenex;
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "InsertArticulo");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "InsertArticulo");
             var msg = await this.httpClient.PostAsJsonAsync(url, articulo, cts.Token);
 
             if (msg.StatusCode == HttpStatusCode.Forbidden)
@@ -539,7 +539,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "DeleteArticulo");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "DeleteArticulo");
             var msg = await this.httpClient.PostAsJsonAsync(url, new ModeloDeleteArticulo
             {
                 CodigoCatalogo = CodigoCatalogo,
@@ -561,7 +561,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "DeleteVariosArticulos");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "DeleteVariosArticulos");
             // Several articles of a single catalogue are deleted in one request. A 403 rejects the
             // whole batch.
             var msg = await this.httpClient.PostAsJsonAsync(url, new ModeloDeleteVariosArticulos
@@ -585,7 +585,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "AgregarIntervencionArticulos");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "AgregarIntervencionArticulos");
             // Intervention changes target the articles of one catalogue matching the given tariff
             // code and origin country, within the current company.
             var msg = await this.httpClient.PostAsJsonAsync(url, new ModeloAgregarEliminarIntervencionArticulos
@@ -612,7 +612,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "EliminarIntervencionArticulos");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "EliminarIntervencionArticulos");
             // This uses the same model as AgregarIntervencionArticulos, and only the endpoint
             // decides whether the intervention is added or removed.
             var msg = await this.httpClient.PostAsJsonAsync(url, new ModeloAgregarEliminarIntervencionArticulos
@@ -638,7 +638,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "DespachanteImportador", "GetDespachante");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "DespachanteImportador", "GetDespachante");
 
             url = new Url(url).SetQueryParam("Cuit", Cuit);
 
@@ -657,7 +657,7 @@ namespace Privenex.Zaltano4.DA
 
         public async Task<List<CUITNombre>> GetDespachantesDisponiblesParaInsertar()
         {
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "DespachanteImportador", "GetDespachantesDisponiblesParaInsertar");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "DespachanteImportador", "GetDespachantesDisponiblesParaInsertar");
 
             var respuesta = await httpClient.GetAsync(url, cts.Token);
             respuesta.EnsureSuccessStatusCode();

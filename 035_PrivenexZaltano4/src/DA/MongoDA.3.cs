@@ -29,7 +29,7 @@ namespace Privenex.Zaltano4.DA
         /// <summary>
         /// Every endpoint in this class is built from this base with Url.Combine.
         /// </summary>
-        private const string UrlBaseApiMongo = "https://api.despachos.example/mongo";
+        private static string UrlBaseApiMongo => AppConfiguration.UrlMongo("https://api.despachos.example/mongo");
         #region Despachantes
         public async Task<List<DespachanteMongo>> SelectDespachantes()
         {

@@ -26,7 +26,7 @@ namespace Privenex.Zaltano4.DA
 
 			// The delete goes through POST with a JSON body scoped to the current company. Any
 			// non-success status throws.
-			var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "ProcesoExcel", "DeleteModeloProcesoExcel");
+			var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "ProcesoExcel", "DeleteModeloProcesoExcel");
 
 			var modelo = new ModeloDeleteModeloProcesoExcel()
 			{
@@ -41,7 +41,7 @@ namespace Privenex.Zaltano4.DA
 		{
             LogNombreFuncion(nameof(SelectModeloProcesoExcel));
 
-			var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "ProcesoExcel", "SelectModeloProcesoExcel")
+			var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "ProcesoExcel", "SelectModeloProcesoExcel")
 				.SetQueryParam("EmpresaId", empresaActual)
 				.SetQueryParam("Nombre", Nombre);
 
@@ -61,7 +61,7 @@ namespace Privenex.Zaltano4.DA
 
             // An empty Valor is sent as an empty Busqueda term. The same default applies to the
             // unit and goods-state searches.
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "CargaMasiva", "BusquedaMapeosPais")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "CargaMasiva", "BusquedaMapeosPais")
                 .SetQueryParam("Busqueda", Valor);
 
             var respuesta = await httpClient.GetAsync(url, cts.Token);
@@ -75,7 +75,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(SelectMapeosUnidad));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "CargaMasiva", "BusquedaMapeosUnidad")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "CargaMasiva", "BusquedaMapeosUnidad")
                 .SetQueryParam("Busqueda", Valor);
 
             var respuesta = await httpClient.GetAsync(url, cts.Token);
@@ -88,7 +88,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(SelectMapeosEstadoMercaderia));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "CargaMasiva", "BusquedaMapeosEstadoMercaderia")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "CargaMasiva", "BusquedaMapeosEstadoMercaderia")
                 .SetQueryParam("Busqueda", Valor);
 
             var respuesta = await httpClient.GetAsync(url, cts.Token);
@@ -105,7 +105,7 @@ namespace Privenex.Zaltano4.DA
 		{
 			LogNombreFuncion(nameof(InsertCaratulaProcesoExcel));
 
-			var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "ProcesoExcel", "InsertCaratula");
+			var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "ProcesoExcel", "InsertCaratula");
 
 			// The request is built by hand so it can carry its own 3-minute timeout, because the
 			// payload holds every article and mapping. The using block disposes the request once
@@ -131,7 +131,7 @@ namespace Privenex.Zaltano4.DA
 		{
             LogNombreFuncion(nameof(BuscarCaratulasProcesoExcel));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "ProcesoExcel", "BusquedaCaratulas");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "ProcesoExcel", "BusquedaCaratulas");
 
             var datos = new ModeloEmpresaYCarpeta()
             {
@@ -148,7 +148,7 @@ namespace Privenex.Zaltano4.DA
 		{
             LogNombreFuncion(nameof(BuscarCantidadesArticulosProcesoExcel));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "ProcesoExcel", "SelectCantidadesArticulos")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "ProcesoExcel", "SelectCantidadesArticulos")
 				.SetQueryParam("EmpresaId", empresaActual)
 				.SetQueryParam("Carpeta", Carpeta);
 
@@ -165,7 +165,7 @@ namespace Privenex.Zaltano4.DA
 		{
             LogNombreFuncion(nameof(SelectArticulosProcesoExcelOK));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "ProcesoExcel", "SelectArticulosOK")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "ProcesoExcel", "SelectArticulosOK")
 				.SetQueryParam("EmpresaId", empresaActual)
 				.SetQueryParam("Carpeta", Carpeta);
 
@@ -182,7 +182,7 @@ namespace Privenex.Zaltano4.DA
 		{
             LogNombreFuncion(nameof(SelectArticulosProcesoExcelConErrores));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "ProcesoExcel", "SelectArticulosConErrores")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "ProcesoExcel", "SelectArticulosConErrores")
 				.SetQueryParam("EmpresaId", empresaActual)
 				.SetQueryParam("Carpeta", Carpeta);
 
@@ -195,7 +195,7 @@ namespace Privenex.Zaltano4.DA
 		{
             LogNombreFuncion(nameof(SelectArticuloProcesoExcel));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "ProcesoExcel", "SelectArticulo")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "ProcesoExcel", "SelectArticulo")
 				.SetQueryParam("EmpresaId", empresaActual)
 				.SetQueryParam("Carpeta", Carpeta)
 				.SetQueryParam("LineaNro", LineaNro);
@@ -210,7 +210,7 @@ namespace Privenex.Zaltano4.DA
 		{
             LogNombreFuncion(nameof(EstablecerNcmArticulosProcesoExcel));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "ProcesoExcel", "EstablecerNCMArticulos");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "ProcesoExcel", "EstablecerNCMArticulos");
 
             var datos = new ModeloEstablecerNcmArticulosProcesoExcel()
             {
@@ -228,7 +228,7 @@ namespace Privenex.Zaltano4.DA
 		{
             LogNombreFuncion(nameof(EstablecerSufijosManualArticulosProcesoExcel));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "ProcesoExcel", "EstablecerSufijosArticulos");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "ProcesoExcel", "EstablecerSufijosArticulos");
 
             var datos = new ModeloEstablecerSufijosManualArticulosProcesoExcel()
             {
@@ -246,7 +246,7 @@ namespace Privenex.Zaltano4.DA
 		{
             LogNombreFuncion(nameof(EstablecerSufijosAutomaticoArticulosProcesoExcel));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "ProcesoExcel", "EstablecerSufijosArticulosAutomatico");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "ProcesoExcel", "EstablecerSufijosArticulosAutomatico");
 
             var datos = new ModeloEstablecerSufijosAutomaticoArticulosProcesoExcel()
             {
@@ -275,7 +275,7 @@ namespace Privenex.Zaltano4.DA
 		{
             LogNombreFuncion(nameof(UpdateArticuloExcel));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "ProcesoExcel", "UpdateArticulo");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "ProcesoExcel", "UpdateArticulo");
 
 			// Company, folder and line number are taken from the article itself, not from
 			// empresaActual. The article must therefore already hold the identifiers of the row it
@@ -305,7 +305,7 @@ namespace Privenex.Zaltano4.DA
 		{
             LogNombreFuncion(nameof(GenerarInternoZaltanoDeProcesoExcel));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "ProcesoExcel", "GenerarCarpetaZaltano");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "ProcesoExcel", "GenerarCarpetaZaltano");
 
             var datos = new ModeloGenerarInternoZaltanoDeProcesoExcel()
 			{
@@ -326,7 +326,7 @@ namespace Privenex.Zaltano4.DA
 		{
             LogNombreFuncion(nameof(GenerarInternoZaltanoDeProcesoExcelAutonumerico));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "ProcesoExcel", "GenerarCarpetaZaltanoAutonumerico");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "ProcesoExcel", "GenerarCarpetaZaltanoAutonumerico");
 
             var datos = new ModeloGenerarInternoZaltanoDeProcesoExcelAutonumerico()
 			{
@@ -360,7 +360,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(InsertArticulosCargaMasiva));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "CargaMasiva", "InsertArticulosACatalogo");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "CargaMasiva", "InsertArticulosACatalogo");
 
             var datos = new ModeloInsertArticulosCargaMasiva()
             {
@@ -393,7 +393,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(InsertMapeosCargaMasiva));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "CargaMasiva", "InsertMapeos");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "CargaMasiva", "InsertMapeos");
 
             var datos = new ModeloInsertMapeosCargaMasiva()
             {
@@ -415,7 +415,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(DeleteMapeoPaisCargaMasiva));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "CargaMasiva", "DeleteMapeoPais");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "CargaMasiva", "DeleteMapeoPais");
 
             // Only the mapping value is sent. No company id goes with it.
             var datos = new ModeloDeleteMapeo()
@@ -432,7 +432,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(DeleteMapeoUnidadCargaMasiva));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "CargaMasiva", "DeleteMapeoUnidad");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "CargaMasiva", "DeleteMapeoUnidad");
 
             var datos = new ModeloDeleteMapeo()
             {
@@ -446,7 +446,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(DeleteMapeoEstadoMercaderiaCargaMasiva));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "CargaMasiva", "DeleteMapeoEstadoMercaderia");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "CargaMasiva", "DeleteMapeoEstadoMercaderia");
 
             var datos = new ModeloDeleteMapeo()
             {
@@ -463,7 +463,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(SelectMensajesArmadoItems));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "CaratulasZaltano", "SelectMensajesArmadoItems")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "CaratulasZaltano", "SelectMensajesArmadoItems")
                 .SetQueryParam("EmpresaId", empresaActual)
                 .SetQueryParam("Carpeta", Carpeta);
 
@@ -476,7 +476,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(InsertArmadoItems));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "CaratulasZaltano", "InsertArmadoItem");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "CaratulasZaltano", "InsertArmadoItem");
 
             var modelo = new ModeloInsertArmadoItems()
             {
@@ -509,7 +509,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(CopiarCaratula));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "CaratulasZaltano", "CopiarCaratula");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "CaratulasZaltano", "CopiarCaratula");
 
             var datos = new ModeloCopiarCaratula()
 			{
@@ -536,7 +536,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(UnificarCaratulas));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "CaratulasZaltano", "UnificarCaratulas");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "CaratulasZaltano", "UnificarCaratulas");
 
             var datos = new ModeloUnificarCaratulas()
 			{
@@ -562,7 +562,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(EstablecerNcmSubitems));
 
-            var url = Url.Combine("https://api.aduana-datos.example/mongo", "api", "CaratulasZaltano", "EstablecerNcmSubitems");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.aduana-datos.example/mongo"), "api", "CaratulasZaltano", "EstablecerNcmSubitems");
 
             var datos = new ModeloEstablecerNcmSubitems()
             {

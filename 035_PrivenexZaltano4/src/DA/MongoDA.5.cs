@@ -21,7 +21,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(EstablecerKilosEnCeroSubitems));
 
-            var url = Url.Combine("https://api.example/mongo", "api", "CaratulasZaltano", "EstablecerKilosEnCeroSubitems");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.example/mongo"), "api", "CaratulasZaltano", "EstablecerKilosEnCeroSubitems");
 
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloEstablecerKilosEnCeroSubitems
             { EmpresaId = this.empresaActual, Carpeta = Carpeta, Ids = Ids, EstablecerCantidadEstadistica = EstablecerCantidadEstadistica }, cts.Token);
@@ -33,7 +33,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(EstablecerFillerSubitems));
 
-            var url = Url.Combine("https://api.example/mongo", "api", "CaratulasZaltano", "EstablecerFillerSubitems");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.example/mongo"), "api", "CaratulasZaltano", "EstablecerFillerSubitems");
 
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloEstablecerFillerSubitems
             { EmpresaId = this.empresaActual, Carpeta = Carpeta, Filler = Filler, Ids = Ids }, cts.Token);
@@ -45,7 +45,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(EstablecerPaisOrigenSubitems));
 
-            var url = Url.Combine("https://api.example/mongo", "api", "CaratulasZaltano", "EstablecerPaisOrigenSubitems");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.example/mongo"), "api", "CaratulasZaltano", "EstablecerPaisOrigenSubitems");
 
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloEstablecerPaisSubitems
             { EmpresaId = this.empresaActual, Carpeta = Carpeta, Ids = Ids, CodigoPais = CodigoPais }, cts.Token);
@@ -57,7 +57,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(EstablecerPaisProcedenciaSubitems));
 
-            var url = Url.Combine("https://api.example/mongo", "api", "CaratulasZaltano", "EstablecerPaisProcedenciaSubitems");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.example/mongo"), "api", "CaratulasZaltano", "EstablecerPaisProcedenciaSubitems");
 
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloEstablecerPaisSubitems
             { EmpresaId = this.empresaActual, Carpeta = Carpeta, Ids = Ids, CodigoPais = CodigoPais }, cts.Token);
@@ -69,7 +69,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(VaciarCodigoProrrateoSubitems));
 
-            var url = Url.Combine("https://api.example/mongo", "api", "CaratulasZaltano", "VaciarCodigoProrrateoSubitems");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.example/mongo"), "api", "CaratulasZaltano", "VaciarCodigoProrrateoSubitems");
 
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloEmpresaCarpetaIds
             { EmpresaId = this.empresaActual, Carpeta = Carpeta, Ids = Ids }, cts.Token);
@@ -81,7 +81,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(EstablecerFillerDistintosSubitems));
 
-            var url = Url.Combine("https://api.example/mongo", "api", "CaratulasZaltano", "EstablecerFillerDistintosSubitems");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.example/mongo"), "api", "CaratulasZaltano", "EstablecerFillerDistintosSubitems");
 
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloEmpresaCarpetaIds
             { EmpresaId = this.empresaActual, Carpeta = Carpeta, Ids = Ids }, cts.Token);
@@ -93,7 +93,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(EstablecerFillerPorCodigoArticuloSubitem));
 
-            var url = Url.Combine("https://api.example/mongo", "api", "CaratulasZaltano", "EstablecerFillerPorCodigoArticuloSubitems");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.example/mongo"), "api", "CaratulasZaltano", "EstablecerFillerPorCodigoArticuloSubitems");
 
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloEmpresaCarpetaIds
             { EmpresaId = this.empresaActual, Carpeta = Carpeta, Ids = Ids }, cts.Token);
@@ -115,7 +115,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(EstablecerFillerPorNroFacturaSubitems));
 
-            var url = Url.Combine("https://api.example/mongo", "api", "CaratulasZaltano", "EstablecerFillerPorNroFacturaSubitems");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.example/mongo"), "api", "CaratulasZaltano", "EstablecerFillerPorNroFacturaSubitems");
 
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloEmpresaCarpetaIds
             { EmpresaId = this.empresaActual, Carpeta = Carpeta, Ids = Ids }, cts.Token);
@@ -128,7 +128,7 @@ namespace Privenex.Zaltano4.DA
             LogNombreFuncion(nameof(SelectLiquidacionItem));
 
             // Null query values are left out of the URL rather than sent empty.
-            var url = Url.Combine("https://api.example/mongo", "api", "CaratulasZaltano", "Liquidacion")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.example/mongo"), "api", "CaratulasZaltano", "Liquidacion")
                 .SetQueryParam("EmpresaId", empresaActual, false, NullValueHandling.Ignore)
                 .SetQueryParam("Carpeta", Carpeta, false, NullValueHandling.Ignore);
 
@@ -147,7 +147,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(VolverAIntentarLiquidacion));
 
-            var url = Url.Combine("https://api.example/mongo", "api", "CaratulasZaltano", "VolverAIntentarLiquidacion");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.example/mongo"), "api", "CaratulasZaltano", "VolverAIntentarLiquidacion");
 
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloEmpresaYCarpeta
             { EmpresaId = this.empresaActual, Carpeta = Carpeta }, cts.Token);
@@ -166,7 +166,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(InsertNcmYSufijos));
 
-            var url = Url.Combine("https://api.example/mongo", "api", "Ncm", "InsertarNcmYSufijos");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.example/mongo"), "api", "Ncm", "InsertarNcmYSufijos");
 
             // The tariff codes and suffixes go gzip-compressed with a ten-minute limit, since the
             // whole set is sent in one request.
@@ -181,7 +181,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(CopiarNcm));
 
-            var url = Url.Combine("https://api.example/mongo", "api", "Ncm", "CopiarNcm");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.example/mongo"), "api", "Ncm", "CopiarNcm");
 
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloCopiarNcm
             { NcmACopiar = NcmACopiar, NcmCopia = NcmCopia }, cts.Token);
@@ -203,7 +203,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(InsertSufijo));
 
-            var url = Url.Combine("https://api.example/mongo", "api", "Ncm", "InsertarSufijo");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.example/mongo"), "api", "Ncm", "InsertarSufijo");
 
             var resultado = await httpClient.PostAsJsonAsync(url, sufijo, cts.Token);
 
@@ -218,7 +218,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(DeleteSufijo));
 
-            var url = Url.Combine("https://api.example/mongo", "api", "Ncm", "EliminarSufijo");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.example/mongo"), "api", "Ncm", "EliminarSufijo");
 
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloDeleteSufijo
             { SufijoId = SufijoId }, cts.Token);
@@ -230,7 +230,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(EstablecerNcmArticulos));
 
-            var url = Url.Combine("https://api.example/mongo", "api", "Catalogo", "EstablecerNcmArticulos");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.example/mongo"), "api", "Catalogo", "EstablecerNcmArticulos");
 
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloEstablecerNcmArticulos
             { EmpresaId = this.empresaActual, CodigoCatalogo = CodigoCatalogo, Ncm = Ncm, NcmNuevo = NcmNuevo }, cts.Token);
@@ -467,7 +467,7 @@ namespace Privenex.Zaltano4.DA
                 }
             }
 
-            var url = Url.Combine("https://api.example/mongo", "api", "CargaMasiva", "InsertMigracionZaltano3A4");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.example/mongo"), "api", "CargaMasiva", "InsertMigracionZaltano3A4");
 
             // Progress is measured in folders, not line items, running from 0 up to the total
             // folder count.

@@ -1,6 +1,4 @@
-using Privenex.Zaltano4.DA.Entidades.Zaltano4;
 using Privenex.Zaltano4.Entidades;
-using GarneRen.Logger;
 using Dapper;
 using Flurl;
 using Newtonsoft.Json;
@@ -11,7 +9,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Privenex.Zaltano4.DA.Entidades.SQL;
-using Privenex.Util.General;
 using System.Net;
 
 namespace Privenex.Zaltano4.DA
@@ -172,7 +169,7 @@ namespace Privenex.Zaltano4.DA
                 articulos.Add(articulo);
             }
 
-            string urlWebapi = "https://api.servicio.example/mongo";
+            string urlWebapi = AppConfiguration.UrlMongo("https://api.servicio.example/mongo");
 
             string url = Url.Combine(urlWebapi, "api", "CargaMasiva", "InsertMigracionZaltano3A4");
 
@@ -231,7 +228,7 @@ namespace Privenex.Zaltano4.DA
                 IdTributario = v.idtributario
             }).ToList();
 
-            string urlWebapi = "https://api.servicio.example/mongo";
+            string urlWebapi = AppConfiguration.UrlMongo("https://api.servicio.example/mongo");
 
             string url = Url.Combine(urlWebapi, "api", "CargaMasiva", "InsertMigracionZaltano3A4");
 
@@ -270,7 +267,7 @@ namespace Privenex.Zaltano4.DA
                 Nombre = d.Nombre
             }).ToList();
 
-            string urlWebapi = "https://api.servicio.example/mongo";
+            string urlWebapi = AppConfiguration.UrlMongo("https://api.servicio.example/mongo");
 
             string url = Url.Combine(urlWebapi, "api", "CargaMasiva", "InsertMigracionZaltano3A4");
 
@@ -380,7 +377,7 @@ namespace Privenex.Zaltano4.DA
                 importadores.Add(importadorModelo);
             }
 
-            string urlWebapi = "https://api.servicio.example/mongo";
+            string urlWebapi = AppConfiguration.UrlMongo("https://api.servicio.example/mongo");
 
             string url = Url.Combine(urlWebapi, "api", "CargaMasiva", "InsertMigracionZaltano3A4");
 
@@ -407,7 +404,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string urlWebapi = "https://api.servicio.example/mongo";
+            string urlWebapi = AppConfiguration.UrlMongo("https://api.servicio.example/mongo");
 
             // Packages are looked up by the current company together with the folder passed in.
             // The folder is sent as given, without any check.
@@ -434,7 +431,7 @@ namespace Privenex.Zaltano4.DA
             bultos.NroClientePrivenex = nroClientePrivenex;
             bultos.EmpresaId = empresaActual;
 
-            string urlWebapi = "https://api.servicio.example/mongo";
+            string urlWebapi = AppConfiguration.UrlMongo("https://api.servicio.example/mongo");
 
             string url = Url.Combine(urlWebapi, "api", "CaratulasZaltano", "UpdateBultos");
 
@@ -451,7 +448,7 @@ namespace Privenex.Zaltano4.DA
             datos.EmpresaId = empresaActual;
 
 
-            string urlWebapi = "https://api.servicio.example/mongo";
+            string urlWebapi = AppConfiguration.UrlMongo("https://api.servicio.example/mongo");
 
             string url = Url.Combine(urlWebapi, "api", "CaratulasZaltano", "UpdateDatosIDA4");
 
@@ -462,7 +459,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string urlWebapi = "https://api.servicio.example/mongo";
+            string urlWebapi = AppConfiguration.UrlMongo("https://api.servicio.example/mongo");
 
             string url = Url
                 .Combine(urlWebapi, "api", "Catalogo", "GetIntervenciones");
@@ -479,7 +476,7 @@ namespace Privenex.Zaltano4.DA
 
             intervencion.NroClientePrivenex = nroClientePrivenex;
 
-            string urlWebapi = "https://api.servicio.example/mongo";
+            string urlWebapi = AppConfiguration.UrlMongo("https://api.servicio.example/mongo");
 
             string url = Url.Combine(urlWebapi, "api", "Catalogo", "InsertIntervencion");
 
@@ -501,7 +498,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            string urlWebapi = "https://api.servicio.example/mongo";
+            string urlWebapi = AppConfiguration.UrlMongo("https://api.servicio.example/mongo");
 
             string url = Url.Combine(urlWebapi, "api", "Catalogo", "DeleteIntervencion");
 
@@ -532,7 +529,7 @@ namespace Privenex.Zaltano4.DA
         public async Task<(ConfiguracionZaltano Configuracion, ConfiguracionZaltanoAdmin ConfiguracionAdmin)> SelectConfiguracionZaltano()
         {
             LogNombreFuncion();
-            string urlWebapi = "https://api.servicio.example/mongo";
+            string urlWebapi = AppConfiguration.UrlMongo("https://api.servicio.example/mongo");
 
             string url = Url
                .Combine(urlWebapi, "api", "Configuracion", "GetConfiguracionZaltano");
@@ -555,7 +552,7 @@ namespace Privenex.Zaltano4.DA
             configuracion.NroClientePrivenex = nroClientePrivenex;
             configuracionAdmin.NroClientePrivenex = nroClientePrivenex;
 
-            string urlWebapi = "https://api.servicio.example/mongo";
+            string urlWebapi = AppConfiguration.UrlMongo("https://api.servicio.example/mongo");
 
             string url = Url.Combine(urlWebapi, "api", "Configuracion", "InsertConfiguracionZaltano");
 
@@ -571,7 +568,7 @@ namespace Privenex.Zaltano4.DA
         public async Task<List<Aviso>> SelectAvisos()
         {
             LogNombreFuncion();
-            string urlWebapi = "https://api.servicio.example/mongo";
+            string urlWebapi = AppConfiguration.UrlMongo("https://api.servicio.example/mongo");
 
             // Notices are filtered by the current company only.
             string url = Url

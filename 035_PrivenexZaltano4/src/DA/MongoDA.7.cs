@@ -21,7 +21,7 @@ namespace Privenex.Zaltano4.DA
 
             // Alerts are filtered by company, catalogue and article. Flurl omits query parameters
             // whose value is null, so a null argument drops that filter.
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Aviso", "SelectAvisos")
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Aviso", "SelectAvisos")
                             .SetQueryParam("EmpresaId", empresaActual)
                             .SetQueryParam("CatalogoId", CatalogoId)
                             .SetQueryParam("CodigoArticulo", CodigoArticulo);
@@ -36,7 +36,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion("SelectAviso");
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Aviso", "SelectAvisos")
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Aviso", "SelectAvisos")
                             .SetQueryParam("EmpresaId", empresaActual)
                             .SetQueryParam("Id", Id);
 
@@ -58,7 +58,7 @@ namespace Privenex.Zaltano4.DA
             aviso.NroClientePrivenex = nroClientePrivenex;
             aviso.EmpresaId = empresaActual;
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Aviso", "InsertAviso");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Aviso", "InsertAviso");
             var response = await httpClient.PostAsJsonAsync(url, aviso, cts.Token);
 
             // 403 is the only status turned into a (false, message) result. Every other failure
@@ -78,7 +78,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion("DeleteAviso");
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Aviso", "DeleteAviso");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Aviso", "DeleteAviso");
             // Deletion is a POST carrying the id in a JSON body, not an HTTP DELETE. This keeps it
             // the same shape as the other write calls.
             var response = await httpClient.PostAsJsonAsync(url, new ModeloId { Id = Id }, cts.Token);
@@ -96,7 +96,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion("SelectTiposAviso");
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Aviso", "SelectTiposAviso")
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Aviso", "SelectTiposAviso")
                             .SetQueryParam("EmpresaId", empresaActual);
 
             var response = await httpClient.GetAsync(url, cts.Token);
@@ -109,7 +109,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion("SelectTipoAviso");
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Aviso", "SelectTipoAviso")
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Aviso", "SelectTipoAviso")
                             .SetQueryParam("Id", Id);
 
             var response = await httpClient.GetAsync(url, cts.Token);
@@ -133,7 +133,7 @@ namespace Privenex.Zaltano4.DA
             tipoAviso.NroClientePrivenex = nroClientePrivenex;
             tipoAviso.EmpresaId = empresaActual;
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Aviso", "InsertTipoAviso");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Aviso", "InsertTipoAviso");
             var response = await httpClient.PostAsJsonAsync(url, tipoAviso, cts.Token);
 
             // 403 is translated to a message, and other non-success codes throw.
@@ -151,7 +151,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion("DeleteTipoAviso");
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Aviso", "DeleteTipoAviso");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Aviso", "DeleteTipoAviso");
             // The id travels in a ModeloId body over POST, matching DeleteAviso.
             var response = await httpClient.PostAsJsonAsync(url, new ModeloId { Id = Id }, cts.Token);
 
@@ -167,7 +167,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion("SelectTextosAviso");
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Aviso", "SelectTextosAviso")
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Aviso", "SelectTextosAviso")
                             .SetQueryParam("EmpresaId", empresaActual);
 
             var response = await httpClient.GetAsync(url, cts.Token);
@@ -180,7 +180,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion("SelectTextoAviso");
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Aviso", "SelectTextoAviso")
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Aviso", "SelectTextoAviso")
                             .SetQueryParam("Id", Id);
 
             var response = await httpClient.GetAsync(url, cts.Token);
@@ -203,7 +203,7 @@ namespace Privenex.Zaltano4.DA
             textoAviso.NroClientePrivenex = nroClientePrivenex;
             textoAviso.EmpresaId = empresaActual;
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Aviso", "InsertTextoAviso");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Aviso", "InsertTextoAviso");
             var response = await httpClient.PostAsJsonAsync(url, textoAviso, cts.Token);
 
             // 403 is translated to a message, and other non-success codes throw.
@@ -221,7 +221,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion("DeleteTextoAviso");
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Aviso", "DeleteTextoAviso");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Aviso", "DeleteTextoAviso");
             // The id travels in a ModeloId body over POST.
             var response = await httpClient.PostAsJsonAsync(url, new ModeloId { Id = Id }, cts.Token);
 
@@ -243,7 +243,7 @@ namespace Privenex.Zaltano4.DA
 
             // Reference types are listed without a company filter. The server decides the scope
             // from the caller.
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Presupuesto", "GetTiposReferencia");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Presupuesto", "GetTiposReferencia");
 
             var response = await httpClient.GetAsync(url, cts.Token);
             response.EnsureSuccessStatusCode();
@@ -255,7 +255,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion("InsertTipoReferenciaPresupuesto");
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Presupuesto", "InsertTipoReferencia");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Presupuesto", "InsertTipoReferencia");
             // Only the client number is stamped on reference types. They carry no company id,
             // unlike alerts.
             tipo.NroClientePrivenex = nroClientePrivenex;
@@ -269,7 +269,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion("DeleteTipoReferenciaPresupuesto");
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Presupuesto", "DeleteTipoReferencia");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Presupuesto", "DeleteTipoReferencia");
 
             // Reference types are removed by client number and name, not by id, so the name acts
             // as the key.
@@ -289,7 +289,7 @@ namespace Privenex.Zaltano4.DA
             LogNombreFuncion("SelectTiposConceptoPresupuesto");
 
             // Concept types are listed without a company filter.
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Presupuesto", "GetTiposConcepto");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Presupuesto", "GetTiposConcepto");
 
             var response = await httpClient.GetAsync(url, cts.Token);
 
@@ -300,7 +300,7 @@ namespace Privenex.Zaltano4.DA
 
         public async Task InsertTipoConceptoPresupuesto(TipoConceptoPresupuesto tipo)
         {
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Presupuesto", "InsertTipoConcepto");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Presupuesto", "InsertTipoConcepto");
             // Only the client number is stamped, the same as for reference types.
             tipo.NroClientePrivenex = nroClientePrivenex;
 
@@ -313,7 +313,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion("DeleteTipoConceptoPresupuesto");
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Presupuesto", "DeleteTipoConcepto");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Presupuesto", "DeleteTipoConcepto");
 
             // Concept types are deleted with the same name-plus-client model used for reference
             // types.
@@ -333,7 +333,7 @@ namespace Privenex.Zaltano4.DA
             LogNombreFuncion("SelectPresupuestosCaratula");
 
             // Results are limited to the current company and the given folder.
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Presupuesto", "GetPresupuestosCaratula")
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Presupuesto", "GetPresupuestosCaratula")
                            .SetQueryParam("EmpresaId", empresaActual)
                            .SetQueryParam("Carpeta", Carpeta);
 
@@ -349,7 +349,7 @@ namespace Privenex.Zaltano4.DA
 
             // The lookup is by Id only, with no company parameter. A 404 throws here instead of
             // returning null.
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Presupuesto", "GetPresupuesto")
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Presupuesto", "GetPresupuesto")
                             .SetQueryParam("Id", Id);
 
             var response = await httpClient.GetAsync(url, cts.Token);
@@ -363,7 +363,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion("InsertPresupuesto");
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Presupuesto", "InsertPresupuesto");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Presupuesto", "InsertPresupuesto");
 
             presupuesto.NroClientePrivenex = nroClientePrivenex;
             presupuesto.EmpresaId = empresaActual;
@@ -392,7 +392,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion("DeletePresupuesto");
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Presupuesto", "DeletePresupuesto");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Presupuesto", "DeletePresupuesto");
             // The client number goes with the id, so the server can match the budget to this
             // client.
             var modelo = new ModeloDeletePresupuesto
@@ -414,7 +414,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion("DownloadLogo");
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Configuracion", "DownloadLogoEmpresa")
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Configuracion", "DownloadLogoEmpresa")
                             .SetQueryParam("EmpresaId", empresaActual);
 
             var response = await httpClient.GetAsync(url, cts.Token);
@@ -455,7 +455,7 @@ namespace Privenex.Zaltano4.DA
             }
 
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Configuracion", "UploadLogoEmpresa");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Configuracion", "UploadLogoEmpresa");
 
             var response = await httpClient.PostAsJsonAsync(url, new ModeloUploadLogoEmpresa
             {
@@ -486,7 +486,7 @@ namespace Privenex.Zaltano4.DA
 
             // Catalogue reports send no company id. They are filtered only by the catalogue code
             // and the flag.
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "BusquedaReporteArticulos")
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "BusquedaReporteArticulos")
                             .SetQueryParam("CodigoCatalogo", CodigoCatalogo)
                             .SetQueryParam("SoloConSYDELIA", SoloConSYDELIA);
 
@@ -502,7 +502,7 @@ namespace Privenex.Zaltano4.DA
 
             // The same endpoint as the overload above, narrowed by a modified-date range. Flurl
             // formats the DateTime values into the query string.
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "BusquedaReporteArticulos")
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "BusquedaReporteArticulos")
                             .SetQueryParam("CodigoCatalogo", CodigoCatalogo)
                             .SetQueryParam("SoloConSYDELIA", SoloConSYDELIA)
                             .SetQueryParam("FechaModificadoDesde", FechaModificadoDesde)
@@ -519,7 +519,7 @@ namespace Privenex.Zaltano4.DA
             LogNombreFuncion("SelectReporteArticulosCatalogoPorCodigoArticulo");
 
             // The same report endpoint queried only by article code, across catalogues.
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "BusquedaReporteArticulos")
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "BusquedaReporteArticulos")
                             .SetQueryParam("CodigoArticulo", CodigoArticulo);
 
             var response = await httpClient.GetAsync(url, cts.Token);
@@ -533,7 +533,7 @@ namespace Privenex.Zaltano4.DA
             LogNombreFuncion("SelectReporteArticulosCatalogoPorNcm");
 
             // The same report endpoint queried only by NCM code.
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "BusquedaReporteArticulos")
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "BusquedaReporteArticulos")
                             .SetQueryParam("Ncm", Ncm);
 
             var response = await httpClient.GetAsync(url, cts.Token);
@@ -549,7 +549,7 @@ namespace Privenex.Zaltano4.DA
 
             // This is a separate endpoint that returns its own result type for articles whose NCM
             // is no longer in force.
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "BusquedaReporteArticulosNcmNoVigente")
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "BusquedaReporteArticulosNcmNoVigente")
                             .SetQueryParam("CodigoCatalogo", CodigoCatalogo);
 
             var response = await httpClient.GetAsync(url, cts.Token);
@@ -562,7 +562,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion("MoverArticulosACatalogo");
 
-            string url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "MoverArticulosACatalogo");
+            string url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "MoverArticulosACatalogo");
             // The article codes are serialized as a JSON array. An empty sequence is sent as is
             // and left to the server.
             var response = await httpClient.PostAsJsonAsync(url, new ModeloMoverArticulosACatalogo

@@ -2,6 +2,7 @@ using Privenex.Zaltano4.Entidades;
 using Privenex.Zaltano4.ResultadoApi;
 using Flurl;
 using Newtonsoft.Json;
+using NullValueHandling = Flurl.NullValueHandling;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -74,7 +75,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "BusquedaCaratulasEliminadas")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "BusquedaCaratulasEliminadas")
                 .SetQueryParam("EmpresaId", empresaActual, NullValueHandling.Ignore)
                 .SetQueryParam("Carpeta", Carpeta, NullValueHandling.Ignore)
                 .SetQueryParam("FechaCreacionDesde", FechaCreacionDesde, NullValueHandling.Ignore)
@@ -92,7 +93,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "RecuperarCaratulaEliminada");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "RecuperarCaratulaEliminada");
             // The request is started here and awaited on the next statement.
             // EnsureSuccessStatusCode runs only after the response has arrived.
             var resultado = httpClient.PostAsJsonAsync(url, new ModeloRecuperarCaratulaEliminada
@@ -110,7 +111,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "CaratulaTieneSubitemsConImpuestosInternos")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "CaratulaTieneSubitemsConImpuestosInternos")
                 .SetQueryParam("EmpresaId", empresaActual, NullValueHandling.Ignore)
                 .SetQueryParam("Carpeta", Carpeta, NullValueHandling.Ignore);
 
@@ -127,7 +128,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "ReporteSYDELIA")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "ReporteSYDELIA")
                 .SetQueryParam("CodigoCatalogo", CodigoCatalogo, NullValueHandling.Ignore);
 
             var resultado = await httpClient.GetAsync(url, cts.Token);
@@ -139,7 +140,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "ReporteSYDELIAConNovedades")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "ReporteSYDELIAConNovedades")
                 .SetQueryParam("CodigoCatalogo", CodigoCatalogo, NullValueHandling.Ignore);
 
             var resultado = await httpClient.GetAsync(url, cts.Token);
@@ -151,7 +152,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "ReporteNcmPorCatalogo")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "ReporteNcmPorCatalogo")
                 .SetQueryParam("CodigoCatalogo", CodigoCatalogo, NullValueHandling.Ignore);
 
             var resultado = await httpClient.GetAsync(url, cts.Token);
@@ -163,7 +164,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "ReporteNcmPorInterno")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "ReporteNcmPorInterno")
                 .SetQueryParam("EmpresaId", empresaActual, NullValueHandling.Ignore)
                 .SetQueryParam("Carpeta", Carpeta, NullValueHandling.Ignore);
 
@@ -180,7 +181,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "ReporteNcmPorNcm")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "ReporteNcmPorNcm")
                 .SetQueryParam("EmpresaId", empresaActual, NullValueHandling.Ignore)
                 .SetQueryParam("Ncm", Ncm, NullValueHandling.Ignore);
 
@@ -198,7 +199,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "CopiarArticulo");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "CopiarArticulo");
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloCopiarArticulo
             {
                 EmpresaId = empresaActual,
@@ -233,7 +234,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "InsertLiquidacion");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "InsertLiquidacion");
             var resultado = await httpClient.PostAsJsonCompressedAsync(url, new ModeloInsertLiquidacion
             {
                 NroClientePrivenex = this.nroClientePrivenex,
@@ -253,7 +254,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Ncm", "ValorCriterio")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Ncm", "ValorCriterio")
                 .SetQueryParam("PosicionArancelaria", Ncm, NullValueHandling.Ignore)
                 .SetQueryParam("CodigoPaisOrigen", CodigoPaisOrigen, NullValueHandling.Ignore);
 
@@ -272,7 +273,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "ValidacionRensatix", "GetReglasValidacion");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "ValidacionRensatix", "GetReglasValidacion");
             var resultado = await httpClient.GetAsync(url, cts.Token);
 
             resultado.EnsureSuccessStatusCode();
@@ -290,7 +291,7 @@ namespace Privenex.Zaltano4.DA
 
             reglaValidacionRensatix.NroClientePrivenex = this.nroClientePrivenex;
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "ValidacionRensatix", "InsertReglaValidacion");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "ValidacionRensatix", "InsertReglaValidacion");
 
             var resultado = await httpClient.PostAsJsonAsync(url, reglaValidacionRensatix, cts.Token);
             resultado.EnsureSuccessStatusCode();
@@ -302,7 +303,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "ValidacionRensatix", "DeleteReglaValidacion");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "ValidacionRensatix", "DeleteReglaValidacion");
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloDeleteReglaValidacionRensatix
             {
                 ReglaId = ReglaId
@@ -318,7 +319,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "BusquedaBitacoraArticuloCatalogo")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "BusquedaBitacoraArticuloCatalogo")
                 .SetQueryParam("CodigoCatalogo", CodigoCatalogo, NullValueHandling.Ignore)
                 .SetQueryParam("CodigoArticulo", CodigoArticulo, NullValueHandling.Ignore)
                 .SetQueryParam("FechaDesde", FechaDesde, NullValueHandling.Ignore)
@@ -339,7 +340,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "GetBitacora")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "GetBitacora")
                 .SetQueryParam("Id", Id, NullValueHandling.Ignore);
 
             var resultado = await httpClient.GetAsync(url, cts.Token);
@@ -361,7 +362,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "ReportesContable", "InsertReportesContable");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "ReportesContable", "InsertReportesContable");
             var resultado = await httpClient.PostAsJsonCompressedAsync(url, new ModeloInsertReportesContable
             {
                 ReporteCuentaCorrienteClientes = ReporteCuentaCorrienteClientes,
@@ -384,7 +385,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "CrearCaratulaAutonumerico");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "CrearCaratulaAutonumerico");
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloCrearCaratulaAutonumerico
             {
                 EmpresaId = empresaActual,
@@ -408,7 +409,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "SelectTiposOperacion").SetQueryParam("EmpresaId", empresaActual, NullValueHandling.Ignore);
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "SelectTiposOperacion").SetQueryParam("EmpresaId", empresaActual, NullValueHandling.Ignore);
 
             var resultado = await httpClient.GetAsync(url, cts.Token);
             resultado.EnsureSuccessStatusCode();
@@ -423,7 +424,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "InsertTipoOperacion");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "InsertTipoOperacion");
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloInsertTipoOperacion
             {
                 Codigo = Codigo,
@@ -443,7 +444,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "DeleteTipoOperacion");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "DeleteTipoOperacion");
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloDeleteTipoOperacion
             {
                 Codigo = Codigo,
@@ -461,7 +462,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
         
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Configuracion", "GetContadorAutonumericoActual")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Configuracion", "GetContadorAutonumericoActual")
                 .SetQueryParam("EmpresaId", empresaActual, NullValueHandling.Ignore)
                 .SetQueryParam("Tipo", Tipo, NullValueHandling.Ignore);
 
@@ -484,7 +485,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Configuracion", "GetConfiguracionEmpresa")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Configuracion", "GetConfiguracionEmpresa")
                 .SetQueryParam("EmpresaId", empresaActual, NullValueHandling.Ignore);
 
             var resultado = await httpClient.GetAsync(url, cts.Token);
@@ -508,7 +509,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Configuracion", "UpdateConfiguracionEmpresa");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Configuracion", "UpdateConfiguracionEmpresa");
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloUpdateConfiguracionEmpresa
             {
                 EmpresaId = empresaActual,
@@ -531,7 +532,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Configuracion", "SetEnviarComisionesAExteriorEnCero");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Configuracion", "SetEnviarComisionesAExteriorEnCero");
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloSetEnviarComisionesAlExteriorEnCero
             {
                 EmpresaId = empresaActual,
@@ -548,7 +549,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion();
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Configuracion", "ResetearNumeracionAutonumerico");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Configuracion", "ResetearNumeracionAutonumerico");
             var resultado = await httpClient.PostAsJsonAsync(url, new ModeloResetearNumeracionAutonumerico
             {
                 EmpresaId = empresaActual,

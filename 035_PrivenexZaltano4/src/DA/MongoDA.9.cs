@@ -15,8 +15,6 @@ using Privenex.LanviTix.Modelo;
 using Privenex.LanviTix.Web.WebApiClient;
 using Newtonsoft.Json;
 using AutoMapper;
-using Privenex.Zaltano4.Entidades.Extensiones;
-using Privenex.Zaltano4.Entidades.General;
 using Flurl;
 
 namespace Privenex.Zaltano4.DA
@@ -28,7 +26,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(SelectEstadosArticuloCatalogo));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "GetEstadosArticulo");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "GetEstadosArticulo");
 
             // All requests share cts.Token, so cancelling that source aborts every call made by
             // this instance that is still in progress.
@@ -52,7 +50,7 @@ namespace Privenex.Zaltano4.DA
 
             estadoArticuloCatalogo.NroClientePrivenex = nroClientePrivenex;
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "InsertEstadoArticulo");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "InsertEstadoArticulo");
 
             var response = await httpClient.PostAsJsonAsync(url, estadoArticuloCatalogo, cts.Token);
 
@@ -77,7 +75,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(DeleteEstadoArticuloCatalogo));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Catalogo", "DeleteEstadoArticulo");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Catalogo", "DeleteEstadoArticulo");
             ModeloDeleteEstadoArticuloCatalogo modeloDelete = new ModeloDeleteEstadoArticuloCatalogo
             {
                 Nombre = Nombre,
@@ -102,7 +100,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(SelectTiposReferenciaCaratula));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "GetTiposReferencia");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "GetTiposReferencia");
 
             var response = await httpClient.GetAsync(url, cts.Token);
             response.EnsureSuccessStatusCode();
@@ -120,7 +118,7 @@ namespace Privenex.Zaltano4.DA
 
             tipo.NroClientePrivenex = nroClientePrivenex;
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "InsertTipoReferencia");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "InsertTipoReferencia");
 
             var response = await httpClient.PostAsJsonAsync(url, tipo, cts.Token);
 
@@ -146,7 +144,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(DeleteTipoReferenciaCaratula));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "DeleteTipoReferencia");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "DeleteTipoReferencia");
             ModeloDeleteTipoReferencia modeloDelete = new ModeloDeleteTipoReferencia
             {
                 NroClientePrivenex = nroClientePrivenex,
@@ -168,7 +166,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(SelectTareas));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "GetTareas")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "GetTareas")
                           .SetQueryParam("EmpresaId", empresaActual);
 
             var response = await httpClient.GetAsync(url, cts.Token);
@@ -188,7 +186,7 @@ namespace Privenex.Zaltano4.DA
             tarea.NroClientePrivenex = nroClientePrivenex;
             tarea.EmpresaId = empresaActual;
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "InsertTarea");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "InsertTarea");
 
             var response = await httpClient.PostAsJsonAsync(url, tarea, cts.Token);
 
@@ -208,7 +206,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(DeleteTarea));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "DeleteTarea");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "DeleteTarea");
             ModeloDeleteTarea modeloDelete = new ModeloDeleteTarea
             {
                 Id = Id,
@@ -229,7 +227,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(SelectTareasCaratula));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "GetTareasCaratula")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "GetTareasCaratula")
                           .SetQueryParam("EmpresaId", empresaActual)
                           .SetQueryParam("Carpeta", Carpeta);
 
@@ -250,7 +248,7 @@ namespace Privenex.Zaltano4.DA
             tarea.NroClientePrivenex = nroClientePrivenex;
             tarea.EmpresaId = empresaActual;
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "InsertTareaCaratula");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "InsertTareaCaratula");
 
             var response = await httpClient.PostAsJsonAsync(url, tarea, cts.Token);
 
@@ -270,7 +268,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(DeleteTareaCaratula));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "DeleteTareaCaratula");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "DeleteTareaCaratula");
             ModeloDeleteTareaCaratula modeloDelete = new ModeloDeleteTareaCaratula
             {
                 Id = Id,
@@ -287,7 +285,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(SubirOrdenTareaCaratula));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "SubirOrdenTareaCaratula");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "SubirOrdenTareaCaratula");
             ModeloSubirBajarOrdenTareaCaratula modeloSubirBajar = new ModeloSubirBajarOrdenTareaCaratula
             {
                 Id = Id,
@@ -304,7 +302,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(BajarOrdenTareaCaratula));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "BajarOrdenTareaCaratula");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "BajarOrdenTareaCaratula");
             ModeloSubirBajarOrdenTareaCaratula modeloSubirBajar = new ModeloSubirBajarOrdenTareaCaratula
             {
                 Id = Id,
@@ -321,7 +319,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(SelectPlantillasCaratula));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "GetPlantillasCaratula")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "GetPlantillasCaratula")
                           .SetQueryParam("EmpresaId", empresaActual);
 
             var response = await httpClient.GetAsync(url, cts.Token);
@@ -338,7 +336,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(InsertPlantillaCaratula));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "InsertPlantillaCaratula");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "InsertPlantillaCaratula");
 
             // These assignments are made after the URL is built but before the post. What matters
             // is only that they come before PostAsJsonAsync serializes the object.
@@ -357,7 +355,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(DeletePlantillaCaratula));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "DeletePlantillaCaratula");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "DeletePlantillaCaratula");
 
             ModeloDeletePlantillaCaratula ModeloPlantillaCaratula = new ModeloDeletePlantillaCaratula
             {
@@ -376,7 +374,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(CargarPlantillaEnCaratula));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "CargarPlantillaEnCaratula");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "CargarPlantillaEnCaratula");
             ModeloCargarPlantillaEnCaratula modeloCargar = new ModeloCargarPlantillaEnCaratula
             {
                 EmpresaId = empresaActual,
@@ -401,7 +399,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(GetPdfImprimirCaratula));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "PdfImprimirCaratula")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "PdfImprimirCaratula")
                           .SetQueryParam("EmpresaId", empresaActual)
                           .SetQueryParam("Carpeta", Carpeta);
 
@@ -417,7 +415,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(GetPdfResumenCaratula));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "PdfResumenCaratula")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "PdfResumenCaratula")
                           .SetQueryParam("EmpresaId", empresaActual)
                           .SetQueryParam("Carpeta", Carpeta);
 
@@ -433,7 +431,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(SelectTiposCertificacion));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Certificacion", "GetTiposCertificacion");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Certificacion", "GetTiposCertificacion");
 
             var response = await httpClient.GetAsync(url, cts.Token);
             response.EnsureSuccessStatusCode();
@@ -449,7 +447,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(InsertTipoCertificacion));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Certificacion", "InsertTipoCertificacion");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Certificacion", "InsertTipoCertificacion");
 
             var response = await httpClient.PostAsJsonAsync(url, tipo, cts.Token);
             response.EnsureSuccessStatusCode();
@@ -462,7 +460,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(DeleteTipoCertificacion));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Certificacion", "DeleteTipoCertificacion");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Certificacion", "DeleteTipoCertificacion");
             ModeloDeleteTipoCertificacion modeloDelete = new ModeloDeleteTipoCertificacion
             {
                 Id = Id,
@@ -481,7 +479,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(SelectCertificaciones));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Certificacion", "BusquedaCertificaciones")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Certificacion", "BusquedaCertificaciones")
                           .SetQueryParam("NroArticulo", NroArticulo);
 
             var response = await httpClient.GetAsync(url, cts.Token);
@@ -498,7 +496,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(InsertCertificacion));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Certificacion", "InsertCertificacion");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Certificacion", "InsertCertificacion");
 
             var response = await httpClient.PostAsJsonAsync(url, certificacion, cts.Token);
 
@@ -520,7 +518,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(DeleteCertificacion));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "Certificacion", "DeleteCertificacion");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Certificacion", "DeleteCertificacion");
             ModeloDeleteCertificacion modeloDelete = new ModeloDeleteCertificacion
             {
                 Id = Id,
@@ -539,7 +537,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(SelectArchivosAdjuntosCaratula));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "GetArchivosAdjuntosCaratula")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "GetArchivosAdjuntosCaratula")
                           .SetQueryParam("EmpresaId", empresaActual)
                           .SetQueryParam("Carpeta", Carpeta);
 
@@ -570,7 +568,7 @@ namespace Privenex.Zaltano4.DA
                 Comentario = Comentario,
             };
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "InsertArchivoAdjuntoCaratula");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "InsertArchivoAdjuntoCaratula");
 
             var response = await httpClient.PostAsJsonAsync(url, archivoNuevo, cts.Token);
 
@@ -594,7 +592,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(UpdateArchivoAdjuntoCaratula));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "UpdateArchivoAdjuntoCaratula");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "UpdateArchivoAdjuntoCaratula");
 
             ModeloUpdateArchivoAdjuntoCaratula modeloUpdate = new ModeloUpdateArchivoAdjuntoCaratula
             {
@@ -627,7 +625,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(DeleteArchivoAdjuntoCaratula));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "DeleteArchivoAdjuntoCaratula");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "DeleteArchivoAdjuntoCaratula");
 
             var archivoAdjuntoCaratula = new ArchivoAdjuntoCaratulaZaltano
             {
@@ -651,7 +649,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(SelectTiposDocumentoArchivoAdjuntoCaratula));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "SelectTiposDocumentoArchivoAdjuntoCaratula")
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "SelectTiposDocumentoArchivoAdjuntoCaratula")
                           .SetQueryParam("ConPredeterminados", ConPredeterminados);
 
             var response = await httpClient.GetAsync(url, cts.Token);
@@ -668,7 +666,7 @@ namespace Privenex.Zaltano4.DA
         {
             LogNombreFuncion(nameof(InsertTipoDocumentoArchivoAdjuntoCaratula));
 
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "InsertTipoDocumentoArchivoAdjuntoCaratula");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "InsertTipoDocumentoArchivoAdjuntoCaratula");
 
             var response = await httpClient.PostAsJsonAsync(url, tipo, cts.Token);
             response.EnsureSuccessStatusCode();
@@ -680,7 +678,7 @@ namespace Privenex.Zaltano4.DA
 
             // The endpoint name includes "Archivo" while the method name does not. Keep the URL as
             // written if the method is renamed.
-            var url = Url.Combine("https://api.servicio.example/mongo", "api", "CaratulasZaltano", "DeleteTipoDocumentoArchivoAdjuntoCaratula");
+            var url = Url.Combine(AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "CaratulasZaltano", "DeleteTipoDocumentoArchivoAdjuntoCaratula");
             ModeloDeleteTipoDocumentoArchivoAdjuntoCaratula modeloDelete = new ModeloDeleteTipoDocumentoArchivoAdjuntoCaratula
             {
                 Id = Id,

@@ -21,7 +21,7 @@ namespace Privenex.Zaltano4.DA
         /// Every endpoint below is built by appending a relative path to this base with
         /// Url.Combine.
         /// </summary>
-        private const string UrlBaseMongo = "https://api.servicio.example/mongo";
+        private static string UrlBaseMongo => AppConfiguration.UrlMongo("https://api.servicio.example/mongo");
 
         private readonly HttpClient httpClient;
         /// <summary>
@@ -567,7 +567,7 @@ namespace Privenex.Zaltano4.DA
             var url = Url.Combine(UrlBaseMongo, "api/CaratulasZaltano/BusquedaSubitemsCaratula")
                          .SetQueryParam("EmpresaId", empresaActual)
                          .SetQueryParam("Carpeta", Carpeta)
-                         .SetQueryParam("TipoBusqueda", TipoBusqueda)
+                         .SetQueryParam("TipoBusqueda", (int)TipoBusqueda)
                          .SetQueryParam("Valor", Valor);
 
             var httpResponseMessage = await httpClient.GetAsync(url, cts.Token);
@@ -594,10 +594,10 @@ namespace Privenex.Zaltano4.DA
             var url = Url.Combine(UrlBaseMongo, "api/CaratulasZaltano/BusquedaSubitemsCaratulaPaginado")
                          .SetQueryParam("EmpresaId", empresaActual)
                          .SetQueryParam("Carpeta", Carpeta)
-                         .SetQueryParam("TipoBusqueda", TipoBusqueda)
+                         .SetQueryParam("TipoBusqueda", (int)TipoBusqueda)
                          .SetQueryParam("Valor", Valor)
                          .SetQueryParam("TipoOrden", TipoOrden)
-                         .SetQueryParam("ColumnaOrden", ColumnaOrden)
+                         .SetQueryParam("ColumnaOrden", (int)ColumnaOrden)
                          .SetQueryParam("Desde", Desde)
                          .SetQueryParam("Hasta", Hasta);
 

@@ -17,6 +17,14 @@ namespace Privenex.Zaltano4.DA
         Filler,
         KgNeto,
         NroItemRensatix,
-        DescripcionRensatix
+        DescripcionRensatix,
+        // Nombres con que los usa la versión de las pantallas (040); valen lo mismo que el miembro indicado.
+        Orden = NroOrden,
+        Unidad = UnidadDeclarada,
+        Cantidad = CantidadDeclarada,
+        Unitario = PrecioUnitario,
+        FOB = TotalFob,
+        CantidadSufijos = Sufijos,
+        Item = NroItemRensatix
     }
 }

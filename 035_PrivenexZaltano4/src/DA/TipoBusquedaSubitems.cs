@@ -27,6 +27,19 @@ namespace Privenex.Zaltano4.DA
         PorNCM,
         PorPaisOrigen,
         PorDescripcion,
-        ValorEnSufijos
+        ValorEnSufijos,
+        // Nombres con que los usa la versión de las pantallas (040); valen lo mismo que el miembro indicado.
+        Todo = Todos,
+        ConKilos = ConKgNeto,
+        SinKilos = SinKgNeto,
+        Posicion = PorNCM,
+        SufijosConCantidadEstadisticaEnCero = CantidadEstadisticaEnCero,
+        ConAlgunSufijoSinValor = ConSufijoSinValor,
+        DescripcionArticulo = PorDescripcion,
+        PosicionesInexistentes = ConNCMInexistente,
+        AfectadasSYDELIA = AfectadosPorSYDELIA,
+        Descripcion = PorDescripcion,
+        NCM = PorNCM,
+        Sufijo = ValorEnSufijos
     }
 }

@@ -21,7 +21,7 @@ namespace Privenex.Zaltano4.DA
                 {
                     client.Encoding = Encoding.UTF8;
                     client.Headers[HttpRequestHeader.Accept] = "application/json";
-                    var request = "http://api.example/api/divisas";
+                    var request = AppConfiguration.Valor("UrlDivisas", "http://api.example/api/divisas");
                     var response = await client.DownloadStringTaskAsync(request);
                     // A JSON "null" body deserializes to null, so the empty fallback keeps callers
                     // free of null checks.

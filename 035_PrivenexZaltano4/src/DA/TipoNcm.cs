@@ -8,6 +8,12 @@ namespace Privenex.Zaltano4.DA
         Ncm,
         TRAM,
         Particular,
-        Rancho
+        Rancho,
+        // Nombres con que los usa la versión de las pantallas (040); valen lo mismo que el miembro indicado.
+        CodigoNcm = Ncm,
+        CodigoNcmDeclarado = Ncm,
+        NcmNaladisa = Ncm,
+        Mercosur = TRAM,
+        Exportacion = Rancho
     }
 }

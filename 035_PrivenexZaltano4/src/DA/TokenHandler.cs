@@ -1,4 +1,3 @@
-using Privenex.LanviTix.Web.WebApiClient.Account;
 using Newtonsoft.Json;
 using System;
 using System.Net.Http;
@@ -49,7 +48,7 @@ namespace Privenex.Zaltano4.DA
                     return newAccessToken;
 
                 //Actualiza el JWT utilizando el refresh token
-                var url = Flurl.Url.Combine("https://api.example/mongo", "api", "Account", "Refresh");
+                var url = Flurl.Url.Combine(AppConfiguration.UrlMongo("https://api.example/mongo"), "api", "Account", "Refresh");
                 var response = await Usuario.LoginHttpClient.PostAsJsonAsync(url, new ModeloPedirRefreshToken() { AccessToken = newAccessToken, RefreshToken = newRefreshToken }).ConfigureAwait(false);
                 // A 400 response is taken as a lost session and raised as SesionPerdidaException;
                 // any other non-success status throws HttpRequestException.

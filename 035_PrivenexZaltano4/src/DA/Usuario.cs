@@ -161,7 +161,7 @@ namespace Privenex.Zaltano4.DA
 
 		private static async Task<bool> EstaEnMantenimiento()
 		{
-			HttpResponseMessage val = await LoginHttpClient.GetAsync(Url.Combine(new string[3] { "https://api.servicio.example/mongoMant", "api", "Mantenimiento" }));
+			HttpResponseMessage val = await LoginHttpClient.GetAsync(Url.Combine(new string[3] { AppConfiguration.UrlMongo("https://api.servicio.example/mongoMant"), "api", "Mantenimiento" }));
 			val.EnsureSuccessStatusCode();
 			return (await val.Content.ReadAsAsync<RespuestaMantenimiento>()).EnMantenimiento;
 		}
@@ -178,7 +178,7 @@ namespace Privenex.Zaltano4.DA
 				Password = Password,
 				Proyecto = 3
 			};
-			HttpResponseMessage response = await LoginHttpClient.PostAsJsonAsync(Url.Combine(new string[4] { "https://api.servicio.example/mongo", "api", "Account", "Login" }), modeloLogin, cancelacion.Token).ConfigureAwait(continueOnCapturedContext: false);
+			HttpResponseMessage response = await LoginHttpClient.PostAsJsonAsync(Url.Combine(new string[4] { AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Account", "Login" }), modeloLogin, cancelacion.Token).ConfigureAwait(continueOnCapturedContext: false);
 			if (response.StatusCode != HttpStatusCode.OK)
 			{
 				// Expects a JSON object whose properties are arrays of strings; each string
@@ -250,7 +250,7 @@ namespace Privenex.Zaltano4.DA
 					AccessToken = AccessToken,
 					RefreshToken = RefreshToken
 				};
-				HttpResponseMessage response = await LoginHttpClient.PostAsJsonAsync(Url.Combine(new string[4] { "https://api.servicio.example/mongo", "api", "Account", "Refresh" }), modeloLoginRecordando, cancelacion.Token).ConfigureAwait(continueOnCapturedContext: false);
+				HttpResponseMessage response = await LoginHttpClient.PostAsJsonAsync(Url.Combine(new string[4] { AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Account", "Refresh" }), modeloLoginRecordando, cancelacion.Token).ConfigureAwait(continueOnCapturedContext: false);
 				if (response.StatusCode != HttpStatusCode.OK)
 				{
 					OlvidarInicioSesion();
@@ -299,7 +299,7 @@ namespace Privenex.Zaltano4.DA
 
 		public async Task<List<Empresa>> ObtenerDatosEmpresasAutorizadas()
 		{
-			HttpResponseMessage val = await HttpClient.GetAsync(Url.Combine(new string[4] { "https://api.servicio.example/mongo", "api", "Account", "GetEmpresasUsuario" }), cancelacion.Token);
+			HttpResponseMessage val = await HttpClient.GetAsync(Url.Combine(new string[4] { AppConfiguration.UrlMongo("https://api.servicio.example/mongo"), "api", "Account", "GetEmpresasUsuario" }), cancelacion.Token);
 			val.EnsureSuccessStatusCode();
 			return await val.Content.ReadAsAsync<List<Empresa>>(cancelacion.Token);
 		}

@@ -7,23 +7,23 @@ namespace Privenex.Zaltano4.DA
 {
     public class ValidadorSufijos
     {
-        private readonly List<Entidades.Sufijo> sufijos;
+        private readonly List<global::Privenex.Zaltano4.Entidades.Sufijo> sufijos;
         private readonly IUIValidacionSufijos uiValidacionSufijos;
 
-        internal ValidadorSufijos(IEnumerable<Entidades.Sufijo> sufijos, IUIValidacionSufijos uiValidacionSufijos)
+        internal ValidadorSufijos(IEnumerable<global::Privenex.Zaltano4.Entidades.Sufijo> sufijos, IUIValidacionSufijos uiValidacionSufijos)
         {
             // Sorting by Codigo keeps the 4-letter codes that share a 2-letter prefix next to each
             // other, which the grouping loops rely on. A null list becomes an empty one, so later
             // code never sees null.
-            this.sufijos = sufijos?.OrderBy(s => s.Codigo).ToList() ?? new List<Entidades.Sufijo>();
+            this.sufijos = sufijos?.OrderBy(s => s.Codigo).ToList() ?? new List<global::Privenex.Zaltano4.Entidades.Sufijo>();
             this.uiValidacionSufijos = uiValidacionSufijos;
         }
 
-        public IEnumerable<Entidades.Sufijo> GetSufijosNcm()
+        public IEnumerable<global::Privenex.Zaltano4.Entidades.Sufijo> GetSufijosNcm()
         {
             // Returns a copy, so callers cannot reorder or change the sorted list that grouping
             // depends on.
-            return new List<Entidades.Sufijo>(this.sufijos);
+            return new List<global::Privenex.Zaltano4.Entidades.Sufijo>(this.sufijos);
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace Privenex.Zaltano4.DA
             }
 
             var sb = new System.Text.StringBuilder();
-            var agruparSufijos = new List<Entidades.Sufijo>();
+            var agruparSufijos = new List<global::Privenex.Zaltano4.Entidades.Sufijo>();
 
             for (var i = 0; i < this.sufijos.Count; i++)
             {
@@ -193,7 +193,7 @@ namespace Privenex.Zaltano4.DA
                     {
                         agruparSufijos.Clear();
 
-                        var noSeleccionado = new Entidades.Sufijo()
+                        var noSeleccionado = new global::Privenex.Zaltano4.Entidades.Sufijo()
                         {
                             SIM = this.sufijos[i].SIM,
                             Codigo = this.sufijos[i].Codigo.Substring(0, 2) + "00",
@@ -279,7 +279,7 @@ namespace Privenex.Zaltano4.DA
 
             // sufijos no ingresados en los sufijosExistentes (En el alta de producto hay distintos ColorXSizingExcel o
             // ColorXTallaExcel, y se necesita ingresar los sufijos que no están en ninguno de los sufijosExistentes)
-            var sufijosFaltanIngresar = new Dictionary<string, Entidades.Sufijo>();
+            var sufijosFaltanIngresar = new Dictionary<string, global::Privenex.Zaltano4.Entidades.Sufijo>();
 
             var sufijosSinParametros = this.sufijos.Where(s => s.Codigo.Length == 2).ToList();
             var sufijosConParametros = this.sufijos.Where(s => s.Codigo.Length == 4).GroupBy(s => s.Codigo.Substring(0, 2)).ToList();
@@ -317,7 +317,7 @@ namespace Privenex.Zaltano4.DA
             // Re-sorting restores prefix adjacency for the grouping below, since dictionary order
             // is not guaranteed.
             var sufijosAIngresar = sufijosFaltanIngresar.Values.OrderBy(s => s.Codigo).ToList();
-            var sufijosAIngresar4Letras = new List<Entidades.Sufijo>();
+            var sufijosAIngresar4Letras = new List<global::Privenex.Zaltano4.Entidades.Sufijo>();
 
             for (var i = 0; i < sufijosAIngresar.Count; i++)
             {
@@ -353,7 +353,7 @@ namespace Privenex.Zaltano4.DA
                     {
                         sufijosAIngresar4Letras.Clear();
 
-                        var noSeleccionado = new Entidades.Sufijo()
+                        var noSeleccionado = new global::Privenex.Zaltano4.Entidades.Sufijo()
                         {
                             SIM = sufijosAIngresar[i].SIM,
                             Codigo = sufijosAIngresar[i].Codigo.Substring(0, 2) + "00",

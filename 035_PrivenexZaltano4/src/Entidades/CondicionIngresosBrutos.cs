@@ -11,6 +11,11 @@ namespace Privenex.Zaltano4.Entidades
         Inscripto,
         [System.ComponentModel.DataAnnotations.Display(Name = "No Inscripto")]
         NoInscripto,
-        Exento
+        Exento,
+        // Nombres con que los usa la versión de las pantallas (040); valen lo mismo que el miembro indicado.
+        [System.ComponentModel.DataAnnotations.Display(Name = "Inscripto")]
+        Local = Inscripto,
+        [System.ComponentModel.DataAnnotations.Display(Name = "Inscripto")]
+        ContribuyenteLocal = Inscripto
     }
 }

@@ -10,6 +10,13 @@ namespace Privenex.Zaltano4.Entidades
         ItemsArmados,
         ErrorArmadoItems,
         LiquidacionHecha,
-        ErrorLiquidacion
+        ErrorLiquidacion,
+        // Nombres con que los usa la versión de las pantallas (040); valen lo mismo que el miembro indicado.
+        CaratulaIncompleta = Ninguno,
+        EditandoItems = ErrorArmadoItems,
+        ArmandoItems = ArmadoItemsPendiente,
+        Armado = ItemsArmados,
+        Presupuestada = LiquidacionHecha,
+        Imprimiendo = ErrorLiquidacion
     }
 }

@@ -1,6 +1,4 @@
-using Privenex.LanviTix.Entidades;
 using Privenex.Zaltano4.DA;
-using Privenex.Zaltano4.Entidades.Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Globalization;

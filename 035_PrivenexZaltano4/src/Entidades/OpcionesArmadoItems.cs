@@ -1,4 +1,3 @@
-using Privenex.Zaltano4.Entidades.Common;
 
 namespace Privenex.Zaltano4.Entidades
 {

@@ -11,5 +11,8 @@ namespace Privenex.Zaltano4.Entidades
         /// </summary>
         Ncm,
         Carga,
+        // Nombres con que los usa la versión de las pantallas (040); valen lo mismo que el miembro indicado.
+        NCM = Ncm,
+        OrdenImportacion = Carga
     }
 }

@@ -1,4 +1,3 @@
-using Privenex.Zaltano4.Entidades.Common;
 using System.ComponentModel.DataAnnotations;
 
 namespace Privenex.Zaltano4.Entidades

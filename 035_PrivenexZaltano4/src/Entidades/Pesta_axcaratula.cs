@@ -9,6 +9,8 @@ namespace Privenex.Zaltano4.Entidades
         /// Operacion is the default value (0).
         /// </summary>
         Operacion,
-        Carpeta
+        Carpeta,
+        // Nombres con que los usa la versión de las pantallas (040); valen lo mismo que el miembro indicado.
+        DatosCarpeta = Carpeta
     }
 }

@@ -1,4 +1,3 @@
-using Privenex.Zaltano4.Entidades.Common;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;

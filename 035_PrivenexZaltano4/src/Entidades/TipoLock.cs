@@ -11,6 +11,13 @@ namespace Privenex.Zaltano4.Entidades
         Importador,
         Despachante,
         Vendedor,
-        ReglaValidacionRensatix //RENSATIX
+        ReglaValidacionRensatix, //RENSATIX
+        // Nombres con que los usa la versión de las pantallas (040); valen lo mismo que el miembro indicado.
+        Carpeta = Caratula,
+        KilosEnCeroSubitems = Caratula,
+        SeEditaSubitem = Caratula,
+        CaratulaCarga = Caratula,
+        CatalogoOrden = Catalogo,
+        CatalogoProductos = Catalogo
     }
 }

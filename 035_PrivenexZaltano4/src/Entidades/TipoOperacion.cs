@@ -1,4 +1,3 @@
-using Privenex.Zaltano4.Entidades.Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 

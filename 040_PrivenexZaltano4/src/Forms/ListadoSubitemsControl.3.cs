@@ -389,6 +389,7 @@ namespace Privenex.Zaltano4.Forms
 			{
 				await new Func<Task>(async delegate
 				{
+#if EDITAR_SUFIJO_EN_FORMULARIO
 					// Loads the entity into subitemForm1 because the suffix is edited on
 					// subitemForm1.Entidad and sent from there.
 					CargaSubitemForm();
@@ -455,6 +456,14 @@ namespace Privenex.Zaltano4.Forms
 						subitemForm1.Entidad.Sufijos[indice] = sufijo;
 					}
 
+#else
+					// La edición del sufijo en el formulario del subitem (EditarSubitemEnFormulario) es de otra versión;
+					// esta aplica el sufijo a los subitems marcados (o a todos) con AplicarSufijoMarcados.
+					if (sufijoSeleccionado == null)
+						MessageBox.Show("Seleccione Sufijo a Modificar", "Establecer Sufijo", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					else
+						await AplicarSufijoMarcados(sufijoSeleccionado.Split(':')[0], valor.Trim());
+#endif
 				}).Try("Error al modificar sufijo");
 			}
 			else

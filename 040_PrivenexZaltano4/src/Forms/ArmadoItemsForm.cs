@@ -1,0 +1,19 @@
+using Privenex.Zaltano4.DA;
+using Privenex.Zaltano4.Entidades;
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Privenex.Zaltano4.Forms
+{
+    /// <summary>
+    /// Resultado del armado de items de una carpeta.
+    /// Declaración mínima con lo que llaman sus usuarios; la pantalla la completa el issue 13.
+    /// </summary>
+    public partial class ArmadoItemsForm : Form
+    {
+        public ArmadoItemsForm(string interno)
+        {
+        }
+    }
+}

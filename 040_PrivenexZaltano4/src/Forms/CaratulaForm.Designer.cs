@@ -1,0 +1,13 @@
+namespace Privenex.Zaltano4.Forms
+{
+    /// <summary>
+    /// Diseñador de CaratulaForm (falta en el proyecto). Declaración mínima; los controles y su conexión con los
+    /// manejadores los escribe el issue 13.
+    /// </summary>
+    public partial class CaratulaForm
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

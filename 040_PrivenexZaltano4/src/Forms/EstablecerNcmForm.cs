@@ -1,0 +1,17 @@
+using Privenex.Zaltano4.DA;
+using Privenex.Zaltano4.Entidades;
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Privenex.Zaltano4.Forms
+{
+    /// <summary>
+    /// Pide la posición a reemplazar y la nueva.
+    /// Declaración mínima con lo que llaman sus usuarios; la pantalla la completa el issue 13.
+    /// </summary>
+    public partial class EstablecerNcmForm : Form
+    {
+        public static (DialogResult, string ncm, string ncmNuevo) Mostrar(TipoNcm[] tipos) => throw new NotImplementedException();
+    }
+}
