@@ -100,7 +100,7 @@ namespace Privenex.Coordinador.WebApp.Controllers
 		public ActionResult Resetear(string Token)
 		{
 			Shared.TryPullResource(() => Shared.Coordinador.ResetSession(Token));
-			var session = Shared.Db.GetSessionByToken(Token, rejectIfFinished: false);
+			var session = Shared.Db.GetSessionByToken(Token, IncludeInactive: true);
 			return Json(new
 			{
 				newTime = session.TimeLeftSeconds

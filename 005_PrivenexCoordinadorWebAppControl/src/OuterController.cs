@@ -13,7 +13,7 @@ namespace Privenex.Coordinador.WebApp.Controllers
 		{
 			if (string.IsNullOrWhiteSpace(Token))
 				return null;
-			var session = Shared.Db.GetSessionByToken(Token, rejectIfFinished: false);
+			var session = Shared.Db.GetSessionByToken(Token, IncludeInactive: true);
 			return session != null
 				? Shared.Db.GetVirtualMachines(new[] { session.VirtualMachineId })?.FirstOrDefault()
 				: null;
@@ -67,7 +67,7 @@ namespace Privenex.Coordinador.WebApp.Controllers
 
 		static string GetVisitorIp()
 		{
-			var context = HttpContext.Current;
+			var context = System.Web.HttpContext.Current;
 			var ipAddress = string.Empty;
 
 			if (context.Request.ServerVariables["HTTP_X_FORWARDED_FOR"] != null)

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="src/Global.asax.cs" Inherits="Privenex.Coordinador.WebApp.MvcApplication" Language="C#" %>

@@ -1,0 +1,20 @@
+#!/bin/bash
+# Starts the Coordinador web application (Privenex.Coordinador.WebApp: 005's controllers in their host) at
+# http://127.0.0.1:5102/WebApp/ (login: /WebApp/Account/Login) under the IIS stand-in (stubs/AspNetHost), with what it
+# calls: the Coordinador database on the SQL Server stand-in (127.0.0.1:14330; data kept in bin/datos-coordinador,
+# created from 042's sql/Coordinador.sql on first use), the Login API stand-in (stubs/LoginApi, 127.0.0.1:5091) and the
+# Coordinador API (003) at http://127.0.0.1:5101/api/, as Web.config says.
+# Run from the repository root after building: bash 005_PrivenexCoordinadorWebAppControl/iniciar.sh   (Ctrl+C stops all)
+set -e
+cd "$(dirname "$0")"
+mkdir -p bin
+procesos=()
+trap 'kill "${procesos[@]}" 2>/dev/null' EXIT
+mono ../stubs/SqlServer/bin/Debug/SqlServer.exe --port 14330 --data bin/datos-coordinador --script Coordinador=../042_PrivenexVMService/sql/Coordinador.sql > bin/sqlserver.log 2>&1 &
+procesos+=($!)
+mono ../stubs/LoginApi/bin/Debug/LoginApi.exe --port 5091 > bin/loginapi.log 2>&1 &
+procesos+=($!)
+for i in $(seq 1 120); do grep -q "listening on" bin/sqlserver.log && break; sleep 1; done
+(cd ../003_PrivenexCoordinadorApi && exec mono ../stubs/AspNetHost/bin/Debug/AspNetHost.exe --dir . --port 5101) > bin/coordinadorapi.log 2>&1 &
+procesos+=($!)
+mono ../stubs/AspNetHost/bin/Debug/AspNetHost.exe --dir . --port 5102 --vpath /WebApp

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="src/GarneRen/WebUtils/Global.asax.cs" Inherits="GarneRen.WebUtils.MvcApplication" Language="C#" %>
