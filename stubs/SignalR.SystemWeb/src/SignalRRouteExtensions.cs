@@ -9,9 +9,17 @@ namespace System.Web.Routing
     {
         public static RouteBase MapHubs(this RouteCollection routeTable)
         {
-            Route ruta = new Route("signalr/{*operation}", new SignalRNoDisponibleRouteHandler());
+            Route ruta = new RutaSignalR();
             routeTable.Add(ruta);
             return ruta;
+        }
+
+        // Only answers requests to signalr/...; it builds no links, so ActionLink/Url.Action go on to the next routes.
+        private class RutaSignalR : Route
+        {
+            public RutaSignalR() : base("signalr/{*operation}", new SignalRNoDisponibleRouteHandler()) { }
+
+            public override VirtualPathData GetVirtualPath(RequestContext requestContext, RouteValueDictionary values) => null;
         }
 
         private class SignalRNoDisponibleRouteHandler : IRouteHandler, IHttpHandler
