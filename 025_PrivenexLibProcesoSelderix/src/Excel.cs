@@ -882,7 +882,7 @@ namespace Privenex.LibProcesoSelderix
                 hojaDiarioExpo.AgregarColumna("Fecha Liberacion", "FechaLiberacion");
                 hojaDiarioExpo.AgregarColumna("Lead Time Lib A Ofi", "LeadTimeLiberacionAOficializacion");
                 hojaDiarioExpo.AgregarColumna("Fecha Cumplido", "FechaCumplido");
-                hojaDiarioExpo.AgregarColumna("Gastos JBA", "GastosJBA");
+                hojaDiarioExpo.AgregarColumna("Gastos JBA", "GastosDORNENIA");
                 hojaDiarioExpo.AgregarColumna("Estado Reintegro", "EstadoReintegro");
                 hojaDiarioExpo.AgregarColumna("Reintegros");
                 hojaDiarioExpo.AgregarColumna("Accion Requerida", "AccionRequerida");

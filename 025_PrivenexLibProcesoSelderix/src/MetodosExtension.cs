@@ -99,6 +99,8 @@ namespace Privenex.LibProcesoSelderix
 					return "Error falta kg neto";
 				case EstadoArticuloSelderix.ErrorNcmDistintos:
 					return "NCM en XML y en catalogo son distintos. Verificar NCM";
+				case EstadoArticuloSelderix.AptoParaVolver:
+					return "No esta en el catalogo";
 				default:
 					throw new NotImplementedException("EstadoArticuloSelderix desconocido");
 			}

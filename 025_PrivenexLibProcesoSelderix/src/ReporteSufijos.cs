@@ -25,7 +25,7 @@ namespace Privenex.LibProcesoSelderix
                 // ValidarNCM may hand back a normalized code, which is reported in place of the
                 // input. Invalid codes keep their original text and get "NCM Invalido", so the
                 // report always has one row per input, in input order.
-                if (MetodosNCM.ValidarNCM(n, out ncmValidado))
+                if (MetodosNCM.ValidarNCM(n, ref ncmValidado))
                     ret.Add(new Fila { Ncm = ncmValidado, Sufijos = string.Join(",", MetodosNCM.ObtenerSufijosRequeridos(ncmValidado)) });
                 else
                     ret.Add(new Fila { Ncm = n, Sufijos = "NCM Invalido" });

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using System.Threading.Tasks;
 
 using Privenex.LibProcesoSelderix;
 using NPOI.SS.UserModel;

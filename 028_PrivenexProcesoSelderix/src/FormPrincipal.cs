@@ -222,7 +222,7 @@ namespace Privenex.ProcesoSelderix
 
                         switch (xml.Tipo)
                         {
-                            case TipoXML.Impo:
+                            case TipoXML.SIMI:
                                 List<ArticuloErrorNCM> erroresNcm;
                                 List<AlertaIntervencion> alertasIntervenciones;
                                 // ImportarImpo reports tariff-code errors and intervention alerts
@@ -246,7 +246,7 @@ namespace Privenex.ProcesoSelderix
                             // A final import is not stored as an internos entry. Its customs
                             // document is sent back to Selderix instead, so the interno and
                             // catalogo chosen in the dialog are not used here.
-                            case TipoXML.impoDefinitiva:
+                            case TipoXML.ImpoDefinitivo:
                                 ImportarImpoDefinitivo(documento);
                                 break;
                             case TipoXML.Expo:

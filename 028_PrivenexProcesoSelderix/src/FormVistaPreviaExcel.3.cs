@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Privenex.LibProcesoSelderix.Entidades.Excel;
 using Privenex.LibProcesoSelderix;
 using System.Threading.Tasks;
-using Privenex.LibProcesoSelderix.Entidades.Excel.Plantilla;
 using Privenex.LibProcesoSelderix.Entidades;
 
 namespace Privenex.ProcesoSelderix
@@ -16,7 +15,7 @@ namespace Privenex.ProcesoSelderix
         /// </summary>
         private async void toolRefresh_Click(object sender, EventArgs e)
         {
-            string nombreTab = tabControl1.SelectedTab.Name;
+            string nombreTab = tabControl.SelectedTab.Name;
 
             // Cases match the tab page Name, not its caption. A tab missing from this list does
             // nothing on refresh.
@@ -246,7 +245,7 @@ namespace Privenex.ProcesoSelderix
         {
             ProgressDialog progresoEstadoActual = new ProgressDialog("Espere mientras se cargan los reportes...", FormStartPosition.CenterScreen);
             progresoEstadoActual.SetIndeterminado(true);
-            DataGridView grid = gridEstadoActual;
+            DataGridView grid = gridImpoCarpeta;
 
             // An exception from the worker is rethrown at the await, so the DataSource assignment
             // is skipped and the grid keeps whatever rows it already had.

@@ -1,7 +1,4 @@
 using Privenex.LibProcesoSelderix;
-using Privenex.LibProcesoSelderix.Base;
-using Privenex.LibProcesoSelderix.Base.Excel;
-using Privenex.LibProcesoSelderix.IO;
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;

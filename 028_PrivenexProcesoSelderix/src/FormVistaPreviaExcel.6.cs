@@ -1,6 +1,5 @@
 using System;
 using Privenex.LibProcesoSelderix.Entidades.Excel;
-using Privenex.LibProcesoSelderix.Proceso;
 using System.Windows.Forms;
 
 namespace Privenex.ProcesoSelderix {

@@ -12,6 +12,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.Util;
+using Privenex.ControlesPersonalisados;
 
 namespace Privenex.ProcesoSelderix
 {
@@ -322,6 +323,7 @@ namespace Privenex.ProcesoSelderix
         /// </summary>
         private async Task CargarGrillaDiarioExpo()
         {
+#if SELDERIX_OTRA_VERSION
             try
             {
                 // The nine key names go to ObtenerTablaDesdeConsulta in this fixed order, t1
@@ -361,6 +363,9 @@ namespace Privenex.ProcesoSelderix
                 // not shown.
                 MessageBox.Show(q.Message);
             }
+#else
+            await CargarReporteDiarioExpo();
+#endif
         }
         /// <summary>
         /// Fills the SIMI status grid from the export and import sources. Errors are reported in a
@@ -368,6 +373,7 @@ namespace Privenex.ProcesoSelderix
         /// </summary>
         private async Task CargarGrillaStatusSIMI()
         {
+#if SELDERIX_OTRA_VERSION
             try
             {
                 string keynamet1 = "t1";
@@ -397,6 +403,9 @@ namespace Privenex.ProcesoSelderix
             {
                 MessageBox.Show(q.Message);
             }
+#else
+            await CargarReporteStatusSIMI();
+#endif
         }
         /// <summary>
         /// Fills the extrazona grid from two sources that share one alias list. Errors are shown in
@@ -404,6 +413,7 @@ namespace Privenex.ProcesoSelderix
         /// </summary>
         private async Task CargarGrillaExtrazona()
         {
+#if SELDERIX_OTRA_VERSION
             try
             {
                 string keynamet1 = "t1";
@@ -429,6 +439,9 @@ namespace Privenex.ProcesoSelderix
             {
                 MessageBox.Show(q.Message);
             }
+#else
+            await CargarReporteExtrazona();
+#endif
         }
         /// <summary>
         /// Fills the duty payment slip (VEP) grid from the export and import sources. Errors are
@@ -436,6 +449,7 @@ namespace Privenex.ProcesoSelderix
         /// </summary>
         private async Task CargarGrillaVEP()
         {
+#if SELDERIX_OTRA_VERSION
             try
             {
                 string keynamet1 = "t1";
@@ -461,6 +475,9 @@ namespace Privenex.ProcesoSelderix
             {
                 MessageBox.Show(q.Message);
             }
+#else
+            await CargarReporteVEP();
+#endif
         }
         /// <summary>
         /// Fills the pending ATAOF stage grid from two sources with the same alias list. Errors are
@@ -468,6 +485,7 @@ namespace Privenex.ProcesoSelderix
         /// </summary>
         private async Task CargarGrillaATAOF()
         {
+#if SELDERIX_OTRA_VERSION
             try
             {
                 string keynamet1 = "t1";
@@ -492,6 +510,9 @@ namespace Privenex.ProcesoSelderix
             {
                 MessageBox.Show(q.Message);
             }
+#else
+            await CargarReporteATAOF();
+#endif
         }
         /// <summary>
         /// Fills the per-item import grid. AutoGenerateColumns is never set to false for
@@ -500,6 +521,7 @@ namespace Privenex.ProcesoSelderix
         /// </summary>
         private async Task CargarGrillaImpoItem()
         {
+#if SELDERIX_OTRA_VERSION
             try
             {
                 string keynamet1 = "t1";
@@ -527,6 +549,9 @@ namespace Privenex.ProcesoSelderix
             {
                 MessageBox.Show(q.Message);
             }
+#else
+            await CargarReporteImpoItem();
+#endif
         }
         /// <summary>
         /// Fills the import file (carpeta) grid with one row per file. Errors are shown in a
@@ -534,6 +559,7 @@ namespace Privenex.ProcesoSelderix
         /// </summary>
         private async Task CargarGrillaImpo()
         {
+#if SELDERIX_OTRA_VERSION
             try
             {
                 string keynamet1 = "t1";
@@ -561,6 +587,9 @@ namespace Privenex.ProcesoSelderix
             {
                 MessageBox.Show(q.Message);
             }
+#else
+            await CargarReporte(gridImpoCarpeta, p => p.SeleccionarReporteImpoPorCarpeta(dateFechaDesde.Value, dateFechaHasta.Value));
+#endif
         }
         /// <summary>
         /// Fills the per-item export grid. AutoGenerateColumns is never set to false for
@@ -568,6 +597,7 @@ namespace Privenex.ProcesoSelderix
         /// </summary>
         private async Task CargarGrillaExpoItem()
         {
+#if SELDERIX_OTRA_VERSION
             try
             {
                 string keynamet1 = "t1";
@@ -592,12 +622,16 @@ namespace Privenex.ProcesoSelderix
             {
                 MessageBox.Show(q.Message);
             }
+#else
+            await CargarReporte(gridExpoItem, p => p.SeleccionarReporteExpoItem(dateFechaDesde.Value, dateFechaHasta.Value));
+#endif
         }
         /// <summary>
         /// Fills the pending OFLIB stage grid. Errors are shown in a message box and swallowed.
         /// </summary>
         private async Task CargarGrillaOFLIB()
         {
+#if SELDERIX_OTRA_VERSION
             try
             {
                 string keynamet1 = "t1";
@@ -623,6 +657,9 @@ namespace Privenex.ProcesoSelderix
             {
                 MessageBox.Show(q.Message);
             }
+#else
+            await CargarReporte(gridOFLIB, p => p.SeleccionarReporteOFLIB(dateFechaDesde.Value, dateFechaHasta.Value));
+#endif
         }
         /// <summary>
         /// Fills the pending release (LIBEGA) grid. Errors are shown in a message box and
@@ -630,6 +667,7 @@ namespace Privenex.ProcesoSelderix
         /// </summary>
         private async Task CargarGrillaLIBEGA()
         {
+#if SELDERIX_OTRA_VERSION
             try
             {
                 string keynamet1 = "t1";
@@ -656,6 +694,9 @@ namespace Privenex.ProcesoSelderix
                 // method is started from the UI thread, that is the UI thread.
                 MessageBox.Show(q.Message);
             }
+#else
+            await CargarReporte(gridLIBEGA, p => p.SeleccionarReporteLIBEGA(dateFechaDesde.Value, dateFechaHasta.Value));
+#endif
         }
     }
 }

@@ -989,7 +989,7 @@ namespace Privenex.ProcesoSelderix
                     {
                         string nroItem = null;
                         Program.log.Debug($"Buscando nro linea {idLinea}");
-                        resolvedor.BuscarNroItemYSubitemRensatix(idLinea.ToString(), ref multCalculo, ref nroItem, ref nroSubItem);
+                        resolvedor.BuscarNroItemYSubitemRensatix(idLinea.ToString(), out multCalculo, out nroItem, out nroSubItem);
 
                         try
                         {
@@ -1148,7 +1148,7 @@ namespace Privenex.ProcesoSelderix
                             {
                                 string nroItem = null;
                                 Program.log.Debug($"Buscando nro. linea {idsLinea}");
-                                resolvedor.BuscarNroItemYSubitemRensatix(idsLinea, ref multCalculo, ref nroItem, ref nroSubItem);
+                                resolvedor.BuscarNroItemYSubitemRensatix(idsLinea, out multCalculo, out nroItem, out nroSubItem);
                                 try
                                 {
                                     Program.log.Debug($"Buscando nro. item rensatix {nroItem}");
@@ -1388,7 +1388,7 @@ namespace Privenex.ProcesoSelderix
                             }
 
                             Program.log.Debug($"Linea simi {idLineaSimi}");
-                            resolvedor.BuscarNroItemYSubitemRensatix(idLineaSimi, ref multCalculo, ref nroItemCorrespondiente, ref nroSubitemCorrespondiente);
+                            resolvedor.BuscarNroItemYSubitemRensatix(idLineaSimi, out multCalculo, out nroItemCorrespondiente, out nroSubitemCorrespondiente);
 
                             try
                             {

@@ -10,6 +10,14 @@ namespace Privenex.LibProcesoSelderix.Entidades
 		ErrorSufijos,
 		ErrorNcmDistintos,
 		ErrorCantidadEstadistica,
-		ErrorFaltaKgNeto
+		ErrorFaltaKgNeto,
+		/// <summary>
+		/// Nombre con que el Proceso Selderix (028) marca un NCM invalido en el XML.
+		/// </summary>
+		Error = ErrorNcm,
+		/// <summary>
+		/// Articulo que no esta en el catalogo: se guarda sin validar y se devuelve tal cual.
+		/// </summary>
+		AptoParaVolver = 6
 	}
 }

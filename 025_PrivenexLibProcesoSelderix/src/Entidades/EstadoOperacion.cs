@@ -10,6 +10,11 @@ namespace Privenex.LibProcesoSelderix.Entidades
 		PendienteFechas,
 		Completado,
 		PendienteFechaEntrega,
-		PendienteFechaLiberacion
+		PendienteFechaLiberacion,
+		// Nombres con que los usa el Proceso Selderix (028): una operacion nueva queda pendiente de
+		// devolucion, la impo definitiva devuelta queda pendiente de fechas y la facturada esta completa.
+		Nueva = Pendiente,
+		Impo_Definitiva = PendienteFechas,
+		Facturado = Completado
 	}
 }

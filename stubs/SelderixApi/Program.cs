@@ -1,0 +1,26 @@
+// Stand-in for the Selderix XML Web API host (not in the project): serves /api/XML/* on 127.0.0.1 at the port of
+// appSettings "Puerto" (or the first argument) until Enter is pressed or the process is ended.
+using System;
+using System.Configuration;
+using System.Threading;
+
+namespace SelderixApi
+{
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+            int puerto = int.Parse(args.Length > 0 ? args[0] : ConfigurationManager.AppSettings["Puerto"]);
+            using (var servidor = new ServidorXml(puerto, ConfigurationManager.ConnectionStrings["ContextoDbXml"].ConnectionString))
+            {
+                servidor.Iniciar();
+                Console.WriteLine("API XML de Selderix escuchando en " + servidor.Direccion);
+                if (Console.IsInputRedirected)
+                {
+                    Thread.Sleep(Timeout.Infinite);
+                }
+                Console.ReadLine();
+            }
+        }
+    }
+}

@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Entity;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Privenex.LibProcesoSelderix;
+using Privenex.LibProcesoSelderix.Entidades;
+using Privenex.LibWebServiceSelderix;
+using Xunit;
+
+namespace Privenex.ProcesoSelderix.Tests
+{
+    [Collection("Selderix")]
+    public class ProcesoSelderixTests
+    {
+        readonly StandInsSelderix standIns;
+
+        public ProcesoSelderixTests(StandInsSelderix standIns) { this.standIns = standIns; }
+
+        const string XmlSimi = @"<DOCUMENTO><request_id>501</request_id><doc_id>9001</doc_id><doc_tipo>SIMI</doc_tipo>
+  <dados_embarque><embarque>EMB-77</embarque>
+    <aduana><documento>SIMI</documento><nr_despacho_documento>24001SIMI000321K</nr_despacho_documento>
+      <via_transporte_descripcion>MARITIMA</via_transporte_descripcion><suma_total_documento>250.00</suma_total_documento>
+      <documento_origem><nr_documento_origem>23001SIMI000100A</nr_documento_origem></documento_origem>
+      <lineas_documento><id_linha>1</id_linha><id_linea_factura>10</id_linea_factura><cod_pais_linea>CN</cod_pais_linea>
+        <unidad_medida_linea>UN</unidad_medida_linea><precio_unitario_linea>12.5</precio_unitario_linea>
+        <cantidades_linea>20</cantidades_linea><peso_unitario_linea>0.25</peso_unitario_linea>
+        <articulos><cod_articulo>ART-1</cod_articulo><pos_arancelaria>8471.30.12.100A</pos_arancelaria></articulos>
+      </lineas_documento>
+    </aduana>
+  </dados_embarque></DOCUMENTO>";
+
+        [Fact]
+        public async System.Threading.Tasks.Task CrearOperacionDesdeElWebService_ImportaLaSimiYMarcaElXml()
+        {
+            using (var db = new ContextoDb(standIns.Internos))
+            {
+                db.Ncm.Add(new ncm { C001 = "8471.30.12", C002 = "100", C003 = "A", POSICION_ARANCELARIA = "8471.30.12.100A", C012 = "07" });
+                db.MapeoPaisSelderix.Add(new MapeoPaisSelderix { CodigoPaisSelderix = "CN", CodigoPaisZaltano = "310" });
+                db.MapeoUnidadSelderix.Add(new MapeoUnidadSelderix { CodigoUnidadSelderix = "UN", CodigoUnidadZaltano = "07" });
+                db.SaveChanges();
+            }
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            File.WriteAllText(path, XmlSimi);
+            using (var da = new XmlDA(standIns.SelderixXml))
+            {
+                da.GuardarInfoXml(new[] { new InfoXML { TipoXML = TipoXML.SIMI, IdDocumento = "24001SIMI000321K", DocIdSelderix = "9001", FechaAlta = DateTime.Now, Pendiente = true, PathXml = path } });
+            }
+
+            // The steps of FormPrincipal's "Consultar operaciones" once the XML, interno and catalogue are chosen.
+            int idXml = WebServices.ObtenerInfoXmls(1, true, TipoXML.SIMI, "SIMI000321").ElementosEnPagina.Single().Id;
+            var xml = await WebServices.ObtenerContenidoXml(idXml);
+            List<ArticuloErrorNCM> erroresNcm;
+            List<AlertaIntervencion> alertas;
+            Assert.True(XML.ImportarImpo("S-4001", "", xml.FechaAlta, XDocument.Parse(xml.Contenido), out erroresNcm, out alertas));
+            await WebServices.MarcarXmlComoProcesado(idXml);
+
+            Assert.Empty(erroresNcm);
+            using (var db = new ContextoDb(standIns.Internos))
+            {
+                var caratula = db.CaratulasSelderix.Include(c => c.Articulos).Single(c => c.Interno == "S-4001");
+                Assert.Equal("24001SIMI000321K", caratula.ReferenciaSelderix);
+                Assert.Equal(EstadoOperacion.Nueva, caratula.Estado);
+                var articulo = caratula.Articulos.Single();
+                Assert.Equal(new object[] { "ART-1", "310", "07", 250m, 5m, 20m, EstadoArticuloSelderix.Valido },
+                    new object[] { articulo.ArticuloNro, articulo.PaisOrigen, articulo.UnidadDeclarada, articulo.Total, articulo.KgNeto, articulo.CantidadEstadistica, articulo.Estado });
+                var impo = db.SelderixImpo.Include("dados_embarque.aduana.documento_origem").Single(i => i.Interno == "S-4001");
+                Assert.Equal("SIMI", impo.doc_tipo);
+                var aduana = impo.dados_embarque.Single().aduana.Single();
+                Assert.Equal("23001SIMI000100A", aduana.documento_origem.Single().nr_documento_origem);
+            }
+            using (var da = new XmlDA(standIns.SelderixXml))
+            {
+                Assert.False(da.ObtenerInfoXml(idXml).Pendiente);
+            }
+        }
+
+        [Fact]
+        public void FormPrincipal_AlIniciarListaLasCaratulas()
+        {
+            using (var db = new ContextoDb(standIns.Internos))
+            {
+                foreach (var interno in new[] { "S-5001", "S-5002" })
+                    db.CaratulasSelderix.Add(new CaratulaSelderix { Interno = interno, FechaCreacion = DateTime.Now, FechaRecepcionDeSelderix = DateTime.Now, TipoOperacion = TipoOperacion.Exportacion });
+                db.SaveChanges();
+            }
+            using (var da = new XmlDA(standIns.SelderixXml))
+            {
+                da.GuardarInfoXml(new InfoXML[0]);
+            }
+
+            var internos = new List<string>();
+            Exception error = null;
+            var hilo = new Thread(() =>
+            {
+                try
+                {
+                    var form = new FormPrincipal();
+                    var limite = DateTime.Now.AddSeconds(90);
+                    var timer = new System.Windows.Forms.Timer { Interval = 250 };
+                    timer.Tick += (s, e) =>
+                    {
+                        var grilla = (DataGridView)form.Controls.Find("dataGridView1", true).Single();
+                        if ((form.Enabled && grilla.Rows.Count > 0) || DateTime.Now > limite)
+                        {
+                            timer.Stop();
+                            internos.AddRange(grilla.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].FormattedValue));
+                            form.Close();
+                        }
+                    };
+                    form.Shown += (s, e) => timer.Start();
+                    Application.Run(form);
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            });
+            hilo.SetApartmentState(ApartmentState.STA);
+            hilo.Start();
+            Assert.True(hilo.Join(TimeSpan.FromSeconds(150)));
+            Assert.Null(error);
+            Assert.Contains("S-5001", internos);
+            Assert.Contains("S-5002", internos);
+        }
+    }
+}
