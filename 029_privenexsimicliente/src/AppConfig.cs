@@ -154,9 +154,8 @@ namespace privenex.simi.cliente
         {
             SetearValorAppSettings<bool>("UsarDatosZaltano", this.UsarDatosZaltano);
             SetearValorAppSettings<bool>("IncluirTodasLasPaginasEnPdf", this.IncluirTodasLasPaginasEnPdf);
-            // This key is spelled "PathCarpetaPDFLocal" while the constructor reads
-            // "PathCarpetaPdfLocal"; the file keeps whatever key names are written here.
-            SetearValorAppSettings<string>("PathCarpetaPDFLocal", this.PathCarpetaPdfLocal);
+            // Same key the constructor reads.
+            SetearValorAppSettings<string>("PathCarpetaPdfLocal", this.PathCarpetaPdfLocal);
             SetearValorAppSettings<int>("DatosDescripcionPorDefecto", this.DatosDescripcionPorDefecto);
             SetearValorAppSettings<string>("NombreUsuarioAfip", this.NombreUsuarioAfip);
             SetearValorAppSettings<string>("PasswordUsuarioAfip", this.PasswordAfip);

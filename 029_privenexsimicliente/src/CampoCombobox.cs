@@ -5,7 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
-using Privenex.CALRIREN.Web.HtmlTag;
+using Privenex.MOA.Web.HtmlTag;
 
 namespace privenex.simi.cliente
 {

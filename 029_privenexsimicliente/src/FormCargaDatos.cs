@@ -14,6 +14,7 @@ using System.Windows;
 using System.Windows.Forms;
 using privenex.simi.DAL;
 using privenex.simi.entidades;
+using privenex.simi.cliente.DA;
 
 namespace privenex.simi.cliente
 {
