@@ -648,6 +648,18 @@ namespace SqlServerStub
             Done(cmd, filas);
         }
 
+        /// <summary>An INSERT without a column list leaves the identity column out, as SQL Server does: the other columns, or null.</summary>
+        public List<string> ColumnasSinIdentidad(TableReference destino)
+        {
+            var t = destino as NamedTableReference;
+            if (t == null) { return null; }
+            string nombre = t.SchemaObject.BaseIdentifier.Value;
+            TablaInfo info;
+            if (nombre.StartsWith("#")) { info = s.BuscarTemporal(nombre); }
+            else { string esquema; info = Resolver(t.SchemaObject, out esquema).BuscarTabla(s.Conexion, esquema, nombre); }
+            return info != null && info.Columnas.Any(c => c.Identidad) ? info.Columnas.Where(c => !c.Identidad).Select(c => c.Nombre).ToList() : null;
+        }
+
         bool TieneIdentidad(TableReference destino)
         {
             if (destino is VariableTableReference vt) { return s.BuscarTemporal(vt.Variable.Name.ToLowerInvariant())?.Columnas.Any(c => c.Identidad) == true; }
@@ -706,6 +718,7 @@ namespace SqlServerStub
                     if (defecto == null) { defectos.TryGetValue(col, out defecto); }
                     if (defecto != null) { sb.Append(" DEFAULT (").Append(new Traductor(this).Render(defecto)).Append(")"); }
                     if (tipo.EsTexto) { sb.Append(" COLLATE NOCASE"); }
+                    if (tipo.Nombre == "datetime") { sb.Append(" CHECK (tsql_rangodatetime(").Append(Traductor.Comillas(col)).Append("))"); }
                 }
                 partes.Add(sb.ToString());
                 info.Columnas.Add(new ColumnaInfo { Nombre = col, Tipo = tipo, Nulable = nulable && !esPk && c.IdentityOptions == null, Identidad = c.IdentityOptions != null });
@@ -748,6 +761,7 @@ namespace SqlServerStub
                             if (!nulable) { sb.Append(" NOT NULL"); }
                         }
                         if (tipo.EsTexto) { sb.Append(" COLLATE NOCASE"); }
+                        if (tipo.Nombre == "datetime") { sb.Append(" CHECK (tsql_rangodatetime(").Append(Traductor.Comillas(c.ColumnIdentifier.Value)).Append("))"); }
                         NoConsulta(sb.ToString(), tr);
                     }
                     break;

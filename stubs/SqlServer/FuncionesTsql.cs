@@ -44,6 +44,8 @@ namespace SqlServerStub
 
         public static void Registrar(SqliteConnection c)
         {
+            F(c, "rangodatetime", a => a[0] is string s0 && TipoSql.TryParseFecha(s0, out var d0) && d0 < new DateTime(1753, 1, 1)
+                ? throw new ErrorSql(242, "The conversion of a varchar data type to a datetime data type resulted in an out-of-range value.") : (object)1L);
             F(c, "getdate", a => TextoFecha(DateTime.Now));
             F(c, "sysdatetime", a => TextoFecha(DateTime.Now));
             F(c, "getutcdate", a => TextoFecha(DateTime.UtcNow));

@@ -242,6 +242,25 @@ namespace SqlServerStub
             return this;
         }
 
+        static readonly string[] Precedencia = { "datetimeoffset", "datetime2", "datetime", "smalldatetime", "date", "time", "float", "real", "decimal", "numeric", "bigint", "int", "smallint", "tinyint", "bit", "ntext", "text", "image", "uniqueidentifier", "nvarchar", "nchar", "varchar", "char", "varbinary", "binary" };
+
+        /// <summary>Type of a UNION column: the one of higher precedence, strings/binaries with the longest length, decimals widened.</summary>
+        public static TipoSql Unir(TipoSql a, TipoSql b)
+        {
+            if (a == null || b == null) { return a ?? b; }
+            if ((a.EsTexto && b.EsTexto) || (a.Familia == Familia.Binario && b.Familia == Familia.Binario))
+            {
+                string nombre = a.Nombre == b.Nombre ? a.Nombre : a.EsTexto ? (a.Nombre[0] == 'n' || b.Nombre[0] == 'n' ? "nvarchar" : "varchar") : "varbinary";
+                return new TipoSql(nombre, a.Longitud < 0 || b.Longitud < 0 ? -1 : Math.Max(a.Longitud, b.Longitud));
+            }
+            if (a.Familia == Familia.Decimal && b.Familia == Familia.Decimal)
+            {
+                int escala = Math.Max(a.Escala, b.Escala);
+                return new TipoSql("decimal", 0, Math.Min(38, Math.Max(a.Precision - a.Escala, b.Precision - b.Escala) + escala), escala);
+            }
+            return Array.IndexOf(Precedencia, b.Nombre) < Array.IndexOf(Precedencia, a.Nombre) ? b : a;
+        }
+
         // ------------------------------------------------------------------ conversions
 
         public const string FormatoFecha = "yyyy-MM-dd HH:mm:ss.fff";

@@ -336,6 +336,7 @@ namespace SqlServerStub
             if (ins.InsertSource is ExecuteInsertSource) { throw new ErrorSql(40000, "INSERT ... EXEC is not supported by the SQL Server stand-in."); }
             sb.Append("INSERT INTO ").Append(Texto(ins.Target));
             if (ins.Columns.Count > 0) { sb.Append(" (").Append(string.Join(", ", ins.Columns.Select(c => Comillas(c.MultiPartIdentifier.Identifiers.Last().Value)))).Append(")"); }
+            else if (!(ins.InsertSource is ValuesInsertSource vs && vs.IsDefaultValues) && ej.ColumnasSinIdentidad(ins.Target) is List<string> cols) { sb.Append(" (").Append(string.Join(", ", cols.Select(Comillas))).Append(")"); }
             sb.Append(' ');
             if (ins.InsertSource is ValuesInsertSource v && v.IsDefaultValues) { sb.Append("DEFAULT VALUES"); }
             else { sb.Append(Texto(ins.InsertSource)); }
@@ -516,7 +517,11 @@ namespace SqlServerStub
             switch (q)
             {
                 case QueryParenthesisExpression p: return InferirColumnas(p.QueryExpression, padre);
-                case BinaryQueryExpression b: return InferirColumnas(b.FirstQueryExpression, padre);
+                case BinaryQueryExpression b:
+                    {
+                        var c1 = InferirColumnas(b.FirstQueryExpression, padre); var c2 = InferirColumnas(b.SecondQueryExpression, padre);
+                        return c1 == null || c2 == null || c1.Count != c2.Count ? c1 : c1.Select((c, i) => new Columna(c.Nombre, TipoSql.Unir(c.Tipo, c2[i].Tipo))).ToList();
+                    }
                 case QuerySpecification s:
                     {
                         var anterior = ambito;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Entity;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -59,15 +58,15 @@ namespace Privenex.ProcesoSelderix.Tests
             await WebServices.MarcarXmlComoProcesado(idXml);
 
             Assert.Empty(erroresNcm);
-            using (var db = new ContextoDb(standIns.Internos))
+            using (var da = new ProcesoSelderixDA())
             {
-                var caratula = db.CaratulasSelderix.Include(c => c.Articulos).Single(c => c.Interno == "S-4001");
+                var caratula = da.SeleccionarCaratula("S-4001");
                 Assert.Equal("24001SIMI000321K", caratula.ReferenciaSelderix);
                 Assert.Equal(EstadoOperacion.Nueva, caratula.Estado);
                 var articulo = caratula.Articulos.Single();
                 Assert.Equal(new object[] { "ART-1", "310", "07", 250m, 5m, 20m, EstadoArticuloSelderix.Valido },
                     new object[] { articulo.ArticuloNro, articulo.PaisOrigen, articulo.UnidadDeclarada, articulo.Total, articulo.KgNeto, articulo.CantidadEstadistica, articulo.Estado });
-                var impo = db.SelderixImpo.Include("dados_embarque.aduana.documento_origem").Single(i => i.Interno == "S-4001");
+                var impo = caratula.SelderixImpo.Single();
                 Assert.Equal("SIMI", impo.doc_tipo);
                 var aduana = impo.dados_embarque.Single().aduana.Single();
                 Assert.Equal("23001SIMI000100A", aduana.documento_origem.Single().nr_documento_origem);
