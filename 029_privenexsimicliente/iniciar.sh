@@ -1,13 +1,14 @@
 #!/bin/bash
 # Starts privenex.simi.cliente (029) with the stand-ins its App.config points at: SQL Server (stubs/SqlServer on
 # 127.0.0.1:14330; databases PROCESOXML, NCM and AplicacionEnviarPDFLNA kept in bin/datos-simi, created from the schema
-# scripts of 024 and 022 on first use), the SIMI web service (stubs/SimiService on 5087) and the AFIP/mecon site
-# (stubs/AfipSite on 5088, its sample data file). Stops the stand-ins when the program closes.
+# scripts of 025 (Historial.sql), 024 and 022 on first use), the SIMI web service (stubs/SimiService on 5087) and the
+# AFIP/mecon site (stubs/AfipSite on 5088, its sample data file). Stops the stand-ins when the program closes.
 # Run from the repository root after building (needs a display; under none: xvfb-run -a bash ...):
 #   bash 029_privenexsimicliente/iniciar.sh
 set -e
 cd "$(dirname "$0")"
 mono ../stubs/SqlServer/bin/Debug/SqlServer.exe --port 14330 --data bin/datos-simi \
+  --script PROCESOXML=../025_PrivenexLibProcesoSelderix/sql/Historial.sql \
   --script PROCESOXML=../024_privenexsimi/sql/ProcesoXml.sql --script NCM=../024_privenexsimi/sql/NCM.sql \
   --script AplicacionEnviarPDFLNA=../022_privenexsimiclienteDA/sql/AplicacionEnviarPDFLNA.sql > bin/sqlserver.log 2>&1 &
 servidores=$!

@@ -1,9 +1,10 @@
 #!/usr/bin/env bash
 # Starts Proceso Evritra (033) with the stand-ins it needs, after `dotnet build Privenex.sln`:
-#   SQL Server (stubs/SqlServer, port 14330): INTERNOS with the catalogue/tariff/Zaltano tables and sample data of
-#   tests/Privenex.ProcesoEvritra.Tests/sql/Internos.sql plus the Evritra tables installed by 027 (InstaladorSql),
-#   PRIVENEX2000 (JBA internos) and PROCESOXML (HISTORIAL, 024's schema);
-#   the Evritra XML web service (stubs/EvritraApi, port 5091) and Evritra's FTP (stubs/ServidorFtp, port 2121).
+#   SQL Server (stubs/SqlServer, port 14330): INTERNOS (025's sql/Internos.sql, with the sample catalogue and tariff
+#   data of tests/Privenex.ProcesoEvritra.Tests/sql/DatosInternos.sql) plus the Evritra tables installed by 027
+#   (InstaladorSql), PRIVENEX2000 (JBA internos: Privenex.LibreriaProcesoEvritra/sql/Privenex2000.sql and the sample
+#   interno of DatosPrivenex2000.sql) and PROCESOXML (HISTORIAL, 025's sql/Historial.sql);
+#   the Evritra XML web service (stubs/EvritraApi, port 5094) and Evritra's FTP (stubs/ServidorFtp, port 2121).
 # Usage: 033_PrivenexProcesoEvritra/iniciar.sh [working folder, default ./evritra-datos]
 # XML files copied into <working folder>/ftp/entrada are received by the web service; CUSRES files go to
 # <working folder>/CUSRES and are uploaded to <working folder>/ftp.
@@ -17,8 +18,10 @@ pids=()
 trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
 pruebas="$raiz/tests/Privenex.ProcesoEvritra.Tests/sql"
 mono "$raiz/stubs/SqlServer/bin/Debug/SqlServer.exe" --port 14330 --data "$datos/sql" \
-  --script "INTERNOS=$pruebas/Internos.sql" --script "PRIVENEX2000=$pruebas/Privenex2000.sql" \
-  --script "PROCESOXML=$raiz/024_privenexsimi/sql/ProcesoXml.sql" &
+  --script "INTERNOS=$raiz/025_PrivenexLibProcesoSelderix/sql/Internos.sql" --script "INTERNOS=$pruebas/DatosInternos.sql" \
+  --script "PRIVENEX2000=$raiz/Privenex.LibreriaProcesoEvritra/sql/Privenex2000.sql" \
+  --script "PRIVENEX2000=$pruebas/DatosPrivenex2000.sql" \
+  --script "PROCESOXML=$raiz/025_PrivenexLibProcesoSelderix/sql/Historial.sql" &
 pids+=($!)
 for i in $(seq 1 120); do (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 1; done
 (cd "$raiz/027_InstaladorSql/bin/Debug" && mono InstaladorSql.exe)

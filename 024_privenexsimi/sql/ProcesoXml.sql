@@ -1,41 +1,7 @@
 -- Database of the DamNet entity "HISTORIAL" (the processed dispatch XML data): the tables and columns that
--- privenex.simi's AccesoDatos reads and writes (written from its queries and its DAL.Entities classes).
-CREATE TABLE dbo.CARATULA_CARATULA (
-    DESPACHO nvarchar(50) NOT NULL PRIMARY KEY,
-    DESTINACION nvarchar(10) NULL,
-    COMPRADOR_VENDEDOR nvarchar(200) NULL,
-    CUIT_IMPO_EXPO nvarchar(20) NULL,
-    NOMBRE_IMPO_EXPO nvarchar(200) NULL,
-    FECHA_OFICIALIZACION datetime NULL,
-    IDENTIFICADOR_PROPIO nvarchar(50) NULL
-);
-
-CREATE TABLE dbo.ITEMS_ARTICULOS (
-    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    IDN_DESPACHO nvarchar(50) NOT NULL,
-    NRO_ITEM nvarchar(10) NOT NULL,
-    POSICION_ARANCELARIA nvarchar(30) NULL,
-    UNIDAD_DECLARADA nvarchar(10) NULL,
-    CANTIDAD_DECLARADA nvarchar(30) NULL
-);
-
-CREATE TABLE dbo.ITEMS_SUBITEMS (
-    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    IDN_DESPACHO nvarchar(50) NOT NULL,
-    IDN_ITEM nvarchar(10) NOT NULL,
-    NRO_SUBITEM nvarchar(10) NOT NULL,
-    SUFIJOS_DE_VALOR nvarchar(max) NULL,
-    CANTIDAD_DECLARADA nvarchar(30) NULL
-);
-
-CREATE TABLE dbo.ITEMS_INFORMACION_COMPLEMENTARIAS (
-    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    IDN_DESPACHO nvarchar(50) NOT NULL,
-    IDN_ITEM nvarchar(10) NOT NULL,
-    CODIGO nvarchar(50) NOT NULL,
-    VALOR nvarchar(max) NULL
-);
-
+-- privenex.simi's AccesoDatos reads and writes (written from its queries and its DAL.Entities classes), apart from the
+-- declaration tables CARATULA_CARATULA, ITEMS_ARTICULOS, ITEMS_SUBITEMS and ITEMS_INFORMACION_COMPLEMENTARIAS, which
+-- 025_PrivenexLibProcesoSelderix/sql/Historial.sql creates for every part (load both into the same database).
 CREATE TABLE dbo.unidades (
     id nvarchar(10) NOT NULL PRIMARY KEY,
     Descripcion nvarchar(100) NULL,

@@ -1,7 +1,8 @@
 -- Database of the DamNet entity "HISTORIAL" (PROCESOXML: the official declarations read from the customs XML), as
--- ProcesoRETDA reads it with Dapper (the *RET classes) and the stored procedures it calls. The tables and columns that
--- 024_privenexsimi/sql/ProcesoXml.sql also creates keep its types; the date and amount columns the queries convert
--- (FECHA_OFICIALIZACION with CONVERT(datetime, x, 103)) are plain datetime/decimal here. Cross-database names:
+-- ProcesoRETDA reads it with Dapper (the *RET classes) and the stored procedures it calls. The declaration tables serve
+-- privenex.simi (024) and the Evritra library too; 024_privenexsimi/sql/ProcesoXml.sql adds its other tables. The date
+-- and amount columns the queries convert (FECHA_OFICIALIZACION with CONVERT(datetime, x, 103)) are plain datetime/decimal
+-- here. Cross-database names:
 -- INTERNOS (sql/Internos.sql) for the Selderix folders and returned dispatches.
 IF OBJECT_ID(N'dbo.CARATULA_CARATULA', N'U') IS NULL
 CREATE TABLE dbo.CARATULA_CARATULA (

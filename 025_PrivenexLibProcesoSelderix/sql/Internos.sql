@@ -1,7 +1,9 @@
 -- Database of the DamNet entity "INTERNOS": the tables of ContextoDb (Privenex.LibProcesoSelderix), as its model maps them
 -- (singular names, datetime columns, the decimal precisions and fixed-length columns set in OnModelCreating), and the stored
 -- procedures ProcesoSelderixDA and ZaltanoDA call. Cross-database names: PROCESOXML is the database of the entity HISTORIAL
--- (sql/Historial.sql).
+-- (sql/Historial.sql). The Evritra library (Privenex.LibreriaProcesoEvritra) uses catarticulos, ncm, SUFIDOS, unidades,
+-- PAIS, caratula and subitems here too; it inserts caratula rows without idempresa, hence that column's default 0 (the
+-- value the model saves when it is not set).
 IF OBJECT_ID(N'dbo.AlertaIntervencion', N'U') IS NULL
 CREATE TABLE [dbo].[AlertaIntervencion] (
     [ArticuloNro] [nvarchar](128) not null,
@@ -224,7 +226,7 @@ CREATE TABLE [dbo].[caratula] (
     [DJAI_OTRO_GIRDIV] [varchar](25) null,
     [DJAI_PORCEN_GIRO] [varchar](25) null,
     [DJAI_TERCEROCUIT] [varchar](25) null,
-    [idempresa] [int] not null,
+    [idempresa] [int] not null default 0,
     [MercaderiaImpresionCaratula] [varchar](200) null,
     [idpaisfacturacion] [varchar](5) null,
     primary key ([interno])
@@ -1626,10 +1628,11 @@ GO
 IF OBJECT_ID(N'dbo.SubitemZaltano_Caratula', N'F') IS NULL
 ALTER TABLE [dbo].[subitems] ADD CONSTRAINT [SubitemZaltano_Caratula] foreign key ([interno]) references [dbo].[caratula]([interno])
 GO
--- ZaltanoDA.ObtenerSufijos: the value suffixes (SUFIDOS) of a tariff position.
+-- ZaltanoDA.ObtenerSufijos (and the Evritra library's AccesoDatos.BuscarSufijos): the value suffixes (SUFIDOS) of a
+-- tariff position; callers pass POSICION_ARANCELARIA (e.g. 8413.70.10.000A), SIM holds its first 14 characters.
 CREATE PROCEDURE dbo.ObtenerSufijos @Posicion nvarchar(20)
 AS
-SELECT SIM, SUFIJO, NORMA, DETALLE FROM SUFIDOS WHERE SIM = @Posicion ORDER BY SUFIJO
+SELECT SIM, SUFIJO, NORMA, DETALLE FROM SUFIDOS WHERE SIM = LEFT(@Posicion, 14) ORDER BY SUFIJO
 GO
 -- ProcesoSelderixDA.SeleccionarCarpetasSelderixDisponibles: Selderix folders created in [@Desde, @Hasta) whose
 -- interno contains @Busqueda.

@@ -100,7 +100,8 @@ namespace Privenex.ProcesoEvritra.Tests
             File.WriteAllText(xml, "<Evritra><NroFactura>F-0001</NroFactura><NroDocTransporte>HAWB-123</NroDocTransporte>" +
                 "<Articulo><ArticuloNro>A-100</ArticuloNro><Descripcion>Bomba centrifuga</Descripcion><Cantidad>2</Cantidad><Unitario>150.50</Unitario><Total>301.00</Total></Articulo>" +
                 "<Articulo><ArticuloNro>B-200</ArticuloNro><Descripcion>Valvula</Descripcion><Cantidad>10</Cantidad><Unidad>01</Unidad><Unitario>3.25</Unitario><Total>32.50</Total></Articulo></Evritra>");
-            using (var sql = SqlServerStandIn.Iniciar(new[] { "INTERNOS=CrearTablasEvritra.sql", "INTERNOS=ActualizarTablasEvritra.sql", "INTERNOS=sql/Internos.sql", "PRIVENEX2000=sql/Privenex2000.sql" }))
+            using (var sql = SqlServerStandIn.Iniciar(new[] { "INTERNOS=CrearTablasEvritra.sql", "INTERNOS=ActualizarTablasEvritra.sql", "INTERNOS=sql/Internos.sql", "INTERNOS=sql/DatosInternos.sql",
+                "PRIVENEX2000=sql/Privenex2000.sql", "PRIVENEX2000=sql/DatosPrivenex2000.sql" }))
             using (var ftp = new ServidorFtp(0, carpetaFtp))
             {
                 var libre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);

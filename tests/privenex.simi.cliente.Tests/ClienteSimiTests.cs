@@ -105,7 +105,7 @@ namespace privenex.simi.cliente.Tests
         {
             var sql = SqlServerStandIn.Iniciar(new[]
             {
-                "PROCESOXML=sql/ProcesoXml.sql", "NCM=sql/NCM.sql", "AplicacionEnviarPDFLNA=sql/AplicacionEnviarPDFLNA.sql"
+                "PROCESOXML=sql/Historial.sql", "PROCESOXML=sql/ProcesoXml.sql", "NCM=sql/NCM.sql", "AplicacionEnviarPDFLNA=sql/AplicacionEnviarPDFLNA.sql"
             });
             using (var cn = new SqlConnection(sql.CadenaConexion("PROCESOXML")))
             {

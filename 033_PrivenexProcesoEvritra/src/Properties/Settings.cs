@@ -48,7 +48,7 @@ namespace Privenex.ProcesoEvritra.Properties
         [UserScopedSetting, DefaultSettingValue("")]
         public string nroCatalogo { get => (string)this["nroCatalogo"]; set => this["nroCatalogo"] = value; }
 
-        [UserScopedSetting, DefaultSettingValue("http://127.0.0.1:5091/")]
+        [UserScopedSetting, DefaultSettingValue("http://127.0.0.1:5094/")]
         public string urlWebService { get => (string)this["urlWebService"]; set => this["urlWebService"] = value; }
 
         /// <summary>

@@ -1,4 +1,0 @@
--- Test data for PRIVENEX2000: the JBA internos.
-CREATE TABLE JBACaratula (Interno varchar(20) NOT NULL PRIMARY KEY);
-INSERT INTO JBACaratula VALUES ('24001EVR000001A');
-GO
