@@ -1,17 +1,30 @@
-using Privenex.Zaltano4.DA;
 using Privenex.Zaltano4.Entidades;
-using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace Privenex.Zaltano4.Forms
 {
     /// <summary>
-    /// Alta de un catálogo.
-    /// Declaración mínima con lo que llaman sus usuarios; la pantalla la completa el issue 13.
+    /// Alta de un catálogo: código, descripción y sufijo AA. Lo guarda quien lo llama.
     /// </summary>
-    public partial class CatalogoForm : Form
+    public class CatalogoForm : FormularioCampos
     {
-        public static (DialogResult, Catalogo) MostrarCrear() => throw new NotImplementedException();
+        private readonly Catalogo catalogo = new Catalogo();
+
+        private CatalogoForm() : base("Nuevo catálogo")
+        {
+            var codigo = Enlazar(catalogo, nameof(Catalogo.Codigo), "Código");
+            Enlazar(catalogo, nameof(Catalogo.Descripcion), "Descripción");
+            Enlazar(catalogo, nameof(Catalogo.SufijoAA), "Sufijo AA");
+            Validar = () => string.IsNullOrWhiteSpace(codigo.Text) ? "Debe ingresar el código del catálogo" : null;
+        }
+
+        public static (DialogResult, Catalogo) MostrarCrear()
+        {
+            using (var form = new CatalogoForm())
+            {
+                var resultado = form.ShowDialog();
+                return resultado == DialogResult.OK ? (resultado, form.catalogo) : (resultado, null);
+            }
+        }
     }
 }

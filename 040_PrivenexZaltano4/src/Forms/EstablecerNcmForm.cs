@@ -1,17 +1,31 @@
 using Privenex.Zaltano4.DA;
-using Privenex.Zaltano4.Entidades;
-using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace Privenex.Zaltano4.Forms
 {
     /// <summary>
-    /// Pide la posición a reemplazar y la nueva.
-    /// Declaración mínima con lo que llaman sus usuarios; la pantalla la completa el issue 13.
+    /// Pide la posición a reemplazar y la nueva (F6 las busca entre los tipos de posición indicados).
     /// </summary>
-    public partial class EstablecerNcmForm : Form
+    public class EstablecerNcmForm : FormularioCampos
     {
-        public static (DialogResult, string ncm, string ncmNuevo) Mostrar(TipoNcm[] tipos) => throw new NotImplementedException();
+        private readonly TextBox ncm, ncmNuevo;
+
+        private EstablecerNcmForm(TipoNcm[] tipos) : base("Reemplazar posición")
+        {
+            ncm = Texto("Posición a reemplazar (F6)");
+            ncmNuevo = Texto("Posición nueva (F6)");
+            BuscadorNcm(ncm, tipos);
+            BuscadorNcm(ncmNuevo, tipos);
+            Validar = () => string.IsNullOrWhiteSpace(ncm.Text) || string.IsNullOrWhiteSpace(ncmNuevo.Text) ? "Debe ingresar ambas posiciones" : null;
+        }
+
+        public static (DialogResult, string ncm, string ncmNuevo) Mostrar(TipoNcm[] tipos)
+        {
+            using (var form = new EstablecerNcmForm(tipos))
+            {
+                var resultado = form.ShowDialog();
+                return resultado == DialogResult.OK ? (resultado, form.ncm.Text.Trim(), form.ncmNuevo.Text.Trim()) : (resultado, null, null);
+            }
+        }
     }
 }

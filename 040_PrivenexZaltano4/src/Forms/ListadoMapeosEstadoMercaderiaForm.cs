@@ -1,19 +1,26 @@
-using Privenex.Zaltano4.DA;
 using Privenex.Zaltano4.Entidades;
-using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
+using System.Threading.Tasks;
 
 namespace Privenex.Zaltano4.Forms
 {
     /// <summary>
-    /// Asignaciones de estados de mercadería de planillas Excel.
-    /// Declaración mínima con lo que llaman sus usuarios; la pantalla la completa el issue 13.
+    /// Asignaciones de estados de mercadería de planillas Excel a estados del sistema.
     /// </summary>
-    public partial class ListadoMapeosEstadoMercaderiaForm : Form
+    public class ListadoMapeosEstadoMercaderiaForm : ListadoMapeosForm<MapeoEstadoMercaderiaCargaMasiva, EstadoMercaderia>
     {
-        public ListadoMapeosEstadoMercaderiaForm()
+        public ListadoMapeosEstadoMercaderiaForm() : base("Asignaciones de estados de mercadería")
         {
         }
+
+        protected override Task<List<MapeoEstadoMercaderiaCargaMasiva>> Cargar() => Program.GetMongoDA().SelectMapeosEstadoMercaderia("");
+        protected override string Valor(MapeoEstadoMercaderiaCargaMasiva mapeo) => mapeo.Valor;
+        protected override string Codigo(MapeoEstadoMercaderiaCargaMasiva mapeo) => mapeo.CodigoEstadoMercaderia;
+        protected override Task Borrar(string valor) => Program.GetMongoDA().DeleteMapeoEstadoMercaderiaCargaMasiva(valor);
+
+        protected override Task<(bool, string)> Insertar(string valor, string codigo) => Program.GetMongoDA().InsertMapeosCargaMasiva(null, null, new[]
+        {
+            new MapeoEstadoMercaderiaCargaMasiva { NroClientePrivenex = Program.UsuarioActual.NroClientePrivenex, Valor = valor, CodigoEstadoMercaderia = codigo }
+        });
     }
 }

@@ -1,19 +1,26 @@
-using Privenex.Zaltano4.DA;
 using Privenex.Zaltano4.Entidades;
-using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
+using System.Threading.Tasks;
 
 namespace Privenex.Zaltano4.Forms
 {
     /// <summary>
-    /// Asignaciones de unidades de planillas Excel.
-    /// Declaración mínima con lo que llaman sus usuarios; la pantalla la completa el issue 13.
+    /// Asignaciones de unidades de planillas Excel a unidades del sistema.
     /// </summary>
-    public partial class ListadoMapeosUnidadForm : Form
+    public class ListadoMapeosUnidadForm : ListadoMapeosForm<MapeoUnidadCargaMasiva, Unidad>
     {
-        public ListadoMapeosUnidadForm()
+        public ListadoMapeosUnidadForm() : base("Asignaciones de unidades")
         {
         }
+
+        protected override Task<List<MapeoUnidadCargaMasiva>> Cargar() => Program.GetMongoDA().SelectMapeosUnidad("");
+        protected override string Valor(MapeoUnidadCargaMasiva mapeo) => mapeo.Valor;
+        protected override string Codigo(MapeoUnidadCargaMasiva mapeo) => mapeo.CodigoUnidad;
+        protected override Task Borrar(string valor) => Program.GetMongoDA().DeleteMapeoUnidadCargaMasiva(valor);
+
+        protected override Task<(bool, string)> Insertar(string valor, string codigo) => Program.GetMongoDA().InsertMapeosCargaMasiva(null, new[]
+        {
+            new MapeoUnidadCargaMasiva { NroClientePrivenex = Program.UsuarioActual.NroClientePrivenex, Valor = valor, CodigoUnidad = codigo }
+        }, null);
     }
 }

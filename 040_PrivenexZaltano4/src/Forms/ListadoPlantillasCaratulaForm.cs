@@ -1,17 +1,19 @@
-using Privenex.Zaltano4.DA;
 using Privenex.Zaltano4.Entidades;
-using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace Privenex.Zaltano4.Forms
 {
     /// <summary>
-    /// Selector de plantilla de carátula.
-    /// Declaración mínima con lo que llaman sus usuarios; la pantalla la completa el issue 13.
+    /// Selector de plantilla de carátula (referencias y tareas que se cargan en la carpeta).
     /// </summary>
-    public partial class ListadoPlantillasCaratulaForm : Form
+    public class ListadoPlantillasCaratulaForm : ListboxLista<PlantillaCaratula>
     {
-        public static (DialogResult, PlantillaCaratula) Mostrar() => throw new NotImplementedException();
+        private ListadoPlantillasCaratulaForm()
+            : base("Plantillas de carátula", async () => (IEnumerable<PlantillaCaratula>)await Program.GetMongoDA().SelectPlantillasCaratula(), "Nombre")
+        {
+        }
+
+        public static (DialogResult, PlantillaCaratula) Mostrar() => Mostrar(new ListadoPlantillasCaratulaForm());
     }
 }

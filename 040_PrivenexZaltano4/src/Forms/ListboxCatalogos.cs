@@ -1,6 +1,4 @@
-using Privenex.Zaltano4.DA;
 using Privenex.Zaltano4.Entidades;
-using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -8,10 +6,14 @@ namespace Privenex.Zaltano4.Forms
 {
     /// <summary>
     /// Selector de catálogo.
-    /// Declaración mínima con lo que llaman sus usuarios; la pantalla la completa el issue 13.
     /// </summary>
-    public partial class ListboxCatalogos : Form
+    public class ListboxCatalogos : ListboxLista<Catalogo>
     {
-        public static (DialogResult, Catalogo) Mostrar() => throw new NotImplementedException();
+        private ListboxCatalogos()
+            : base("Catálogos", async () => (IEnumerable<Catalogo>)await Program.GetMongoDA().SelectCatalogos(), "Codigo:Código", "Descripcion:Descripción")
+        {
+        }
+
+        public static (DialogResult, Catalogo) Mostrar() => Mostrar(new ListboxCatalogos());
     }
 }

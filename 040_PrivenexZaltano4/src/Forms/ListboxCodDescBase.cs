@@ -18,7 +18,6 @@ namespace Privenex.Zaltano4.Forms
 			ClientSize = new Size(520, 420);
 			StartPosition = FormStartPosition.CenterScreen;
 			KeyPreview = true;
-			Enabled = false;
 
 			textBoxBusqueda.Dock = DockStyle.Top;
 			textBoxBusqueda.TextChanged += (s, e) => OnTextboxTextChanged(textBoxBusqueda.Text);
@@ -56,6 +55,13 @@ namespace Privenex.Zaltano4.Forms
 		/// </summary>
 		protected virtual void OnTextboxTextChanged(string texto)
 		{
+		}
+
+		// Deshabilitado desde que se abre hasta que carga: ShowDialog no acepta un formulario ya deshabilitado.
+		protected override void OnLoad(EventArgs e)
+		{
+			Enabled = false;
+			base.OnLoad(e);
 		}
 
 		protected override void OnShown(EventArgs e)

@@ -1,17 +1,18 @@
-using Privenex.Zaltano4.DA;
 using Privenex.Zaltano4.Entidades;
-using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
 
 namespace Privenex.Zaltano4.Forms
 {
     /// <summary>
-    /// Edición de los códigos de prorrateo de la carátula; devuelve la lista resultante.
-    /// Declaración mínima con lo que llaman sus usuarios; la pantalla la completa el issue 13.
+    /// Códigos de prorrateo de la carátula (código, descripción y valor a prorratear); devuelve la lista resultante.
     /// </summary>
-    public partial class ListboxCodigosProrrateo : Form
+    public class ListboxCodigosProrrateo : EditorLista<CodigoProrrateo>
     {
-        public static List<CodigoProrrateo> Mostrar(List<CodigoProrrateo> codigos) => throw new NotImplementedException();
+        private ListboxCodigosProrrateo(List<CodigoProrrateo> codigos)
+            : base("Códigos de prorrateo", Dialogos.Clonar(codigos), "Codigo:Código", "Descripcion:Descripción", "Valor")
+        {
+        }
+
+        public static List<CodigoProrrateo> Mostrar(List<CodigoProrrateo> codigos) => Mostrar(new ListboxCodigosProrrateo(codigos));
     }
 }

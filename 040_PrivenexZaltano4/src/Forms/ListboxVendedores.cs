@@ -1,6 +1,4 @@
-using Privenex.Zaltano4.DA;
 using Privenex.Zaltano4.Entidades;
-using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -8,10 +6,14 @@ namespace Privenex.Zaltano4.Forms
 {
     /// <summary>
     /// Selector de vendedor.
-    /// Declaración mínima con lo que llaman sus usuarios; la pantalla la completa el issue 13.
     /// </summary>
-    public partial class ListboxVendedores : Form
+    public class ListboxVendedores : ListboxLista<Vendedor>
     {
-        public static (DialogResult, Vendedor) Mostrar() => throw new NotImplementedException();
+        private ListboxVendedores()
+            : base("Vendedores", async () => (IEnumerable<Vendedor>)await Program.GetMongoDA().SelectVendedores(), "Codigo:Código", "Nombre", "Domicilio")
+        {
+        }
+
+        public static (DialogResult, Vendedor) Mostrar() => Mostrar(new ListboxVendedores());
     }
 }

@@ -1,17 +1,27 @@
-using Privenex.Zaltano4.DA;
-using Privenex.Zaltano4.Entidades;
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Privenex.Zaltano4.Forms
 {
     /// <summary>
-    /// Elección de un domicilio de estampillado del importador.
-    /// Declaración mínima con lo que llaman sus usuarios; la pantalla la completa el issue 13.
+    /// Elección de uno de los domicilios de estampillado del importador.
     /// </summary>
-    public partial class SeleccionarDomicilioEstampilladoForm : Form
+    public class SeleccionarDomicilioEstampilladoForm : ListboxLista<TextoFila>
     {
-        public static (DialogResult, string domicilio) Mostrar(string cuitImportador) => throw new NotImplementedException();
+        private SeleccionarDomicilioEstampilladoForm(string cuitImportador)
+            : base("Domicilios de estampillado de " + cuitImportador, async () =>
+            {
+                var importador = await Program.GetMongoDA().SelectImportador(cuitImportador);
+                return (importador?.DomiciliosEstampillado ?? new List<string>()).Select(d => new TextoFila { Texto = d });
+            }, "Texto:Domicilio")
+        {
+        }
+
+        public static (DialogResult, string domicilio) Mostrar(string cuitImportador)
+        {
+            var (resultado, fila) = Mostrar(new SeleccionarDomicilioEstampilladoForm(cuitImportador));
+            return (resultado, fila?.Texto);
+        }
     }
 }

@@ -1,19 +1,30 @@
-using Privenex.Zaltano4.DA;
-using Privenex.Zaltano4.Entidades;
 using System;
-using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Privenex.Zaltano4.Forms
 {
     /// <summary>
-    /// Vista previa de un PDF.
-    /// Declaración mínima con lo que llaman sus usuarios; la pantalla la completa el issue 13.
+    /// Vista previa de un PDF generado: lo abre con el visor del sistema o lo guarda donde se elija.
     /// </summary>
-    public partial class VistaPreviaPdfForm : Form
+    public class VistaPreviaPdfForm : BaseForm
     {
         public VistaPreviaPdfForm(string pathPdf)
         {
+            Text = "Vista previa";
+            ClientSize = new Size(560, 110);
+            Controls.Add(new Label { Text = "Reporte generado: " + pathPdf, Dock = DockStyle.Fill, Padding = new Padding(8) });
+            var botones = Dialogos.PanelBotones(this);
+            botones.Boton("Cerrar", Close);
+            botones.Boton("Guardar como...", () =>
+            {
+                using (var guardar = new SaveFileDialog { FileName = Path.GetFileName(pathPdf), Filter = "Archivos PDF|*.pdf" })
+                    if (guardar.ShowDialog(this) == DialogResult.OK)
+                        Util.Try(() => File.Copy(pathPdf, guardar.FileName, true), "Error al guardar el reporte");
+            });
+            botones.Boton("Abrir", () => Util.Try(() => { Process.Start(pathPdf); }, "Error al abrir el reporte"));
         }
     }
 }
