@@ -260,6 +260,8 @@ namespace ZaltanoApiStandIn
                 var t = valor.GetType();
                 var miembro = (MemberInfo)t.GetProperty(p, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase) ?? t.GetField(p);
                 valor = miembro is PropertyInfo pi ? pi.GetValue(valor) : ((FieldInfo)miembro).GetValue(valor);
+                // The server answers a flag that was never set as false (e.g. CaratulaBloqueada of a new carátula).
+                if (valor == null && (miembro as PropertyInfo)?.PropertyType == typeof(bool?)) valor = false;
             }
             return valor;
         }
@@ -315,7 +317,8 @@ namespace ZaltanoApiStandIn
                     var v = Valor(alias.TrimEnd('?'));
                     if (opcional && (v == null || v.Type == JTokenType.Null)) saltear = true;
                     argumentos[i] = Convertir(v, p.ParameterType);
-                    llenos++;
+                    // A renamed field that the request lacks fills nothing, so an overload without it can win.
+                    if (v == null || v.Type == JTokenType.Null) completo &= opcional; else llenos++;
                     continue;
                 }
                 var delUsuario = DelUsuario(p.Name, p.ParameterType);

@@ -85,9 +85,6 @@ namespace Privenex.Zaltano4.Tests
             var abierta = Ui(() => principal.AbrirCarpeta(carpeta, true));
             Terminar(abierta, "la carpeta " + carpeta);
             Assert.True(abierta.Result, api.Salida);
-            // El stand-in de la API devuelve CaratulaBloqueada null (GetEstadoCaratula) mientras la carátula nueva no tiene
-            // Bloqueada; el cliente espera un bool. Se fija en falso hasta que el stand-in lo devuelva así.
-            Task.Run(() => da.UpdateBloqueoCaratula(carpeta, false)).Wait();
             var pantalla = Buscar(principal, "pantallaPrincipal");
             Esperar(() => pantalla.Enabled && pantalla.Visible ? "" : null, "el armado del despacho");
             return (principal, pantalla);
@@ -137,8 +134,7 @@ namespace Privenex.Zaltano4.Tests
             new MongoClient(api.CadenaMongo).GetDatabase("Zaltano").GetCollection<BsonDocument>("Subregimen")
                 .InsertOne(new BsonDocument { { "Codigo", "IC04" }, { "Descripcion", "Importación a consumo" }, { "FechaVencimiento", new DateTime(2100, 1, 1) } });
             Cache<Subregimen>(null);
-            // El stand-in de la API responde null a DatosGenericos/CamposSubregimen sin Codigo (elige la variante por código):
-            // los campos van directo a la caché del cliente hasta que el stand-in devuelva la lista.
+            // Los campos del subrégimen van directo a la caché del cliente.
             Cache(new List<CamposSubregimen> { new CamposSubregimen { Subregimen = "IC04", Campos = new Dictionary<string, bool> { ["txtDepAlmacenamiento"] = true } } });
             var da = Ingresar("30712345670");
             const string carpeta = "24001IC04000200A";
