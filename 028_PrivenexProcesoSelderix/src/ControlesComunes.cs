@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using Privenex.LibProcesoSelderix;
+using Privenex.LibProcesoSelderix.Entidades;
 
 namespace Privenex.ProcesoSelderix
 {
@@ -40,6 +43,26 @@ namespace Privenex.ProcesoSelderix
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect,
                 MultiSelect = false
             };
+        }
+
+        /// <summary>
+        /// Llena el combo con los catalogos de Zaltano, primero "(sin catalogo)"; un error queda en el log.
+        /// </summary>
+        public static void CargarCatalogos(ComboBox combo)
+        {
+            try
+            {
+                using (var zaltano = new ZaltanoDA())
+                {
+                    var catalogos = new List<Catalogo> { new Catalogo { idcatalogo = "", descripcion = "(sin catalogo)" } };
+                    catalogos.AddRange(zaltano.TodosLosCatalogos());
+                    combo.DataSource = catalogos;
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.log.Error("Error al cargar los catalogos", ex);
+            }
         }
 
         /// <summary>

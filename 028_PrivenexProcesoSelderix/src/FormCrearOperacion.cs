@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using Privenex.LibProcesoSelderix;
 using Privenex.LibProcesoSelderix.Entidades;
@@ -32,22 +31,7 @@ namespace Privenex.ProcesoSelderix
             Text = "Crear operacion desde archivo";
             Size = new System.Drawing.Size(600, 300);
             StartPosition = FormStartPosition.CenterParent;
-            Load += (s, e) =>
-            {
-                try
-                {
-                    using (var zaltano = new ZaltanoDA())
-                    {
-                        var catalogos = new List<Catalogo> { new Catalogo { idcatalogo = "", descripcion = "(sin catalogo)" } };
-                        catalogos.AddRange(zaltano.TodosLosCatalogos());
-                        cmbCatalogo.DataSource = catalogos;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    Program.log.Error("Error al cargar los catalogos", ex);
-                }
-            };
+            Load += (s, e) => ControlesComunes.CargarCatalogos(cmbCatalogo);
         }
 
         public static DialogResult Mostrar(out string pathArchivo, out string interno, out string catalogo, out TipoOperacion tipoOperacion)

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Privenex.LibProcesoSelderix;
@@ -43,7 +42,7 @@ namespace Privenex.ProcesoSelderix
             StartPosition = FormStartPosition.CenterParent;
             Load += (s, e) =>
             {
-                CargarCatalogos();
+                ControlesComunes.CargarCatalogos(cmbCatalogo);
                 Buscar();
             };
         }
@@ -57,23 +56,6 @@ namespace Privenex.ProcesoSelderix
                 interno = form.txtInterno.Text.Trim();
                 catalogo = form.cmbCatalogo.SelectedValue as string ?? "";
                 return resultado;
-            }
-        }
-
-        private void CargarCatalogos()
-        {
-            try
-            {
-                using (var zaltano = new ZaltanoDA())
-                {
-                    var catalogos = new List<Catalogo> { new Catalogo { idcatalogo = "", descripcion = "(sin catalogo)" } };
-                    catalogos.AddRange(zaltano.TodosLosCatalogos());
-                    cmbCatalogo.DataSource = catalogos;
-                }
-            }
-            catch (Exception ex)
-            {
-                Program.log.Error("Error al cargar los catalogos", ex);
             }
         }
 
