@@ -19,6 +19,11 @@ namespace GarneRen.FontAwesome
         private bool activo;
         private readonly ToolTip toolTip = new ToolTip();
 
+        /// <summary>
+        /// Familia "FontAwesome" instalada (null si no hay): se busca una vez, no en cada repintado.
+        /// </summary>
+        private static readonly Lazy<FontFamily> FamiliaFontAwesome = new Lazy<FontFamily>(ObtenerFamiliaFontAwesome);
+
         public IconButton()
         {
             Size = new Size(32, 32);
@@ -72,7 +77,7 @@ namespace GarneRen.FontAwesome
             pe.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
             int Lado = Math.Max(1, Math.Min(Width, Height) - 2);
 
-            FontFamily Familia = ObtenerFamiliaFontAwesome();
+            FontFamily Familia = FamiliaFontAwesome.Value;
 
             if (Familia != null)
             {
