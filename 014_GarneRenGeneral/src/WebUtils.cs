@@ -10,7 +10,6 @@ using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading.Tasks;
-using System.Xml.Serialization;
 
 namespace GarneRen.General
 {
@@ -157,10 +156,8 @@ namespace GarneRen.General
                 Respuesta.Response = Response;
 
                 using (Stream S = Response.GetResponseStream())
-                using (MemoryStream M = new MemoryStream())
                 {
-                    S.CopyTo(M);
-                    Respuesta.ResultadoBytes = M.ToArray();
+                    Respuesta.ResultadoBytes = ConversionUtils.ConvertirDeStreamABytes(S);
                 }
 
                 Respuesta.ResultadoTexto = Encoding.UTF8.GetString(Respuesta.ResultadoBytes);
@@ -217,10 +214,7 @@ namespace GarneRen.General
             {
                 try
                 {
-                    using (StringReader R = new StringReader(Texto))
-                    {
-                        return new XmlSerializer(typeof(T)).Deserialize(R);
-                    }
+                    return XmlUtils.StringXmlAObjeto<T>(Texto);
                 }
                 catch (Exception Ex)
                 {
