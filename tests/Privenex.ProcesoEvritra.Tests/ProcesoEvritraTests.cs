@@ -104,10 +104,7 @@ namespace Privenex.ProcesoEvritra.Tests
                 "PRIVENEX2000=sql/Privenex2000.sql", "PRIVENEX2000=sql/DatosPrivenex2000.sql" }))
             using (var ftp = new ServidorFtp(0, carpetaFtp))
             {
-                var libre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-                libre.Start();
-                int puertoApi = ((System.Net.IPEndPoint)libre.LocalEndpoint).Port;
-                libre.Stop();
+                int puertoApi = ProcesoStandIn.PuertoLibre();
                 using (var api = new ServidorEvritra(puertoApi, sql.CadenaConexion("INTERNOS"), Path.Combine(carpetaFtp, "entrada"), Path.Combine(trabajo, "xml"), TimeSpan.FromMinutes(10)))
                 {
                     api.RecibirXml();

@@ -1,8 +1,6 @@
 using System;
 using System.Configuration;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using Privenex.Tests.Shared;
 using SelderixApi;
@@ -23,10 +21,7 @@ namespace Privenex.ProcesoSelderix.Tests
         public StandInsSelderix()
         {
             // The program reads the web service addresses from its config: they name a free port.
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int puerto = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            int puerto = ProcesoStandIn.PuertoLibre();
             var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             config.AppSettings.Settings["UrlWebServiceXml"].Value = "http://127.0.0.1:" + puerto + "/";
             config.AppSettings.Settings["UrlXmlActualizacion"].Value = "http://127.0.0.1:" + puerto + "/update.xml";

@@ -1,16 +1,14 @@
 // Test helper: starts the MongoDB stand-in (stubs/MongoDb, MongoDb.exe copied into the test output by the
-// ProjectReference) as a child process on a free 127.0.0.1 port, and builds 012's services on it the way the
-// Zaltano API host does (MongoServiceDatabase from OpcionesMongoDb, one ZaltanoMongoService per request principal).
+// ProjectReference) as a child process (../Shared/ProcesoStandIn.cs) on a free 127.0.0.1 port, and builds 012's
+// services on it the way the Zaltano API host does (MongoServiceDatabase from OpcionesMongoDb, one ZaltanoMongoService
+// per request principal).
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Security.Claims;
-using System.Threading;
 using AutoMapper;
 using Microsoft.Extensions.Logging.Abstractions;
 using Microsoft.Extensions.Options;
+using Privenex.Tests.Shared;
 using Privenex.ZaltanoMongo.DA;
 using Xunit;
 
@@ -20,28 +18,14 @@ public class ColeccionMongo { }
 public sealed class MongoStandIn : IDisposable
 {
 	public const int NroCliente = 42;
-	readonly Process proceso;
+	readonly ProcesoStandIn proceso;
 	static readonly IMapper mapper = new MapperConfiguration(c => c.AddProfile<MapperProfile>()).CreateMapper();
 
 	public MongoStandIn()
 	{
-		var listener = new TcpListener(IPAddress.Loopback, 0);
-		listener.Start();
-		var puerto = ((IPEndPoint)listener.LocalEndpoint).Port;
-		listener.Stop();
-
-		var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MongoDb.exe");
-		var mono = Environment.OSVersion.Platform == PlatformID.Unix;
-		proceso = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + puerto)
-		{
-			UseShellExecute = false,
-			RedirectStandardOutput = true,
-			CreateNoWindow = true
-		});
-		var listo = new ManualResetEventSlim();
-		proceso.OutputDataReceived += (o, e) => listo.Set();
-		proceso.BeginOutputReadLine();
-		if (!listo.Wait(TimeSpan.FromSeconds(60)) || proceso.HasExited)
+		var puerto = ProcesoStandIn.PuertoLibre();
+		proceso = new ProcesoStandIn(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MongoDb.exe"), puerto.ToString(), "escuchando");
+		if (!proceso.Esperar(60))
 		{
 			Dispose();
 			throw new InvalidOperationException("El stand-in de MongoDB no arrancó");
@@ -73,8 +57,6 @@ public sealed class MongoStandIn : IDisposable
 
 	public void Dispose()
 	{
-		if (!proceso.HasExited) proceso.Kill();
-		proceso.WaitForExit(10000);
 		proceso.Dispose();
 	}
 }

@@ -1,25 +1,23 @@
-// Test helper (link it into a test project): serves a web application of the repository (a part folder holding
-// Global.asax, Web.config and bin/) with the IIS stand-in (stubs/AspNetHost; AspNetHost.exe reaches the test output
-// through <ProjectReference Include="../../stubs/AspNetHost/AspNetHost.csproj" />) on a free 127.0.0.1 port. The site
-// is served from a temporary folder holding a copy of its Global.asax, Views/ and Web.config, the last with the given
-// connection strings and appSettings put in (the stand-ins' ports are only known once they run), and a link to its bin/.
+// Test helper (link it into a test project, with ProcesoStandIn.cs): serves a web application of the repository (a part
+// folder holding Global.asax, Web.config and bin/) with the IIS stand-in (stubs/AspNetHost; AspNetHost.exe reaches the
+// test output through <ProjectReference Include="../../stubs/AspNetHost/AspNetHost.csproj" />) on a free 127.0.0.1 port.
+// The site is served from a temporary folder holding a copy of its Global.asax, Views/ and Web.config, the last with the
+// given connection strings and appSettings put in (the stand-ins' ports are only known once they run), and a link to
+// its bin/.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using System.Xml.Linq;
 
 namespace Privenex.Tests.Shared
 {
     public sealed class AspNetHostStandIn : IDisposable
     {
-        readonly StringBuilder salida = new StringBuilder();
-        Process proceso;
+        readonly ProcesoStandIn proceso;
 
         public int Puerto { get; }
         public string RutaVirtual { get; }
@@ -27,7 +25,7 @@ namespace Privenex.Tests.Shared
         public string Carpeta { get; }
 
         /// <summary>What the host printed: the application's log lines and its errors.</summary>
-        public string Salida { get { lock (salida) return salida.ToString(); } }
+        public string Salida => proceso.Salida;
 
         /// <param name="parte">The site's folder under the repository root, e.g. "003_PrivenexCoordinadorApi".</param>
         /// <param name="conexiones">connectionStrings to set (name, connection string).</param>
@@ -48,22 +46,9 @@ namespace Privenex.Tests.Shared
             Ejecutar("ln", "-s \"" + Path.Combine(sitio, "bin") + "\" \"" + Path.Combine(Carpeta, "bin") + "\"");
 
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AspNetHost.exe");
-            Puerto = PuertoLibre();
-            var listo = new ManualResetEventSlim();
-            proceso = new Process
-            {
-                StartInfo = new ProcessStartInfo("mono", "\"" + exe + "\" --dir \"" + Carpeta + "\" --port " + Puerto + " --vpath " + rutaVirtual)
-                {
-                    UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, CreateNoWindow = true,
-                    WorkingDirectory = Carpeta
-                }
-            };
-            proceso.OutputDataReceived += (o, e) => { if (e.Data == null) { listo.Set(); return; } lock (salida) salida.AppendLine(e.Data); if (e.Data.Contains("escuchando")) listo.Set(); };
-            proceso.ErrorDataReceived += (o, e) => { if (e.Data != null) lock (salida) salida.AppendLine(e.Data); };
-            proceso.Start();
-            proceso.BeginOutputReadLine();
-            proceso.BeginErrorReadLine();
-            if (!listo.Wait(60000) || proceso.HasExited)
+            Puerto = ProcesoStandIn.PuertoLibre();
+            proceso = new ProcesoStandIn(exe, "--dir \"" + Carpeta + "\" --port " + Puerto + " --vpath " + rutaVirtual, "escuchando", Carpeta);
+            if (!proceso.Esperar(60))
             {
                 Dispose();
                 throw new InvalidOperationException("The ASP.NET host stand-in did not start " + parte + ":\n" + Salida);
@@ -137,23 +122,9 @@ namespace Privenex.Tests.Shared
                 p.WaitForExit();
         }
 
-        static int PuertoLibre()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int puerto = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return puerto;
-        }
-
         public void Dispose()
         {
-            if (proceso != null)
-            {
-                try { if (!proceso.HasExited) { proceso.Kill(); proceso.WaitForExit(10000); } } catch (InvalidOperationException) { }
-                proceso.Dispose();
-                proceso = null;
-            }
+            proceso.Dispose();
             // The link to the site's bin/ goes first (rm without -r removes the link only), then the copy.
             string bin = Path.Combine(Carpeta, "bin");
             Ejecutar("rm", "-f \"" + bin + "\"");

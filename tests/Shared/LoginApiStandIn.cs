@@ -1,18 +1,14 @@
-// Test helper (link it into a test project): starts the Login/DatosGenericos API stand-in (stubs/LoginApi) as a child
-// process on a free 127.0.0.1 port and stops it on Dispose. LoginApi.exe and its datos.json reach the test output
-// through <ProjectReference Include="../../stubs/LoginApi/LoginApi.csproj" />; LOGINAPI_STANDIN_EXE points elsewhere.
+// Test helper (link it into a test project, with ProcesoStandIn.cs): starts the Login/DatosGenericos API stand-in
+// (stubs/LoginApi) as a child process on a free 127.0.0.1 port and stops it on Dispose. LoginApi.exe and its datos.json
+// reach the test output through <ProjectReference Include="../../stubs/LoginApi/LoginApi.csproj" />;
+// LOGINAPI_STANDIN_EXE points elsewhere.
 // ApuntarConfiguracion() sets the appSettings through which GarneRen.General reads the APIs' base URLs (UrlApiLogin,
 // UrlApiLoginTest, UrlApiLoginEmpresa, UrlApiLoginAplicacion, UrlApiAccesoLogin, UrlApiDatosGenericos) to this
 // stand-in: the test project's App.config names them, the port is only known once the stand-in runs.
 using System;
 using System.Configuration;
-using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Text;
-using System.Threading;
 
 namespace Privenex.Tests.Shared
 {
@@ -20,14 +16,13 @@ namespace Privenex.Tests.Shared
     {
         public static readonly string[] ClavesUrl = { "UrlApiLogin", "UrlApiLoginTest", "UrlApiLoginEmpresa", "UrlApiLoginAplicacion", "UrlApiAccesoLogin", "UrlApiDatosGenericos" };
 
-        readonly StringBuilder salida = new StringBuilder();
-        Process proceso;
+        readonly ProcesoStandIn proceso;
 
         public int Puerto { get; }
         public string Url => "http://127.0.0.1:" + Puerto + "/";
 
         /// <summary>What the stand-in printed: one line per request answered, and its errors.</summary>
-        public string Salida { get { lock (salida) return salida.ToString(); } }
+        public string Salida => proceso.Salida;
 
         /// <param name="datos">Data file; null = the datos.json shipped with the stand-in (its users and lists).</param>
         public static LoginApiStandIn Iniciar(string datos = null) => new LoginApiStandIn(datos);
@@ -36,24 +31,10 @@ namespace Privenex.Tests.Shared
         {
             string exe = Environment.GetEnvironmentVariable("LOGINAPI_STANDIN_EXE");
             if (string.IsNullOrEmpty(exe)) exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LoginApi.exe");
-            Puerto = PuertoLibre();
+            Puerto = ProcesoStandIn.PuertoLibre();
             string args = "--port " + Puerto + (datos != null ? " --datos \"" + Path.GetFullPath(datos) + "\"" : "");
-            bool mono = Type.GetType("Mono.Runtime") != null || Environment.OSVersion.Platform == PlatformID.Unix;
-            var listo = new ManualResetEventSlim();
-            proceso = new Process
-            {
-                StartInfo = new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\" " + args : args)
-                {
-                    UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, CreateNoWindow = true,
-                    WorkingDirectory = Path.GetDirectoryName(exe)
-                }
-            };
-            proceso.OutputDataReceived += (o, e) => { if (e.Data == null) return; lock (salida) salida.AppendLine(e.Data); if (e.Data.Contains("escuchando")) listo.Set(); };
-            proceso.ErrorDataReceived += (o, e) => { if (e.Data != null) lock (salida) salida.AppendLine(e.Data); };
-            proceso.Start();
-            proceso.BeginOutputReadLine();
-            proceso.BeginErrorReadLine();
-            if (!listo.Wait(60000))
+            proceso = new ProcesoStandIn(exe, args, "escuchando");
+            if (!proceso.Esperar(60))
             {
                 Dispose();
                 throw new InvalidOperationException("The Login API stand-in did not start on " + Url + ":\n" + Salida);
@@ -87,21 +68,9 @@ namespace Privenex.Tests.Shared
             ConfigurationManager.RefreshSection("appSettings");
         }
 
-        static int PuertoLibre()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int puerto = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return puerto;
-        }
-
         public void Dispose()
         {
-            if (proceso == null) return;
-            try { if (!proceso.HasExited) { proceso.Kill(); proceso.WaitForExit(10000); } } catch (InvalidOperationException) { }
             proceso.Dispose();
-            proceso = null;
         }
     }
 }

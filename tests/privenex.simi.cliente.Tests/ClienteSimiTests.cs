@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -31,7 +30,7 @@ namespace privenex.simi.cliente.Tests
         public void Arranca_lista_los_despachos_y_envia_el_pdf_al_servicio_simi()
         {
             using (var sql = IniciarSql())
-            using (var simi = new SimiService.ServidorSimi(PuertoLibre()))
+            using (var simi = new SimiService.ServidorSimi(ProcesoStandIn.PuertoLibre()))
             {
                 simi.Iniciar();
                 var config = Configuracion(sql, simi);
@@ -71,7 +70,7 @@ namespace privenex.simi.cliente.Tests
         public void Genera_el_pdf_local_y_lo_envia_a_afip()
         {
             using (var sql = IniciarSql())
-            using (var simi = new SimiService.ServidorSimi(PuertoLibre()))
+            using (var simi = new SimiService.ServidorSimi(ProcesoStandIn.PuertoLibre()))
             using (var afip = new AfipSiteStandIn())
             {
                 simi.Iniciar();
@@ -137,15 +136,6 @@ namespace privenex.simi.cliente.Tests
                 { "NCM", sql.CadenaConexion("NCM") },
                 { "DireccionSimiController", simi.Direccion + "api/Simi" }
             };
-        }
-
-        private static int PuertoLibre()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int puerto = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return puerto;
         }
 
         /// <summary>
