@@ -1,7 +1,5 @@
 using System;
-using System.Configuration;
 using System.Linq;
-using System.Reflection;
 using GarneRen.General.Entidades.Grilla;
 using Privenex.Despachos.Datos.DA.Rensatix;
 using Privenex.LanviTix.Datos.DA;
@@ -21,11 +19,7 @@ namespace Privenex.LanviTix.Datos.Tests
         public BaseLanviTix()
         {
             // The program's connection string is read from the config; the stand-in's port is only known now.
-            var cs = ConfigurationManager.ConnectionStrings["LanviTixContext"];
-            var soloLectura = typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)
-                ?? typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic);
-            soloLectura.SetValue(cs, false);
-            cs.ConnectionString = Servidor.CadenaConexion("LanviTix");
+            Configuracion.PonerConexion("LanviTixContext", Servidor.CadenaConexion("LanviTix"));
         }
 
         public void Dispose() { Servidor.Dispose(); }

@@ -1,7 +1,5 @@
 using System;
-using System.Configuration;
 using System.IO;
-using System.Reflection;
 using Privenex.Tests.Shared;
 using SelderixApi;
 using Xunit;
@@ -22,14 +20,8 @@ namespace Privenex.ProcesoSelderix.Tests
         {
             // The program reads the web service addresses from its config: they name a free port.
             int puerto = ProcesoStandIn.PuertoLibre();
-            var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            config.AppSettings.Settings["UrlWebServiceXml"].Value = "http://127.0.0.1:" + puerto + "/";
-            config.AppSettings.Settings["UrlXmlActualizacion"].Value = "http://127.0.0.1:" + puerto + "/update.xml";
-            config.Save();
-            ConfigurationManager.RefreshSection("appSettings");
-            // Mono's RefreshSection keeps the configuration it already loaded: drop it so the saved file is read again.
-            var sistema = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
-            sistema?.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(sistema, null);
+            Configuracion.Poner("UrlWebServiceXml", "http://127.0.0.1:" + puerto + "/");
+            Configuracion.Poner("UrlXmlActualizacion", "http://127.0.0.1:" + puerto + "/update.xml");
 
             Sql = SqlServerStandIn.Iniciar(new[] { "INTERNOS=sql/Internos.sql", "PROCESOXML=sql/Historial.sql", "SelderixXml=sql/ContextoDbXml.sql" });
             File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataAccessConfig.xml"),

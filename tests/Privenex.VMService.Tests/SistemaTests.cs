@@ -1,9 +1,7 @@
 using System;
-using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using Dapper;
 using Privenex.Tests.Shared;
 using Xunit;
@@ -23,10 +21,7 @@ namespace Privenex.VMService.Tests
             using (var servidor = SqlServerStandIn.Iniciar(new[] { "Coordinador=sql/Coordinador.sql" }))
             using (var db = new SqlConnection(servidor.CadenaConexion("Coordinador")))
             {
-                var cs = ConfigurationManager.ConnectionStrings["ServerProduccion"];
-                (typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)
-                    ?? typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(cs, false);
-                cs.ConnectionString = servidor.CadenaConexion("Coordinador");
+                Configuracion.PonerConexion("ServerProduccion", servidor.CadenaConexion("Coordinador"));
 
                 // VM1 dedicated and off; VM2 on with the token of an ended session; VM3 on with a live session; VM4 off.
                 foreach (var (id, estado, dedicada, token) in new[] { (1, 2, 1, (string)null), (2, 1, 0, "viejo"), (3, 1, 0, null), (4, 2, 0, null) })

@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using Privenex.Tests.Shared;
 using Xunit;
 
 // Las pruebas cambian la configuración del proceso (UrlBaseMongo); corren de a una.

@@ -1,5 +1,5 @@
 using Privenex.Zaltano4.DA;
-using Privenex.Zaltano4.DA.Tests;
+using Privenex.Tests.Shared;
 using Privenex.Zaltano4.Entidades;
 using Privenex.Zaltano4.Forms;
 using Privenex.Zaltano4.ResultadoApi;

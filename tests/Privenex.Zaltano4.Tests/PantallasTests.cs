@@ -1,7 +1,7 @@
 using MongoDB.Bson;
 using MongoDB.Driver;
 using Privenex.Zaltano4.DA;
-using Privenex.Zaltano4.DA.Tests;
+using Privenex.Tests.Shared;
 using Privenex.Zaltano4.Entidades;
 using Privenex.Zaltano4.Forms;
 using Privenex.Zaltano4.ResultadoApi;

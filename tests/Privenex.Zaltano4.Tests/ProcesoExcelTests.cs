@@ -1,7 +1,7 @@
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Privenex.Zaltano4.DA;
-using Privenex.Zaltano4.DA.Tests;
+using Privenex.Tests.Shared;
 using Privenex.Zaltano4.Entidades;
 using Serilog;
 using System;

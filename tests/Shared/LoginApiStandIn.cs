@@ -1,14 +1,12 @@
-// Test helper (link it into a test project, with ProcesoStandIn.cs): starts the Login/DatosGenericos API stand-in
-// (stubs/LoginApi) as a child process on a free 127.0.0.1 port and stops it on Dispose. LoginApi.exe and its datos.json
-// reach the test output through <ProjectReference Include="../../stubs/LoginApi/LoginApi.csproj" />;
-// LOGINAPI_STANDIN_EXE points elsewhere.
+// Test helper (link it into a test project, with ProcesoStandIn.cs and Configuracion.cs): starts the
+// Login/DatosGenericos API stand-in (stubs/LoginApi) as a child process on a free 127.0.0.1 port and stops it on
+// Dispose. LoginApi.exe and its datos.json reach the test output through
+// <ProjectReference Include="../../stubs/LoginApi/LoginApi.csproj" />; LOGINAPI_STANDIN_EXE points elsewhere.
 // ApuntarConfiguracion() sets the appSettings through which GarneRen.General reads the APIs' base URLs (UrlApiLogin,
 // UrlApiLoginTest, UrlApiLoginEmpresa, UrlApiLoginAplicacion, UrlApiAccesoLogin, UrlApiDatosGenericos) to this
 // stand-in: the test project's App.config names them, the port is only known once the stand-in runs.
 using System;
-using System.Configuration;
 using System.IO;
-using System.Reflection;
 
 namespace Privenex.Tests.Shared
 {
@@ -41,31 +39,10 @@ namespace Privenex.Tests.Shared
             }
         }
 
-        /// <summary>
-        /// Points the URL settings (ClavesUrl) of this process's config at the stand-in. Mono rebuilds AppSettings from its
-        /// loaded Configuration on every read, so the values go into that object; elsewhere into the file, then reloaded.
-        /// </summary>
+        /// <summary>Points the URL settings (ClavesUrl) of this process's config at the stand-in.</summary>
         public void ApuntarConfiguracion()
         {
-            object sistema = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
-            FieldInfo cargada = sistema?.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance);
-            Configuration configuracion = cargada?.GetValue(sistema) as Configuration;
-            if (cargada != null && configuracion == null)
-            {
-                ConfigurationManager.GetSection("appSettings");
-                configuracion = cargada.GetValue(sistema) as Configuration;
-            }
-            bool enMemoria = configuracion != null;
-            if (!enMemoria)
-                configuracion = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile }, ConfigurationUserLevel.None);
-            foreach (string clave in ClavesUrl)
-            {
-                configuracion.AppSettings.Settings.Remove(clave);
-                configuracion.AppSettings.Settings.Add(clave, Url);
-            }
-            if (enMemoria) return;
-            configuracion.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("appSettings");
+            foreach (string clave in ClavesUrl) Configuracion.Poner(clave, Url);
         }
 
         public void Dispose()
