@@ -114,20 +114,19 @@ namespace SqlServerStub
             {
                 return VistasSistema.Columnas(esq, nombre);
             }
-            TablaInfo t;
-            if (nombre.StartsWith("#") || nombre.StartsWith("@"))
-            {
-                t = s.BuscarTemporal(nombre);
-            }
-            else
-            {
-                string esquema;
-                var bd = Resolver(n, out esquema);
-                t = bd.BuscarTabla(s.Conexion, esquema, nombre);
-            }
+            var t = Tabla(n);
             if (t == null) { return null; }
             if (t.Columnas.Any(c => c.Tipo == null)) { return null; }
             return t.Columnas.Select(c => new Columna(c.Nombre, c.Tipo)).ToList();
+        }
+
+        /// <summary>The catalog entry of a table or view: a temporary table of the session, or one of the database named.</summary>
+        TablaInfo Tabla(SchemaObjectName n)
+        {
+            string nombre = n.BaseIdentifier.Value;
+            if (nombre.StartsWith("#") || nombre.StartsWith("@")) { return s.BuscarTemporal(nombre); }
+            string esquema;
+            return Resolver(n, out esquema).BuscarTabla(s.Conexion, esquema, nombre);
         }
 
         public List<Columna> Temporal(string nombre)
@@ -450,17 +449,19 @@ namespace SqlServerStub
             object valor = Evaluar(sv.Expression);
             Variable v;
             if (!vars.TryGetValue(sv.Variable.Name, out v)) { throw new ErrorSql(137, "Must declare the scalar variable \"" + sv.Variable.Name + "\"."); }
-            if (sv.AssignmentKind != AssignmentKind.Equals)
-            {
-                var actual = TipoSql.ASqlite(v.Valor);
-                using (var cmd = new SqliteCommand("SELECT @a " + Operador(sv.AssignmentKind, v.Tipo.EsTexto) + " @b", s.Conexion))
-                {
-                    cmd.Parameters.AddWithValue("@a", actual);
-                    cmd.Parameters.AddWithValue("@b", valor ?? DBNull.Value);
-                    valor = Sqlite(() => cmd.ExecuteScalar());
-                }
-            }
+            if (sv.AssignmentKind != AssignmentKind.Equals) { valor = Combinar(sv.AssignmentKind, v, valor); }
             v.Valor = v.Tipo.AValorNet(valor);
+        }
+
+        /// <summary>SET/SELECT @v += x and the like: the variable's value combined with x by SQLite.</summary>
+        object Combinar(AssignmentKind k, Variable v, object valor)
+        {
+            using (var cmd = new SqliteCommand("SELECT @a " + Operador(k, v.Tipo.EsTexto) + " @b", s.Conexion))
+            {
+                cmd.Parameters.AddWithValue("@a", TipoSql.ASqlite(v.Valor));
+                cmd.Parameters.AddWithValue("@b", valor ?? DBNull.Value);
+                return Sqlite(() => cmd.ExecuteScalar());
+            }
         }
 
         static string Operador(AssignmentKind k, bool texto)
@@ -497,16 +498,7 @@ namespace SqlServerStub
                         {
                             var a = asignaciones[i];
                             object valor = rd.IsDBNull(i) ? null : rd.GetValue(i);
-                            if (a.AssignmentKind != AssignmentKind.Equals)
-                            {
-                                Variable v = vars[a.Variable.Name];
-                                using (var c2 = new SqliteCommand("SELECT @a " + Operador(a.AssignmentKind, v.Tipo.EsTexto) + " @b", s.Conexion))
-                                {
-                                    c2.Parameters.AddWithValue("@a", TipoSql.ASqlite(v.Valor));
-                                    c2.Parameters.AddWithValue("@b", valor ?? DBNull.Value);
-                                    valor = c2.ExecuteScalar();
-                                }
-                            }
+                            if (a.AssignmentKind != AssignmentKind.Equals) { valor = Combinar(a.AssignmentKind, vars[a.Variable.Name], valor); }
                             Asignar(a.Variable.Name, valor);
                         }
                     }
@@ -651,24 +643,14 @@ namespace SqlServerStub
         /// <summary>An INSERT without a column list leaves the identity column out, as SQL Server does: the other columns, or null.</summary>
         public List<string> ColumnasSinIdentidad(TableReference destino)
         {
-            var t = destino as NamedTableReference;
-            if (t == null) { return null; }
-            string nombre = t.SchemaObject.BaseIdentifier.Value;
-            TablaInfo info;
-            if (nombre.StartsWith("#")) { info = s.BuscarTemporal(nombre); }
-            else { string esquema; info = Resolver(t.SchemaObject, out esquema).BuscarTabla(s.Conexion, esquema, nombre); }
+            var info = destino is NamedTableReference t ? Tabla(t.SchemaObject) : null;
             return info != null && info.Columnas.Any(c => c.Identidad) ? info.Columnas.Where(c => !c.Identidad).Select(c => c.Nombre).ToList() : null;
         }
 
         bool TieneIdentidad(TableReference destino)
         {
-            if (destino is VariableTableReference vt) { return s.BuscarTemporal(vt.Variable.Name.ToLowerInvariant())?.Columnas.Any(c => c.Identidad) == true; }
-            var t = destino as NamedTableReference;
-            if (t == null) { return false; }
-            string nombre = t.SchemaObject.BaseIdentifier.Value;
-            TablaInfo info;
-            if (nombre.StartsWith("#")) { info = s.BuscarTemporal(nombre); }
-            else { string esquema; info = Resolver(t.SchemaObject, out esquema).BuscarTabla(s.Conexion, esquema, nombre); }
+            var info = destino is VariableTableReference vt ? s.BuscarTemporal(vt.Variable.Name.ToLowerInvariant())
+                : destino is NamedTableReference t ? Tabla(t.SchemaObject) : null;
             return info != null && info.Columnas.Any(c => c.Identidad);
         }
 
