@@ -89,9 +89,9 @@ namespace SqlServerStub
             }
         }
 
-        void Generico(TSqlFragment f, StringBuilder sb, ICollection<TSqlFragment> omitir = null, int hasta = -1)
+        void Generico(TSqlFragment f, StringBuilder sb, ICollection<TSqlFragment> omitir = null, int hasta = -1, int desde = -1)
         {
-            int i = f.FirstTokenIndex, fin = hasta >= 0 ? hasta : f.LastTokenIndex;
+            int i = desde >= 0 ? desde : f.FirstTokenIndex, fin = hasta >= 0 ? hasta : f.LastTokenIndex;
             var hijos = Hijos(f).Where(h => h.FirstTokenIndex >= i && h.LastTokenIndex <= fin)
                 .OrderBy(h => h.FirstTokenIndex).ThenByDescending(h => h.LastTokenIndex).ToList();
             foreach (var h in hijos)
@@ -291,24 +291,11 @@ namespace SqlServerStub
             }
             if (fc.OverClause != null || fc.UniqueRowFilter != UniqueRowFilter.NotSpecified || nombre == "count")
             {
-                if (nombre == "count") { sb.Append("count"); Generico2Desde(fc, fc.FunctionName.LastTokenIndex + 1, sb); return; }
+                if (nombre == "count") { sb.Append("count"); Generico(fc, sb, desde: fc.FunctionName.LastTokenIndex + 1); return; }
                 Generico(fc, sb);
                 return;
             }
             sb.Append(nombre).Append("(").Append(string.Join(", ", ps.Select(Texto))).Append(")");
-        }
-
-        void Generico2Desde(TSqlFragment f, int desde, StringBuilder sb)
-        {
-            int i = desde, fin = f.LastTokenIndex;
-            foreach (var h in Hijos(f).Where(h => h.FirstTokenIndex >= desde && h.LastTokenIndex <= fin).OrderBy(h => h.FirstTokenIndex))
-            {
-                if (h.FirstTokenIndex < i) { continue; }
-                while (i < h.FirstTokenIndex) { Token(i++, sb); }
-                Escribir(h, sb);
-                i = h.LastTokenIndex + 1;
-            }
-            while (i <= fin) { Token(i++, sb); }
         }
 
         string VariableGlobal(string nombre)
@@ -347,16 +334,22 @@ namespace SqlServerStub
             if (a.Variable != null) { throw new ErrorSql(40000, "SET @variable = column = ... is not supported by the SQL Server stand-in."); }
             string col = Comillas(a.Column.MultiPartIdentifier.Identifiers.Last().Value);
             sb.Append(col).Append(" = ");
-            string op = null;
-            switch (a.AssignmentKind)
-            {
-                case AssignmentKind.AddEquals: op = "+"; break;
-                case AssignmentKind.SubtractEquals: op = "-"; break;
-                case AssignmentKind.MultiplyEquals: op = "*"; break;
-                case AssignmentKind.DivideEquals: op = "/"; break;
-            }
+            string op = OperadorCompuesto(a.AssignmentKind);
             if (op != null) { sb.Append(col).Append(' ').Append(op).Append(" (").Append(Texto(a.NewValue)).Append(")"); }
             else { sb.Append(Texto(a.NewValue)); }
+        }
+
+        /// <summary>The operator of SET col += x, -=, *=, /= (null for a plain =).</summary>
+        static string OperadorCompuesto(AssignmentKind k)
+        {
+            switch (k)
+            {
+                case AssignmentKind.AddEquals: return "+";
+                case AssignmentKind.SubtractEquals: return "-";
+                case AssignmentKind.MultiplyEquals: return "*";
+                case AssignmentKind.DivideEquals: return "/";
+                default: return null;
+            }
         }
 
         /// <summary>Name of the target as it stands in the FROM clause (an alias or the table), when it is there.</summary>
@@ -420,14 +413,8 @@ namespace SqlServerStub
                         var asg = sc as AssignmentSetClause;
                         if (asg == null || asg.Column == null) { throw new ErrorSql(40000, "This SET form of UPDATE ... FROM is not supported by the SQL Server stand-in."); }
                         string col = Comillas(asg.Column.MultiPartIdentifier.Identifiers.Last().Value);
-                        string valor = Texto(asg.NewValue);
-                        switch (asg.AssignmentKind)
-                        {
-                            case AssignmentKind.AddEquals: valor = aliasFrom + "." + col + " + (" + valor + ")"; break;
-                            case AssignmentKind.SubtractEquals: valor = aliasFrom + "." + col + " - (" + valor + ")"; break;
-                            case AssignmentKind.MultiplyEquals: valor = aliasFrom + "." + col + " * (" + valor + ")"; break;
-                            case AssignmentKind.DivideEquals: valor = aliasFrom + "." + col + " / (" + valor + ")"; break;
-                        }
+                        string valor = Texto(asg.NewValue), op = OperadorCompuesto(asg.AssignmentKind);
+                        if (op != null) { valor = aliasFrom + "." + col + " " + op + " (" + valor + ")"; }
                         asignaciones.Add(col + " = (SELECT " + valor + fila);
                     }
                     sb.Append("UPDATE ").Append(ej.NombreTablaSqlite(enFrom.SchemaObject)).Append(" AS \"__destino\" SET ").Append(string.Join(", ", asignaciones))
