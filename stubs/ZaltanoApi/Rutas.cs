@@ -270,13 +270,17 @@ namespace ZaltanoApiStandIn
         public (bool completo, int llenos) Puntaje(Llamada ll)
         {
             if (ll.Servicio == "D") return (Servicios.Almacen.Viable(ll, this), 0);
-            var (metodo, _, _, completo, llenos) = Candidatos(ll).OrderByDescending(c => c.completo).ThenByDescending(c => c.llenos).FirstOrDefault();
+            var (metodo, _, _, completo, llenos) = Mejor(ll);
             return metodo == null ? (false, -1) : (completo, llenos);
         }
 
+        /// <summary>The overload the request fills best: every parameter filled first, then the most filled.</summary>
+        (MethodInfo metodo, object[] argumentos, bool saltear, bool completo, int llenos) Mejor(Llamada ll) =>
+            Candidatos(ll).OrderByDescending(c => c.completo).ThenByDescending(c => c.llenos).FirstOrDefault();
+
         (MethodInfo metodo, object[] argumentos, bool saltear) Enlazar(Llamada ll)
         {
-            var mejor = Candidatos(ll).OrderByDescending(c => c.completo).ThenByDescending(c => c.llenos).FirstOrDefault();
+            var mejor = Mejor(ll);
             if (mejor.metodo != null)
             {
                 var parametros = mejor.metodo.GetParameters();

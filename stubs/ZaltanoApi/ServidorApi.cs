@@ -149,7 +149,7 @@ namespace ZaltanoApiStandIn
             if (ruta.Especial != null) return await Especial(ruta.Especial, p);
 
             var llamadas = ruta.Alternativas.Count == 1 ? ruta.Alternativas[0]
-                         : ruta.Alternativas.OrderByDescending(a => p.Puntaje(a[0]).completo).ThenByDescending(a => p.Puntaje(a[0]).llenos).First();
+                         : ruta.Alternativas.OrderByDescending(a => p.Puntaje(a[0])).First();
             var objeto = new JObject();
             object resultado = null;
             foreach (var ll in llamadas)
