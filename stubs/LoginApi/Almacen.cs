@@ -90,7 +90,8 @@ namespace LoginApiServidor
             return r;
         }
 
-        static JObject Rol(JToken rol)
+        /// <summary>A role as the API returns it: with its Botones and Modulos lists, empty when it has none.</summary>
+        public static JObject Rol(JToken rol)
         {
             var r = (JObject)rol.DeepClone();
             if (r["Botones"] == null) r["Botones"] = new JArray();

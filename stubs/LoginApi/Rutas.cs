@@ -244,11 +244,7 @@ namespace LoginApiServidor
         {
             if (app == null) return null;
             var r = (JObject)app.DeepClone();
-            foreach (JObject rol in (r["Roles"] as JArray ?? (JArray)(r["Roles"] = new JArray())).OfType<JObject>())
-            {
-                if (rol["Botones"] == null) rol["Botones"] = new JArray();
-                if (rol["Modulos"] == null) rol["Modulos"] = new JArray();
-            }
+            r["Roles"] = new JArray((app["Roles"] as JArray ?? new JArray()).Select(Almacen.Rol));
             r["FechaObtenidaApiLogin"] = DateTime.Now;
             return r;
         }
@@ -373,7 +369,7 @@ namespace LoginApiServidor
             var lista = new JArray();
             foreach (JObject m in a.Col("Mensajes").OfType<JObject>().Where(filtro).OrderBy(m => (DateTime)m["FechaEnviado"]))
             {
-                if ((int)m["UserIdEmisor"] != lector && !((JArray)m["Vistos"]).Any(v => (int)v["UserId"] == lector))
+                if (NoVisto(m, lector))
                     ((JArray)m["Vistos"]).Add(new JObject { ["MensajeID"] = m["ID"], ["UserId"] = lector, ["FechaVisto"] = DateTime.Now });
                 var copia = ConUsuarios(a, m, "UserIdEmisor", "UsuarioEmisor");
                 copia.Remove("Archivo");
