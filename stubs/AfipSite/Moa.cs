@@ -100,14 +100,6 @@ namespace AfipSiteStandIn
             return Respuesta.Html(Pagina("Visor de reportes", sb + "</form>"));
         }
 
-        private Respuesta MoaCaptcha(Pedido p)
-        {
-            var s = ObtenerSesion(p, "MOASESSION");
-            if (s == null) return new Respuesta { Status = 403, Tipo = "text/plain", Cuerpo = Encoding.UTF8.GetBytes("Acceso denegado") };
-            if (s.Captcha == null) s.Captcha = NuevoCaptcha();
-            return Respuesta.Bytes(Documentos.ImagenCaptcha(s.Captcha), "image/png");
-        }
-
         // ---------------------------------------------------------------- XML reports
 
         private static Respuesta Xml(XElement raiz)

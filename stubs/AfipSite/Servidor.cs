@@ -185,7 +185,7 @@ namespace AfipSiteStandIn
                 case "presentacion": return SetiPresentacion(p);
                 case "uploaderstep": case "uploaderstepdo": return SetiUpload(p);
                 case "confirmacionsuccessnotduplicate": return SetiConfirmacion(p);
-                case "stickycaptcha": return SetiCaptcha(p);
+                case "stickycaptcha": return CaptchaDeSesion(p, "SETISESSION");
                 case "processstep": return SetiProcessStep(p);
                 case "djpresentada": return SetiDjPresentada(p);
                 case "errormessagesexception": return SetiErrores(p);
@@ -195,7 +195,7 @@ namespace AfipSiteStandIn
                 case "mgenentradausuarioexterno": return MoaEntradaUsuarioExterno(p);
                 case "mmoadecdet": return MoaDecDet(p);
                 case "visor": return MoaVisor(p);
-                case "captchaimage": return MoaCaptcha(p);
+                case "captchaimage": return CaptchaDeSesion(p, "MOASESSION");
                 case "rmoadecdetcabxml": case "rmoagarantiasxml": case "rmoabenefexpdwcabxml":
                 case "rmoasegdjaixml": case "rmoaintervenciones3orgxml": return MoaReporte(p);
                 // Audiencias SCI (serviciosw.mecon.gob.ar/audienciasSCI)
@@ -384,6 +384,15 @@ namespace AfipSiteStandIn
             var sb = new StringBuilder();
             for (int i = 0; i < 6; i++) sb.Append(letras[_azar.Next(letras.Length)]);
             return sb.ToString();
+        }
+
+        /// <summary>The captcha image of a site's session (SETI, MOA); it stays the same until an answer is checked.</summary>
+        private Respuesta CaptchaDeSesion(Pedido p, string cookie)
+        {
+            var s = ObtenerSesion(p, cookie);
+            if (s == null) return new Respuesta { Status = 403, Tipo = "text/plain", Cuerpo = Encoding.UTF8.GetBytes("Acceso denegado") };
+            if (s.Captcha == null) s.Captcha = NuevoCaptcha();
+            return Respuesta.Bytes(Documentos.ImagenCaptcha(s.Captcha), "image/png");
         }
 
         private static string H(string s)

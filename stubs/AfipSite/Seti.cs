@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
-using System.Text;
 
 namespace AfipSiteStandIn
 {
@@ -72,15 +71,6 @@ namespace AfipSiteStandIn
             if (s == null) return SetiError(SinSesion);
             if (s.PendienteRuta == null) return SetiError("Error:No hay una presentación pendiente de confirmar");
             return SetiConfirmacionPagina(p, s);
-        }
-
-        /// <summary>The captcha stays the same until an answer is checked.</summary>
-        private Respuesta SetiCaptcha(Pedido p)
-        {
-            var s = ObtenerSesion(p, "SETISESSION");
-            if (s == null) return new Respuesta { Status = 403, Tipo = "text/plain", Cuerpo = Encoding.UTF8.GetBytes("Acceso denegado") };
-            if (s.Captcha == null) s.Captcha = NuevoCaptcha();
-            return Respuesta.Bytes(Documentos.ImagenCaptcha(s.Captcha), "image/png");
         }
 
         /// <summary>Captcha answer: files the pending declaration or sends to the error page.</summary>
