@@ -568,7 +568,7 @@ namespace GarneRen.General
 
             if (Respuesta.Resultado != null)
             {
-                return Respuesta.Resultado.ToString();
+                return ((ParametrosPostEnviarConexion)Respuesta.Resultado).IdConexion;
             }
             else
             {
