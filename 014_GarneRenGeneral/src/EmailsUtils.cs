@@ -311,7 +311,7 @@ namespace GarneRen.General
 
             if (Plantilla == Entidades.Enums.PlantillaEstructuraEmailEnum.Velvanor)
             {
-                url = "https://clientes.proveedor.example/Recursos/Plantillas/Velvanor.htm";
+                url = UrlUtils.PlantillasEmail + "Velvanor.htm";
 
                 if (Plantilla_Velvanor != null && !obtenerPlantilla)
                 {
@@ -320,7 +320,7 @@ namespace GarneRen.General
             }
             else if (Plantilla == Entidades.Enums.PlantillaEstructuraEmailEnum.VelvanorClasifica)
             {
-                url = "https://clientes.proveedor.example/Recursos/Plantillas/Velvanor_Clasifica.htm";
+                url = UrlUtils.PlantillasEmail + "Velvanor_Clasifica.htm";
 
                 if (Plantilla_VelvanorClasifica != null && !obtenerPlantilla)
                 {
@@ -329,7 +329,7 @@ namespace GarneRen.General
             }
             else if (Plantilla == Entidades.Enums.PlantillaEstructuraEmailEnum.VelvanorSoloEncabezado)
             {
-                url = "https://clientes.proveedor.example/Recursos/Plantillas/Velvanor_SoloEncabezado.htm";
+                url = UrlUtils.PlantillasEmail + "Velvanor_SoloEncabezado.htm";
 
                 if (Plantilla_VelvanorSoloEncabezado != null && !obtenerPlantilla)
                 {
@@ -338,7 +338,7 @@ namespace GarneRen.General
             }
             else if (Plantilla == Entidades.Enums.PlantillaEstructuraEmailEnum.Peltetor)
             {
-                url = "https://clientes.proveedor.example/Recursos/Plantillas/Peltetor.htm";
+                url = UrlUtils.PlantillasEmail + "Peltetor.htm";
 
                 if (Plantilla_Peltetor != null && !obtenerPlantilla)
                 {
@@ -347,7 +347,7 @@ namespace GarneRen.General
             }
             else if (Plantilla == Entidades.Enums.PlantillaEstructuraEmailEnum.Organizacion)
             {
-                url = "https://clientes.proveedor.example/Recursos/Plantillas/Organizacion.htm";
+                url = UrlUtils.PlantillasEmail + "Organizacion.htm";
 
                 if (Plantilla_Organizacion != null && !obtenerPlantilla)
                 {
@@ -356,7 +356,7 @@ namespace GarneRen.General
             }
             else if (Plantilla == Entidades.Enums.PlantillaEstructuraEmailEnum.Pelratec)
             {
-                url = "https://clientes.proveedor.example/Recursos/Plantillas/Pelratec.htm";
+                url = UrlUtils.PlantillasEmail + "Pelratec.htm";
 
                 if (Plantilla_Pelratec != null && !obtenerPlantilla)
                 {
@@ -365,12 +365,17 @@ namespace GarneRen.General
             }
             else if (Plantilla == Entidades.Enums.PlantillaEstructuraEmailEnum.PrivenexDrive)
             {
-                url = "https://clientes.proveedor.example/Recursos/Plantillas/PrivenexDrive.htm";
+                url = UrlUtils.PlantillasEmail + "PrivenexDrive.htm";
 
                 if (Plantilla_PrivenexDrive != null && !obtenerPlantilla)
                 {
                     return Plantilla_PrivenexDrive;
                 }
+            }
+
+            else if (Plantilla == Entidades.Enums.PlantillaEstructuraEmailEnum.DocumentosWeb || Plantilla == Entidades.Enums.PlantillaEstructuraEmailEnum.Estandar)
+            {
+                url = UrlUtils.PlantillasEmail + Plantilla + ".htm";
             }
 
             var respuesta = WebUtils.Get<string>(url);

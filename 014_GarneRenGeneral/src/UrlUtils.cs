@@ -10,6 +10,10 @@ namespace GarneRen.General
         public static readonly string ApiAccesoLogin = ObtenerUrlConfigurada("UrlApiAccesoLogin", "https://api2.login.example/");
         public static readonly string ApiLoginAzure = ObtenerUrlConfigurada("UrlApiLoginAzure", "https://apilogin-azure.example/");
         public static readonly string ApiTelegram = ObtenerUrlConfigurada("UrlApiTelegram", "https://api.telegram.org/");
+        /// <summary>
+        /// Carpeta de las plantillas HTML de los mails (EmailsUtils.ObtenerPlantilla).
+        /// </summary>
+        public static readonly string PlantillasEmail = ObtenerUrlConfigurada("UrlPlantillasEmail", "https://clientes.proveedor.example/Recursos/Plantillas/");
 
         /// <summary>
         /// URL base de una API remota: el appSetting Clave del archivo de configuración, o la URL predeterminada si no está.
