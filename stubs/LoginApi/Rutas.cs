@@ -125,15 +125,19 @@ namespace LoginApiServidor
         // ----- Login y usuarios -----
 
         /// <summary>
-        /// Con contraseña, la compara con la del usuario; sin ella (consulta entre servicios, ValidarLogin false) devuelve
-        /// el usuario por su nombre. 401 cuando no existe o la contraseña no coincide.
+        /// El ingreso a un proyecto (Proyecto dado, como el del navegador) pide la contraseña del usuario; la consulta entre
+        /// servicios (LoginUtils.ObtenerUsuarioLogin: sin contraseña ni proyecto, ValidarLogin false) devuelve el usuario
+        /// por su nombre. 401 cuando no existe o la contraseña falta o no coincide.
         /// </summary>
         static object Login(Almacen a, JObject b)
         {
             var u = a.UsuarioPorNombre((string)b["Usuario"]);
             string password = (string)b["Password"];
-            bool valido = u != null && (password != null ? password == (string)u["Password"] : (bool?)b["ValidarLogin"] != true);
+            bool consulta = password == null && string.IsNullOrEmpty((string)b["Proyecto"]) && (bool?)b["ValidarLogin"] != true;
+            bool valido = u != null && (consulta || password == (string)u["Password"]);
             if (!valido) throw new Rechazo(401, "Usuario o contraseña incorrectos");
+            // Cada ingreso abre una conexión nueva (la que informa el keep-alive, Aplicacion/PostEnviarConexion).
+            if (!consulta) u["IdConexion"] = Guid.NewGuid().ToString("N");
             return a.UsuarioCompleto(u);
         }
 
