@@ -8,6 +8,13 @@ namespace GarneRen.WebUtils {
 			// Requests for .axd handlers skip MVC routing.
 			routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
 
+			// Account/Login (adonde redirigen CerrarSesion y los controladores sin sesión): el login del sitio, Pruebas/Login.
+			routes.MapRoute(
+				name: "Login",
+				url: "Account/Login",
+				defaults: new { controller = "Pruebas", action = "Login" }
+			);
+
 			routes.MapRoute(
 				name: "Default",
 				url: "{controller}/{action}/{id}",

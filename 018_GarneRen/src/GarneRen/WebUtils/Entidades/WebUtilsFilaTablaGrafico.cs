@@ -13,6 +13,8 @@ namespace GarneRen.WebUtils.Entidades
 
         public WebUtilsFilaTablaGrafico()
         {
+            // Sin color (""): los gráficos toman los suyos (la torta compara el color recortado con "").
+            ColorHexadecimal = "";
             Valores = new List<double>();
         }
     }
