@@ -1,7 +1,7 @@
 // Test helper (link it into a test project, with ProcesoStandIn.cs): serves a web application of the repository (a part
 // folder holding Global.asax, Web.config and bin/) with the IIS stand-in (stubs/AspNetHost; AspNetHost.exe reaches the
 // test output through <ProjectReference Include="../../stubs/AspNetHost/AspNetHost.csproj" />) on a free 127.0.0.1 port.
-// The site is served from a temporary folder holding a copy of its Global.asax, Views/ and Web.config, the last with the
+// The site is served from a temporary folder holding a copy of its Global.asax, Views/, Recursos/ and Web.config, the last with the
 // given connection strings and appSettings put in (the stand-ins' ports are only known once they run), and a link to
 // its bin/.
 using System;
@@ -29,7 +29,7 @@ namespace Privenex.Tests.Shared
 
         /// <param name="parte">The site's folder under the repository root, e.g. "003_PrivenexCoordinadorApi".</param>
         /// <param name="conexiones">connectionStrings to set (name, connection string).</param>
-        /// <param name="ajustes">appSettings to set (key, value).</param>
+        /// <param name="ajustes">appSettings to set (key, value); "{Url}" in a value becomes the site's own URL.</param>
         /// <param name="rutaVirtual">The site's virtual path, e.g. "/WebApp".</param>
         public static AspNetHostStandIn Iniciar(string parte, IDictionary<string, string> conexiones = null, IDictionary<string, string> ajustes = null, string rutaVirtual = "/")
             => new AspNetHostStandIn(parte, conexiones ?? new Dictionary<string, string>(), ajustes ?? new Dictionary<string, string>(), rutaVirtual);
@@ -42,11 +42,12 @@ namespace Privenex.Tests.Shared
             Directory.CreateDirectory(Carpeta);
             File.Copy(Path.Combine(sitio, "Global.asax"), Path.Combine(Carpeta, "Global.asax"));
             CopiarCarpeta(Path.Combine(sitio, "Views"), Path.Combine(Carpeta, "Views"));
-            EscribirWebConfig(Path.Combine(sitio, "Web.config"), Path.Combine(Carpeta, "Web.config"), conexiones, ajustes);
+            CopiarCarpeta(Path.Combine(sitio, "Recursos"), Path.Combine(Carpeta, "Recursos"));
             Ejecutar("ln", "-s \"" + Path.Combine(sitio, "bin") + "\" \"" + Path.Combine(Carpeta, "bin") + "\"");
 
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AspNetHost.exe");
             Puerto = ProcesoStandIn.PuertoLibre();
+            EscribirWebConfig(Path.Combine(sitio, "Web.config"), Path.Combine(Carpeta, "Web.config"), conexiones, ajustes.ToDictionary(a => a.Key, a => a.Value.Replace("{Url}", Url)));
             proceso = new ProcesoStandIn(exe, "--dir \"" + Carpeta + "\" --port " + Puerto + " --vpath " + rutaVirtual, "escuchando", Carpeta);
             if (!proceso.Esperar(60))
             {
