@@ -1,7 +1,8 @@
 // Stands in for the remote Hyper-V host that the scripts reach through Invoke-Command (Start-VM, Stop-VM,
 // Get-VM -Name 'x'). The state of each machine ("Running"/"Off", per host) is kept in a text file, so it lasts
 // from one run of the program to the next: the file named by the environment variable HYPERV_STANDIN_ESTADO,
-// else hyperv-estado.txt beside the program. A machine not yet in the file is Off.
+// else hyperv-estado.txt beside the program, one line "host<TAB>name<TAB>state" per machine. The host's machines are
+// those lines: a name the host lacks gives an error record, as on Hyper-V.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -58,12 +59,11 @@ namespace System.Management.Automation
             {
                 var estados = Leer();
                 string clave = equipo + "\t" + nombre;
+                string estado;
+                if (!estados.TryGetValue(clave, out estado))
+                    throw new InvalidOperationException("Hyper-V no pudo encontrar una máquina virtual con el nombre \"" + nombre + "\" en " + equipo + ".");
                 if (verbo == "get")
-                {
-                    string estado;
-                    if (!estados.TryGetValue(clave, out estado)) estado = "Off";
                     return new[] { new PSObject(new Dictionary<string, object> { { "Name", nombre }, { "State", estado }, { "ComputerName", equipo } }) };
-                }
                 estados[clave] = verbo == "start" ? "Running" : "Off";
                 Escribir(estados);
                 return Enumerable.Empty<PSObject>();

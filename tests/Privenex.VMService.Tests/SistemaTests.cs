@@ -16,7 +16,7 @@ namespace Privenex.VMService.Tests
         public void MonitorearEnciendeDedicadasApagaLasLibresYDejaUnaEnEspera()
         {
             string estados = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            File.WriteAllLines(estados, new[] { "127.0.0.1\tVM2\tRunning", "127.0.0.1\tVM3\tRunning" });
+            File.WriteAllLines(estados, new[] { "127.0.0.1\tVM1\tOff", "127.0.0.1\tVM2\tRunning", "127.0.0.1\tVM3\tRunning", "127.0.0.1\tVM4\tOff" });
             Environment.SetEnvironmentVariable("HYPERV_STANDIN_ESTADO", estados);
             using (var servidor = SqlServerStandIn.Iniciar(new[] { "Coordinador=sql/Coordinador.sql" }))
             using (var db = new SqlConnection(servidor.CadenaConexion("Coordinador")))
@@ -42,7 +42,7 @@ namespace Privenex.VMService.Tests
                 var hyperV = File.ReadAllLines(estados).Select(l => l.Split('\t')).ToDictionary(p => p[1], p => p[2]);
                 Assert.Equal("Running", hyperV["VM1"]);
                 Assert.Equal("Running", hyperV["VM2"]);
-                Assert.False(hyperV.ContainsKey("VM4"));
+                Assert.Equal("Off", hyperV["VM4"]);
             }
             File.Delete(estados);
         }
