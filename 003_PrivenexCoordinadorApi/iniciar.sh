@@ -7,6 +7,8 @@ set -e
 cd "$(dirname "$0")"
 mono ../stubs/SqlServer/bin/Debug/SqlServer.exe --port 14330 --data bin/datos-coordinador --script Coordinador=../042_PrivenexVMService/sql/Coordinador.sql > bin/sqlserver.log 2>&1 &
 servidor=$!
-trap 'kill $servidor' EXIT
+trap 'kill $servidor $sitio 2>/dev/null' EXIT
 for i in $(seq 1 120); do grep -q "listening on" bin/sqlserver.log && break; sleep 1; done
-mono ../stubs/AspNetHost/bin/Debug/AspNetHost.exe --dir . --port 5101
+mono ../stubs/AspNetHost/bin/Debug/AspNetHost.exe --dir . --port 5101 &
+sitio=$!
+wait $sitio

@@ -17,4 +17,6 @@ procesos+=($!)
 for i in $(seq 1 120); do grep -q "listening on" bin/sqlserver.log && break; sleep 1; done
 (cd ../003_PrivenexCoordinadorApi && exec mono ../stubs/AspNetHost/bin/Debug/AspNetHost.exe --dir . --port 5101) > bin/coordinadorapi.log 2>&1 &
 procesos+=($!)
-mono ../stubs/AspNetHost/bin/Debug/AspNetHost.exe --dir . --port 5102 --vpath /WebApp
+mono ../stubs/AspNetHost/bin/Debug/AspNetHost.exe --dir . --port 5102 --vpath /WebApp &
+procesos+=($!)
+wait $!

@@ -47,7 +47,7 @@ namespace Privenex.Coordinador.Interfaces.Shared
             {
                 // SCOPE_IDENTITY returns the new row's identity from this insert only, and Single
                 // throws if the batch yields no row.
-                return connection.Query<int>("INSERT INTO [dbo].[Coordinador_VmLogs] (LogString, LogVmId) VALUES(@LogString, @LogVmId); SELECT SCOPE_IDENTITY();", TheLog.AsDynamicParameters(ignoreParameters: new[] { "Id", "CreatedAt" }))
+                return connection.Query<int>("INSERT INTO [dbo].[Coordinador_VmLogs] (LogString, LogSessionId, LogVmId) VALUES(@LogString, @LogSessionId, @LogVmId); SELECT SCOPE_IDENTITY();", TheLog.AsDynamicParameters(ignoreParameters: new[] { "Id", "CreatedAt" }))
                     .Single();
             }
         }
