@@ -1,4 +1,5 @@
 using Privenex.Coordinador.Interfaces.Models;
+using Privenex.JaldeMex.GeneralLIb.Models;
 using Privenex.JaldeMex.GeneralLIb.Util;
 using MimeKit;
 using System;
@@ -119,7 +120,9 @@ namespace Privenex.Coordinador.Api.Controllers
 
 		private string GetIpDir(string Ip)
 		{
-			var directoryInfo = Directory.CreateDirectory(@"C:\SitiosWeb\Coordinador\Api\Files\" + Ip.Replace(".", ""));
+			// Folder of the uploaded files: the appSetting RutaCarpetaArchivos, else the site's folder of old.
+			var filesDir      = AppSettings.Instance["RutaCarpetaArchivos"] ?? @"C:\SitiosWeb\Coordinador\Api\Files\";
+			var directoryInfo = Directory.CreateDirectory(Path.Combine(filesDir, Ip.Replace(".", "")));
 
 			return directoryInfo.FullName;
 		}

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
@@ -14,7 +15,8 @@ namespace Privenex.JaldeMex.GeneralLIb.Util
             {
                 // Connecting a UDP socket sends no packet. It only makes the OS pick the local
                 // IPv4 address of the outbound route.
-                socket.Connect("8.8.8.8", 65530);
+                // The address is the appSetting IpDestinoIpLocal, else 8.8.8.8.
+                socket.Connect(ConfigurationManager.AppSettings["IpDestinoIpLocal"] ?? "8.8.8.8", 65530);
                 return (socket.LocalEndPoint as IPEndPoint)?.Address?.ToString();
             }
         }
