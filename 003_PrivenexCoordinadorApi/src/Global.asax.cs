@@ -28,6 +28,7 @@ namespace Privenex.Coordinador.Api
 			{
 				Controllers.Shared.Db       = new CoordinadorDb();
 				Controllers.Shared.VmService = new VMService.Sistema();
+				Controllers.Shared.TokenService = new Token.Access();
 			}
 			catch (Exception e)
 			{

@@ -4,6 +4,8 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Net;
 using Dapper;
+using Privenex.Coordinador.Interfaces.Models;
+using Privenex.Coordinador.Interfaces.Shared;
 using Privenex.Tests.Shared;
 using Xunit;
 
@@ -22,9 +24,13 @@ namespace Privenex.Coordinador.Api.Tests
             {
                 string cadena = Sql.CadenaConexion("Coordinador");
                 Api = AspNetHostStandIn.Iniciar("003_PrivenexCoordinadorApi", new Dictionary<string, string> { ["Server"] = cadena, ["ServerProduccion"] = cadena });
+                File.WriteAllText(Path.Combine(Api.Carpeta, "hyperv-estado.txt"), "127.0.0.1\tVM2\tOff\n");
                 using (var db = Conexion())
                 {
                     db.Execute("INSERT INTO VMS_MaquinasRensatix (Nombre, IP) VALUES ('VM1', '10.0.0.1')");
+                    // VM2: off, on the Hyper-V host of the stand-in (its state file beside the site).
+                    db.Execute("INSERT INTO VMS_MaquinasRensatix (Nombre, IP) VALUES ('VM2', '10.0.0.2')");
+                    db.Execute("INSERT INTO VMS_MaquinasMasterTableEstado (ID_MaquinaRensatix, ID_MaquinaEstado) VALUES (2, 2)");
                     db.Execute("INSERT INTO Coordinador_Sessions (Token, ServiceId, UserId, VirtualMachineId, DurationSeconds, Active) VALUES ('activo', 2, 1, 1, 600, 1)");
                     db.Execute("INSERT INTO Coordinador_Sessions (Token, ServiceId, UserId, VirtualMachineId, DurationSeconds, Active) VALUES ('terminado', 2, 1, 1, 600, 0)");
                 }
@@ -57,6 +63,30 @@ namespace Privenex.Coordinador.Api.Tests
             Assert.Equal(HttpStatusCode.OK, estado);
             Assert.InRange(int.Parse(cuerpo), 500, 600);
             Assert.Equal((HttpStatusCode.OK, "0"), sitio.Api.Get("api/Session/LifeSpan?Token=desconocido"));
+        }
+
+        [Fact]
+        public void SessionUrlAbreUnaSesionEnLaMaquinaYLaEnciende()
+        {
+            var api = new CoordinadorApi(sitio.Api.Url + "api/");
+
+            var respuesta = api.GetUrl(1, 2, CoordinadorServices.Cabina, null);
+
+            Assert.True(respuesta.ApiResponse != null, respuesta.ExceptionBodyText + sitio.Api.Salida);
+            Assert.Equal("http://10.0.0.2/", respuesta.ApiResponse.Url.AbsoluteUri);
+            Assert.True(respuesta.ApiResponse.AccessDelaySeconds > 0);
+            Assert.Contains("VM2\tRunning", File.ReadAllText(Path.Combine(sitio.Api.Carpeta, "hyperv-estado.txt")));
+            using (var db = sitio.Conexion())
+                Assert.Equal((2, 1, 3600, true), db.QuerySingle<(int, int, int, bool)>("SELECT VirtualMachineId, ServiceId, DurationSeconds, Active FROM Coordinador_Sessions WHERE Token = @Token", new { respuesta.ApiResponse.Token }));
+        }
+
+        [Fact]
+        public void SessionVmLogGuardaElMensajeConLaSesionActivaDeLaMaquina()
+        {
+            Assert.Equal((HttpStatusCode.OK, "OK"), sitio.Api.Get("api/Session/VmLog?Ip=10.0.0.1&Message=listo"));
+
+            using (var db = sitio.Conexion())
+                Assert.Equal(("activo", 1), db.QuerySingle<(string, int)>("SELECT s.Token, l.LogVmId FROM Coordinador_VmLogs l JOIN Coordinador_Sessions s ON s.Id = l.LogSessionId WHERE l.LogString = 'listo'"));
         }
 
         [Fact]

@@ -4,6 +4,9 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
+using System.Text;
+using System.Text.RegularExpressions;
 using Dapper;
 using Privenex.Tests.Shared;
 using Xunit;
@@ -11,21 +14,53 @@ using Xunit;
 namespace Privenex.Coordinador.WebApp.Tests
 {
     /// <summary>The Coordinador web application (005's controllers in their host) under the IIS stand-in at /WebApp,
-    /// against the Coordinador database on the SQL Server stand-in and the Login API stand-in.</summary>
+    /// against the Coordinador database on the SQL Server stand-in, the Login API stand-in and the Coordinador API (003)
+    /// with the Hyper-V host of the System.Management.Automation stand-in. Machines VM1-VM3 (10.0.0.1-3, off); the
+    /// Login's admin (Coordinador admin) has VM1 and VM2, its operador only VM3, both with the Cabina service.</summary>
     public sealed class CoordinadorWebAppTests : IClassFixture<CoordinadorWebAppTests.Sitio>
     {
         public sealed class Sitio : IDisposable
         {
             public readonly SqlServerStandIn Sql = SqlServerStandIn.Iniciar(new[] { "Coordinador=sql/Coordinador.sql" });
             public readonly LoginApiStandIn Login = LoginApiStandIn.Iniciar();
+            public readonly AspNetHostStandIn Api;
             public readonly AspNetHostStandIn Web;
+            public readonly int AdminId;
 
             public Sitio()
             {
                 string cadena = Sql.CadenaConexion("Coordinador");
-                Web = AspNetHostStandIn.Iniciar("005_PrivenexCoordinadorWebAppControl",
-                    new Dictionary<string, string> { ["Server"] = cadena, ["ServerProduccion"] = cadena },
-                    LoginApiStandIn.ClavesUrl.ToDictionary(k => k, k => Login.Url), "/WebApp");
+                var conexiones = new Dictionary<string, string> { ["Server"] = cadena, ["ServerProduccion"] = cadena };
+                Api = AspNetHostStandIn.Iniciar("003_PrivenexCoordinadorApi", conexiones);
+                var ajustes = LoginApiStandIn.ClavesUrl.ToDictionary(k => k, k => Login.Url);
+                ajustes["CoordinadorApi"] = Api.Url + "api/";
+                Web = AspNetHostStandIn.Iniciar("005_PrivenexCoordinadorWebAppControl", conexiones, ajustes, "/WebApp");
+                File.WriteAllLines(Path.Combine(Api.Carpeta, "hyperv-estado.txt"), new[] { "127.0.0.1\tVM1\tOff", "127.0.0.1\tVM2\tOff", "127.0.0.1\tVM3\tOff" });
+                using (var db = Conexion())
+                {
+                    for (int i = 1; i <= 3; i++)
+                    {
+                        db.Execute("INSERT INTO VMS_MaquinasRensatix (Nombre, IP) VALUES (@Nombre, @IP)", new { Nombre = "VM" + i, IP = "10.0.0." + i });
+                        db.Execute("INSERT INTO VMS_MaquinasMasterTableEstado (ID_MaquinaRensatix, ID_MaquinaEstado) VALUES (@i, 2)", new { i });
+                    }
+                    foreach (var (login, admin, maquinas) in new[] { (1, true, new[] { 1, 2 }), (2, false, new[] { 3 }) })
+                    {
+                        int id = db.QuerySingle<int>("INSERT INTO Coordinador_Users (Username, Admin, LoginUtilsId) VALUES (@login, @admin, @login); SELECT CAST(SCOPE_IDENTITY() AS int)", new { login, admin });
+                        if (admin) AdminId = id;
+                        db.Execute("INSERT INTO Coordinador_Users_Services (UserId, ServiceId) VALUES (@id, 1)", new { id });
+                        foreach (int maquina in maquinas)
+                            db.Execute("INSERT INTO Coordinador_Users_VirtualMachines (UserId, VirtualMachineId) VALUES (@id, @maquina)", new { id, maquina });
+                    }
+                }
+            }
+
+            /// <summary>Logs in as a browser does (the WebUtils login posts to WebUtilsLogin/Login) and keeps the cookies.</summary>
+            public CookieContainer Ingresar(string usuario, string clave)
+            {
+                var cookies = new CookieContainer();
+                var (estado, respuesta) = Web.Post("WebUtilsLogin/Login", "Usuario=" + Uri.EscapeDataString(usuario) + "&Password=" + clave + "&Proyecto=Privenex.Coordinador.WebApp&ValidarLogin=true", cookies);
+                Assert.True(estado == HttpStatusCode.OK && respuesta.Contains(usuario), respuesta + Web.Salida);
+                return cookies;
             }
 
             public SqlConnection Conexion() => new SqlConnection(Sql.CadenaConexion("Coordinador"));
@@ -33,6 +68,7 @@ namespace Privenex.Coordinador.WebApp.Tests
             public void Dispose()
             {
                 Web.Dispose();
+                Api.Dispose();
                 Login.Dispose();
                 Sql.Dispose();
             }
@@ -53,13 +89,92 @@ namespace Privenex.Coordinador.WebApp.Tests
         }
 
         [Fact]
+        public void HomeMachinesListaLasMaquinasYCompartirAbreUnaSesionEnUnaLibre()
+        {
+            var cookies = sitio.Ingresar("admin@privenex.example", "Admin.2024");
+
+            var (estado, pagina) = sitio.Web.Get("Home/Machines", cookies);
+            Assert.True(estado == HttpStatusCode.OK, pagina + sitio.Web.Salida);
+            Assert.Contains("<td>VM1</td>", pagina);
+            Assert.Contains("<td>VM2</td>", pagina);
+
+            (estado, pagina) = sitio.Web.Post("Home/Compartir", "UserId=" + sitio.AdminId + "&MachineId=2", cookies);
+            Assert.True(estado == HttpStatusCode.OK, pagina + sitio.Web.Salida + sitio.Api.Salida);
+            Assert.Contains("\"link\":\"http://10.0.0.2/\"", pagina);
+            string token = Regex.Match(pagina, "\"token\":\"([^\"]+)\"").Groups[1].Value;
+            Assert.NotEqual("", token);
+            // The machine reports it is ready (Session/VmStart) and gets that session's token.
+            Assert.Equal((HttpStatusCode.OK, token), sitio.Api.Get("api/Session/VmStart?Ip=10.0.0.2"));
+        }
+
+        [Fact]
+        public void HomeMachinesLlevaAlUsuarioDeUnaSolaMaquinaALaPaginaDeCarga()
+        {
+            var cookies = sitio.Ingresar("operador@privenex.example", "Operador.2024");
+
+            var (estado, pagina) = sitio.Web.Get("Home/Machines", cookies);
+            Assert.True(estado == HttpStatusCode.OK, pagina + sitio.Web.Salida + sitio.Api.Salida);
+            Assert.Contains("Iniciando la máquina VM3", pagina);
+            Assert.Contains("url=http://10.0.0.3/", pagina);
+            string token = Regex.Match(pagina, "Token de la sesión: (\\S+)<").Groups[1].Value;
+
+            // Back on the page, the token kept in the browser's cookie resumes the same session.
+            (estado, pagina) = sitio.Web.Get("Home/Machines", cookies);
+            Assert.Contains("Token de la sesión: " + token + "<", pagina);
+            using (var db = sitio.Conexion())
+                Assert.Equal(1, db.QuerySingle<int>("SELECT COUNT(*) FROM Coordinador_Sessions WHERE VirtualMachineId = 3"));
+        }
+
+        [Fact]
+        public void OuterUploadFilesSubeLosArchivosALaApi()
+        {
+            var (estado, pagina) = sitio.Web.Get("Outer/UploadFiles?Ip=10.0.0.1");
+            Assert.True(estado == HttpStatusCode.OK, pagina + sitio.Web.Salida);
+            Assert.Contains("<input type=\"hidden\" name=\"Inner\" value=\"True\" />", pagina);
+
+            // The browser posts the form to its action, the API's File/VmUpload.
+            string accion = Regex.Match(pagina, "action=\"([^\"]+)\"").Groups[1].Value;
+            using (var cliente = new HttpClient())
+            using (var formulario = new MultipartFormDataContent())
+            {
+                foreach (Match campo in Regex.Matches(pagina, "type=\"hidden\" name=\"(\\w+)\" value=\"([^\"]*)\""))
+                    formulario.Add(new StringContent(campo.Groups[2].Value), campo.Groups[1].Value);
+                formulario.Add(new ByteArrayContent(Encoding.ASCII.GetBytes("%PDF-1.4\n%%EOF")), "files", "factura.pdf");
+                var respuesta = cliente.PostAsync(accion, formulario).Result;
+                Assert.True(respuesta.StatusCode == HttpStatusCode.OK, accion + respuesta.Content.ReadAsStringAsync().Result + sitio.Api.Salida);
+            }
+
+            Assert.True(File.Exists(Path.Combine(sitio.Api.Carpeta, "App_Data", "Archivos", "10001", "factura.pdf")));
+        }
+
+        [Fact]
+        public void OuterDownloadDaElArchivoYDeleteLoBorra()
+        {
+            string carpeta = Path.Combine(sitio.Api.Carpeta, "subidos");
+            Directory.CreateDirectory(carpeta);
+            using (var db = sitio.Conexion())
+                foreach (string nombre in new[] { "bajar.txt", "borrar.txt" })
+                {
+                    File.WriteAllText(Path.Combine(carpeta, nombre), "[DDT] " + nombre);
+                    db.Execute("INSERT INTO Coordinador_VmFiles (FileName, FilePath, VmId, Hash) VALUES (@nombre, @ruta, 2, @nombre)", new { nombre, ruta = Path.Combine(carpeta, nombre) });
+                }
+
+            Assert.Equal((HttpStatusCode.OK, "[DDT] bajar.txt"), sitio.Web.Get("Outer/Download?Ip=10.0.0.2&FileName=bajar.txt"));
+            var (estado, _) = sitio.Web.Get("Outer/Delete?Ip=10.0.0.2&FileName=borrar.txt");
+            Assert.Equal(HttpStatusCode.Found, estado);
+
+            Assert.False(File.Exists(Path.Combine(carpeta, "bajar.txt")) || File.Exists(Path.Combine(carpeta, "borrar.txt")));
+            using (var db = sitio.Conexion())
+                Assert.Equal(new[] { "bajar.txt True True", "borrar.txt False True" }, db.Query<(string, bool, bool)>("SELECT FileName, Downloaded, Deleted FROM Coordinador_VmFiles WHERE VmId = 2 ORDER BY FileName").Select(f => f.Item1 + " " + f.Item2 + " " + f.Item3));
+        }
+
+        [Fact]
         public void OuterListFilesListaLosArchivosDeLaMaquinaDelToken()
         {
             string archivo = Path.Combine(sitio.Web.Carpeta, "despacho.txt");
             File.WriteAllText(archivo, "[DDT]");
             using (var db = sitio.Conexion())
             {
-                db.Execute("INSERT INTO VMS_MaquinasRensatix (Nombre, IP) VALUES ('VM1', '10.0.0.1')");
                 db.Execute("INSERT INTO Coordinador_Sessions (Token, ServiceId, UserId, VirtualMachineId, DurationSeconds, Active) VALUES ('terminado', 2, 1, 1, 600, 0)");
                 db.Execute("INSERT INTO Coordinador_VmFiles (FileName, FilePath, VmId, Hash) VALUES ('despacho.txt', @archivo, 1, 'abc')", new { archivo });
             }

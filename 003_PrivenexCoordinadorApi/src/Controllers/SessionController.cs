@@ -1,7 +1,9 @@
 using Privenex.Coordinador.Interfaces;
 using Privenex.Coordinador.Interfaces.Models;
 using GarneRen.General.Entidades.WebService.Enums;
+using Privenex.JaldeMex.GeneralLIb.Util;
 using System;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text;
@@ -33,6 +35,59 @@ namespace Privenex.Coordinador.Api.Controllers
                 Log(ex);
                 return new HttpResponseMessage(HttpStatusCode.InternalServerError);
             }
+        }
+
+        // Seconds a machine that was just started is given before its session is reached.
+        const int FreshlyStartedDelaySeconds = 60;
+
+        [HttpGet]
+        [ActionName("Url")]
+        public HttpResponseMessage GetUrl(int UserId, int VmId, int ServiceId, int? DurationSeconds = null, string Token = null)
+        {
+            try
+            {
+                // With the token of an active session on this machine, that session is answered again.
+                Session session = string.IsNullOrWhiteSpace(Token) ? null : Shared.Db.GetSessionByToken(Token);
+                if (session != null && session.VirtualMachineId == VmId)
+                    return UrlResponseMessage(session, 0);
+
+                Service service = Shared.Db.GetServices(ServiceId).FirstOrDefault();
+                if (service == null)
+                    return BadRequestResponse("Service " + ServiceId + " not found.");
+
+                VirtualMachine vm = Shared.VmService.GetVm(VmId);
+                if (vm == null)
+                {
+                    Log("The Vm " + VmId + " could not be started.", TipoLogEnum.Info);
+                    return InternalServerError("The Vm " + VmId + " could not be started.");
+                }
+
+                session = new Session
+                {
+                    Token = Shared.TokenService.GetToken(),
+                    ServiceId = service.Id,
+                    UserId = UserId,
+                    VirtualMachineId = vm.ID,
+                    DurationSeconds = DurationSeconds ?? service.ServiceLifeSpanSeconds,
+                    Active = true,
+                    Url = new UriBuilder(Uri.UriSchemeHttp, vm.IP).Uri.AbsoluteUri
+                };
+                session.Id = Shared.Db.CreateSession(session);
+                Log("Session created: " + session, TipoLogEnum.Info);
+
+                return UrlResponseMessage(session, vm.FreshlyStarted ? FreshlyStartedDelaySeconds : 0);
+            }
+            catch (Exception ex)
+            {
+                Log(ex);
+                return InternalServerError("Internal Server Error");
+            }
+        }
+
+        HttpResponseMessage UrlResponseMessage(Session TheSession, int AccessDelaySeconds)
+        {
+            var response = new UrlResponse { Url = new Uri(TheSession.Url), Token = TheSession.Token, AccessDelaySeconds = AccessDelaySeconds };
+            return Ok(new StringContent(response.ToJson(), Encoding.UTF8, "application/json"));
         }
 
         [HttpGet]

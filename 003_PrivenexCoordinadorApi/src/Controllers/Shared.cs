@@ -8,5 +8,6 @@ namespace Privenex.Coordinador.Api.Controllers
     {
         public static CoordinadorDb Db;
         public static IVmService VmService;
+        public static ITokenService TokenService;
     }
 }
