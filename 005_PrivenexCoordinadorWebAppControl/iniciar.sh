@@ -15,6 +15,8 @@ procesos+=($!)
 mono ../stubs/LoginApi/bin/Debug/LoginApi.exe --port 5091 > bin/loginapi.log 2>&1 &
 procesos+=($!)
 for i in $(seq 1 120); do grep -q "listening on" bin/sqlserver.log && break; sleep 1; done
-(cd ../003_PrivenexCoordinadorApi && exec mono ../stubs/AspNetHost/bin/Debug/AspNetHost.exe --dir . --port 5101) > bin/coordinadorapi.log 2>&1 &
+(cd ../003_PrivenexCoordinadorApi && LANG=es_AR.UTF-8 exec mono ../stubs/AspNetHost/bin/Debug/AspNetHost.exe --dir . --port 5101) > bin/coordinadorapi.log 2>&1 &
 procesos+=($!)
-mono ../stubs/AspNetHost/bin/Debug/AspNetHost.exe --dir . --port 5102 --vpath /WebApp
+LANG=es_AR.UTF-8 mono ../stubs/AspNetHost/bin/Debug/AspNetHost.exe --dir . --port 5102 --vpath /WebApp &
+procesos+=($!)
+wait $!
