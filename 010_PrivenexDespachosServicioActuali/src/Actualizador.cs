@@ -1007,6 +1007,8 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Logica
                 {
                     File.Move(archivo, rutaCarpetaArchivosRensatixXml + "/" + Path.GetFileName(archivo));
                 }
+                // The Base64Automatizador loader is not part of this cycle, so its Error folder may not exist.
+                if (Directory.Exists(rutaCarpetaArchivosRensatixBase64Automatizador + "/Error"))
                 foreach (string archivo in Directory.GetFiles(rutaCarpetaArchivosRensatixBase64Automatizador + "/Error"))
                 {
                     File.Move(archivo, rutaCarpetaArchivosRensatixBase64Automatizador + "/" + Path.GetFileName(archivo));

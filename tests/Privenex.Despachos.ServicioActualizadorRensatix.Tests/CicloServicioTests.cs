@@ -1,9 +1,11 @@
 using System;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Xml.Linq;
 using Dapper;
 using Privenex.Tests.Shared;
@@ -12,15 +14,15 @@ using Xunit;
 namespace Privenex.Despachos.ServicioActualizadorRensatix.Tests
 {
     /// <summary>
-    /// One cycle of the service (Service1's timer handler: MoverArchivosError, the three loaders, ProcesarDatosRensatix) on
-    /// folders of Rensatix files, against the SQL Server stand-in with 007's Despachos.sql and the linked PrivenexMOAServer.
-    /// The Login API is not running (UrlApiLogin points at a closed port): the cycle goes on with empty lists.
+    /// Two cycles of the service (Service1's timer handler: MoverArchivosError, the three loaders, ProcesarDatosRensatix) on
+    /// folders of Rensatix files, the files of the first cycle's Error folders mended before the second (ProcesarConError=1), against the SQL Server stand-in with 007's Despachos.sql and the linked PrivenexMOAServer.
+    /// The Login API is not running (UrlApiLogin points at a closed port): the cycle goes on with empty lists. The cycle runs
+    /// in the culture of the service's machines, es-AR (the README starts it with LANG=es_AR.UTF-8).
     /// </summary>
     public class CicloServicioTests : IDisposable
     {
         const string Oficializado = "24001IC04000123A";
         const string Base64Despacho = "24001IC04000124B";
-        const string Reintento = "24001IC04000125C";
         const string Despachante = "20999999995";
         const string ImpoExpo = "30700000001";
 
@@ -56,7 +58,7 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Tests
             string declaracion = "<Data>"
                 + "<IEXTS><row OFIC=\"" + Oficializado + "\" IDDT=\"" + Oficializado + "\" IEXT=\"PROPIO-9\" CDDTAGR=\"" + Despachante + "\" NDDTIMMIOE=\"" + ImpoExpo + "\" REF=\"PED-77\" FOFIC=\"" + hoy + " 10:15:00\" USR=\"operador\" /></IEXTS>"
                 + "<DDT><row IDDT=\"" + Oficializado + "\" ISTA=\"IC04\" CDDTAGR=\"" + Despachante + "\" NDDTIMMIOE=\"" + ImpoExpo + "\" CDDTBUR=\"001\" CDDTDEVFOB=\"DOL\" MDDTFOB=\"1500\" CDDTETA=\"OFIC\" LDDTNOMIOE=\"IMPORTADORA SA\" DDDTOFICIA=\"" + hoy + "\" /></DDT>"
-                + "<ART><row IDDT=\"" + Oficializado + "\" NARTEXT=\"1\" IESPNCE=\"8471.30.12.000\" CARTPAYORI=\"CN\" MARTFOB=\"1500\" /></ART>"
+                + "<ART><row IDDT=\"" + Oficializado + "\" NARTEXT=\"1\" IESPNCE=\"8471.30.12.000\" CARTPAYORI=\"CN\" MARTFOB=\"1500\" MARTUNITAR=\"12.5\" /></ART>"
                 + "<CPL><row NART=\"0000\" CCPL=\"NRO.REF.INTERNA\" MCPL=\"PED-77\" /><row NART=\"0001\" CCPL=\"MARCA\" MCPL=\"ACME\" /></CPL>"
                 + "<DVD><row NART=\"0000\" CDVDDOC=\"FACTURACOMERCIAL\" LDVDREFDOC=\"A-0001-00001234\" CDVDPRSDOC=\"S\" /></DVD>"
                 + "<LIT><row CLITTAX=\"010\" CLITTYP=\"P\" MLIT=\"120\" /><row CLITTAX=\"011\" CLITTYP=\"G\" MLIT=\"10\" /></LIT>"
@@ -71,29 +73,28 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Tests
             Escribir("Json", "provisorio.json", "{\"xml\":\"<Data><IEXTS><row OFIC=\\\"24001IC0400\\\" /></IEXTS></Data>\"}");
             Escribir("Base64", "b64.json", "{\"xml\":\"" + base64 + "\",\"Codificacion\":8}");
             Escribir("Xml", "sinIEXTS.xml", "<Data><DDT><row ISTA=\"IC04\" /></DDT></Data>");
-            Escribir(Path.Combine("Xml", "Error"), "reintento.xml", "<Data><IEXTS><row OFIC=\"" + Reintento + "\" /></IEXTS></Data>");
-            // MoverArchivosError lists the four Error folders: earlier cycles leave three; the Automatizador one is made by hand.
-            foreach (var entrada in new[] { "Json", "Base64", "Base64Automatizador" }) { Directory.CreateDirectory(Path.Combine(Carpeta(entrada), "Error")); }
-
-            var dominio = AppDomain.CreateDomain("ciclo", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = EscribirConfiguracion() });
-            try
+            Escribir("Json", "sinIEXTS.json", "{\"xml\":\"<Data><DDT><row ISTA=\\\"IC04\\\" /></DDT></Data>\"}");
+            Escribir("Base64", "roto.json", "{\"xml\":\"no es Base64\",\"Codificacion\":8}");
+            Func<string, string> reintento = ofic => "<Data><IEXTS><row OFIC=\"" + ofic + "\" /></IEXTS></Data>";
+            EjecutarCiclos(() =>
             {
-                ((EjecutorCiclo)dominio.CreateInstanceAndUnwrap(typeof(EjecutorCiclo).Assembly.FullName, typeof(EjecutorCiclo).FullName)).EjecutarCiclo();
-            }
-            finally
-            {
-                AppDomain.Unload(dominio);
-            }
+                // The first cycle left what it could not read in the Error folders it made; each file is mended there.
+                File.WriteAllText(Path.Combine(Carpeta("Xml"), "Error", "sinIEXTS.xml"), reintento("24001IC04000125C"));
+                File.WriteAllText(Path.Combine(Carpeta("Json"), "Error", "sinIEXTS.json"), "{\"xml\":\"" + reintento("24001IC04000126D").Replace("\"", "\\\"") + "\"}");
+                File.WriteAllText(Path.Combine(Carpeta("Base64"), "Error", "roto.json"), "{\"xml\":\"" + Convert.ToBase64String(Encoding.UTF8.GetBytes(reintento("24001IC04000127E"))) + "\",\"Codificacion\":8}");
+            });
 
             Assert.True(File.Exists(Path.Combine(Carpeta("Json"), "Procesados", "ok.json")), servidor.Salida);
             Assert.True(File.Exists(Path.Combine(Carpeta("Json"), "Provisorios", "provisorio.json")));
             Assert.True(File.Exists(Path.Combine(Carpeta("Base64"), "Procesados", "b64.json")));
-            Assert.True(File.Exists(Path.Combine(Carpeta("Xml"), "Error", "sinIEXTS.xml")));
-            Assert.True(File.Exists(Path.Combine(Carpeta("Xml"), "Procesados", "reintento.xml")));
+            foreach (var reintentado in new[] { "Xml/sinIEXTS.xml", "Json/sinIEXTS.json", "Base64/roto.json" })
+            {
+                Assert.True(File.Exists(Path.Combine(Carpeta(Path.GetDirectoryName(reintentado)), "Procesados", Path.GetFileName(reintentado))), reintentado);
+            }
 
             using (var db = new SqlConnection(servidor.CadenaConexion("Despachos")))
             {
-                Assert.Equal(3, db.ExecuteScalar<int>("select count(*) from Rensatix_IEXTS"));
+                Assert.Equal(new[] { Oficializado, Base64Despacho, "24001IC04000125C", "24001IC04000126D", "24001IC04000127E" }, db.Query<string>("select OFIC from Rensatix_IEXTS order by OFIC"));
                 Assert.Equal(1, db.ExecuteScalar<int>("select count(*) from Rensatix_IMP where NroDespacho = @Oficializado", new { Oficializado }));
                 foreach (var tabla in new[] { "Rensatix_DDT", "Rensatix_ART", "Rensatix_CPL", "Rensatix_DVD", "Rensatix_LIT", "Rensatix_LQA" })
                 {
@@ -112,6 +113,7 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Tests
 
                 Assert.Equal(new[] { "1", "2" }, db.Query<string>("select NroItem from Item where NroDespacho = @Oficializado order by NroItem", new { Oficializado }));
                 Assert.Equal("8471.30.12.000", db.ExecuteScalar<string>("select PosicionArancelaria from Item where NroItem = '1'"));
+                Assert.Equal(12.5f, db.ExecuteScalar<float>("select PrecioUnitario from Item where NroItem = '1'"));
                 Assert.NotNull(db.ExecuteScalar<DateTime?>("select FechaTransferido from PrivenexMOAServer.dbo.Rensatix_ART"));
 
                 Assert.Equal("PED-77", db.ExecuteScalar<string>("select Valor from Despacho_InformacionComplementaria where NroDespacho = @Oficializado and Codigo = 'NRO.REF.INTERNA'", new { Oficializado }));
@@ -119,6 +121,26 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Tests
                 Assert.Equal("A-0001-00001234", db.ExecuteScalar<string>("select Referencia from Despacho_Documentos where NroDespacho = @Oficializado and Codigo = 'FACTURACOMERCIAL'", new { Oficializado }));
                 Assert.Equal(new[] { "010", "011" }, db.Query<string>("select CodigoConcepto from Despacho_Liquidacion where NroDespacho = @Oficializado order by NroLinea", new { Oficializado }));
                 Assert.Equal("2", db.ExecuteScalar<string>("select NroLinea from Item_Liquidacion where NroDespacho = @Oficializado and CodigoConcepto = '010'", new { Oficializado }));
+            }
+        }
+
+        /// <summary>
+        /// A cycle of the service, the action, and another cycle, in one AppDomain (one service object) whose config file is
+        /// the service's (so nothing read the settings before; Mono 6.8 can't load a second such domain in one process).
+        /// </summary>
+        void EjecutarCiclos(Action entreCiclos)
+        {
+            var dominio = AppDomain.CreateDomain("ciclo", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = EscribirConfiguracion() });
+            try
+            {
+                var ejecutor = (EjecutorCiclo)dominio.CreateInstanceAndUnwrap(typeof(EjecutorCiclo).Assembly.FullName, typeof(EjecutorCiclo).FullName);
+                ejecutor.EjecutarCiclo();
+                entreCiclos();
+                ejecutor.EjecutarCiclo();
+            }
+            finally
+            {
+                AppDomain.Unload(dominio);
             }
         }
 
@@ -149,12 +171,16 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Tests
         }
     }
 
-    /// <summary>Runs one cycle of Service1 (its timer handler) in the AppDomain it is created in.</summary>
+    /// <summary>Runs one cycle of Service1 (its timer handler) in the AppDomain it is created in, under es-AR.</summary>
     public class EjecutorCiclo : MarshalByRefObject
     {
+        Service1 servicio;
+
         public void EjecutarCiclo()
         {
-            var servicio = new Service1();
+            var cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-AR");
+            if (servicio == null) { servicio = new Service1(); }
             try
             {
                 typeof(Service1).GetMethod("mytimer_Elapsed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(servicio, new object[] { null, null });
@@ -162,6 +188,7 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Tests
             finally
             {
                 ((System.Timers.Timer)typeof(Service1).GetField("mytimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(servicio)).Enabled = false;
+                Thread.CurrentThread.CurrentCulture = cultura;
             }
         }
     }
