@@ -14,7 +14,9 @@ namespace LoginApiServidor
         {
             int puerto = int.Parse(Opcion(args, "--port", "Puerto", "5091"));
             string datos = Opcion(args, "--datos", "ArchivoDatos", "datos.json");
-            if (!Path.IsPathRooted(datos)) datos = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, datos);
+            // Una ruta relativa dada con --datos es relativa a la carpeta actual; la de appSettings, a la del programa.
+            int i = Array.IndexOf(args, "--datos");
+            if (!Path.IsPathRooted(datos)) datos = Path.Combine(i >= 0 && i + 1 < args.Length ? Environment.CurrentDirectory : AppDomain.CurrentDomain.BaseDirectory, datos);
 
             new Servidor(puerto, new Almacen(datos)).Iniciar();
             Console.WriteLine($"LoginApi (stand-in) escuchando en http://127.0.0.1:{puerto}/ (datos {datos})");
