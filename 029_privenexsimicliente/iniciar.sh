@@ -19,4 +19,4 @@ servidores="$servidores $!"
 trap 'kill $servidores' EXIT
 for i in $(seq 1 120); do grep -q "listening on" bin/sqlserver.log && break; sleep 1; done
 cd bin/Debug
-mono privenex.simi.cliente.exe
+LANG=es_AR.UTF-8 mono privenex.simi.cliente.exe

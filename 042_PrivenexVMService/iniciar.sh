@@ -9,4 +9,4 @@ mono ../stubs/SqlServer/bin/Debug/SqlServer.exe --port 14330 --data bin/datos-co
 servidor=$!
 trap 'kill $servidor' EXIT
 for i in $(seq 1 120); do grep -q "listening on" bin/sqlserver.log && break; sleep 1; done
-mono bin/Debug/Privenex.VMService.exe
+LANG=es_AR.UTF-8 mono bin/Debug/Privenex.VMService.exe

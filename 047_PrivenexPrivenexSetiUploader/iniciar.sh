@@ -16,4 +16,4 @@ mono ../stubs/AfipSite/bin/Debug/AfipSite.exe 5088 ../stubs/AfipSite/bin/Debug/a
 pids+=($!)
 for i in $(seq 1 120); do grep -q "listening on" bin/sqlserver.log && break; sleep 1; done
 cd bin/Debug
-mono Privenex.SetiUploader.exe
+LANG=es_AR.UTF-8 mono Privenex.SetiUploader.exe
