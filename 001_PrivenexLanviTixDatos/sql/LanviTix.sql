@@ -413,6 +413,7 @@ create table [dbo].[LanviTix_DDT] (
     [CDDTTIN] [nvarchar](4) null,
     [CDDTETAAUX] [nvarchar](4) null,
     [TipoValidacionID] [int] null,
+    [ValidacionNocturna] [bit] not null default 0,
     primary key ([ID])
 );
 create table [dbo].[LanviTix_DHA] (

@@ -104,6 +104,7 @@ namespace Privenex.LanviTix.Modelo.Model
         [SqlAttribute(Actualizable = false)]
         public int CantidadRegistros { get; set; }
         [NotMapped]
+        [SqlAttribute(Actualizable = false)]
         public bool CargaFinalizada { get; set; }
 
         [XmlAttribute]
@@ -502,15 +503,18 @@ namespace Privenex.LanviTix.Modelo.Model
         /// These fields are filled for or by the web API and are not persisted.
         /// </summary>
         [NotMapped]
+        [SqlAttribute(Actualizable = false)]
         public string NroDespacho { get; set; }
 
         [NotMapped]
+        [SqlAttribute(Actualizable = false)]
         public string CuitUsuarioAfipOficializar { get; set; }
 
         /// <summary>
         /// DatosValidos is null until a check has run. After that, true or false is the outcome.
         /// </summary>
         [NotMapped]
+        [SqlAttribute(Actualizable = false)]
         public bool? DatosValidos { get; set; }
         #endregion
 
