@@ -343,7 +343,14 @@ namespace SqlServerStub
                 case PredicateSetStatement ps:
                     if ((ps.Options & SetOptions.NoCount) != 0) { s.NoCount = ps.IsOn; }
                     return Flujo.Normal;
-                case SetTransactionIsolationLevelStatement _: case SetIdentityInsertStatement _: case SetCommandStatement _:
+                case SetIdentityInsertStatement si:
+                    {
+                        string clave = ClaveTabla(si.Table);
+                        if (si.IsOn) { s.IdentidadExplicita = clave; }
+                        else if (clave.Equals(s.IdentidadExplicita, StringComparison.OrdinalIgnoreCase)) { s.IdentidadExplicita = null; }
+                        return Flujo.Normal;
+                    }
+                case SetTransactionIsolationLevelStatement _: case SetCommandStatement _:
                 case SetStatisticsStatement _: case SetRowCountStatement _: case SetErrorLevelStatement _: case SetOffsetsStatement _:
                 case CreateSchemaStatement _: case GrantStatement _: case DenyStatement _: case RevokeStatement _: case CreateUserStatement _:
                 case CreateLoginStatement _: case AlterDatabaseStatement _: case CreateStatisticsStatement _: case UpdateStatisticsStatement _:
@@ -627,6 +634,7 @@ namespace SqlServerStub
 
         void Modificar(DataModificationStatement st)
         {
+            if (st is InsertStatement i) { RevisarIdentidadExplicita(i.InsertSpecification); }
             var tr = new Traductor(this);
             string sql = tr.Render(st);
             int filas = NoConsulta(sql, tr);
@@ -645,6 +653,23 @@ namespace SqlServerStub
         {
             var info = destino is NamedTableReference t ? Tabla(t.SchemaObject) : null;
             return info != null && info.Columnas.Any(c => c.Identidad) ? info.Columnas.Where(c => !c.Identidad).Select(c => c.Nombre).ToList() : null;
+        }
+
+        string ClaveTabla(SchemaObjectName n)
+        {
+            string nombre = n.BaseIdentifier.Value, esquema;
+            return nombre.StartsWith("#") ? nombre : Resolver(n, out esquema).Nombre + "." + nombre;
+        }
+
+        /// <summary>As SQL Server, refuses an explicit value for an identity column (error 544) unless SET IDENTITY_INSERT is on for the table.</summary>
+        void RevisarIdentidadExplicita(InsertSpecification ins)
+        {
+            var t = ins.Target as NamedTableReference;
+            var info = t == null ? null : Tabla(t.SchemaObject);
+            var identidad = info?.Columnas.FirstOrDefault(c => c.Identidad);
+            if (identidad == null || !ins.Columns.Any(c => c.MultiPartIdentifier.Identifiers.Last().Value.Equals(identidad.Nombre, StringComparison.OrdinalIgnoreCase))) { return; }
+            if (ClaveTabla(t.SchemaObject).Equals(s.IdentidadExplicita, StringComparison.OrdinalIgnoreCase)) { return; }
+            throw new ErrorSql(544, "Cannot insert explicit value for identity column in table '" + info.Nombre + "' when IDENTITY_INSERT is set to OFF.");
         }
 
         bool TieneIdentidad(TableReference destino)

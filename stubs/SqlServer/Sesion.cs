@@ -1,6 +1,6 @@
 // Stand-in for SQL Server (stubs/SqlServer): the state of one client connection (current database and its SQLite
 // connection, other databases attached for three/four-part names, temporary tables, @@TRANCOUNT, @@ROWCOUNT,
-// SCOPE_IDENTITY, SET NOCOUNT) and the transaction statements.
+// SCOPE_IDENTITY, SET NOCOUNT, SET IDENTITY_INSERT) and the transaction statements.
 using System;
 using System.Collections.Generic;
 using Microsoft.Data.Sqlite;
@@ -20,6 +20,8 @@ namespace SqlServerStub
         public long FilasAfectadas;
         public long? UltimaIdentidad;
         public bool NoCount;
+        /// <summary>The table ("database.table") that SET IDENTITY_INSERT ... ON lets take explicit identity values, or null.</summary>
+        public string IdentidadExplicita;
         public ErrorSql ErrorActual;
         public int UltimoError;
 

@@ -5,6 +5,7 @@ using Privenex.Despachos.Datos.DA.Rensatix;
 using Privenex.LanviTix.Datos.DA;
 using Privenex.LanviTix.Datos.DA.Despacho;
 using Privenex.LanviTix.Modelo.Model;
+using Privenex.LanviTix.Modelo.Ventanas;
 using Privenex.LanviTix.Txt.Model;
 using Privenex.Tests.Shared;
 using Xunit;
@@ -71,6 +72,37 @@ namespace Privenex.LanviTix.Datos.Tests
             Assert.Equal(2, despacho.EstadoValidacionID);
             Assert.True(despacho.CargaFinalizada);
             Assert.Empty(DespachoDA.Seleccionar(CuitsDespachantes: new[] { "20333333334" }.ToList(), EstadosValidacionID: new[] { 3 }.ToList()));
+        }
+
+        [Fact]
+        public void DespachoDA_ValidacionNocturnaReencolaLosDespachosMarcados()
+        {
+            LanviTix_DDTDA.Insertar(new LanviTix_DDT { IDDT = "24001IC04000009N", CDDTAGR = "20444444445", EstadoValidacionID = 3, ErrorValidacion = "Falta el NCM" });
+            var marcado = DespachoDA.Seleccionar(NroDespacho: "24001IC04000009N", IncluirProcesos: false, IncluirPerfilVentanasRensatix: false).Single();
+            marcado.ValidacionNocturna = true;
+            DespachoDA.Modificar(marcado);
+
+            DespachoDA.ValidacionNocturna();
+
+            var despacho = DespachoDA.Seleccionar(DespachoID: marcado.ID, IncluirProcesos: false, IncluirPerfilVentanasRensatix: false).Single();
+            Assert.Equal(5, despacho.EstadoValidacionID);
+            Assert.Equal("", despacho.ErrorValidacion);
+            Assert.Equal(2, despacho.TipoValidacionID);
+            Assert.Equal(1, Assert.Single(HistorialAccionDA.Seleccionar(marcado.ID)).AccionID);
+        }
+
+        [Fact]
+        public void VentanaRensatixDA_GuardaLaVentanaUnaVezConSusBotonesYOpciones()
+        {
+            var lista = new VentanaRensatix_ListView { Titulo = "Seleccione la posición", BotonesVentanaRensatix = new[] { new BotonVentanaRensatixEvents { Nombre = "Aceptar" } }.ToList() };
+            lista.Opciones.AddRange(new[] { "8471.30.12.000", "8471.30.19.000" });
+
+            int id = VentanaRensatixDA.Insertar(lista, "hash-lista-posiciones");
+
+            var ventana = VentanaRensatixDA.Seleccionar(id).Single();
+            Assert.Equal(new[] { "8471.30.12.000", "8471.30.19.000" }, ventana.Opciones.Select(o => o.Texto).OrderBy(t => t));
+            Assert.Equal("Aceptar", Assert.Single(ventana.Botones).Nombre);
+            Assert.Equal(id, VentanaRensatixDA.Insertar(lista, "hash-lista-posiciones"));
         }
     }
 }

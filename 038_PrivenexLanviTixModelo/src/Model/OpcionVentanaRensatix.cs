@@ -7,6 +7,7 @@ namespace Privenex.LanviTix.Modelo.Model
     /// </summary>
     public class OpcionVentanaRensatix
     {
+        [Sql(Actualizable = false, Insert = false, WhereDelete = true, WhereUpdate = true)]
         public int ID { get; set; }
         public string Texto { get; set; }
 
