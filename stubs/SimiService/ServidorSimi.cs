@@ -2,7 +2,8 @@
 //   GET  EstadoDespacho?despacho=X          -> 200 JSON HistorialErrores, 404 when the dispatch was never sent
 //   POST Descargar          (PedidoProcesoPdf) -> PDF bytes (the one last sent for Despacho when no annex data comes)
 //   POST DescargarLocal?cortarPaginas=bool  (DatosWebService[]) -> PDF bytes
-//   POST IniciarProcesoPdf  (PedidoProcesoPdf) -> 200; the dispatch is kept as pending (nothing goes on to AFIP)
+//   POST IniciarProcesoPdf  (PedidoProcesoPdf) -> 200; the dispatch stays pending while its PDF is made, then OK
+//                                              (nothing goes on to AFIP, so there is no ticket number)
 // Errors answer 500 with a Web API style JSON body {Message, ExceptionMessage}.
 using System;
 using System.Collections.Generic;
@@ -140,6 +141,7 @@ namespace SimiService
             try
             {
                 recibido.Pdf = generador.Generar(pedido.DatosSimis ?? new DatosWebService[0], pedido.CortarPaginas);
+                recibido.Historial.EstadoDespacho = HistorialErrores.Estado.OK;
             }
             catch (Exception ex)
             {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Http;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -24,7 +22,8 @@ namespace privenex.simi.cliente.Tests
         /// <summary>
         /// Program.Main: ProgressDialog mientras se abre AplicacionEnviarPDFLNA, Form1 lista los despachos SIMI del
         /// stand-in de SQL Server; "Cargar datos" abre FormCargaDatos con el anexo II y "Guardar, Generar y Enviar PDF"
-        /// manda el pedido al web service SIMI (IniciarProcesoPdf), deja la operacion en Procesando y muestra el PDF.
+        /// manda el pedido al web service SIMI (IniciarProcesoPdf), deja la operacion en Procesando y muestra el PDF;
+        /// abierto otra vez, el despacho figura como enviado (el servicio ya hizo el PDF).
         /// </summary>
         [Fact]
         public void Arranca_lista_los_despachos_y_envia_el_pdf_al_servicio_simi()
@@ -43,6 +42,7 @@ namespace privenex.simi.cliente.Tests
                 Assert.Contains("ticket: Operación todavía no fue enviada", vistos);
                 Assert.Contains("mensaje: ¿Está seguro que desea enviar el PDF a Afip?", vistos);
                 Assert.Contains("vista previa: %PDF", vistos);
+                Assert.Contains("ticket: Operación enviada a Afip. Nro Ticket: ", vistos);
                 using (var cn = new SqlConnection(sql.CadenaConexion("AplicacionEnviarPDFLNA")))
                 {
                     cn.Open();
@@ -52,11 +52,6 @@ namespace privenex.simi.cliente.Tests
                     Assert.NotEqual(DBNull.Value, rd["FechaSubida"]);
                     Assert.Equal("II", rd["Anexo"]);
                     Assert.Equal("ZAPATOS DE CUERO", rd["Descripcion"]);
-                }
-                using (var http = new HttpClient())
-                {
-                    var estado = http.GetAsync(simi.Direccion + "api/Simi/EstadoDespacho?despacho=" + Despacho).Result;
-                    Assert.Equal(HttpStatusCode.OK, estado.StatusCode);
                 }
             }
         }
@@ -242,7 +237,7 @@ namespace privenex.simi.cliente.Tests
                     vistos.Add("vista previa: " + Encoding.ASCII.GetString(bytes, 0, 4));
                     vista.Close();
                     carga.Close();
-                    paso = enviarAAfip ? 3 : 9;
+                    paso = enviarAAfip ? 3 : 7;
                     break;
                 case 3:
                     if (carga != null || form1 == null) return;
@@ -269,6 +264,19 @@ namespace privenex.simi.cliente.Tests
                 case 6:
                     if (envio == null || !vistos.Any(v => v.StartsWith("mensaje: Se enviaron"))) return;
                     envio.Close();
+                    paso = 9;
+                    break;
+                case 7:
+                    if (carga != null || form1 == null) return;
+                    var despachos = (DataGridView)Control(form1, "dataGridView1");
+                    despachos.CurrentCell = despachos.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["DESPACHO"].Value == despacho).Cells["DESPACHO"];
+                    Click(form1, "btnCargarDatos");
+                    paso = 8;
+                    break;
+                case 8:
+                    if (carga == null || !Control(carga, "lblNroTicket").Visible) return;
+                    vistos.Add("ticket: " + Control(carga, "lblNroTicket").Text);
+                    carga.Close();
                     paso = 9;
                     break;
                 case 9:
