@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using GarneRen.General.Entidades.Grilla;
+using LanviTixApi;
 using Privenex.Despachos.Datos.DA.Rensatix;
 using Privenex.LanviTix.Datos.DA;
 using Privenex.LanviTix.Datos.DA.Despacho;
@@ -12,21 +13,33 @@ using Xunit;
 
 namespace Privenex.LanviTix.Datos.Tests
 {
-    /// <summary>The LanviTix database (sql/LanviTix.sql) on the SQL Server stand-in; LanviTixContext points at it.</summary>
+    /// <summary>
+    /// The LanviTix database (sql/LanviTix.sql) on the SQL Server stand-in, LanviTixContext pointing at it, and the
+    /// LanviTix Web API stand-in over it, RutaWebApiLanviTix (023) pointing at that.
+    /// </summary>
     public sealed class BaseLanviTix : IDisposable
     {
         public readonly SqlServerStandIn Servidor = SqlServerStandIn.Iniciar(new[] { "LanviTix=sql/LanviTix.sql" });
+        public readonly ServidorLanviTix Api = new ServidorLanviTix(ProcesoStandIn.PuertoLibre());
 
         public BaseLanviTix()
         {
             // The program's connection string is read from the config; the stand-in's port is only known now.
             Configuracion.PonerConexion("LanviTixContext", Servidor.CadenaConexion("LanviTix"));
+            Configuracion.Poner("RutaWebApiLanviTix", Api.Direccion + "api/");
+            Api.Iniciar();
         }
 
-        public void Dispose() { Servidor.Dispose(); }
+        public void Dispose() { Api.Dispose(); Servidor.Dispose(); }
     }
 
-    public class BaseLanviTixTests : IClassFixture<BaseLanviTix>
+    [CollectionDefinition("LanviTix")]
+    public class ColeccionLanviTix : ICollectionFixture<BaseLanviTix>
+    {
+    }
+
+    [Collection("LanviTix")]
+    public class BaseLanviTixTests
     {
         readonly string conexion;
 
