@@ -1,6 +1,6 @@
 // Stand-in for the LanviTix Web API (not in the project): the routes Privenex.LanviTix.Web.WebApiClient (023) calls,
 // each handed to 001's data access over the LanviTix database (connection string LanviTixContext):
-//   POST ArchivoDespacho/PostCargarArchivo   the SIM TXT (Base64) imported by SimTxtDA, its file recorded for the user
+//   POST ArchivoDespacho/PostCargarArchivo   the SIM TXT (Base64) imported by SimTxtDA, the file recorded for the user
 //   GET  ArchivoDespacho/GetPrueba           answers "OK"
 //   POST Despacho/PostObtenerDespachos       one page of DespachoDA.Seleccionar for the brokers and importers given
 //   GET  Despacho/GetMarcarPdfGeneradoOficializacion?NroDespacho=   PdfGenerado set on the officialised declaration
@@ -110,10 +110,11 @@ namespace LanviTixApi
                     return resultado;
                 }
                 LanviTix_DDT ddt = DespachoDA.Seleccionar(DespachoID: importado.DDTID, IncluirProcesos: false, IncluirPerfilVentanasRensatix: false).Single();
-                resultado.NombreArchivo = ddt.IDDTEXT;
+                // The upload carries no file name: the file is named after the declaration's external id, else its own id.
+                resultado.NombreArchivo = ddt.IDDTEXT ?? ddt.IEXT;
                 ArchivoDespachoDA.Insertar(new ArchivoDespacho
                 {
-                    Nombre = ddt.IDDTEXT, IEXT = ddt.IEXT, Subregimen = ddt.ISTA, Aduana = ddt.CDDTBUR, CuitDespachante = ddt.CDDTAGR,
+                    Nombre = resultado.NombreArchivo, IEXT = ddt.IEXT, Subregimen = ddt.ISTA, Aduana = ddt.CDDTBUR, CuitDespachante = ddt.CDDTAGR,
                     CuitImpoExpo = ddt.NDDTIMMIOE, FechaCreado = DateTime.Now, UserId = archivo.UserId, LanviTix_DDTID = ddt.ID
                 });
                 return resultado;
