@@ -1,7 +1,8 @@
 #!/bin/bash
 # Starts Zaltano 4 (040) under Xvfb with what it needs: the MongoDB stand-in (stubs/MongoDb, 127.0.0.1:27117, in memory)
 # and, on it, the Zaltano "mongo" API stand-in (stubs/ZaltanoApi, 127.0.0.1:5090, as App.config's UrlBaseMongo says).
-# Users prueba/prueba (two companies) and operador/operador (stubs/ZaltanoApi/usuarios.json).
+# Users prueba/prueba (two companies) and operador/operador (stubs/ZaltanoApi/usuarios.json). The API loads the generic
+# data (subregímenes, aduanas, monedas, países, unidades, NCM and suffixes) from 012_PrivenexZaltanoMongoDA/datos.
 # Run from the repository root after building: bash 040_PrivenexZaltano4/iniciar.sh   (closing the program stops all)
 # With a display already at hand (DISPLAY set), SIN_XVFB=1 shows the window there instead.
 set -e
@@ -10,8 +11,8 @@ mkdir -p bin
 mono ../stubs/MongoDb/bin/Debug/MongoDb.exe 27117 > bin/mongodb.log 2>&1 &
 mongo=$!
 trap 'kill $api $mongo 2>/dev/null' EXIT
-mono ../stubs/ZaltanoApi/bin/Debug/ZaltanoApi.exe --port 5090 --mongo "mongodb://127.0.0.1:27117/?directConnection=true" > bin/zaltanoapi.log 2>&1 &
+mono ../stubs/ZaltanoApi/bin/Debug/ZaltanoApi.exe --port 5090 --mongo "mongodb://127.0.0.1:27117/?directConnection=true" --datos datos > bin/zaltanoapi.log 2>&1 &
 api=$!
 for i in $(seq 1 120); do grep -q "listening on" bin/zaltanoapi.log && break; sleep 1; done
 cd bin/Debug
-if [ -n "$SIN_XVFB" ]; then mono Privenex.Zaltano4.exe; else xvfb-run -a mono Privenex.Zaltano4.exe; fi
+if [ -n "$SIN_XVFB" ]; then LANG=es_AR.UTF-8 mono Privenex.Zaltano4.exe; else LANG=es_AR.UTF-8 xvfb-run -a mono Privenex.Zaltano4.exe; fi

@@ -1,5 +1,5 @@
 // Stands in for the Zaltano "mongo" Web API server: start of the process
-// (mono ZaltanoApi.exe [--port N] [--mongo cadena] [--db nombre] [--usuarios archivo]).
+// (mono ZaltanoApi.exe [--port N] [--mongo cadena] [--db nombre] [--usuarios archivo] [--datos carpeta]).
 // Sin argumentos toma los valores de appSettings (App.config); escucha solo en 127.0.0.1.
 using System;
 using System.Configuration;
@@ -29,6 +29,13 @@ namespace ZaltanoApiStandIn
                 Opcion(args, "--clave", "ClaveJwt", "clave-de-firma-del-stand-in-zaltano-api-0123456789"),
                 TimeSpan.FromMinutes(int.Parse(Opcion(args, "--minutos-token", "MinutosAccessToken", "30"))),
                 TimeSpan.FromDays(int.Parse(Opcion(args, "--dias-refresh", "DiasRefreshToken", "30"))));
+            string datos = Opcion(args, "--datos", "CarpetaDatos", null);
+            if (datos != null)
+            {
+                if (!Path.IsPathRooted(datos)) datos = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, datos);
+                Datos.Cargar(datos, db, new ZaltanoAdminService(NullLogger<ZaltanoAdminService>.Instance, db)).GetAwaiter().GetResult();
+                Console.WriteLine("Datos genéricos cargados de " + datos);
+            }
             var servidor = new ServidorApi(puerto, db, sesiones, Opcion(args, "--version-minima", "VersionMinima", "1.0.0.0"));
             servidor.Iniciar();
             Console.WriteLine($"ZaltanoApi (stand-in) listening on http://127.0.0.1:{puerto}/ (MongoDB {opciones.ConnectionString}, base {opciones.NombreDb})");

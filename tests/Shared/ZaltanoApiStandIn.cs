@@ -19,9 +19,11 @@ namespace Privenex.Tests.Shared
         public string UrlBaseMant => "http://127.0.0.1:" + Puerto + "/mongoMant";
 
         /// <param name="usuarios">Archivo de usuarios y empresas; null = el usuarios.json del stand-in (prueba/prueba, operador/operador).</param>
-        public static ZaltanoApiStandIn Iniciar(string usuarios = null) => new ZaltanoApiStandIn(usuarios);
+        /// <param name="datos">Carpeta de datos genéricos que el stand-in carga al iniciar (relativa al stand-in: "datos" es la
+        /// de 012 que se copia junto a él); null = base vacía.</param>
+        public static ZaltanoApiStandIn Iniciar(string usuarios = null, string datos = null) => new ZaltanoApiStandIn(usuarios, datos);
 
-        ZaltanoApiStandIn(string usuarios)
+        ZaltanoApiStandIn(string usuarios, string datos)
         {
             try
             {
@@ -33,6 +35,7 @@ namespace Privenex.Tests.Shared
                 Puerto = ProcesoStandIn.PuertoLibre();
                 string args = "--port " + Puerto + " --mongo \"" + CadenaMongo + "\" --db Zaltano";
                 if (usuarios != null) args += " --usuarios \"" + Path.GetFullPath(usuarios) + "\"";
+                if (datos != null) args += " --datos \"" + datos + "\"";
                 api = new ProcesoStandIn(Exe("ZALTANOAPI_STANDIN_EXE", "ZaltanoApi.exe"), args, "listening on");
                 if (!api.Esperar(120)) throw new InvalidOperationException("The Zaltano API stand-in did not start:\n" + Salida);
             }
