@@ -46,7 +46,8 @@ namespace Privenex.Zaltano4.Forms
                         // control so the user sees the full list before choosing to exit with
                         // errors.
                         var errores = new List<string>();
-                        foreach (Control c in this.AllDescendingControls())
+                        // Tab pages carry no errors; under Mono reading one adds an ErrorWindow to the TabControl, which refuses it.
+                        foreach (Control c in this.AllDescendingControls().Where(x => !(x is TabPage)))
                         {
                             var error = errorProvider1.GetError(c);
                             if (!string.IsNullOrWhiteSpace(error))
