@@ -239,7 +239,7 @@ namespace ZaltanoApiStandIn
                 case "Ping":
                     return "pong";
                 default:
-                    throw new InvalidOperationException("Ruta especial desconocida: " + nombre);
+                    return await Caratulas.Ejecutar(nombre, p) ?? throw new InvalidOperationException("Ruta especial desconocida: " + nombre);
             }
         }
 
