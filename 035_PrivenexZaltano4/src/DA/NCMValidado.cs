@@ -1,5 +1,6 @@
 using Privenex.Zaltano4.Entidades;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 
 namespace Privenex.Zaltano4.DA
 {
@@ -28,6 +29,16 @@ namespace Privenex.Zaltano4.DA
             this.ncmDA = ncmDA;
             this.uiValidacionSufijos = uiValidacionSufijos;
             this.impuestoPais = impuestoPais;
+        }
+
+        /// <summary>
+        /// El validador de los sufijos de esta posición, que los pide por la interfaz con que se la validó (los busca con su
+        /// pantalla de carga).
+        /// </summary>
+        public async Task<ValidadorSufijos> GetValidadorSufijos()
+        {
+            var sufijos = ncmDA.SufijosDeNcm(Ncm.POSICION_ARANCELARIA);
+            return new ValidadorSufijos(uiValidacionSufijos == null ? await sufijos : await uiValidacionSufijos.MostrarPantallaCargando(sufijos), uiValidacionSufijos);
         }
     }
 }

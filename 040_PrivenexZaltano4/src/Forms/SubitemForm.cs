@@ -10,7 +10,9 @@ namespace Privenex.Zaltano4.Forms
     /// <summary>
     /// Panel de carga y edición de un subitem dentro de ListadoSubitemsControl: los datos del artículo, cantidades,
     /// precio, kilos y orígenes. Guarda con el lock de la carpeta (InsertSubitem crea o reemplaza por Id) y avisa con
-    /// <see cref="SubitemGuardado"/>. Con la carátula bloqueada los campos quedan de solo lectura.
+    /// <see cref="SubitemGuardado"/>. La posición se valida con ValidadorNCM y sus sufijos se piden con el ValidadorSufijos
+    /// de la posición validada (al guardar si no son válidos, y con F6 en los sufijos). Con la carátula bloqueada los
+    /// campos quedan de solo lectura.
     /// </summary>
     public partial class SubitemForm : UserControl
     {
@@ -33,7 +35,7 @@ namespace Privenex.Zaltano4.Forms
             flujo.Controls.AddRange(new Control[] { lblTitulo,
                 Fila("Catálogo / artículo", txtCatalogo, txtArticulo),
                 Fila("Descripción", txtDescripcion),
-                Fila("NCM / sufijos", txtNcm, txtSufijos),
+                Fila("NCM / sufijos (F6)", txtNcm, txtSufijos),
                 Fila("Unidad / cantidad", txtUnidad, txtCantidad),
                 Fila("Precio unitario / FOB", txtPrecioUnitario, txtTotalFob),
                 Fila("Kg neto", txtKgNeto),
@@ -45,6 +47,11 @@ namespace Privenex.Zaltano4.Forms
             txtCantidad.TextChanged += (s, e) => CalcularFob();
             txtPrecioUnitario.TextChanged += (s, e) => CalcularFob();
             btnGuardar.Click += async (s, e) => await GuardarSubitem(false);
+            txtSufijos.KeyDown += async (s, e) =>
+            {
+                if (e.KeyCode == Keys.F6 && !Bloqueado)
+                    await Util.Try(async () => { await ValidarNcmYSufijos(true); }, "Error al ingresar los sufijos");
+            };
         }
 
         /// <summary>Altura que el panel necesita en el splitter.</summary>
@@ -120,6 +127,8 @@ namespace Privenex.Zaltano4.Forms
                         return;
                     }
                 }
+                if (!await ValidarNcmYSufijos(false))
+                    return;
                 var form = FindForm();
                 if (!await form.EjecutarConProgressDialog("Obteniendo acceso...", Program.GetMongoDA().ObtenerLock(TipoLock.SeEditaSubitem, carpeta)))
                 {
@@ -153,6 +162,35 @@ namespace Privenex.Zaltano4.Forms
                 lblTitulo.Text = Titulo(guardado);
                 SubitemGuardado?.Invoke(this, new SubitemGuardadoEventArgs(nuevo, guardado));
             }, "Error al guardar el subitem");
+        }
+
+        /// <summary>
+        /// Valida la posición (la deja escrita completa, p. ej. 84713012000 como 8471.30.12.000W) y, si sus sufijos no son
+        /// válidos para ella o <paramref name="pedirSufijos"/>, los pide. False si la posición no existe o se cancela.
+        /// Sin posición no hay nada que validar.
+        /// </summary>
+        private async Task<bool> ValidarNcmYSufijos(bool pedirSufijos)
+        {
+            if (string.IsNullOrWhiteSpace(txtNcm.Text))
+                return true;
+            var form = FindForm();
+            var validador = new ValidadorNCM(Program.GetMongoDA(), new UIValidacionSufijos(form));
+            var (ok, ncmValidado) = await form.EjecutarConProgressDialog("Validando posición...", validador.ValidarNCMArreglandoPuntos(txtNcm.Text.Trim()));
+            if (!ok)
+            {
+                MessageBox.Show("La posición arancelaria no es válida", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtNcm.Select();
+                return false;
+            }
+            txtNcm.Text = ncmValidado.Ncm.POSICION_ARANCELARIA;
+            var validadorSufijos = await ncmValidado.GetValidadorSufijos();
+            if (!pedirSufijos && validadorSufijos.ValidarSufijos(txtSufijos.Text.Trim()))
+                return true;
+            var (_, sufijos) = validadorSufijos.IngresarSufijos("", "", txtArticulo.Text.Trim(), false, txtSufijos.Text.Trim());
+            if (sufijos == null)
+                return false;
+            txtSufijos.Text = sufijos;
+            return true;
         }
 
         /// <summary>Pasa el foco a <paramref name="siguiente"/> sin validar el campo que lo tenía.</summary>
