@@ -1,0 +1,302 @@
+using MongoDB.Bson;
+using MongoDB.Driver;
+using Privenex.LanviTix.Txt.Model;
+using Privenex.Tests.Shared;
+using Privenex.Zaltano4.DA;
+using Privenex.Zaltano4.Entidades;
+using Privenex.Zaltano4.Forms;
+using Privenex.Zaltano4.ResultadoApi;
+using Serilog;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Privenex.Zaltano4.Tests
+{
+    /// <summary>
+    /// La carpeta de punta a punta contra los stand-ins con los datos genéricos que carga el inicio (subregímenes, aduanas,
+    /// monedas, NCM y sufijos de 012_PrivenexZaltanoMongoDA/datos): la carátula, los subitems con su NCM y sufijos, el
+    /// estado, el armado, el reporte de gravámenes y el TXT del Rensatix.
+    /// </summary>
+    public sealed class CaratulaYArmadoTests : IDisposable
+    {
+        private readonly Privenex.Tests.Shared.ZaltanoApiStandIn api = Privenex.Tests.Shared.ZaltanoApiStandIn.Iniciar(datos: "datos");
+        private readonly Type programa = typeof(MainForm).Assembly.GetType("Privenex.Zaltano4.Program");
+        private readonly Form host = HiloUi.Host;
+        private readonly MongoDA da;
+
+        public CaratulaYArmadoTests()
+        {
+            Configuracion.Poner("UrlBaseMongo", api.UrlBase);
+            LimpiarDatosGenericos();
+            var logger = new LoggerConfiguration().CreateLogger();
+            programa.GetProperty("Logger").SetValue(null, logger);
+            var (ok, error, usuario) = Task.Run(() => Usuario.Login("prueba", "prueba", false, new SerilogLogger(logger), new Cancelacion())).Result;
+            Assert.True(ok, error + api.Salida);
+            usuario.EmpresaActual = "30712345670";
+            programa.GetProperty("UsuarioActual").SetValue(null, usuario);
+            programa.GetField("mongoDA", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            da = (MongoDA)programa.GetMethod("GetMongoDA").Invoke(null, null);
+        }
+
+        /// <summary>Los datos genéricos que el cliente guarda en memoria vuelven a pedirse a este servidor.</summary>
+        private static void LimpiarDatosGenericos()
+        {
+            foreach (var tipo in new[] { typeof(Subregimen), typeof(CamposSubregimen), typeof(Aduana), typeof(Moneda), typeof(Pais), typeof(Unidad), typeof(EstadoMercaderia), typeof(CondicionVenta) })
+                typeof(MongoDA).GetNestedType("CacheDatosGenericos`1", BindingFlags.NonPublic).MakeGenericType(tipo)
+                    .GetField("Datos", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
+
+        private T Ui<T>(Func<T> f) => (T)host.Invoke(f);
+
+        private void Ui(Action a) => host.Invoke(a);
+
+        private T Esperar<T>(Func<T> buscar, string que) where T : class
+        {
+            var limite = DateTime.Now.AddSeconds(60);
+            while (DateTime.Now < limite)
+            {
+                if (Ui(buscar) is T t) return t;
+                Thread.Sleep(200);
+            }
+            throw new TimeoutException("No apareció " + que + "\n" + Ui(() => string.Join("; ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + Textos(f))))
+                + "\n" + api.Salida);
+        }
+
+        private static string Textos(Control c) => c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Textos));
+
+        /// <summary>La ventana abierta del tipo dado (visible, habilitada y sin diálogo de progreso).</summary>
+        private Form Ventana(string tipo) => Esperar(() => Application.OpenForms.Cast<Form>().Any(f => f is ControlesPersonalisados.ProgressDialog) ? null
+            : Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == tipo && f.Visible && f.Enabled), tipo);
+
+        /// <summary>Un MessageBox con ese texto: lo contesta y devuelve el texto.</summary>
+        private string Contestar(string texto, DialogResult respuesta)
+        {
+            var aviso = Esperar(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible
+                && ((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Contains(texto)), "el mensaje " + texto);
+            var mensaje = Ui(() => (string)aviso.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(aviso));
+            Ui(() => aviso.DialogResult = respuesta);
+            return mensaje;
+        }
+
+        private Control Buscar(Control padre, string nombre) => Ui(() => padre.Controls.Find(nombre, true).Single());
+
+        private void Clic(Control padre, string boton) => host.BeginInvoke(new Action(((Button)Buscar(padre, boton)).PerformClick));
+
+        /// <summary>Escribe en cada campo como el usuario: entra al campo, escribe y sale (sus Leave corren).</summary>
+        private void Escribir(Control form, params (string campo, object valor)[] campos)
+        {
+            foreach (var (campo, valor) in campos)
+                Ui(() =>
+                {
+                    var c = Buscar(form, campo);
+                    c.Select();
+                    c.Text = valor is decimal d ? d.ToString(System.Globalization.CultureInfo.CurrentCulture) : valor.ToString();
+                    form.SelectNextControl(c, true, true, true, true);
+                });
+        }
+
+        private (MainForm principal, Control pantalla) AbrirCarpetaNueva(string carpeta)
+        {
+            var principal = Ui(() => { var m = new MainForm(); m.Show(); return m; });
+            var abierta = Ui(() => principal.AbrirCarpeta(carpeta, true));
+            Esperar(() => abierta.IsCompleted ? "" : null, "la carpeta " + carpeta);
+            Assert.True(abierta.Result, api.Salida);
+            var pantalla = Buscar(principal, "pantallaPrincipal");
+            Esperar(() => pantalla.Enabled && pantalla.Visible ? "" : null, "el armado del despacho");
+            return (principal, pantalla);
+        }
+
+        /// <summary>La carátula guardada como la guarda CaratulaForm, con su importador dado de alta.</summary>
+        private void CaratulaCompleta(string carpeta)
+        {
+            Assert.True(Task.Run(() => da.InsertImportadorConVentajas(new ImportadorMongo { CUIT = "30999999995", Nombre = "ACME IMPORTACIONES SA", IvaInscriptoRensatix = "SI", NroClientePrivenex = 1 },
+                new VentajaImportador[0], new PlantillaCalculoImportador[0])).Result.Item1, api.Salida);
+            Assert.True(Task.Run(() => da.UpdateCaratula(new ModeloUpdateCaratula
+            {
+                EmpresaId = "30712345670", Carpeta = carpeta, CodigoSubregimen = "IC04", CodigoAduana = "001", CuitImportador = "30999999995", TotalFob = 1500,
+                CodigoDivisaFob = "DOL", TipoCambioFob = 1, Flete = 100, CodigoDivisaFlete = "DOL", Seguro = 10, CodigoDivisaSeguro = "DOL", DepositoAlmacenamiento = "DEP-1",
+                CodigoPaisOrigen = "310", CondicionVenta = "FOB"
+            })).Result.exito, api.Salida);
+        }
+
+        /// <summary>Los subitems como los guarda SubitemForm (posición completa y sufijos ya validados).</summary>
+        private void Subitems(string carpeta)
+        {
+            foreach (var (articulo, ncm, sufijos, cantidad, precio) in new[] { ("NB-14", "8471.30.12.000W", "AA(LENOVO)-AB(NB 14)-BA01-", 2m, 500m),
+                ("TEL-5", "8517.13.00.000N", "AA(SAMSUNG)-AB(TEL 5)-", 1m, 400m), ("REM-1", "6109.10.00.000K", "AA(ALGO)-TA02-", 10m, 10m) })
+            {
+                Assert.True(Task.Run(() => da.InsertSubitem(new Subitem
+                {
+                    EmpresaId = "30712345670", Carpeta = carpeta, IdArticulo = articulo, Descripcion = articulo, Ncm = ncm, Sufijos = sufijos, CodigoUnidadDeclarada = "07",
+                    CantidadDeclarada = cantidad, PrecioUnitario = precio, TotalFob = cantidad * precio, KgNeto = 1, CodigoPaisOrigen = "310"
+                })).Result.exito, api.Salida);
+            }
+        }
+
+        [Fact]
+        public void Caratula_con_un_campo_erroneo_muestra_sus_errores_y_guardada_queda_completa()
+        {
+            const string carpeta = "24001IC04000500C";
+            var (_, pantalla) = AbrirCarpetaNueva(carpeta);
+            Assert.Contains("No se ha ingresado subregimen", Buscar(pantalla, "lblMensajeErrorCaratula").Text);
+            Clic(pantalla, "btnCaratula");
+            var caratula = Ventana("CaratulaForm");
+            var informacion = (DevExpress.XtraGrid.GridControl)Buscar(caratula, "gridControlInfComp");
+            Esperar(() => informacion.DataSource != null && caratula.Enabled ? "" : null, "la carátula cargada");
+            Escribir(caratula, ("txtSubregimen", "IC04"), ("txtAduana", "999"));
+            Esperar(() => Buscar(caratula, "lblSubregimen").Text == "IMPORTACION A CONSUMO" ? "" : null, "el subrégimen del archivo de datos");
+            // Sus CamposSubregimen esconden la aduana de salida.
+            Esperar(() => Buscar(caratula, "txtAduanaSalida").Enabled ? null : "", "los campos del subrégimen");
+
+            var procesarTecla = typeof(CaratulaForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
+            host.BeginInvoke(new Action(() => procesarTecla.Invoke(caratula, new object[] { new Message(), Keys.Escape })));
+            var errores = Ventana("MessageBoxSiNoConTextbox");
+            Assert.Contains("La aduana ingresada es invalida", Textos(errores));
+            Ui(() => errores.DialogResult = DialogResult.No);
+
+            Escribir(caratula, ("txtAduana", "001"), ("txtMontoFob", 1500m), ("txtMonedaFob", "DOL"), ("txtPaseFob", 1m), ("txtMontoFlete", 100m), ("txtMonedaFlete", "DOL"),
+                ("txtPaseFlete", 1m), ("txtMontoSeguro", 10m), ("txtMonedaSeguro", "DOL"), ("txtPaseSeguro", 1m), ("txtDepAlmacenamiento", "DEP-1"));
+            host.BeginInvoke(new Action(() => procesarTecla.Invoke(caratula, new object[] { new Message(), Keys.Escape })));
+            Contestar("¿Desea guardar los cambios?", DialogResult.Yes);
+            Esperar(() => caratula.Visible ? null : "", "el cierre de la carátula guardada");
+
+            var completa = Buscar(pantalla, "lblCaratulaCompleta");
+            Esperar(() => completa.Visible ? "" : null, "la carátula completa");
+            var guardada = Task.Run(() => da.SelectCaratula(carpeta)).Result;
+            Assert.Equal(("001", 1500m, "DEP-1"), (guardada.CodigoAduana, guardada.TotalFob, guardada.DepositoAlmacenamiento));
+        }
+
+        [Fact]
+        public void SubitemForm_rechaza_una_posicion_inexistente_y_pide_los_sufijos_de_la_valida()
+        {
+            const string carpeta = "24001IC04000600D";
+            var (principal, pantalla) = AbrirCarpetaNueva(carpeta);
+            Clic(pantalla, "btnCargaSubitems");
+            var listado = Buscar(principal, "listadoSubitems");
+            var subitemForm = (SubitemForm)Buscar(listado, "subitemForm1");
+            Esperar(() => Buscar(subitemForm, "lblTitulo").Text == "Subitem nuevo" ? "" : null, "el subitem nuevo");
+
+            Escribir(subitemForm, ("txtArticulo", "NB-14"), ("txtDescripcion", "NOTEBOOK"), ("txtNcm", "8471.30.99.000X"), ("txtUnidad", "07"), ("txtCantidad", 2m),
+                ("txtPrecioUnitario", 500m), ("txtPaisOrigen", "310"));
+            var guardado = Ui(() => subitemForm.GuardarSubitem(false));
+            Contestar("La posición arancelaria no es válida", DialogResult.OK);
+            Esperar(() => guardado.IsCompleted ? "" : null, "el rechazo");
+            Assert.Empty(Task.Run(() => da.BusquedaSubitemsDeCaratula(carpeta, TipoBusquedaSubitems.Todos, null)).Result);
+
+            // 11 dígitos: ValidadorNCM la completa; sus sufijos AA y AB se piden con InputBoxSufijos y BA con ListBoxSufijos.
+            Escribir(subitemForm, ("txtNcm", "84713012000"));
+            guardado = Ui(() => subitemForm.GuardarSubitem(false));
+            var marca = Ventana("InputBoxSufijos");
+            Ui(() => { marca.Controls.Find("textBox1", true).Single().Text = "LENOVO"; ((Button)marca.AcceptButton).PerformClick(); });
+            var modelo = Esperar(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is InputBoxSufijos && f != marca && f.Visible), "el sufijo AB");
+            Assert.Equal("AB: MODELO", Ui(() => modelo.Controls.Find("messageText", true).Single().Text));
+            Ui(() => ((Button)modelo.AcceptButton).PerformClick());
+            var lista = Ventana("ListBoxSufijos");
+            Ui(() => { lista.Controls.OfType<ListBox>().Single().SelectedIndex = 1; ((Button)lista.AcceptButton).PerformClick(); });
+            Esperar(() => guardado.IsCompleted ? "" : null, "el subitem guardado");
+
+            var subitem = Task.Run(() => da.BusquedaSubitemsDeCaratula(carpeta, TipoBusquedaSubitems.Todos, null)).Result.Single();
+            Assert.Equal(("8471.30.12.000W", "AA(LENOVO)-AB(NB 14)-BA01-"), (subitem.Ncm, subitem.Sufijos));
+            var volver = (ToolStripButton)typeof(MainForm).GetField("btnVolver", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(principal);
+            Ui(volver.PerformClick);
+            var completos = Buscar(pantalla, "lblSubitemsCompletos");
+            Esperar(() => completos.Visible ? "" : null, "los subitems completos");
+            Assert.False(Ui(() => Buscar(pantalla, "lblCaratulaCompleta").Visible));
+        }
+
+        [Fact]
+        public void Armado_de_items_pregunta_por_impuestos_internos_y_queda_solicitado()
+        {
+            const string carpeta = "24001IC04000700E";
+            var (_, pantalla) = AbrirCarpetaNueva(carpeta);
+            CaratulaCompleta(carpeta);
+            Subitems(carpeta);
+            var actualizada = Ui(() => ((PantallaPrincipalCaratulaControl)pantalla).SetInterno(carpeta, true));
+            Esperar(() => actualizada.IsCompleted ? "" : null, "el estado de la carpeta");
+            var armado = Buscar(pantalla, "btn_armado");
+            Esperar(() => armado.Enabled ? "" : null, "el armado habilitado");
+
+            Clic(pantalla, "btn_armado");
+            Contestar("objetos suntuarios", DialogResult.Yes);
+            var mensajes = Ventana("MensajesArmadoItemsForm");
+            Esperar(() => Textos(mensajes).Contains("Armando items...") ? "" : null, "el armado en curso");
+            Ui(mensajes.Close);
+            Contestar("Armado de Items para ver el resultado", DialogResult.OK);
+            Assert.Equal(EstadoCaratula.ArmandoItems, Task.Run(() => da.GetEstadoCaratula(carpeta)).Result.Estado);
+        }
+
+        [Fact]
+        public void Reporte_de_articulos_y_gravamenes_trae_los_derechos_de_cada_posicion()
+        {
+            const string carpeta = "24001IC04000800F";
+            var (principal, pantalla) = AbrirCarpetaNueva(carpeta);
+            Subitems(carpeta);
+            Clic(pantalla, "btnCargaSubitems");
+            var listado = (ListadoSubitemsControl)Buscar(principal, "listadoSubitems");
+            Esperar(() => Buscar(listado, "lblCantidadSubitems").Text == "3" ? "" : null, "los subitems");
+            var reporte = (DevExpress.XtraBars.BarButtonItem)typeof(ListadoSubitemsControl).GetField("bsiReporteArticulosYGravamenes", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(listado);
+            host.BeginInvoke(new Action(reporte.PerformClick));
+
+            var grilla = (GrillaForm)Ventana("GrillaForm`1");
+            var filas = Ui(() => ((IEnumerable<ResultadoReporteGravamenesSubitem>)grilla.GridControl.DataSource).ToList());
+            Assert.Equal(new[] { ("8471.30.12.000W", 0m, 10.5m, true, (int?)null), ("8517.13.00.000N", 16m, 21m, true, null), ("6109.10.00.000K", 35m, 21m, false, 2) },
+                filas.OrderBy(f => f.Orden).Select(f => (f.Ncm, f.DerImpoExtrazona.Value, f.Iva.Value, f.SeguridadElectrica.Value, f.AnexoSYDELIA)));
+            Assert.Equal(3m, filas[0].TasaEstadistica);
+        }
+
+        [Fact]
+        public void Transferencia_al_Rensatix_escribe_el_txt_que_lee_el_parser_SIM_de_LanviTix()
+        {
+            const string carpeta = "24001IC04000900G";
+            AbrirCarpetaNueva(carpeta);
+            CaratulaCompleta(carpeta);
+            Subitems(carpeta);
+            // El armado de items lo hace un proceso del servidor que no está en el proyecto: se dejan sus items en la base
+            // como él los deja, con la liquidación hecha (estado Presupuestada para el cliente).
+            var baseZaltano = new MongoClient(api.CadenaMongo).GetDatabase("Zaltano");
+            var caratula = Task.Run(() => da.SelectCaratula(carpeta)).Result;
+            int nro = 0;
+            foreach (var s in Task.Run(() => da.BusquedaSubitemsDeCaratula(carpeta, TipoBusquedaSubitems.Todos, null)).Result.OrderBy(s => s.Orden))
+            {
+                nro++;
+                var comun = new BsonDocument { { "CaratulaId", caratula.Id }, { "Carpeta", carpeta }, { "NroClientePrivenex", 1 }, { "EmpresaId", "30712345670" }, { "NroItem", nro },
+                    { "Ncm", s.Ncm }, { "CodigoUnidadDeclarada", "07" }, { "CantidadDeclarada", new Decimal128(s.CantidadDeclarada) }, { "TotalFob", new Decimal128(s.TotalFob) },
+                    { "PrecioUnitario", new Decimal128(s.PrecioUnitario) }, { "KgNeto", new Decimal128(s.KgNeto) }, { "CodigoPaisOrigen", "310" } };
+                baseZaltano.GetCollection<BsonDocument>("Item-1").InsertOne((BsonDocument)comun.DeepClone());
+                baseZaltano.GetCollection<BsonDocument>("SubitemAgrupado-1").InsertOne(comun.Add("NroSubitem", 1).Add("Sufijos", s.Sufijos));
+            }
+            baseZaltano.GetCollection<BsonDocument>("CaratulaZaltano-1").UpdateOne(new BsonDocument("Carpeta", carpeta), new BsonDocument("$set", new BsonDocument("Estado", (int)EstadoCaratula.Presupuestada)));
+
+            var archivo = Path.Combine(Path.GetTempPath(), carpeta + ".txt");
+            Task.Run(() => da.GenerarTxt(archivo, carpeta, "IC04", false, false, false, false, false, "", false, true)).Wait();
+
+            var unidades = SimTxtInsertData.FromFile(archivo);
+            Assert.Equal(new[] { "[DDT]", "[ART]", "[SBT]", "[ART]", "[SBT]", "[ART]", "[SBT]" }, unidades.Select(u => u.RawTableName));
+            var ddt = (LanviTix.Modelo.Model.LanviTix_DDT)unidades[0].ParseTable(1);
+            Assert.Equal(("30999999995", "IC04", "001", 1500d), (ddt.NDDTIMMIOE, ddt.ISTA, ddt.CDDTBUR, ddt.MDDTFOB));
+            foreach (var unidad in unidades.Skip(1))
+            {
+                unidad.ParseTable(1, carpeta, new[] { "LanviTix_DDTID" });
+                Assert.Empty(unidad.FatalErrors);
+            }
+            Assert.Equal(new[] { "0001", "0002", "0003" }, unidades.Where(u => u.RawTableName == "[ART]").Select(u => u.Nart));
+            Assert.Contains("CSBTSVL=AA(SAMSUNG)-AB(TEL 5)-", File.ReadAllLines(archivo));
+            Assert.NotNull(Task.Run(() => da.SelectCaratula(carpeta)).Result.FechaGeneracionTxtRensatix);
+            File.Delete(archivo);
+        }
+
+        public void Dispose()
+        {
+            Ui(() => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != host).ToList()) f.Dispose(); });
+            LimpiarDatosGenericos();
+            api.Dispose();
+        }
+    }
+}
