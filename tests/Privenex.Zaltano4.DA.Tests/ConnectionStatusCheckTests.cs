@@ -28,6 +28,9 @@ namespace Privenex.Zaltano4.DA.Tests
                 (demora: 0, estado: HttpStatusCode.InternalServerError, falla: false, puntaje: 1.0),
                 (demora: 0, estado: HttpStatusCode.OK, falla: true, puntaje: 0.01),
             };
+            // Una llamada previa compila el camino de HttpClient, que si no se mide dentro del primer ping (más de 100 ms con la máquina cargada).
+            using (var previo = new HttpClient(new Servidor(0, HttpStatusCode.OK, false)))
+                await previo.GetAsync("http://127.0.0.1/api/Ping");
             var controles = casos.Select(c => new ConnectionStatusCheck(new HttpClient(new Servidor(c.demora, c.estado, c.falla)))).ToList();
             try
             {
