@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts Proceso Selderix (028) with the stand-ins its App.config points at, after `dotnet build Privenex.sln`:
-#   SQL Server (stubs/SqlServer, port 14330): INTERNOS and PROCESOXML (HISTORIAL) from 025's sql/ scripts, SelderixXml
-#   (the /api/XML data) from 036's sql/ContextoDbXml.sql, kept in <working folder>/sql;
+#   SQL Server (stubs/SqlServer, port 14330): INTERNOS, PROCESOXML (HISTORIAL), PRIVENEX2000 and PrivenexSeguimiento
+#   (read by the reports) from 025's sql/ scripts, SelderixXml (the /api/XML data) from 036's sql/ContextoDbXml.sql,
+#   kept in <working folder>/sql;
 #   the Selderix XML web service (stubs/SelderixApi, port 5089, also serving the update feed).
 # Usage (needs a display; under none: xvfb-run -a bash ...): bash 028_PrivenexProcesoSelderix/iniciar.sh [working folder,
 # default ./selderix-datos]. Return files go to <working folder>/Devoluciones, RET files are read from <working folder>/RET.
@@ -16,6 +17,8 @@ trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
 mono "$raiz/stubs/SqlServer/bin/Debug/SqlServer.exe" --port 14330 --data "$datos/sql" \
   --script "INTERNOS=$raiz/025_PrivenexLibProcesoSelderix/sql/Internos.sql" \
   --script "PROCESOXML=$raiz/025_PrivenexLibProcesoSelderix/sql/Historial.sql" \
+  --script "PRIVENEX2000=$raiz/025_PrivenexLibProcesoSelderix/sql/Privenex2000.sql" \
+  --script "PrivenexSeguimiento=$raiz/025_PrivenexLibProcesoSelderix/sql/PrivenexSeguimiento.sql" \
   --script "SelderixXml=$raiz/036_PrivenexLibWebServiceSelderix/sql/ContextoDbXml.sql" > "$datos/sqlserver.log" 2>&1 &
 pids+=($!)
 for i in $(seq 1 120); do grep -q "listening on" "$datos/sqlserver.log" && break; sleep 1; done

@@ -668,6 +668,25 @@ CREATE TABLE [dbo].[item] (
     primary key ([id], [interno])
 )
 GO
+-- Zaltano's liquidation lines per item (entity ItemLiqZaltano), read by ZaltanoDA.ReporteItemLiq for the "Reporte
+-- Liquidación Zaltano"; DESPACHO is not a column here: that query takes it from PROCESOXML's CARATULA_CARATULA.
+IF OBJECT_ID(N'dbo.itemliq', N'U') IS NULL
+CREATE TABLE [dbo].[itemliq] (
+    [iditem] [int] not null,
+    [valor] [float] null,
+    [idconceptos] [nvarchar](255) not null,
+    [conceptos] [nvarchar](255) null,
+    [interno] [nvarchar](50) not null,
+    [porcentaje] [float] null,
+    [PGC] [nvarchar](1) null,
+    [motivo] [nvarchar](255) null,
+    [baseimp] [float] null,
+    [total] [float] null,
+    [porcentajeb] [numeric](18, 2) null,
+    [PORCENTAJEC] [numeric](18, 2) null,
+    primary key ([iditem], [idconceptos], [interno])
+)
+GO
 IF OBJECT_ID(N'dbo.MapeoPaisSelderix', N'U') IS NULL
 CREATE TABLE [dbo].[MapeoPaisSelderix] (
     [CodigoPaisSelderix] [nvarchar](50) not null,

@@ -39,10 +39,30 @@ namespace Privenex.ProcesoSelderix.Tests
                 db.ReporteStatusSIMI.Add(new FilaReporteStatusSIMI { Carpeta = "S-2002", ReferenciaSelderix = "SIMI-42", Fecha = desde.AddDays(9) });
                 db.SaveChanges();
             }
-            var estadoActual = new List<FilaReporteImpo> { new FilaReporteImpo { Carpeta = "S-2003", Despacho = "24001IC04000123B", Fecha = desde } };
+            // The import by folder: the SIMI of folder S-2003 and the declaration that cancels it, with JBA's descriptions.
+            using (var db = new ContextoDb(standIns.Internos))
+            {
+                db.CaratulasSelderix.Add(new CaratulaSelderix
+                {
+                    Interno = "S-2003", FechaCreacion = desde, FechaRecepcionDeSelderix = desde, TipoOperacion = TipoOperacion.Importacion,
+                    Articulos = new List<ArticuloSelderix> { new ArticuloSelderix { Interno = "S-2003", LineaNro = 1, ArticuloNro = "A-1", Cantidad = 1 } }
+                });
+                db.SaveChanges();
+            }
+            using (var con = new SqlConnection(standIns.ProcesoXml))
+            {
+                con.Execute("INSERT INTO CARATULA_CARATULA (DESPACHO, TIPO_IMPO_EXPO, IDENTIFICADOR_PROPIO, FECHA_OFICIALIZACION) VALUES ('24001SIMI000123A', 'I', 'S-2003', @Fecha)", new { Fecha = desde });
+                con.Execute("INSERT INTO CARATULA_CARATULA (DESPACHO, TIPO_IMPO_EXPO, FECHA_OFICIALIZACION, COD_ADUANA, DIVISA_FOB, MONTO_FOB) VALUES ('24001IC04000123B', 'I', @Fecha, '001', 'DOL', 250)", new { Fecha = desde.AddDays(3) });
+                con.Execute("INSERT INTO ITEMS_ARTICULOS (IDN_DESPACHO, NRO_ITEM, DECLARACION_A_CANCELAR, NRO_ITEM_A_CANCELAR, PAIS_PROCEDENCIA) VALUES ('24001IC04000123B', '0001', '24001SIMI000123A', '0001', '310')");
+                con.Execute("INSERT INTO PRIVENEX2000.dbo.aduana (id, descripcion) VALUES ('001', 'BUENOS AIRES')");
+                con.Execute("INSERT INTO PRIVENEX2000.dbo.divisas (id, descripcion) VALUES ('DOL', 'DOLAR ESTADOUNIDENSE')");
+                con.Execute("INSERT INTO PRIVENEX2000.dbo.PAIS (id, descripcion) VALUES ('310', 'CHINA')");
+                con.Execute("INSERT INTO PRIVENEX2000.dbo.JBADetalleGastos (Interno, ItemGasto, Valor) VALUES ('S-2003', '72001', 180)");
+            }
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
 
-            Excel.GenerarExcelReporteSelderix(desde, desde.AddMonths(1), path, estadoActual);
+            // "Generar Excel" of the report screen.
+            Excel.GenerarExcelReporteSelderix(desde, desde.AddMonths(1), path, ExcelWebService.GenerarReporteEstadoActual(desde, desde.AddMonths(1)).Result);
 
             using (var archivo = File.OpenRead(path))
             {
@@ -52,7 +72,48 @@ namespace Privenex.ProcesoSelderix.Tests
                 Assert.DoesNotContain("FE-0999", Textos(libro, "DiarioExpo"));
                 Assert.Contains("VEP-778", Textos(libro, "VEP"));
                 Assert.Contains("SIMI-42", Textos(libro, "StatusSIMI"));
+                Assert.Contains("S-2003D01", Textos(libro, "ImpoPorCarpeta"));
                 Assert.Contains("24001IC04000123B", Textos(libro, "ImpoPorCarpeta"));
+                Assert.Contains("BUENOS AIRES", Textos(libro, "ImpoPorCarpeta"));
+                Assert.Contains("DOLAR ESTADOUNIDENSE", Textos(libro, "ImpoPorCarpeta"));
+                Assert.Contains("CHINA", Textos(libro, "ImpoPorCarpeta"));
+                Assert.Contains("180", Textos(libro, "ImpoPorCarpeta"));
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void ReporteLiquidacionZaltano_EscribeLasLineasDeLosInternosConSimiDelPeriodo()
+        {
+            var desde = new DateTime(2024, 4, 1);
+            using (var db = new ContextoDb(standIns.Internos))
+            {
+                db.CaratulasSelderix.Add(new CaratulaSelderix { Interno = "S-6001", FechaCreacion = desde, FechaRecepcionDeSelderix = desde, TipoOperacion = TipoOperacion.Importacion });
+                db.SaveChanges();
+            }
+            using (var con = new SqlConnection(standIns.Internos))
+            {
+                con.Execute("INSERT INTO caratula (interno, fechaalta) VALUES ('S-6001', @Fecha)", new { Fecha = desde.AddDays(2) });
+                con.Execute("INSERT INTO itemliq (iditem, idconceptos, conceptos, interno, porcentaje, baseimp, total) VALUES (7, '010', 'DERECHOS', 'S-6001', 16, 1000, 160)");
+                con.Execute("INSERT INTO itemliq (iditem, idconceptos, conceptos, interno, porcentaje, baseimp, total) VALUES (7, '011', 'TASA ESTADISTICA', 'S-6001', 3, 1000, 30)");
+            }
+            using (var con = new SqlConnection(standIns.ProcesoXml))
+            {
+                con.Execute("INSERT INTO CARATULA_CARATULA (DESPACHO, TIPO_IMPO_EXPO, IDENTIFICADOR_PROPIO) VALUES ('24001SIMI000600C', 'I', 'S-6001')");
+            }
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+
+            // "Exportar a Excel" of the Reporte Liquidación Zaltano screen.
+            Excel.ExportarExcelReporteLiquidacion(path, "Liquidacion", Excel.GenerarReporteLiquidacion(desde, desde.AddMonths(1)));
+
+            using (var archivo = File.OpenRead(path))
+            {
+                var textos = Textos(new XSSFWorkbook(archivo), "Hoja1");
+                Assert.Equal(2, textos.Count(t => t == "S-6001"));
+                Assert.Contains("0007", textos);
+                Assert.Contains("TASA ESTADISTICA", textos);
+                Assert.Contains("24001SIMI000600C", textos);
+                Assert.Contains("190", textos);
             }
             File.Delete(path);
         }

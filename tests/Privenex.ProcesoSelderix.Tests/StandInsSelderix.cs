@@ -23,7 +23,8 @@ namespace Privenex.ProcesoSelderix.Tests
             Configuracion.Poner("UrlWebServiceXml", "http://127.0.0.1:" + puerto + "/");
             Configuracion.Poner("UrlXmlActualizacion", "http://127.0.0.1:" + puerto + "/update.xml");
 
-            Sql = SqlServerStandIn.Iniciar(new[] { "INTERNOS=sql/Internos.sql", "PROCESOXML=sql/Historial.sql", "SelderixXml=sql/ContextoDbXml.sql" });
+            Sql = SqlServerStandIn.Iniciar(new[] { "INTERNOS=sql/Internos.sql", "PROCESOXML=sql/Historial.sql", "SelderixXml=sql/ContextoDbXml.sql",
+                "PRIVENEX2000=sql/Privenex2000.sql", "PrivenexSeguimiento=sql/PrivenexSeguimiento.sql" });
             File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataAccessConfig.xml"),
                 "<DataAccessConfig><Entidad Nombre=\"INTERNOS\" ConnectionString=\"" + Sql.CadenaConexion("INTERNOS") + "\" />" +
                 "<Entidad Nombre=\"HISTORIAL\" ConnectionString=\"" + Sql.CadenaConexion("PROCESOXML") + "\" /></DataAccessConfig>");
