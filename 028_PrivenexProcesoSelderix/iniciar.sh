@@ -3,9 +3,12 @@
 #   SQL Server (stubs/SqlServer, port 14330): INTERNOS, PROCESOXML (HISTORIAL), PRIVENEX2000 and PrivenexSeguimiento
 #   (read by the reports) from 025's sql/ scripts, SelderixXml (the /api/XML data) from 036's sql/ContextoDbXml.sql,
 #   kept in <working folder>/sql;
-#   the Selderix XML web service (stubs/SelderixApi, port 5089, also serving the update feed).
+#   the Selderix XML web service (stubs/SelderixApi, port 5089, also serving the update feed, the queue web service and
+#   the document service that receives the returns).
 # Usage (needs a display; under none: xvfb-run -a bash ...): bash 028_PrivenexProcesoSelderix/iniciar.sh [working folder,
 # default ./selderix-datos]. Return files go to <working folder>/Devoluciones, RET files are read from <working folder>/RET.
+# Selderix XML put into <working folder>/cola/DOC_EMBARQUE_IMP_DRAVARIO (or .../DOC_EMBARQUE_EXP_DRAVARIO) is received
+# within 10 seconds (kept under <working folder>/xml); returns sent are kept in <working folder>/documentos-recibidos.
 set -euo pipefail
 raiz="$(cd "$(dirname "$0")/.." && pwd)"
 datos="$(mkdir -p "${1:-selderix-datos}" && cd "${1:-selderix-datos}" && pwd)"
@@ -22,7 +25,7 @@ mono "$raiz/stubs/SqlServer/bin/Debug/SqlServer.exe" --port 14330 --data "$datos
   --script "SelderixXml=$raiz/036_PrivenexLibWebServiceSelderix/sql/ContextoDbXml.sql" > "$datos/sqlserver.log" 2>&1 &
 pids+=($!)
 for i in $(seq 1 120); do grep -q "listening on" "$datos/sqlserver.log" && break; sleep 1; done
-mono "$raiz/stubs/SelderixApi/bin/Debug/SelderixApi.exe" > "$datos/selderixapi.log" 2>&1 &
+(cd "$datos" && exec mono "$raiz/stubs/SelderixApi/bin/Debug/SelderixApi.exe" < /dev/null > "$datos/selderixapi.log" 2>&1) &
 pids+=($!)
 cd "$datos"
-mono "$raiz/028_PrivenexProcesoSelderix/bin/Debug/Privenex.ProcesoSelderix.exe"
+LANG=es_AR.UTF-8 mono "$raiz/028_PrivenexProcesoSelderix/bin/Debug/Privenex.ProcesoSelderix.exe"

@@ -1,9 +1,12 @@
 // Stand-in for the Selderix XML Web API (not in the project): the routes Privenex.ProcesoSelderix's WebServices calls,
 // each handed to 036's XmlDA over the InfoXML database. ContenidoXml reads the XML file the receiver saved at PathXml.
-// Any other GET is a file of the publico/ folder beside the program (the update feed, publico/update.xml).
+// Any other GET is a file of the publico/ folder beside the program (the update feed, publico/update.xml). A POST of
+// text/xml goes to the SOAP services (ServiciosSoap); RecibirXml is the receive job, run on a timer by IniciarRecepcion.
 using System;
+using System.Configuration;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
@@ -16,11 +19,15 @@ namespace SelderixApi
     {
         private readonly HttpListener listener = new HttpListener();
         private readonly string conexion;
+        private readonly ServiciosSoap soap;
+        private readonly object bloqueoRecepcion = new object();
         private Thread hilo;
+        private Timer receptor;
 
-        public ServidorXml(int puerto, string conexion)
+        public ServidorXml(int puerto, string conexion, string carpetaCola, string carpetaDocumentos)
         {
             this.conexion = conexion;
+            soap = new ServiciosSoap(carpetaCola, carpetaDocumentos);
             Direccion = "http://127.0.0.1:" + puerto + "/";
             listener.Prefixes.Add(Direccion);
         }
@@ -32,6 +39,33 @@ namespace SelderixApi
             listener.Start();
             hilo = new Thread(Escuchar) { IsBackground = true };
             hilo.Start();
+        }
+
+        public void IniciarRecepcion(TimeSpan intervalo)
+        {
+            receptor = new Timer(s =>
+            {
+                try { RecibirXml(); }
+                catch (Exception ex) { Console.Error.WriteLine("Error en la recepcion de XML: " + ex); }
+            }, null, intervalo, intervalo);
+        }
+
+        /// <summary>
+        /// One pass of the receive job: 036's RecibirXml drains the queues at UrlWebServiceGet into the folders
+        /// PathArchivosXmlImpo/Expo and XmlDA stores what it returns, stamping the reception time even when it is nothing.
+        /// </summary>
+        public void RecibirXml()
+        {
+            lock (bloqueoRecepcion)
+            {
+                Directory.CreateDirectory(ConfigurationManager.AppSettings[ConstantesWebService.ClaveArchivosXmlImpo]);
+                Directory.CreateDirectory(ConfigurationManager.AppSettings[ConstantesWebService.ClaveArchivosXmlExpo]);
+                var recibidos = WebServiceSelderix.RecibirXml().ToList();
+                using (var da = new XmlDA(conexion))
+                {
+                    da.GuardarInfoXml(recibidos);
+                }
+            }
         }
 
         private void Escuchar()
@@ -53,7 +87,7 @@ namespace SelderixApi
             {
                 object resultado = Despachar(contexto.Request);
                 if (resultado is ArchivoPublico archivo)
-                    Escribir(respuesta, 200, archivo.Contenido, "application/xml");
+                    Escribir(respuesta, 200, archivo.Contenido, archivo.Tipo);
                 else
                     Escribir(respuesta, 200, resultado == null ? "" : JsonConvert.SerializeObject(resultado));
             }
@@ -72,6 +106,12 @@ namespace SelderixApi
         {
             string ruta = pedido.Url.AbsolutePath.TrimEnd('/');
             var q = pedido.QueryString;
+            if (pedido.HttpMethod == "POST" && (pedido.ContentType ?? "").StartsWith("text/xml", StringComparison.OrdinalIgnoreCase))
+            {
+                string sobre = soap.Atender(pedido.InputStream);
+                if (sobre != null)
+                    return new ArchivoPublico { Contenido = sobre, Tipo = "text/xml" };
+            }
             using (var da = new XmlDA(conexion))
             {
                 if (pedido.HttpMethod == "GET" && Igual(ruta, "/api/XML/ListadoXml"))
@@ -138,6 +178,7 @@ namespace SelderixApi
 
         public void Dispose()
         {
+            receptor?.Dispose();
             if (listener.IsListening)
                 listener.Stop();
             listener.Close();
@@ -146,6 +187,7 @@ namespace SelderixApi
         private sealed class ArchivoPublico
         {
             public string Contenido;
+            public string Tipo = "application/xml";
         }
 
         private sealed class RutaInexistenteException : Exception

@@ -42,12 +42,12 @@ namespace Privenex.ProcesoSelderix.Tests
                 db.MapeoUnidadSelderix.Add(new MapeoUnidadSelderix { CodigoUnidadSelderix = "UN", CodigoUnidadZaltano = "07" });
                 db.SaveChanges();
             }
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-            File.WriteAllText(path, XmlSimi);
-            using (var da = new XmlDA(standIns.SelderixXml))
-            {
-                da.GuardarInfoXml(new[] { new InfoXML { TipoXML = TipoXML.SIMI, IdDocumento = "24001SIMI000321K", DocIdSelderix = "9001", FechaAlta = DateTime.Now, Pendiente = true, PathXml = path } });
-            }
+            // Selderix queues the SIMI; the receive job of the XML web service takes it into the list.
+            string cola = Path.Combine(standIns.Carpeta, "cola", "DOC_EMBARQUE_IMP_DRAVARIO");
+            Directory.CreateDirectory(cola);
+            File.WriteAllText(Path.Combine(cola, "0001.xml"), XmlSimi);
+            standIns.Api.RecibirXml();
+            Assert.Empty(Directory.GetFiles(cola));
 
             // The steps of FormPrincipal's "Consultar operaciones" once the XML, interno and catalogue are chosen.
             int idXml = WebServices.ObtenerInfoXmls(1, true, TipoXML.SIMI, "SIMI000321").ElementosEnPagina.Single().Id;
@@ -75,6 +75,18 @@ namespace Privenex.ProcesoSelderix.Tests
             {
                 Assert.False(da.ObtenerInfoXml(idXml).Pendiente);
             }
+        }
+
+        [Fact]
+        public void EnviarDevolucion_ElServicioDeDocumentosGuardaElDocumentoYRespondeConSuEstado()
+        {
+            var devolucion = new XDocument(new XElement("RESPONSE", new XElement("request_id", 501), new XElement("aduana", new XElement("nr_registro", "24001IC04000123B"))));
+            string mensaje;
+
+            Assert.True(WebServices.EnviarDevolucion("20240301120000", SelderixMessageType.DevolucionImpo, devolucion, out mensaje));
+
+            Assert.Equal("Documento 20240301120000 recibido", mensaje);
+            Assert.Equal("24001IC04000123B", XDocument.Load(Path.Combine(standIns.Carpeta, "documentos", "20240301120000.xml")).Root.Element("aduana").Element("nr_registro").Value);
         }
 
         [Fact]
