@@ -5,14 +5,16 @@ namespace Privenex.ProcesoEvritra
 {
     /// <summary>
     /// Base de los diálogos de ingreso de datos: una fila por campo (etiqueta y control) y los botones Aceptar y
-    /// Cancelar. Las derivadas validan en Aceptar y dejan DialogResult en None si algo falta.
+    /// Cancelar. Las derivadas validan en el Click de Aceptar con Validar; el diálogo se cierra con OK recién después de
+    /// esos manejadores y sólo si ninguna validación falló (bajo Mono, el DialogResult del botón lo cerraría antes).
     /// </summary>
     public class FormIngreso : Form
     {
         protected readonly TableLayoutPanel tabla = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoSize = true, Padding = new Padding(10) };
-        protected readonly Button botonOK = new Button { Name = "botonOK", Text = "Aceptar", DialogResult = DialogResult.OK };
+        protected readonly Button botonOK = new Button { Name = "botonOK", Text = "Aceptar" };
         protected readonly Button botonCancelar = new Button { Name = "botonCancelar", Text = "Cancelar", DialogResult = DialogResult.Cancel, CausesValidation = false };
         protected readonly ErrorProvider errorProvider = new ErrorProvider();
+        private bool datosValidos;
 
         protected FormIngreso(string titulo)
         {
@@ -27,8 +29,14 @@ namespace Privenex.ProcesoEvritra
             AcceptButton = botonOK;
             CancelButton = botonCancelar;
             Controls.Add(tabla);
+            botonOK.Click += (s, e) => datosValidos = true;
             Load += (s, e) =>
             {
+                botonOK.Click += (s2, e2) =>
+                {
+                    if (datosValidos)
+                        DialogResult = DialogResult.OK;
+                };
                 var botones = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Fill };
                 botones.Controls.AddRange(new Control[] { botonCancelar, botonOK });
                 tabla.Controls.Add(botones, 1, tabla.RowCount++);
@@ -55,7 +63,7 @@ namespace Privenex.ProcesoEvritra
             errorProvider.SetError(control, error);
             if (error != "")
             {
-                DialogResult = DialogResult.None;
+                datosValidos = false;
             }
             return error == "";
         }

@@ -7,12 +7,15 @@ namespace Privenex.ControlesPersonalisados
 {
     /// <summary>
     /// Ventana de progreso. Los métodos se pueden llamar desde cualquier hilo una vez creada la ventana: fuera del hilo
-    /// de la interfaz se encolan con BeginInvoke.
+    /// de la interfaz se encolan con BeginInvoke. Close también se puede llamar antes de que exista la ventana (un trabajo
+    /// que termina antes de que ShowDialog llegue a abrirla): se cierra apenas se abre, en vez de descartarse.
     /// </summary>
     public class ProgressDialog : Form
     {
         protected readonly ProgressBar progressBar1 = new ProgressBar();
         protected readonly Label label1 = new Label();
+        private readonly object bloqueo = new object();
+        private bool cerrarAlAbrir;
 
         public ProgressDialog() : this("Espere...", FormStartPosition.CenterScreen)
         {
@@ -42,6 +45,29 @@ namespace Privenex.ControlesPersonalisados
                 control.BeginInvoke(accion);
             else
                 accion();
+        }
+
+        public new void Close()
+        {
+            lock (bloqueo)
+            {
+                if (!IsHandleCreated)
+                {
+                    cerrarAlAbrir = true;
+                    return;
+                }
+            }
+            EnHiloInterfaz(this, base.Close);
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            lock (bloqueo)
+            {
+                if (cerrarAlAbrir)
+                    BeginInvoke(new Action(base.Close));
+            }
         }
 
         public void SetTexto(string texto) => EnHiloInterfaz(label1, () => label1.Text = texto);

@@ -128,15 +128,21 @@ namespace Privenex.ProcesoEvritra.Tests
                         var principal = Esperar(() => Control(form1, "pantallaPrincipal1"), "la pantalla principal");
                         Esperar(() => SinProgreso() && ((Privenex.ControlesPersonalisados.PantallaPrincipal)principal).DataSourceGrillaCaratulas != null, "la carga de carátulas");
 
-                        // Crear operación desde archivo: the XML, the JBA interno and the catalogue.
+                        // Crear operación desde archivo: the XML, the JBA interno and the catalogue; without the catalogue
+                        // the dialog stays open and marks the field.
                         Clic(principal, "botonCrearOperacionDesdeArchivo");
                         Form crear = Dialogo("FormCrearOperacion");
                         form1.Invoke(new Action(() =>
                         {
                             Control(crear, "textBoxArchivo").Text = xml;
                             Control(crear, "textBoxInterno").Text = "24001EVR000001A";
-                            Control(crear, "textBoxCatalogo").Text = "CAT1";
+                            Control(crear, "textBoxCatalogo").Text = "";
                         }));
+                        Clic(crear, "botonOK");
+                        var errores = (ErrorProvider)typeof(FormIngreso).GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(crear);
+                        Assert.Equal("Ingrese el catálogo", (string)form1.Invoke(new Func<string>(() => errores.GetError(Control(crear, "textBoxCatalogo")))));
+                        Assert.True((bool)form1.Invoke(new Func<bool>(() => crear.Visible)));
+                        form1.Invoke(new Action(() => Control(crear, "textBoxCatalogo").Text = "CAT1"));
                         Clic(crear, "botonOK");
                         Esperar(() => SinProgreso() && ((Privenex.ControlesPersonalisados.PantallaPrincipal)principal).DataSourceGrillaCaratulas.Count == 1, "la carátula creada");
 
@@ -179,6 +185,24 @@ namespace Privenex.ProcesoEvritra.Tests
                         Assert.Equal(new[] { "1-1", "1-2" }, raiz.Elements("Articulo").Select(a => a.Element("NroItem").Value + "-" + a.Element("NroSubitem").Value));
                         Assert.Equal("8481.80.99.000W", raiz.Elements("Articulo").Last().Element("NCM").Value);
                         Esperar(SinProgreso, "el fin de la exportación");
+
+                        // Importar carátula: a carátula exported by another installation, chosen in the open dialog; the
+                        // carátulas are loaded again with no error shown.
+                        string importada = Path.Combine(trabajo, "importada.evritra");
+                        File.WriteAllText(importada, "{\"InternoNro\":\"24001EVR000002B\",\"NroCatalogo\":\"CAT1\",\"Articulos\":[{\"LineaNro\":1,\"ArticuloNro\":\"C-300\",\"Descripcion\":\"Filtro\",\"Cantidad\":1,\"Unitario\":9.5,\"Total\":9.5}]}");
+                        Clic(pantallaCaratula, "botonAnterior");
+                        Clic(principal, "botonImportarCaratulaDesdeArchivo");
+                        var dialogoArchivo = (FileDialog)typeof(Form1).GetField("openFileDialog1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form1);
+                        // Mono's file dialog: its file name box and Open button.
+                        Func<string, Control> deDialogo = campo => (Control)typeof(FileDialog).GetField(campo, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogoArchivo);
+                        Esperar(() => deDialogo("fileNameComboBox").FindForm()?.Visible == true, "el diálogo para abrir la carátula");
+                        form1.Invoke(new Action(() =>
+                        {
+                            deDialogo("fileNameComboBox").Text = importada;
+                            ((Button)deDialogo("openSaveButton")).PerformClick();
+                        }));
+                        Esperar(() => SinProgreso() && ((Privenex.ControlesPersonalisados.PantallaPrincipal)principal).DataSourceGrillaCaratulas.Count == 2, "la carátula importada");
+                        Assert.False((bool)form1.Invoke(new Func<bool>(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"))));
                     }
                     finally
                     {
