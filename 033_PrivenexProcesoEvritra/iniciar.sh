@@ -4,7 +4,8 @@
 #   data of tests/Privenex.ProcesoEvritra.Tests/sql/DatosInternos.sql) plus the Evritra tables installed by 027
 #   (InstaladorSql), PRIVENEX2000 (JBA internos: Privenex.LibreriaProcesoEvritra/sql/Privenex2000.sql and the sample
 #   interno of DatosPrivenex2000.sql) and PROCESOXML (HISTORIAL, 025's sql/Historial.sql);
-#   the Evritra XML web service (stubs/EvritraApi, port 5094) and Evritra's FTP (stubs/ServidorFtp, port 2121).
+#   the Evritra XML web service (stubs/EvritraApi, port 5094, also serving the update feed) and Evritra's FTP
+#   (stubs/ServidorFtp, port 2121).
 # Usage: 033_PrivenexProcesoEvritra/iniciar.sh [working folder, default ./evritra-datos]
 # XML files copied into <working folder>/ftp/entrada are received by the web service; CUSRES files go to
 # <working folder>/CUSRES and are uploaded to <working folder>/ftp.
@@ -30,4 +31,4 @@ pids+=($!)
 mono "$raiz/stubs/ServidorFtp/bin/Debug/ServidorFtp.exe" 2121 "$datos/ftp" &
 pids+=($!)
 cd "$datos"
-mono "$raiz/033_PrivenexProcesoEvritra/bin/Debug/Privenex.ProcesoEvritra.exe"
+LANG=es_AR.UTF-8 mono "$raiz/033_PrivenexProcesoEvritra/bin/Debug/Privenex.ProcesoEvritra.exe"

@@ -1,6 +1,7 @@
 // Stand-in for the Evritra XML web service host, whose server code is not in the project: it serves the /api/XML/*
 // routes that 033 (WebServices) calls, answering from 026's XmlDA, and runs the receive job that takes the XML files
 // Evritra leaves in the FTP folder (here a local folder, CarpetaFtp) into CarpetaXml and records them as InfoXML.
+// Any other GET of a single name is a file of the publico/ folder beside the program (the update feed, publico/update.xml).
 using System;
 using System.IO;
 using System.Linq;
@@ -87,6 +88,15 @@ namespace EvritraApi
             try
             {
                 string[] partes = pedido.Url.AbsolutePath.Trim('/').Split('/');
+                string publico = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "publico", Path.GetFileName(partes[0]));
+                if (pedido.HttpMethod == "GET" && partes.Length == 1 && File.Exists(publico))
+                {
+                    byte[] archivo = File.ReadAllBytes(publico);
+                    respuesta.ContentType = "application/xml";
+                    respuesta.ContentLength64 = archivo.Length;
+                    respuesta.OutputStream.Write(archivo, 0, archivo.Length);
+                    return;
+                }
                 if (partes.Length < 3 || !partes[0].Equals("api", StringComparison.OrdinalIgnoreCase) || !partes[1].Equals("XML", StringComparison.OrdinalIgnoreCase))
                 {
                     respuesta.StatusCode = 404;
