@@ -27,5 +27,6 @@ pids+=($!)
 for i in $(seq 1 120); do grep -q "listening on" "$datos/sqlserver.log" && break; sleep 1; done
 (cd "$datos" && exec mono "$raiz/stubs/SelderixApi/bin/Debug/SelderixApi.exe" < /dev/null > "$datos/selderixapi.log" 2>&1) &
 pids+=($!)
+for i in $(seq 1 120); do grep -q "escuchando en" "$datos/selderixapi.log" && break; sleep 1; done
 cd "$datos"
 LANG=es_AR.UTF-8 mono "$raiz/028_PrivenexProcesoSelderix/bin/Debug/Privenex.ProcesoSelderix.exe"
