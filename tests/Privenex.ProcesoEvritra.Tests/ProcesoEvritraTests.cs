@@ -191,8 +191,11 @@ namespace Privenex.ProcesoEvritra.Tests
                         string importada = Path.Combine(trabajo, "importada.evritra");
                         File.WriteAllText(importada, "{\"InternoNro\":\"24001EVR000002B\",\"NroCatalogo\":\"CAT1\",\"Articulos\":[{\"LineaNro\":1,\"ArticuloNro\":\"C-300\",\"Descripcion\":\"Filtro\",\"Cantidad\":1,\"Unitario\":9.5,\"Total\":9.5}]}");
                         Clic(pantallaCaratula, "botonAnterior");
-                        Clic(principal, "botonImportarCaratulaDesdeArchivo");
                         var dialogoArchivo = (FileDialog)typeof(Form1).GetField("openFileDialog1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form1);
+                        // Without a folder to start in, Mono's dialog opens on ~/Desktop and, where that folder is missing
+                        // (a fresh machine), stops at a message box of its own.
+                        form1.Invoke(new Action(() => dialogoArchivo.InitialDirectory = trabajo));
+                        Clic(principal, "botonImportarCaratulaDesdeArchivo");
                         // Mono's file dialog: its file name box and Open button.
                         Func<string, Control> deDialogo = campo => (Control)typeof(FileDialog).GetField(campo, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogoArchivo);
                         Esperar(() => deDialogo("fileNameComboBox").FindForm()?.Visible == true, "el diálogo para abrir la carátula");
