@@ -150,6 +150,12 @@ namespace SqlServerStub
             var parser = new TSql160Parser(true);
             SchemaObjectName son;
             using (var tr = new System.IO.StringReader(nombre)) { son = parser.ParseSchemaObjectName(tr, out errores); }
+            if (son == null || errores.Count > 0)
+            {
+                // SQL Server takes an unquoted part with other characters as the name it spells (OBJECT_ID('dbo.Tabla-1')).
+                var citado = string.Join(".", nombre.Split('.').Select(p => p.StartsWith("[") ? p : "[" + p.Replace("]", "]]") + "]"));
+                using (var tr = new System.IO.StringReader(citado)) { son = parser.ParseSchemaObjectName(tr, out errores); }
+            }
             if (son == null || errores.Count > 0) { return "NULL"; }
             string b = son.BaseIdentifier.Value;
             if (b.StartsWith("#")) { return s.BuscarTemporal(b) != null ? VistasSistema.IdObjeto(b).ToString(CultureInfo.InvariantCulture) : "NULL"; }
