@@ -94,6 +94,12 @@ namespace Privenex.Zaltano4.ArmadoItems
         /// <summary>
         /// The grouped sub-items that make up this item; it may be null before grouping runs.
         /// </summary>
-        public List<SubitemAgrupado> SubitemsAgrupados { get; set; }
+        public List<SubitemAgrupado> SubitemsAgrupados { get; set; } = new List<SubitemAgrupado>();
+
+        /// <summary>
+        /// Copia de los valores del item (la lista de subitems agrupados es la misma hasta que se la reemplace), para partir
+        /// un item en varios.
+        /// </summary>
+        public Item Copy() => (Item)MemberwiseClone();
     }
 }

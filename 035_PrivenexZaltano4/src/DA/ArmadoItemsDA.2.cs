@@ -4,9 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Threading.Tasks;
-using Privenex.Automatizador.Modelo.Util;
 using Privenex.Zaltano4.ArmadoItems;
-using Privenex.Zaltano4.Configuracion;
 using Privenex.Zaltano4.Entidades;
 using Privenex.Util.Ale;
 using AutoMapper;
@@ -33,7 +31,7 @@ namespace Privenex.Zaltano4.DA
             await progresoArmadoItems.EnviarMensajeProgreso("Validando ncm y sufijos");
 
             HashSet<ErrorArmadoItem> errores;
-            var dictNcm = new Dictionary<string, Entidades.Ncm>();
+            var dictNcm = new Dictionary<string, Privenex.Zaltano4.Entidades.Ncm>();
             var dictAnexosAnt = new Dictionary<string, int>();
             errores = new HashSet<ErrorArmadoItem>();
 
@@ -260,6 +258,7 @@ namespace Privenex.Zaltano4.DA
 
             // A null invoice list or null prorrateo-code list becomes empty, so the insert loops
             // below simply do nothing.
+#if ARMADO_OTRA_VERSION
             var resultadoFacturas = caratulaCompleta.Caratula.Facturas?.Select(x => new FacturaCaratula
             {
                 NroClientePrivenex = caratulaCompleta.Caratula.NroClientePrivenex,
@@ -268,7 +267,9 @@ namespace Privenex.Zaltano4.DA
                 CaratulaId = caratulaCompleta.Caratula.Id,
                 Numero = x
             }) ?? Enumerable.Empty<FacturaCaratula>();
+#endif
 
+#if ARMADO_OTRA_VERSION
             var resultadoCodigosProrrateoCaratula = caratulaCompleta.Caratula.CodigosProrrateo?.Select(x => new CodigoProrrateoCaratula
             {
                 NroClientePrivenex = caratulaCompleta.Caratula.NroClientePrivenex,
@@ -281,6 +282,9 @@ namespace Privenex.Zaltano4.DA
                 Seguro = x.Seguro,
                 SeguroDivisa = x.SeguroDivisa,
             }) ?? Enumerable.Empty<CodigoProrrateoCaratula>();
+#else
+            var resultadoCodigosProrrateoCaratula = Enumerable.Empty<CodigoProrrateoCaratula>();
+#endif
 
             var resultadoVentajasArticulo = new List<ArmadoItems.VentajaArticulo>();
             var resultadoObservacionesArticulo = new List<ArmadoItems.ObservacionesArticulo>();
@@ -289,6 +293,7 @@ namespace Privenex.Zaltano4.DA
             {
                 // Only benefits and extra information whose Anexo matches the caratula's
                 // AnexoVentajas are carried over. Entries from other annexes are dropped.
+#if ARMADO_OTRA_VERSION
                 if (articulo.Ventajas != null) resultadoVentajasArticulo.AddRange(articulo.Ventajas.Where(x => x.Anexo == caratulaCompleta.Caratula.AnexoVentajas).Select(x => new ArmadoItems.VentajaArticulo
                 {
                     NroClientePrivenex = articulo.NroClientePrivenex,
@@ -300,6 +305,7 @@ namespace Privenex.Zaltano4.DA
                     Codigo = x.Codigo,
                     Descripcion = x.Descripcion,
                 }));
+#endif
 
                 if (articulo.Observaciones != null)
                 {
@@ -318,6 +324,7 @@ namespace Privenex.Zaltano4.DA
                     }
                 }
 
+#if ARMADO_OTRA_VERSION
                 if (articulo.InformacionComplementaria != null) resultadoInformacionComplementariaArticulo.AddRange(articulo.InformacionComplementaria.Where(x => x.Anexo == caratulaCompleta.Caratula.AnexoVentajas).Select(x => new ArmadoItems.InformacionComplementariaArticulo
                 {
                     NroClientePrivenex = articulo.NroClientePrivenex,
@@ -330,6 +337,7 @@ namespace Privenex.Zaltano4.DA
                     Descripcion = x.Descripcion,
                     Valor = x.Valor
                 }));
+#endif
 
             }
 
@@ -554,7 +562,7 @@ namespace Privenex.Zaltano4.DA
                 await progresoArmadoItems.EnviarMensajeProgreso("Agrupando subitems");
 
                 // When no description grouping option is given, grouping ignores the description.
-                var agrupamientoDescripcionSimi = caratulaCompleta.OpcionesArmadoItems.AgrupamientoDescripcionSimi ?? Entidades.AgrupamientoDescripcionSimi.NoUsarDescripcion;
+                var agrupamientoDescripcionSimi = caratulaCompleta.OpcionesArmadoItems.AgrupamientoDescripcionSimi ?? Privenex.Zaltano4.Entidades.AgrupamientoDescripcionSimi.NoUsarDescripcion;
 
                 // Grouping gets a longer timeout of 120 seconds, since it runs over the whole
                 // caratula in SQL.
@@ -791,9 +799,10 @@ namespace Privenex.Zaltano4.DA
 
                 // Only two orderings exist: by article code then Orden, or by load Orden. Any
                 // other value throws, after validation has passed but before numbering.
-                if (caratulaCompleta.OpcionesArmadoItems.Ordenamiento == OrdenItems.PorCodigoArticulo)
+                // Las opciones de esta versión son por NCM (la que envía el cliente, en lugar del código de artículo) o por carga.
+                if (caratulaCompleta.OpcionesArmadoItems.Ordenamiento == OrdenItems.Ncm)
                 {
-                    resultadoItems = resultadoItems.OrderBy(x => x.IdArticulo).ThenBy(x => x.Orden).ToList();
+                    resultadoItems = resultadoItems.OrderBy(x => x.Ncm).ThenBy(x => x.Orden).ToList();
 
                     foreach (var item in resultadoItems)
                     {
@@ -824,10 +833,12 @@ namespace Privenex.Zaltano4.DA
                 // When prorrateo codes exist, their freight sum replaces it.
                 decimal diferenciafob = caratulaCompleta.Caratula.AjusteFob ?? 0;
 
+#if ARMADO_OTRA_VERSION
                 if (caratulaCompleta.Caratula.CodigosProrrateo?.Any() == true)
                 {
                     diferenciafob = caratulaCompleta.Caratula.CodigosProrrateo.Sum(x => x.Flete);
                 }
+#endif
                 // Whatever difference remains goes to the item with the highest FOB. For example,
                 // items totalling 1000 against a caratula FOB of 980 with an allowance of 20 leave
                 // 0, so no change is made.
@@ -872,7 +883,7 @@ namespace Privenex.Zaltano4.DA
 
                     if (!String.IsNullOrWhiteSpace(caratulaCompleta.Caratula.CodigoDivisaSeguro))
                     {
-                        var cotizacionSeguro = cotizaciones.FirstOrDefault(x => x.Moneda == caratulaCompleta.Caratula.CodigoDivisaSeguro);
+                        var cotizacionSeguro = cotizaciones.FirstOrDefault(x => x.CodigoSIM == caratulaCompleta.Caratula.CodigoDivisaSeguro);
                         // The published selling rate for the currency is used when one is listed;
                         // otherwise the caratula's own rate is used. The result is rounded to 2
                         // decimals, e.g. 100 × 1.105 gives 110.50.
@@ -885,7 +896,7 @@ namespace Privenex.Zaltano4.DA
 
                     if (!String.IsNullOrWhiteSpace(caratulaCompleta.Caratula.CodigoDivisaFlete))
                     {
-                        var cotizacionFlete = cotizaciones.FirstOrDefault(x => x.Moneda == caratulaCompleta.Caratula.CodigoDivisaFlete);
+                        var cotizacionFlete = cotizaciones.FirstOrDefault(x => x.CodigoSIM == caratulaCompleta.Caratula.CodigoDivisaFlete);
 
                         item.Flete_DOL = item.Flete * (cotizacionFlete?.TipoPaseVenta ?? caratulaCompleta.Caratula.TipoCambioFlete);
 
@@ -897,7 +908,7 @@ namespace Privenex.Zaltano4.DA
 
                     // FOB and both adjustments use the same rate, the one for the caratula's FOB
                     // currency.
-                    decimal cotizacionFob = cotizaciones.FirstOrDefault(x => x.Moneda == caratulaCompleta.Caratula.CodigoDivisaFOB)?.TipoPaseVenta ?? caratulaCompleta.Caratula.TipoCambioFob;
+                    decimal cotizacionFob = cotizaciones.FirstOrDefault(x => x.CodigoSIM == caratulaCompleta.Caratula.CodigoDivisaFob)?.TipoPaseVenta ?? caratulaCompleta.Caratula.TipoCambioFob;
 
                     item.TotalFob_DOL = Math.Round(item.TotalFob * cotizacionFob, 2);
                     item.AjusteDeducir_DOL = item.AjusteDeducir * cotizacionFob;
@@ -989,7 +1000,7 @@ namespace Privenex.Zaltano4.DA
 
                 var ahora = DateTime.Now;
 
-                foreach (var grupo in mapeoItemVentajas.GroupBy(x => x.Id))
+                foreach (var grupo in mapeoItemVentajas.GroupBy(x => x.ItemId))
                 {
                     // First throws if a grouped id returned by the procedure is not in any item.
                     var item = resultadoItems.First(x => x.SubitemsAgrupados.Any(y => y.Id == grupo.Key));
@@ -1013,7 +1024,7 @@ namespace Privenex.Zaltano4.DA
 
                 IEnumerable<ItemInfComp> mapeoItemInformacionComplementaria = await db.QueryAsync<ItemInfComp>("SelectInformacionComplementariaItems", new { caratulaId = caratulaCompleta.Caratula.Id }, commandType: CommandType.StoredProcedure);
 
-                foreach (var grupo in mapeoItemInformacionComplementaria.GroupBy(x => x.Id))
+                foreach (var grupo in mapeoItemInformacionComplementaria.GroupBy(x => x.ItemId))
                 {
                     var item = resultadoItems.First(x => x.SubitemsAgrupados.Any(y => y.Id == grupo.Key));
 
@@ -1049,7 +1060,7 @@ namespace Privenex.Zaltano4.DA
                         {
                             // Any existing stamp-count entry for the item is replaced, so each
                             // item keeps at most one.
-                            int indice = resultadoInformacionComplementariaItem.FindIndex(x => x.NroItem == item.NroItem && x.EsCantidadEstampillado);
+                            int indice = resultadoInformacionComplementariaItem.FindIndex(x => x.NroItem == item.NroItem && x.Codigo == "CANT.ESTAMPILLAS");
                             if (indice > -1)
                             {
                                 resultadoInformacionComplementariaItem.RemoveAt(indice);
@@ -1074,6 +1085,7 @@ namespace Privenex.Zaltano4.DA
 
                 // Cancellations are linked to their grouped subitem through IdRel and grouped by
                 // item, subitem, article and statistical unit.
+#if ARMADO_OTRA_VERSION
                 var resultadoCancelaciones = caratulaCompleta.Cancelaciones.Join(resultadoId, x => x.SubitemId, y => y.SubitemId, (cancelacion, idRel) => new { cancelacion, idRel }).Join(resultadoMapeos, x => x.idRel.SubitemAgrupadoId, y => y.Id, (cancelacionIdRel, subitemsAgrupados) => new
                 {
                     CantidadCancelada = cancelacionIdRel.cancelacion.CantidadEstadistica,
@@ -1096,6 +1108,9 @@ namespace Privenex.Zaltano4.DA
                 }).Select(grupo => new Privenex.Zaltano4.Entidades.CancelacionItem
                 {
                 }).ToList();
+#else
+                var resultadoCancelaciones = new List<Privenex.Zaltano4.Entidades.CancelacionItem>();
+#endif
 
                 var itemsDA0 = mapper2.Map<List<Privenex.Zaltano4.Entidades.Item>>(resultadoItems);
                 // Item 0 carries the caratula-level values: the standard and royalty flags, the
@@ -1149,7 +1164,11 @@ namespace Privenex.Zaltano4.DA
                 }
 
 
+#if ARMADO_OTRA_VERSION
                 var resultadoVentajasImportador = caratulaCompleta.VentajasImportador.Where(x => x.Anexo == caratulaCompleta.Caratula.AnexoVentajas).ToList();
+#else
+                var resultadoVentajasImportador = new List<VentajaImportador>();
+#endif
 
                 foreach (var item in itemsDA0)
                 {
@@ -1171,7 +1190,7 @@ namespace Privenex.Zaltano4.DA
 
                         // Only benefit codes the item does not already have are added, and each is
                         // added once.
-                        var codigosVentajasNoAplicadas = ventajasFiltradasPorNcm.Select(x => x.VentajaCodigo).Except(resultadoVentajasItem.Where(x => x.NroItem == item.NroItem).Select(x => x.Codigo));
+                        var codigosVentajasNoAplicadas = ventajasFiltradasPorNcm.Select(x => x.CodigoVentaja).Except(resultadoVentajasItem.Where(x => x.NroItem == item.NroItem).Select(x => x.Codigo));
 
                         foreach (var item1 in codigosVentajasNoAplicadas)
                         {
@@ -1215,7 +1234,7 @@ namespace Privenex.Zaltano4.DA
 
                 var valoresCriterio = await GetValoresCriterio();
 
-                List<Entidades.SubitemAgrupado> subitemsAgrupadosDA = mapper2.Map<List<Entidades.SubitemAgrupado>>(resultadoMapeos);
+                List<Privenex.Zaltano4.Entidades.SubitemAgrupado> subitemsAgrupadosDA = mapper2.Map<List<Privenex.Zaltano4.Entidades.SubitemAgrupado>>(resultadoMapeos);
                 foreach (var subitemAgrupado in subitemsAgrupadosDA)
                 {
                     subitemAgrupado.CaratulaId = caratulaCompleta.Caratula.Id;
@@ -1231,7 +1250,8 @@ namespace Privenex.Zaltano4.DA
                     // A subitem has a criterion value when some rule matches its declared unit and
                     // its statistical unit, and the rule either has no NCM pattern or its pattern
                     // matches the NCM.
-                    subitemAgrupado.TieneValorCriterio = valoresCriterio.Any(x => x.CodigoUnidadMedida == subitemAgrupado.CodigoUnidadDeclarada && x.CodigosUnidadEstadistica.Contains(subitemAgrupado.CodigoUnidadEstadistica) && (x.ExpresionRegularNcm == null || System.Text.RegularExpressions.Regex.IsMatch(subitemAgrupado.Ncm, x.ExpresionRegularNcm)));
+                    // El ValorCriterio de esta versión nombra posiciones y países de origen (como en ValidarValoresCriterio).
+                    subitemAgrupado.TieneValorCriterio = valoresCriterio.Any(x => x.Posiciones.Contains(subitemAgrupado.Ncm) && x.Paises.Contains(subitemAgrupado.CodigoPaisOrigen));
 
                 }
 

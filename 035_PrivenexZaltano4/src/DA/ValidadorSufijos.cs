@@ -10,7 +10,7 @@ namespace Privenex.Zaltano4.DA
         private readonly List<global::Privenex.Zaltano4.Entidades.Sufijo> sufijos;
         private readonly IUIValidacionSufijos uiValidacionSufijos;
 
-        internal ValidadorSufijos(IEnumerable<global::Privenex.Zaltano4.Entidades.Sufijo> sufijos, IUIValidacionSufijos uiValidacionSufijos)
+        internal ValidadorSufijos(IEnumerable<global::Privenex.Zaltano4.Entidades.Sufijo> sufijos, IUIValidacionSufijos uiValidacionSufijos = null)
         {
             // Sorting by Codigo keeps the 4-letter codes that share a 2-letter prefix next to each
             // other, which the grouping loops rely on. A null list becomes an empty one, so later
