@@ -1,6 +1,7 @@
 #!/bin/bash
 # Starts Zaltano 4 (040) under Xvfb with what it needs: the MongoDB stand-in (stubs/MongoDb, 127.0.0.1:27117, in memory)
-# and, on it, the Zaltano "mongo" API stand-in (stubs/ZaltanoApi, 127.0.0.1:5090, as App.config's UrlBaseMongo says).
+# and, on it, the Zaltano "mongo" API stand-in (stubs/ZaltanoApi, 127.0.0.1:5090, as App.config's UrlBaseMongo says), which
+# assembles the items on the SQL Server stand-in (stubs/SqlServer, 127.0.0.1:14330, 035's sql/ArmadoItems.sql).
 # Users prueba/prueba (two companies) and operador/operador (stubs/ZaltanoApi/usuarios.json). The API loads the generic
 # data (subregímenes, aduanas, monedas, países, unidades, NCM and suffixes) from 012_PrivenexZaltanoMongoDA/datos.
 # Run from the repository root after building: bash 040_PrivenexZaltano4/iniciar.sh   (closing the program stops all)
@@ -10,8 +11,13 @@ cd "$(dirname "$0")"
 mkdir -p bin
 mono ../stubs/MongoDb/bin/Debug/MongoDb.exe 27117 > bin/mongodb.log 2>&1 &
 mongo=$!
-trap 'kill $api $mongo 2>/dev/null' EXIT
-mono ../stubs/ZaltanoApi/bin/Debug/ZaltanoApi.exe --port 5090 --mongo "mongodb://127.0.0.1:27117/?directConnection=true" --datos datos > bin/zaltanoapi.log 2>&1 &
+rm -rf bin/datos-armado
+mono ../stubs/SqlServer/bin/Debug/SqlServer.exe --port 14330 --data bin/datos-armado --script ArmadoItems=../035_PrivenexZaltano4/sql/ArmadoItems.sql > bin/sqlserver.log 2>&1 &
+sql=$!
+trap 'kill $api $sql $mongo 2>/dev/null' EXIT
+for i in $(seq 1 120); do grep -q "listening on" bin/sqlserver.log && break; sleep 1; done
+mono ../stubs/ZaltanoApi/bin/Debug/ZaltanoApi.exe --port 5090 --mongo "mongodb://127.0.0.1:27117/?directConnection=true" --datos datos \
+    --sql "Data Source=127.0.0.1,14330;Initial Catalog=ArmadoItems;User ID=sa;Password=x;Encrypt=false" > bin/zaltanoapi.log 2>&1 &
 api=$!
 for i in $(seq 1 120); do grep -q "listening on" bin/zaltanoapi.log && break; sleep 1; done
 cd bin/Debug

@@ -26,6 +26,8 @@ namespace ZaltanoApiStandIn
                 case "TieneImpuestosInternos": return new { TieneImpuestosInternos = await TieneImpuestosInternos(p) };
                 case "ReporteGravamenes": return await ReporteGravamenes(p);
                 case "GenerarTxtRensatix": return await GenerarTxtRensatix(p);
+                case "SolicitarArmadoItems": return await Armado.Solicitar(p);
+                case "InsertArmadoItem": return await Armado.Insertar(p);
                 default: return null;
             }
         }
@@ -201,8 +203,9 @@ namespace ZaltanoApiStandIn
 
             using (var salida = new MemoryStream())
             {
+                // El item 0 del armado lleva los valores de la carátula: no es un [ART].
                 await Txt.TXTRensatix.GenerarTxt(salida, ddt, bultos, terceros,
-                    items.Select(i => new Txt.Item
+                    items.Where(i => i.NroItem != 0).Select(i => new Txt.Item
                     {
                         NroItem = nro(i.NroItem), PosicionArancelaria = i.Ncm, UnidadDeclarada = i.CodigoUnidadDeclarada, CantidadDeclarada = i.CantidadDeclarada,
                         CodigoEAN = i.CodigoEAN, CantidadEstadistica = i.CantidadEstadistica, CantidadDerechoEspecifico = i.CantidadDerEspecifico, KgNeto = i.KgNeto,

@@ -130,6 +130,7 @@ namespace ZaltanoApiStandIn
         public Dictionary<string, string> Query = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         public JToken Cuerpo;
         public ClaimsPrincipal Usuario;
+        public string Token;
         public string Ip;
         public CancellationToken Cancelacion;
         public Servicios Servicios;

@@ -99,7 +99,7 @@ namespace ZaltanoApiStandIn
                 foreach (string clave in pedido.QueryString.AllKeys.Where(k => k != null)) p.Query[clave] = pedido.QueryString[clave];
                 string autorizacion = pedido.Headers["Authorization"];
                 if (autorizacion != null && autorizacion.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase))
-                    p.Usuario = sesiones.Validar(autorizacion.Substring(7).Trim());
+                    p.Usuario = sesiones.Validar(p.Token = autorizacion.Substring(7).Trim());
                 if (p.Usuario == null)
                 {
                     if (!definicion.Anonima) throw new Rechazo(401, "Token inválido o vencido");
