@@ -22,17 +22,20 @@ namespace Privenex.Zaltano4.Tests
     /// <summary>
     /// La carpeta de punta a punta contra los stand-ins con los datos genéricos que carga el inicio (subregímenes, aduanas,
     /// monedas, NCM y sufijos de 012_PrivenexZaltanoMongoDA/datos): la carátula, los subitems con su NCM y sufijos, el
-    /// estado, el armado, el reporte de gravámenes y el TXT del Rensatix.
+    /// estado, el armado (en la base SQL de 035 sobre el stand-in de SQL Server), el reporte de gravámenes y el TXT del
+    /// Rensatix.
     /// </summary>
     public sealed class CaratulaYArmadoTests : IDisposable
     {
-        private readonly Privenex.Tests.Shared.ZaltanoApiStandIn api = Privenex.Tests.Shared.ZaltanoApiStandIn.Iniciar(datos: "datos");
+        private readonly SqlServerStandIn sql = SqlServerStandIn.Iniciar(new[] { "ArmadoItems=sql/ArmadoItems.sql" });
+        private readonly Privenex.Tests.Shared.ZaltanoApiStandIn api;
         private readonly Type programa = typeof(MainForm).Assembly.GetType("Privenex.Zaltano4.Program");
         private readonly Form host = HiloUi.Host;
         private readonly MongoDA da;
 
         public CaratulaYArmadoTests()
         {
+            api = Privenex.Tests.Shared.ZaltanoApiStandIn.Iniciar(datos: "datos", sql: sql.CadenaConexion("ArmadoItems"));
             Configuracion.Poner("UrlBaseMongo", api.UrlBase);
             LimpiarDatosGenericos();
             var logger = new LoggerConfiguration().CreateLogger();
@@ -114,15 +117,15 @@ namespace Privenex.Zaltano4.Tests
         }
 
         /// <summary>La carátula guardada como la guarda CaratulaForm, con su importador dado de alta.</summary>
-        private void CaratulaCompleta(string carpeta)
+        private void CaratulaCompleta(string carpeta, decimal totalFob = 1500)
         {
             Assert.True(Task.Run(() => da.InsertImportadorConVentajas(new ImportadorMongo { CUIT = "30999999995", Nombre = "ACME IMPORTACIONES SA", IvaInscriptoRensatix = "SI", NroClientePrivenex = 1 },
                 new VentajaImportador[0], new PlantillaCalculoImportador[0])).Result.Item1, api.Salida);
             Assert.True(Task.Run(() => da.UpdateCaratula(new ModeloUpdateCaratula
             {
-                EmpresaId = "30712345670", Carpeta = carpeta, CodigoSubregimen = "IC04", CodigoAduana = "001", CuitImportador = "30999999995", TotalFob = 1500,
+                EmpresaId = "30712345670", Carpeta = carpeta, CodigoSubregimen = "IC04", CodigoAduana = "001", CuitImportador = "30999999995", TotalFob = totalFob,
                 CodigoDivisaFob = "DOL", TipoCambioFob = 1, Flete = 100, CodigoDivisaFlete = "DOL", Seguro = 10, CodigoDivisaSeguro = "DOL", DepositoAlmacenamiento = "DEP-1",
-                CodigoPaisOrigen = "310", CondicionVenta = "FOB"
+                CodigoPaisOrigen = "310", CondicionVenta = "FOB", CodigoEstadoMercaderia = "N"
             })).Result.exito, api.Salida);
         }
 
@@ -211,25 +214,74 @@ namespace Privenex.Zaltano4.Tests
             Assert.False(Ui(() => Buscar(pantalla, "lblCaratulaCompleta").Visible));
         }
 
+        /// <summary>El armado que el servidor corre al pedirlo, hasta que la carpeta queda con los items armados.</summary>
+        private void EsperarArmado(string carpeta, EstadoCaratula esperado)
+        {
+            var estado = (EstadoCaratula)Esperar(() => { var e = Task.Run(() => da.GetEstadoCaratula(carpeta)).Result.Estado; return e == EstadoCaratula.ArmandoItems ? null : (object)e; }, "el fin del armado");
+            Assert.True(estado == esperado, estado + ": " + string.Join("; ", Task.Run(() => da.SelectMensajesArmadoItems(carpeta)).Result.Select(m => m.Mensaje)) + api.Salida);
+        }
+
         [Fact]
-        public void Armado_de_items_pregunta_por_impuestos_internos_y_queda_solicitado()
+        public void Armado_de_items_arma_un_item_por_posicion_con_sus_subitems_y_muestra_el_resultado()
         {
             const string carpeta = "24001IC04000700E";
             var (_, pantalla) = AbrirCarpetaNueva(carpeta);
-            CaratulaCompleta(carpeta);
+            CaratulaCompleta(carpeta, 1700);
             Subitems(carpeta);
+            // Otro modelo de la misma posición: otro subitem del mismo item.
+            Assert.True(Task.Run(() => da.InsertSubitem(new Subitem
+            {
+                EmpresaId = "30712345670", Carpeta = carpeta, IdArticulo = "NB-15", Descripcion = "NB-15", Ncm = "8471.30.12.000W", Sufijos = "AA(LENOVO)-AB(NB 15)-BA01-",
+                CodigoUnidadDeclarada = "07", CantidadDeclarada = 1, PrecioUnitario = 200, TotalFob = 200, KgNeto = 1, CodigoPaisOrigen = "310"
+            })).Result.exito, api.Salida);
             var actualizada = Ui(() => ((PantallaPrincipalCaratulaControl)pantalla).SetInterno(carpeta, true));
             Esperar(() => actualizada.IsCompleted ? "" : null, "el estado de la carpeta");
             var armado = Buscar(pantalla, "btn_armado");
             Esperar(() => armado.Enabled ? "" : null, "el armado habilitado");
+            Ui(() => ((RadioButton)Buscar(pantalla, "rbNCM")).Checked = true);
 
             Clic(pantalla, "btn_armado");
             Contestar("objetos suntuarios", DialogResult.Yes);
             var mensajes = Ventana("MensajesArmadoItemsForm");
-            Esperar(() => Textos(mensajes).Contains("Armando items...") ? "" : null, "el armado en curso");
-            Ui(mensajes.Close);
-            Contestar("Armado de Items para ver el resultado", DialogResult.OK);
-            Assert.Equal(EstadoCaratula.ArmandoItems, Task.Run(() => da.GetEstadoCaratula(carpeta)).Result.Estado);
+            Esperar(() => Textos(mensajes).Contains("Items armados") ? "" : null, "los items armados\n" + api.Salida);
+            host.BeginInvoke(new Action(() => mensajes.Controls.OfType<FlowLayoutPanel>().SelectMany(b => b.Controls.OfType<Button>()).Single(b => b.Text == "Ver resultado").PerformClick()));
+            var resultado = Ventana("ArmadoItemsForm");
+            var grillas = Ui(() => resultado.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Select(t => t.Controls.OfType<DataGridView>().Single()).ToList());
+            Esperar(() => grillas[1].DataSource != null ? "" : null, "el resultado del armado");
+            // Un item por posición, ordenados por posición (el 0 lleva lo de la carátula); los dos modelos de la notebook son
+            // los subitems 1 y 2 de su item, y un item con un solo subitem lo numera 0. El flete (100) y el seguro (10) se
+            // reparten por FOB: el redondeo del flete (99,99) queda en el item de mayor flete y, dentro de él, en su subitem mayor.
+            var items = Ui(() => ((IEnumerable<Item>)grillas[0].DataSource).ToList());
+            Assert.Equal(new[] { (0, (string)null, 0m, (decimal?)null, (decimal?)null), (1, "6109.10.00.000K", 100m, 5.88m, 0.59m), (2, "8471.30.12.000W", 1200m, 70.59m, 7.06m),
+                (3, "8517.13.00.000N", 400m, 23.53m, 2.35m) }, items.Select(i => (i.NroItem, i.Ncm, i.TotalFob, i.Flete, i.Seguro)));
+            var subitems = Ui(() => ((IEnumerable<SubitemAgrupado>)grillas[1].DataSource).ToList());
+            Assert.Equal(new[] { (1, 0, "REM-1", 10m, 5.88m), (2, 1, "NB-14", 2m, 58.83m), (2, 2, "NB-15", 1m, 11.76m), (3, 0, "TEL-5", 1m, 23.53m) },
+                subitems.Select(x => (x.NroItem, x.NroSubitem, x.IdArticulo, x.CantidadEstadistica, x.Flete.Value)));
+            Assert.All(subitems, x => Assert.Equal("N", x.CodigoEstadoMercaderia));
+            Ui(resultado.Close);
+
+            Esperar(() => Buscar(pantalla, "lblItemsArmados").Visible ? "" : null, "los items armados en la pantalla");
+            Assert.Equal(EstadoCaratula.Armado, Task.Run(() => da.GetEstadoCaratula(carpeta)).Result.Estado);
+        }
+
+        [Fact]
+        public void Armado_de_items_con_subitems_sin_estado_de_mercaderia_devuelve_la_carpeta_con_los_errores()
+        {
+            const string carpeta = "24001IC04000750H";
+            AbrirCarpetaNueva(carpeta);
+            Assert.True(Task.Run(() => da.UpdateCaratula(new ModeloUpdateCaratula
+            {
+                EmpresaId = "30712345670", Carpeta = carpeta, CodigoSubregimen = "IC04", CodigoAduana = "001", TotalFob = 1500, CodigoDivisaFob = "DOL", TipoCambioFob = 1,
+                CodigoPaisOrigen = "310"
+            })).Result.exito, api.Salida);
+            Subitems(carpeta);
+
+            Task.Run(() => da.SolicitarArmadoItems(carpeta, OrdenItems.Carga, false, false, false, false, false, null, false, false, null)).Wait();
+            EsperarArmado(carpeta, EstadoCaratula.EditandoItems);
+            var errores = Task.Run(() => da.SelectMensajesArmadoItems(carpeta)).Result.Where(m => m.EsError).OrderBy(m => m.Orden).ToList();
+            Assert.Equal(new[] { ("8471.30.12.000W", 1), ("8517.13.00.000N", 2), ("6109.10.00.000K", 3) }, errores.Select(m => (m.Ncm, m.Orden.Value)));
+            Assert.All(errores, m => Assert.StartsWith("Falta Estado de la Mercaderia", m.Mensaje));
+            Assert.Empty(Task.Run(() => da.BusquedaSubitemsDeCaratula(carpeta, TipoBusquedaSubitems.Todos, null)).Result.Where(x => x.NroItemRensatix != null));
         }
 
         [Fact]
@@ -258,21 +310,8 @@ namespace Privenex.Zaltano4.Tests
             AbrirCarpetaNueva(carpeta);
             CaratulaCompleta(carpeta);
             Subitems(carpeta);
-            // El armado de items lo hace un proceso del servidor que no está en el proyecto: se dejan sus items en la base
-            // como él los deja, con la liquidación hecha (estado Presupuestada para el cliente).
-            var baseZaltano = new MongoClient(api.CadenaMongo).GetDatabase("Zaltano");
-            var caratula = Task.Run(() => da.SelectCaratula(carpeta)).Result;
-            int nro = 0;
-            foreach (var s in Task.Run(() => da.BusquedaSubitemsDeCaratula(carpeta, TipoBusquedaSubitems.Todos, null)).Result.OrderBy(s => s.Orden))
-            {
-                nro++;
-                var comun = new BsonDocument { { "CaratulaId", caratula.Id }, { "Carpeta", carpeta }, { "NroClientePrivenex", 1 }, { "EmpresaId", "30712345670" }, { "NroItem", nro },
-                    { "Ncm", s.Ncm }, { "CodigoUnidadDeclarada", "07" }, { "CantidadDeclarada", new Decimal128(s.CantidadDeclarada) }, { "TotalFob", new Decimal128(s.TotalFob) },
-                    { "PrecioUnitario", new Decimal128(s.PrecioUnitario) }, { "KgNeto", new Decimal128(s.KgNeto) }, { "CodigoPaisOrigen", "310" } };
-                baseZaltano.GetCollection<BsonDocument>("Item-1").InsertOne((BsonDocument)comun.DeepClone());
-                baseZaltano.GetCollection<BsonDocument>("SubitemAgrupado-1").InsertOne(comun.Add("NroSubitem", 1).Add("Sufijos", s.Sufijos));
-            }
-            baseZaltano.GetCollection<BsonDocument>("CaratulaZaltano-1").UpdateOne(new BsonDocument("Carpeta", carpeta), new BsonDocument("$set", new BsonDocument("Estado", (int)EstadoCaratula.Presupuestada)));
+            Task.Run(() => da.SolicitarArmadoItems(carpeta, OrdenItems.Carga, false, false, false, false, false, null, false, false, null)).Wait();
+            EsperarArmado(carpeta, EstadoCaratula.Armado);
 
             var archivo = Path.Combine(Path.GetTempPath(), carpeta + ".txt");
             Task.Run(() => da.GenerarTxt(archivo, carpeta, "IC04", false, false, false, false, false, "", false, true)).Wait();
@@ -297,6 +336,7 @@ namespace Privenex.Zaltano4.Tests
             Ui(() => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != host).ToList()) f.Dispose(); });
             LimpiarDatosGenericos();
             api.Dispose();
+            sql.Dispose();
         }
     }
 }

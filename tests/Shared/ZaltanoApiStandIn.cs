@@ -21,9 +21,10 @@ namespace Privenex.Tests.Shared
         /// <param name="usuarios">Archivo de usuarios y empresas; null = el usuarios.json del stand-in (prueba/prueba, operador/operador).</param>
         /// <param name="datos">Carpeta de datos genéricos que el stand-in carga al iniciar (relativa al stand-in: "datos" es la
         /// de 012 que se copia junto a él); null = base vacía.</param>
-        public static ZaltanoApiStandIn Iniciar(string usuarios = null, string datos = null) => new ZaltanoApiStandIn(usuarios, datos);
+        /// <param name="sql">Cadena de la base SQL del armado de items (035's sql/ArmadoItems.sql); null = el armado queda pendiente.</param>
+        public static ZaltanoApiStandIn Iniciar(string usuarios = null, string datos = null, string sql = null) => new ZaltanoApiStandIn(usuarios, datos, sql);
 
-        ZaltanoApiStandIn(string usuarios, string datos)
+        ZaltanoApiStandIn(string usuarios, string datos, string sql)
         {
             try
             {
@@ -36,6 +37,7 @@ namespace Privenex.Tests.Shared
                 string args = "--port " + Puerto + " --mongo \"" + CadenaMongo + "\" --db Zaltano";
                 if (usuarios != null) args += " --usuarios \"" + Path.GetFullPath(usuarios) + "\"";
                 if (datos != null) args += " --datos \"" + datos + "\"";
+                if (sql != null) args += " --sql \"" + sql + "\"";
                 api = new ProcesoStandIn(Exe("ZALTANOAPI_STANDIN_EXE", "ZaltanoApi.exe"), args, "listening on");
                 if (!api.Esperar(120)) throw new InvalidOperationException("The Zaltano API stand-in did not start:\n" + Salida);
             }
