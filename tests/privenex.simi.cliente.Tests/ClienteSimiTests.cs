@@ -136,6 +136,8 @@ namespace privenex.simi.cliente.Tests
         /// <summary>
         /// Corre el programa en un AppDomain propio con el App.config de los tests y los valores dados
         /// (appSettings o connectionStrings): AppConfig y Privenex.MOA.Web guardan la configuracion en estaticos.
+        /// El dominio no se descarga: en Mono 6.8, despues de AppDomain.Unload de un dominio que inicio EF6, el
+        /// dominio siguiente cae con SIGSEGV al armar los convenios de EF6 (DbModelBuilder) y tira abajo el testhost.
         /// </summary>
         private static string[] EnDominio(Dictionary<string, string> valores, Func<Programa, string[]> ejecutar)
         {
@@ -155,7 +157,6 @@ namespace privenex.simi.cliente.Tests
             }
             finally
             {
-                AppDomain.Unload(dominio);
                 File.Delete(archivo);
             }
         }
