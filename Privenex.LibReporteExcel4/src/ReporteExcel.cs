@@ -162,6 +162,11 @@ namespace Privenex.LibReporteExcel4
 
         private void EscribirCelda(IWorkbook libro, Dictionary<string, ICellStyle> estilos, ICell celda, Columna columna, object valor)
         {
+            // Un valor nulo deja la celda vacia, sin pasar por la funcion de formato.
+            if (valor == null)
+            {
+                return;
+            }
             if (columna.FuncionFormato != null)
             {
                 string texto = columna.FuncionFormato(valor);
@@ -169,10 +174,6 @@ namespace Privenex.LibReporteExcel4
                 {
                     celda.SetCellValue(texto);
                 }
-                return;
-            }
-            if (valor == null)
-            {
                 return;
             }
             IFormateador formateador = _formateadores.FirstOrDefault(f => f.Tipo == valor.GetType());

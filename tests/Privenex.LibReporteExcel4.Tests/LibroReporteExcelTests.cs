@@ -38,7 +38,9 @@ public class LibroReporteExcelTests
 		hoja.AgregarColumna("Fecha", "Fecha", "dd/MM/yyyy HH:mm:ss");
 		hoja.AgregarColumna("Total");
 		hoja.AgregarColumna("Bien Uso", "BienUso");
-		hoja.AgregarColumnaConFuncionFormato<string>("Pais", "CodigoPais", c => c == "200" ? "ARGENTINA" : "-");
+		// Como las del programa: la búsqueda en el diccionario falla con null, que deja la celda vacía.
+		var paises = new Dictionary<string, string> { ["200"] = "ARGENTINA" };
+		hoja.AgregarColumnaConFuncionFormato<string>("Pais", "CodigoPais", c => paises.TryGetValue(c, out var pais) ? pais : c);
 		hoja.AgregarColumnaVacia("Observaciones");
 		libro.GenerarExcel(path);
 
@@ -55,7 +57,7 @@ public class LibroReporteExcelTests
 		Assert.Equal(10.5, primera.GetCell(2).NumericCellValue);
 		Assert.Equal("S", primera.GetCell(3).StringCellValue);
 		Assert.Equal("ARGENTINA", primera.GetCell(4).StringCellValue);
-		Assert.Equal("-", sheet.GetRow(3).GetCell(4).StringCellValue);
+		Assert.Equal(CellType.Blank, sheet.GetRow(3).GetCell(4).CellType);
 		Assert.Equal("Total", sheet.GetRow(4).GetCell(0).StringCellValue);
 		Assert.Equal(14.5, sheet.GetRow(4).GetCell(2).NumericCellValue);
 	}
