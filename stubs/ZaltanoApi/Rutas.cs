@@ -47,7 +47,7 @@ namespace ZaltanoApiStandIn
     public static class Rutas
     {
         static readonly Regex formaLlamada = new Regex(
-            @"^(?:(?<nombre>\w+):)?(?<svc>[MAD])\.(?<met>\w+)(?:<(?<gen>[\w*]+)>)?(?::(?<tipo>[\w*]+)(?<glob>!)?(?:@(?<origen>[\w.]+))?)?(?:\((?<args>[^)]*)\))?(?:\.(?<prop>[\w.]+))?$");
+            @"^(?:(?<nombre>\w+):)?(?<svc>[MADC])\.(?<met>\w+)(?:<(?<gen>[\w*]+)>)?(?::(?<tipo>[\w*]+)(?<glob>!)?(?:@(?<origen>[\w.]+))?)?(?:\((?<args>[^)]*)\))?(?:\.(?<prop>[\w.]+))?$");
 
         public static Dictionary<string, Ruta> Leer()
         {
@@ -230,6 +230,10 @@ namespace ZaltanoApiStandIn
             {
                 resultado = await Servicios.Almacen.Ejecutar(ll, this);
             }
+            else if (ll.Servicio == "C")
+            {
+                resultado = await Compuestas.Ejecutar(ll.Metodo, this);
+            }
             else
             {
                 var (metodo, argumentos, saltear) = Enlazar(ll);
@@ -270,6 +274,7 @@ namespace ZaltanoApiStandIn
         public (bool completo, int llenos) Puntaje(Llamada ll)
         {
             if (ll.Servicio == "D") return (Servicios.Almacen.Viable(ll, this), 0);
+            if (ll.Servicio == "C") return (true, 0);
             var (metodo, _, _, completo, llenos) = Mejor(ll);
             return metodo == null ? (false, -1) : (completo, llenos);
         }
@@ -319,7 +324,8 @@ namespace ZaltanoApiStandIn
                 {
                     bool opcional = alias.EndsWith("?");
                     var v = Valor(alias.TrimEnd('?'));
-                    if (opcional && (v == null || v.Type == JTokenType.Null)) saltear = true;
+                    // An empty list is nothing to insert, like a missing one.
+                    if (opcional && (v == null || v.Type == JTokenType.Null || (v is JArray vacia && vacia.Count == 0))) saltear = true;
                     argumentos[i] = Convertir(v, p.ParameterType);
                     // A renamed field that the request lacks fills nothing, so an overload without it can win.
                     if (v == null || v.Type == JTokenType.Null) completo &= opcional; else llenos++;

@@ -43,6 +43,10 @@ namespace Privenex.Zaltano4.Forms
                         return;
                     }
                 }
+                // Como al guardar un artículo, el servicio exige el permiso (lock) del catálogo.
+                foreach (var catalogo in articulos.Select(a => a.CodigoCatalogo).Distinct())
+                    if (!await this.ObtenerPermiso(TipoLock.CatalogoProductos, catalogo, "guardar los artículos en el catálogo " + catalogo))
+                        return;
                 var (ok, error, estadosInexistentes) = await this.EjecutarConProgressDialog("Guardando articulos...", da.InsertArticulosCargaMasiva(articulos, campos, validarNcm));
                 if (!ok)
                 {
