@@ -9,9 +9,12 @@ cd "$(dirname "$0")"
 mkdir -p bin
 mono ../stubs/MongoDb/bin/Debug/MongoDb.exe 27117 > bin/mongodb.log 2>&1 &
 mongo=$!
-trap 'kill $api $mongo 2>/dev/null' EXIT
+# The AFIP site stand-in serves the exchange rates (App.config's UrlDivisas, 127.0.0.1:5092/api/divisas).
+mono ../stubs/AfipSite/bin/Debug/AfipSite.exe 5092 ../stubs/AfipSite/bin/Debug/afip-datos.xml bin/afip > bin/afipsite.log 2>&1 &
+afip=$!
+trap 'kill $api $mongo $afip 2>/dev/null' EXIT
 mono ../stubs/ZaltanoApi/bin/Debug/ZaltanoApi.exe --port 5090 --mongo "mongodb://127.0.0.1:27117/?directConnection=true" > bin/zaltanoapi.log 2>&1 &
 api=$!
 for i in $(seq 1 120); do grep -q "listening on" bin/zaltanoapi.log && break; sleep 1; done
 cd bin/Debug
-if [ -n "$SIN_XVFB" ]; then mono Privenex.Zaltano4.exe; else xvfb-run -a mono Privenex.Zaltano4.exe; fi
+if [ -n "$SIN_XVFB" ]; then LANG=es_AR.UTF-8 mono Privenex.Zaltano4.exe; else LANG=es_AR.UTF-8 xvfb-run -a mono Privenex.Zaltano4.exe; fi

@@ -204,6 +204,8 @@ namespace AfipSiteStandIn
                 case "mostrarpaso2formulario": return MeconPaso2(p);
                 case "validarsydelia": return MeconValidarSydelia(p);
                 case "grabaraudiencia": return MeconGrabar(p);
+                // Cotizaciones de divisas (api/divisas)
+                case "divisas": return Divisas(p);
             }
             var nf = Respuesta.Html(Pagina("No encontrado", "<p>La pagina solicitada no existe.</p>"));
             nf.Status = 404;
