@@ -1,13 +1,17 @@
 using Privenex.Zaltano4.DA;
 using Privenex.Zaltano4.Entidades;
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Privenex.Zaltano4.Forms
 {
     /// <summary>
     /// Alta y modificación de un artículo del catálogo; lo guarda (InsertArticulo reemplaza el del mismo código) y
-    /// devuelve el artículo guardado. F6 busca posición, unidad, países y estado de la mercadería.
+    /// devuelve el artículo guardado. F6 busca posición, unidad, países y estado de la mercadería; "Información
+    /// complementaria" edita la del artículo.
     /// </summary>
     public class ArticuloForm : FormularioCampos
     {
@@ -40,6 +44,8 @@ namespace Privenex.Zaltano4.Forms
                 Enlazar(articulo, nameof(ArticuloCatalogo.CodigoProrrateo), "Código de prorrateo");
                 Enlazar(articulo, nameof(ArticuloCatalogo.Filler), "Filler");
                 Enlazar(articulo, nameof(ArticuloCatalogo.Estado), "Estado del artículo");
+                var informacion = Agregar("Información complementaria", new Button { Name = "btnInformacionComplementaria", Text = "Ver y editar..." });
+                informacion.Click += (s, e) => articulo.InformacionComplementaria = EditarInformacionComplementaria(articulo.InformacionComplementaria);
                 Validar = () => string.IsNullOrWhiteSpace(codigo.Text) || string.IsNullOrWhiteSpace(descripcion.Text) ? "Debe ingresar el código y la descripción del artículo" : null;
                 Guardar = async () =>
                 {
@@ -54,6 +60,32 @@ namespace Privenex.Zaltano4.Forms
                     return ok;
                 };
             };
+        }
+
+        /// <summary>
+        /// La información complementaria del artículo: Agregar y Modificar la piden (código, valor y subregímenes) en
+        /// InformacionComplementariaArticuloForm; Supr quita la fila. Devuelve la lista como quedó.
+        /// </summary>
+        private static List<InformacionComplementariaArticulo> EditarInformacionComplementaria(List<InformacionComplementariaArticulo> actual)
+        {
+            var editor = new EditorLista<InformacionComplementariaArticulo>("Información complementaria del artículo", actual, "Codigo:Código", "Valor");
+            var lista = (BindingList<InformacionComplementariaArticulo>)editor.Grilla.DataSource;
+            editor.Botones.Boton("Agregar", () =>
+            {
+                var (resultado, codigo, valor, subregimenes) = InformacionComplementariaArticuloForm.MostrarCrear(lista.Select(i => i.Codigo).ToList());
+                if (resultado == DialogResult.OK)
+                    lista.Add(new InformacionComplementariaArticulo { Codigo = codigo, Valor = valor, Subregimenes = subregimenes.ToList() });
+            });
+            editor.Boton("Modificar", item =>
+            {
+                var (resultado, valor, subregimenes) = InformacionComplementariaArticuloForm.MostrarModificar(item.Codigo, item.Valor, item.Subregimenes);
+                if (resultado != DialogResult.OK)
+                    return;
+                item.Valor = valor;
+                item.Subregimenes = subregimenes.ToList();
+                lista.ResetItem(lista.IndexOf(item));
+            });
+            return EditorLista<InformacionComplementariaArticulo>.Mostrar(editor).Where(i => !string.IsNullOrWhiteSpace(i.Codigo)).ToList();
         }
 
         private static (DialogResult, ArticuloCatalogo) Mostrar(ArticuloForm form)

@@ -221,6 +221,9 @@ namespace Privenex.Zaltano4.Forms
 			for (var i = 0; i < grillaExcel.Columns.Count; i++)
 			{
 				var valor = grillaExcel.Rows[0].Cells[i].Value;
+				// Under Mono the combo cell keeps the text shown, not the ValueMember: it is looked up in the cell's list.
+				if (valor is string texto)
+					valor = ((IList<KeyValuePair<Enum, string>>)((DataGridViewComboBoxCell)grillaExcel.Rows[0].Cells[i]).DataSource).First(c => c.Value == texto).Key;
 				if (valor != null)
 				{
 					var valorEnum = (CamposSeleccionCargaMasiva) valor;

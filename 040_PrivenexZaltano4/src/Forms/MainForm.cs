@@ -1,3 +1,4 @@
+using NPOI.SS.UserModel;
 using Privenex.Zaltano4.DA;
 using Privenex.Zaltano4.Entidades;
 using System;
@@ -19,6 +20,7 @@ namespace Privenex.Zaltano4.Forms
         private readonly ToolStripButton btnNueva = new ToolStripButton("Nueva") { Name = "btnNueva" };
         private readonly ToolStripButton btnVolver = new ToolStripButton("Volver al despacho") { Name = "btnVolver", Visible = false };
         private readonly ToolStripButton btnCatalogos = new ToolStripButton("Catálogos") { Name = "btnCatalogos" };
+        private readonly ToolStripButton btnCargaMasiva = new ToolStripButton("Carga masiva") { Name = "btnCargaMasiva" };
         private readonly ToolStripButton btnTiposDocumento = new ToolStripButton("Tipos de documento") { Name = "btnTiposDocumento" };
         private readonly ToolStripButton btnCerrarSesion = new ToolStripButton("Cerrar sesión") { Name = "btnCerrarSesion", Alignment = ToolStripItemAlignment.Right };
         private readonly Titulo titulo1 = new Titulo { Dock = DockStyle.Top, Cabecera = true };
@@ -33,7 +35,7 @@ namespace Privenex.Zaltano4.Forms
             ClientSize = new Size(1180, 760);
             var barra = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
             barra.Items.AddRange(new ToolStripItem[] { new ToolStripLabel("Carpeta:"), txtCarpeta, btnAbrir, btnNueva, btnVolver,
-                new ToolStripSeparator(), btnCatalogos, btnTiposDocumento, btnCerrarSesion });
+                new ToolStripSeparator(), btnCatalogos, btnCargaMasiva, btnTiposDocumento, btnCerrarSesion });
             Controls.Add(pantallaPrincipal);
             Controls.Add(listadoSubitems);
             Controls.Add(titulo1);
@@ -51,6 +53,11 @@ namespace Privenex.Zaltano4.Forms
                 if (resultado == DialogResult.OK)
                     ArticulosCatalogoForm.Mostrar(catalogo.Codigo);
             }, "Error al abrir el catálogo");
+            // Mono mide el cuadro de la barra por su texto (vacío: ancho 0) y no por Width.
+            txtCarpeta.TextBox.MinimumSize = new Size(160, 0);
+            // Como "Cargar artículos de Excel" del catálogo, no es para operadores.
+            btnCargaMasiva.Enabled = Program.UsuarioActual?.ClaimsIdentity.IsInRole("Operador") != true;
+            btnCargaMasiva.Click += async (s, e) => await CargaMasiva();
             btnTiposDocumento.Click += (s, e) => Util.Try(ListadoTiposDocumentoArchivoAdjuntoForm.Mostrar, "Error al abrir los tipos de documento");
             btnCerrarSesion.Click += async (s, e) => await Program.CerrarSesion();
             pantallaPrincipal.ClickVerSubitems += async (s, e) => await VerSubitems(e.Interno);
@@ -89,12 +96,21 @@ namespace Privenex.Zaltano4.Forms
                         MessageBox.Show($"La carpeta {carpeta} ya existe", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return false;
                     }
+                    // Si la empresa tiene tipos de operación, la carpeta nueva lleva el que se elija.
+                    string tipoOperacion = null;
+                    if ((await this.EjecutarConProgressDialog("Cargando tipos de operación...", da.SelectTiposOperacion())).Count > 0)
+                    {
+                        var (resultadoTipo, tipo) = ListboxTiposOperacion.Mostrar();
+                        if (resultadoTipo != DialogResult.OK)
+                            return false;
+                        tipoOperacion = tipo.Codigo;
+                    }
                     if (!await da.ObtenerLock(TipoLock.Carpeta, carpeta))
                     {
                         MessageBox.Show($"No se puede crear la carpeta {carpeta} porque otro usuario la está usando", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return false;
                     }
-                    var (exito, error, _) = await this.EjecutarConProgressDialog("Creando carpeta...", da.CrearCaratula(carpeta, null));
+                    var (exito, error, _) = await this.EjecutarConProgressDialog("Creando carpeta...", da.CrearCaratula(carpeta, tipoOperacion));
                     if (!exito)
                     {
                         MessageBox.Show(error, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -114,6 +130,23 @@ namespace Privenex.Zaltano4.Forms
                 await pantallaPrincipal.SetInterno(carpeta);
                 return true;
             }, "Error al abrir la carpeta " + carpeta);
+        }
+
+        /// <summary>
+        /// Carga masiva de artículos de Excel eligiendo (o creando) el catálogo en el mismo diálogo; sigue como la del
+        /// catálogo (lectura del Excel, vista previa que guarda) y al guardar abre el catálogo cargado.
+        /// </summary>
+        private async Task CargaMasiva()
+        {
+            if (FormCargarExcelCargaMasiva.Mostrar(out string catalogo, out IWorkbook datosExcel, out int primeraFila, out int? ultimaFila, out bool validarNcm, out var campos) != DialogResult.OK)
+                return;
+            await Util.Try(async () =>
+            {
+                var (resultado, articulos, paises, unidades, estadosMercaderia) = await this.EjecutarConProgressDialog("Importando articulos desde Excel...",
+                    global::Privenex.Zaltano4.ProcesoExcel.ImportarDatosExcelCargaMasiva(primeraFila, ultimaFila, catalogo, datosExcel, campos));
+                if (resultado && VistaPreviaCargaMasivaForm.Mostrar(articulos, campos.Keys, validarNcm, paises, unidades, estadosMercaderia) == DialogResult.OK)
+                    ArticulosCatalogoForm.Mostrar(catalogo);
+            }, "Hubo un error al guardar los articulos de carga masiva");
         }
 
         private async Task VerSubitems(string interno)
