@@ -44,7 +44,8 @@ namespace Privenex.Zaltano4.Forms
                 Enlazar(articulo, nameof(ArticuloCatalogo.CodigoProrrateo), "Código de prorrateo");
                 Enlazar(articulo, nameof(ArticuloCatalogo.Filler), "Filler");
                 Enlazar(articulo, nameof(ArticuloCatalogo.Estado), "Estado del artículo");
-                var informacion = Agregar("Información complementaria", new Button { Name = "btnInformacionComplementaria", Text = "Ver y editar..." });
+                var informacion = Agregar("Información complementaria", new Button { Name = "btnInformacionComplementaria", Text = "Ver y editar...", AutoSize = true });
+                informacion.Dock = DockStyle.None;
                 informacion.Click += (s, e) => articulo.InformacionComplementaria = EditarInformacionComplementaria(articulo.InformacionComplementaria);
                 Validar = () => string.IsNullOrWhiteSpace(codigo.Text) || string.IsNullOrWhiteSpace(descripcion.Text) ? "Debe ingresar el código y la descripción del artículo" : null;
                 Guardar = async () =>
@@ -70,6 +71,8 @@ namespace Privenex.Zaltano4.Forms
         {
             var editor = new EditorLista<InformacionComplementariaArticulo>("Información complementaria del artículo", actual, "Codigo:Código", "Valor");
             var lista = (BindingList<InformacionComplementariaArticulo>)editor.Grilla.DataSource;
+            // Las filas entran por el diálogo (Mono falla al agregar a la lista con la fila nueva de la grilla).
+            editor.Grilla.AllowUserToAddRows = false;
             editor.Botones.Boton("Agregar", () =>
             {
                 var (resultado, codigo, valor, subregimenes) = InformacionComplementariaArticuloForm.MostrarCrear(lista.Select(i => i.Codigo).ToList());
