@@ -32,12 +32,12 @@ namespace Privenex.Zaltano4.Tests
         private readonly Privenex.Tests.Shared.ZaltanoApiStandIn api = Privenex.Tests.Shared.ZaltanoApiStandIn.Iniciar();
         private readonly Type programa = typeof(MainForm).Assembly.GetType("Privenex.Zaltano4.Program");
         private readonly Form host = HiloUi.Host;
-        private readonly string carpeta = Path.Combine(Path.GetTempPath(), "CatalogoYCaratulaTests-" + Guid.NewGuid().ToString("N"));
+        // Los archivos van a la carpeta temporal misma, que los diálogos de archivo abren (ElegirArchivo).
+        private readonly string prefijo = Path.Combine(Path.GetTempPath(), "CatalogoYCaratulaTests-" + Guid.NewGuid().ToString("N") + "-");
         private readonly MongoDA da;
 
         public CatalogoYCaratulaTests()
         {
-            Directory.CreateDirectory(carpeta);
             Configuracion.Poner("UrlBaseMongo", api.UrlBase);
             var logger = new LoggerConfiguration().CreateLogger();
             var (ok, error, usuario) = Task.Run(() => Usuario.Login("prueba", "prueba", false, new SerilogLogger(logger), new Cancelacion())).Result;
@@ -84,14 +84,21 @@ namespace Privenex.Zaltano4.Tests
         private void ClicItem(Form formulario, string item) => host.BeginInvoke(new Action(((DevExpress.XtraBars.BarButtonItem)formulario.GetType()
             .GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(formulario)).PerformClick));
 
-        /// <summary>El diálogo de archivo (el de Mono) que abrió el programa: escribe la ruta y acepta.</summary>
-        private void ElegirArchivo(string ruta)
+        /// <summary>
+        /// Abre el diálogo de archivo del formulario (el de Mono) con el botón o ítem dado, escribe la ruta y acepta. El
+        /// diálogo abre la carpeta temporal: sin carpeta inicial Mono abre la última que recuerda (~/.mono/mwf_config,
+        /// común a todos los programas) y, si ya no existe, muestra un aviso dentro del diálogo.
+        /// </summary>
+        private void ElegirArchivo(Form form, string dialogo, Action abrir, string ruta)
         {
-            var dialogo = Esperar(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible), "el diálogo de archivo");
+            Ui(() => ((FileDialog)(form.GetType().GetField(dialogo, BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form)
+                ?? form.GetType().GetProperty(dialogo).GetValue(form))).InitialDirectory = Path.GetDirectoryName(ruta));
+            abrir();
+            var dialogoMono = Esperar(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible), "el diálogo de archivo");
             Ui(() =>
             {
-                Todos(dialogo).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = ruta;
-                ((Button)dialogo.AcceptButton).PerformClick();
+                Todos(dialogoMono).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = ruta;
+                ((Button)dialogoMono.AcceptButton).PerformClick();
             });
         }
 
@@ -127,7 +134,7 @@ namespace Privenex.Zaltano4.Tests
         [Fact]
         public void Carga_masiva_de_la_ventana_principal_crea_el_catalogo_y_guarda_los_articulos_del_Excel()
         {
-            var planilla = Path.Combine(carpeta, "articulos.xlsx");
+            var planilla = prefijo + "articulos.xlsx";
             var libro = new XSSFWorkbook();
             var hoja = libro.CreateSheet("Articulos");
             var filas = new[] { new object[] { "Codigo", "Descripcion", "NCM", "Pais", "Precio" },
@@ -153,8 +160,7 @@ namespace Privenex.Zaltano4.Tests
             var combo = (ComboBox)Buscar(carga, "cboCatalogo");
             Esperar(() => combo.SelectedValue as string, "el catálogo nuevo elegido");
 
-            Clic(carga, "btnArchivoExcel");
-            ElegirArchivo(planilla);
+            ElegirArchivo(carga, "openFileDialog1", () => Clic(carga, "btnArchivoExcel"), planilla);
             var grilla = (DataGridView)Buscar(carga, "grillaExcel");
             Esperar(() => grilla.Rows.Count == 5 ? "" : null, "la planilla en la grilla");
             // Bajo Mono la celda de la fila de campos guarda el texto elegido en la lista.
@@ -221,18 +227,16 @@ namespace Privenex.Zaltano4.Tests
             var form = Ventana("ArticulosCatalogoForm");
             Esperar(() => Codigos((DevExpress.XtraGrid.GridControl)Buscar(form, "gridControl1"))?.Length == 1 ? "" : null, "el artículo del catálogo");
 
-            ClicItem(form, "bbiExportarExcel");
-            var archivo = Path.Combine(carpeta, "catalogo.xlsx");
-            ElegirArchivo(archivo);
+            var archivo = prefijo + "catalogo.xlsx";
+            ElegirArchivo(form, "saveFileDialog1", () => ClicItem(form, "bbiExportarExcel"), archivo);
             var hoja = Exportado(archivo).GetSheetAt(0);
             Assert.Equal(("Articulo", "Pais Origen"), (Celda(hoja.GetRow(0), 1), Celda(hoja.GetRow(0), 9)));
             Assert.Equal(("CAT1", "A-1", "Tornillo", "", ""), (Celda(hoja.GetRow(1), 0), Celda(hoja.GetRow(1), 1), Celda(hoja.GetRow(1), 2), Celda(hoja.GetRow(1), 4), Celda(hoja.GetRow(1), 9)));
 
             ClicItem(form, "bbiReporteDetallado");
             var reporte = Ventana("GrillaForm`1");
-            ClicTexto(reporte, "Exportar a Excel");
-            var archivoReporte = Path.Combine(carpeta, "reporte.xlsx");
-            ElegirArchivo(archivoReporte);
+            var archivoReporte = prefijo + "reporte.xlsx";
+            ElegirArchivo(reporte, "SaveFileDialog", () => ClicTexto(reporte, "Exportar a Excel"), archivoReporte);
             hoja = Exportado(archivoReporte).GetSheetAt(0);
             var titulos = hoja.GetRow(1).Cells.Select(c => c.ToString()).ToList();
             var fila = hoja.GetRow(2);
@@ -323,10 +327,12 @@ namespace Privenex.Zaltano4.Tests
         {
             // Del último abierto al primero (un diálogo antes que la ventana que lo abrió), dejando terminar cada bucle
             // modal: una prueba que falla con diálogos abiertos no deja el hilo de interfaz a la siguiente.
-            for (var limite = DateTime.Now.AddSeconds(30); DateTime.Now < limite && Ui(() => Application.OpenForms.Count) > 1; Thread.Sleep(200))
+            for (var limite = DateTime.Now.AddSeconds(10); DateTime.Now < limite && Ui(() => Application.OpenForms.Count) > 1; Thread.Sleep(200))
                 Ui(() => Application.OpenForms.Cast<Form>().Last(f => f != host).Close());
+            // Lo que no se deja cerrar (la carátula, que valida sus campos al cerrarse) se descarta.
+            Ui(() => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != host).Reverse().ToList()) f.Dispose(); });
             api.Dispose();
-            Directory.Delete(carpeta, true);
+            foreach (var archivo in Directory.GetFiles(Path.GetTempPath(), Path.GetFileName(prefijo) + "*")) File.Delete(archivo);
         }
     }
 }

@@ -46,6 +46,7 @@ namespace Privenex.Zaltano4.Forms
                 Enlazar(articulo, nameof(ArticuloCatalogo.Estado), "Estado del artículo");
                 var informacion = Agregar("Información complementaria", new Button { Name = "btnInformacionComplementaria", Text = "Ver y editar...", AutoSize = true });
                 informacion.Dock = DockStyle.None;
+                informacion.Anchor = AnchorStyles.Left;
                 informacion.Click += (s, e) => articulo.InformacionComplementaria = EditarInformacionComplementaria(articulo.InformacionComplementaria);
                 Validar = () => string.IsNullOrWhiteSpace(codigo.Text) || string.IsNullOrWhiteSpace(descripcion.Text) ? "Debe ingresar el código y la descripción del artículo" : null;
                 Guardar = async () =>
