@@ -11,13 +11,16 @@ cd "$(dirname "$0")"
 mkdir -p bin
 mono ../stubs/MongoDb/bin/Debug/MongoDb.exe 27117 > bin/mongodb.log 2>&1 &
 mongo=$!
+# The AFIP site stand-in serves the exchange rates (App.config's UrlDivisas, 127.0.0.1:5092/api/divisas).
+mono ../stubs/AfipSite/bin/Debug/AfipSite.exe 5092 ../stubs/AfipSite/bin/Debug/afip-datos.xml bin/afip > bin/afipsite.log 2>&1 &
+afip=$!
 rm -rf bin/datos-armado
 mono ../stubs/SqlServer/bin/Debug/SqlServer.exe --port 14330 --data bin/datos-armado --script ArmadoItems=../035_PrivenexZaltano4/sql/ArmadoItems.sql > bin/sqlserver.log 2>&1 &
 sql=$!
-trap 'kill $api $sql $mongo 2>/dev/null' EXIT
+trap 'kill $api $sql $mongo $afip 2>/dev/null' EXIT
 for i in $(seq 1 120); do grep -q "listening on" bin/sqlserver.log && break; sleep 1; done
 mono ../stubs/ZaltanoApi/bin/Debug/ZaltanoApi.exe --port 5090 --mongo "mongodb://127.0.0.1:27117/?directConnection=true" --datos datos \
-    --sql "Data Source=127.0.0.1,14330;Initial Catalog=ArmadoItems;User ID=sa;Password=x;Encrypt=false" > bin/zaltanoapi.log 2>&1 &
+    --sql "Data Source=127.0.0.1,14330;Initial Catalog=ArmadoItems;User ID=sa;Password=x;Encrypt=false" --divisas http://127.0.0.1:5092/api/divisas > bin/zaltanoapi.log 2>&1 &
 api=$!
 for i in $(seq 1 120); do grep -q "listening on" bin/zaltanoapi.log && break; sleep 1; done
 cd bin/Debug
