@@ -4,10 +4,16 @@
 // the carátula 012 holds with the options the client sent, ArmadoItemsDA.Armar assembles the items on the SQL Server
 // named by --sql (035's sql/ArmadoItems.sql), and MongoDA.InsertArmadoItems posts them to InsertArmadoItem, which stores
 // them in 012's collections of the armado. Its progress and its errors are 012's MensajeArmadoItems of the carátula.
+// After a successful armado the process settles the carátula, as the server's chain of 012 implies (ItemsArmados ->
+// InsertLiquidacion with the item bases -> LiquidacionHecha, else SetErrorLiquidacionCaratula): 035's
+// LiquidacionDA.LiquidarCaratula over the stored armado, then 012's InsertLiquidacion. GetArmadoItems answers the stored
+// armado of the carátula, also once settled.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using MongoDB.Driver;
 using Newtonsoft.Json.Linq;
@@ -30,12 +36,13 @@ namespace ZaltanoApiStandIn
             var (exito, mensaje) = await ((ZaltanoMongoService)p.ServicioMongo).SolicitarArmadoItems(opciones, p.Cancelacion);
             if (!exito) throw new Rechazo(400, mensaje);
             if (ConexionSql == null) Console.WriteLine("Armado de items de " + opciones.Carpeta + " pendiente: falta --sql");
-            else _ = Task.Run(() => Armar(p.Servicios.Db, p.Token, p.NroClientePrivenex, opciones.EmpresaId, opciones.Carpeta));
+            else _ = Task.Run(() => Armar(p.Servicios, (ZaltanoMongoService)p.ServicioMongo, p.Token, p.NroClientePrivenex, opciones.EmpresaId, opciones.Carpeta));
             return "";
         }
 
-        static async Task Armar(MongoServiceDatabase db, string token, int nroCliente, string empresa, string carpeta)
+        static async Task Armar(Servicios servicios, ZaltanoMongoService servicio, string token, int nroCliente, string empresa, string carpeta)
         {
+            var db = servicios.Db;
             var caratulas = await db.GetCollectionClientePrivenex<M.CaratulaZaltano>(nroCliente);
             var caratula = await caratulas.Find(c => c.EmpresaId == empresa && c.Carpeta == carpeta).FirstAsync();
             var mensajes = new Mensajes(db, caratula);
@@ -62,6 +69,7 @@ namespace ZaltanoApiStandIn
                     await da.InsertArmadoItems(completa.Caratula.Id, resultado.Items, resultado.SubitemsAgrupados, resultado.MapeosSubitems,
                         resultado.InformacionComplementaria, resultado.Cancelaciones, resultado.Ventajas);
                     await mensajes.EnviarMensajeProgreso("Items armados");
+                    await Liquidar(servicios, servicio, da, new LiquidacionDA(usuario.HttpClient, logger, cancelacion), mensajes, caratula, carpeta);
                 }
             }
             catch (Exception ex)
@@ -69,6 +77,59 @@ namespace ZaltanoApiStandIn
                 Console.Error.WriteLine("Armado de items de " + carpeta + ": " + ex);
                 await mensajes.Errores(new[] { new ErrorArmadoItem { Mensaje = "Error al armar los items: " + (ex.InnerException ?? ex).Message } });
             }
+        }
+
+        /// <summary>
+        /// La liquidación de la carátula con los items armados: su armado guardado (GetArmadoItems, con las opciones pedidas),
+        /// LiquidarCaratula de 035 y InsertLiquidacion de 012 con las bases de los items y los conceptos, que la deja en
+        /// LiquidacionHecha; si falla, queda en ErrorLiquidacion con el error entre sus mensajes.
+        /// </summary>
+        static async Task Liquidar(Servicios servicios, ZaltanoMongoService servicio, MongoDA da, LiquidacionDA liquidacionDA, Mensajes mensajes,
+            M.CaratulaZaltano caratula, string carpeta)
+        {
+            try
+            {
+                var armado = await da.GetArmadoItems(carpeta);
+                var (bases, liquidacion) = await liquidacionDA.LiquidarCaratula(new ArmadoItemsCompleto
+                {
+                    Caratula = armado.Caratula, Opciones = armado.Opciones, Items = armado.Items, Subitems = armado.Subitems, MapeoSubitems = armado.MapeoSubitems,
+                    InformacionComplementaria = armado.InformacionComplementaria, CancelacionesItems = armado.CancelacionesItems, Ventajas = armado.Ventajas
+                });
+                T Como<T>(object valor) => (T)Pedido.Convertir(JToken.FromObject(valor, Pedido.Serializador), typeof(T));
+                var (ok, error) = await servicio.InsertLiquidacion(caratula.NroClientePrivenex, caratula.Id, Como<List<Privenex.ZaltanoMongo.DA.BasesItem>>(bases),
+                    Como<List<M.LiquidacionItem>>(liquidacion), false, CancellationToken.None);
+                if (!ok) throw new InvalidOperationException(error);
+                await mensajes.EnviarMensajeProgreso("Liquidación hecha");
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine("Liquidación de " + carpeta + ": " + ex);
+                await servicios.Admin.SetErrorLiquidacionCaratula(caratula.NroClientePrivenex, caratula.Id, CancellationToken.None);
+                await mensajes.Error("Error al liquidar: " + (ex.InnerException ?? ex).Message);
+            }
+        }
+
+        /// <summary>
+        /// GetArmadoItems: el armado guardado de la carátula, lo que 012 junta por carátula en
+        /// SelectArmadoItemsDeCaratulasConItemsArmados, con las opciones con que se pidió; también una vez liquidada.
+        /// </summary>
+        public static async Task<object> Leer(Pedido p)
+        {
+            var caratula = await ((ZaltanoMongoService)p.ServicioMongo).GetCaratula((string)p.Valor("EmpresaId"), (string)p.Valor("Carpeta"), p.Cancelacion)
+                ?? throw new Rechazo(404, "La caratula no existe");
+            async Task<List<T>> De<T>(Expression<Func<T, bool>> filtro) =>
+                await (await p.Servicios.Db.GetCollectionClientePrivenex<T>(p.NroClientePrivenex)).Find(filtro).ToListAsync(p.Cancelacion);
+            return new
+            {
+                Caratula = caratula,
+                Opciones = (await De<M.OpcionesArmadoItems>(o => o.CaratulaId == caratula.Id)).FirstOrDefault(),
+                Items = await De<M.Item>(i => i.CaratulaId == caratula.Id),
+                Subitems = await De<M.SubitemAgrupado>(s => s.CaratulaId == caratula.Id),
+                InformacionComplementaria = await De<M.InformacionComplementariaItem>(i => i.CaratulaId == caratula.Id),
+                MapeoSubitems = await De<M.MapeoSubitemARensatix>(m => m.CaratulaId == caratula.Id),
+                CancelacionesItems = await De<M.CancelacionItem>(c => c.CaratulaId == caratula.Id),
+                Ventajas = await De<M.VentajaItem>(v => v.CaratulaId == caratula.Id)
+            };
         }
 
         /// <summary>
@@ -137,6 +198,13 @@ namespace ZaltanoApiStandIn
 
             public async Task EnviarMensajeProgreso(string mensaje) =>
                 await (await db.GetCollectionClientePrivenex<M.MensajeArmadoItems>(caratula.NroClientePrivenex)).InsertOneAsync(Nuevo(mensaje));
+
+            public async Task Error(string mensaje)
+            {
+                var m = Nuevo(mensaje);
+                m.EsError = true;
+                await (await db.GetCollectionClientePrivenex<M.MensajeArmadoItems>(caratula.NroClientePrivenex)).InsertOneAsync(m);
+            }
 
             /// <summary>Los errores del armado, con su subitem, y la carátula vuelve a editarse (ErrorArmadoItems).</summary>
             public async Task Errores(IEnumerable<ErrorArmadoItem> errores)

@@ -28,6 +28,7 @@ namespace ZaltanoApiStandIn
                 case "GenerarTxtRensatix": return await GenerarTxtRensatix(p);
                 case "SolicitarArmadoItems": return await Armado.Solicitar(p);
                 case "InsertArmadoItem": return await Armado.Insertar(p);
+                case "ArmadoItems": return await Armado.Leer(p);
                 default: return null;
             }
         }
