@@ -124,7 +124,8 @@ namespace Privenex.Zaltano4.Tests
             Assert.True(Task.Run(() => da.UpdateCaratula(new ModeloUpdateCaratula
             {
                 EmpresaId = "30712345670", Carpeta = carpeta, CodigoSubregimen = "IC04", CodigoAduana = "001", CuitImportador = "30999999995", TotalFob = totalFob,
-                CodigoDivisaFob = "DOL", TipoCambioFob = 1, Flete = 100, CodigoDivisaFlete = "DOL", Seguro = 10, CodigoDivisaSeguro = "DOL", DepositoAlmacenamiento = "DEP-1",
+                CodigoDivisaFob = "DOL", TipoCambioFob = 1, Flete = 100, CodigoDivisaFlete = "DOL", TipoCambioFlete = 1, Seguro = 10, CodigoDivisaSeguro = "DOL",
+                TipoCambioSeguro = 1, DepositoAlmacenamiento = "DEP-1",
                 CodigoPaisOrigen = "310", CondicionVenta = "FOB", CodigoEstadoMercaderia = "N"
             })).Result.exito, api.Salida);
         }
@@ -214,10 +215,11 @@ namespace Privenex.Zaltano4.Tests
             Assert.False(Ui(() => Buscar(pantalla, "lblCaratulaCompleta").Visible));
         }
 
-        /// <summary>El armado que el servidor corre al pedirlo, hasta que la carpeta queda con los items armados.</summary>
+        /// <summary>El armado que el servidor corre al pedirlo y la liquidación que le sigue, hasta que la carpeta queda en su estado.</summary>
         private void EsperarArmado(string carpeta, EstadoCaratula esperado)
         {
-            var estado = (EstadoCaratula)Esperar(() => { var e = Task.Run(() => da.GetEstadoCaratula(carpeta)).Result.Estado; return e == EstadoCaratula.ArmandoItems ? null : (object)e; }, "el fin del armado");
+            var estado = (EstadoCaratula)Esperar(() => { var e = Task.Run(() => da.GetEstadoCaratula(carpeta)).Result.Estado;
+                return e == EstadoCaratula.ArmandoItems || e == EstadoCaratula.Armado ? null : (object)e; }, "el fin del armado");
             Assert.True(estado == esperado, estado + ": " + string.Join("; ", Task.Run(() => da.SelectMensajesArmadoItems(carpeta)).Result.Select(m => m.Mensaje)) + api.Salida);
         }
 
@@ -261,7 +263,6 @@ namespace Privenex.Zaltano4.Tests
             Ui(resultado.Close);
 
             Esperar(() => Buscar(pantalla, "lblItemsArmados").Visible ? "" : null, "los items armados en la pantalla");
-            Assert.Equal(EstadoCaratula.Armado, Task.Run(() => da.GetEstadoCaratula(carpeta)).Result.Estado);
         }
 
         [Fact]
@@ -304,17 +305,46 @@ namespace Privenex.Zaltano4.Tests
         }
 
         [Fact]
-        public void Transferencia_al_Rensatix_escribe_el_txt_que_lee_el_parser_SIM_de_LanviTix()
+        public void Liquidada_tras_el_armado_la_Transferencia_al_Rensatix_escribe_el_txt_que_lee_el_parser_SIM_de_LanviTix()
         {
             const string carpeta = "24001IC04000900G";
-            AbrirCarpetaNueva(carpeta);
+            var (_, pantalla) = AbrirCarpetaNueva(carpeta);
             CaratulaCompleta(carpeta);
             Subitems(carpeta);
             Task.Run(() => da.SolicitarArmadoItems(carpeta, OrdenItems.Carga, false, false, false, false, false, null, false, false, null)).Wait();
-            EsperarArmado(carpeta, EstadoCaratula.Armado);
+            EsperarArmado(carpeta, EstadoCaratula.Presupuestada);
 
-            var archivo = Path.Combine(Path.GetTempPath(), carpeta + ".txt");
-            Task.Run(() => da.GenerarTxt(archivo, carpeta, "IC04", false, false, false, false, false, "", false, true)).Wait();
+            var liquidacion = Task.Run(() => da.SelectLiquidacionItem(carpeta)).Result.Item2;
+            // Item 1, la notebook (8471.30.12: sin derecho de importación, tasa 3 %, IVA 10,5 y adicional 10): su base es el FOB con
+            // el flete y el seguro repartidos (1000 + 66,66 + 6,66), la del IVA le suma la tasa; ganancias 6 % e ingresos brutos
+            // 2,5 % (el importador no tiene porcentaje). La carpeta lleva además el arancel SIM de 10.
+            Assert.Equal(new[] { ("011", 1073.32m, 3m, 32.20m), ("415", 1105.52m, 10.5m, 116.08m), ("422", 1105.52m, 10m, 110.55m), ("424", 1105.52m, 6m, 66.33m),
+                ("900", 1105.52m, 2.5m, 27.64m) }, liquidacion.Where(l => l.NroItem == 1).OrderBy(l => l.Codigo).Select(l => (l.Codigo, l.BaseImponible, l.Porcentaje, l.Total)));
+            Assert.Equal(10m, liquidacion.Single(l => l.Codigo == "500").Total);
+
+            var actualizada = Ui(() => ((PantallaPrincipalCaratulaControl)pantalla).SetInterno(carpeta, true));
+            Esperar(() => actualizada.IsCompleted ? "" : null, "el estado de la carpeta");
+            var transferencia = Buscar(pantalla, "btn_transferenciaRensatix");
+            Esperar(() => transferencia.Enabled ? "" : null, "la transferencia al Rensatix habilitada");
+            Clic(pantalla, "btn_transferenciaRensatix");
+            var opciones = (FormularioCampos)Ventana("OpcionesGenerarTxtRensatixForm");
+            Esperar(() => Textos(opciones).Contains("IC04") ? "" : null, "el subrégimen de la carátula");
+            host.BeginInvoke(new Action(opciones.BotonAceptar.PerformClick));
+            // El diálogo de Mono para guardar: va a una carpeta nueva (abre en ~/Desktop, que puede no existir), recibe el
+            // nombre y guarda.
+            var dialogo = Esperar(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible), "el diálogo para guardar el txt");
+            var guardar = (FileDialog)dialogo.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo);
+            object DeDialogo(string campo) => typeof(FileDialog).GetField(campo, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(guardar);
+            var destino = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            var archivo = Path.Combine(destino, carpeta + ".txt");
+            Ui(() =>
+            {
+                var vista = DeDialogo("mwfFileView");
+                vista.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(vista, new object[] { null, destino });
+                ((Control)DeDialogo("fileNameComboBox")).Text = archivo;
+            });
+            host.BeginInvoke(new Action(((Button)DeDialogo("openSaveButton")).PerformClick));
+            Contestar("Se generó el archivo", DialogResult.OK);
 
             var unidades = SimTxtInsertData.FromFile(archivo);
             Assert.Equal(new[] { "[DDT]", "[ART]", "[SBT]", "[ART]", "[SBT]", "[ART]", "[SBT]" }, unidades.Select(u => u.RawTableName));
@@ -328,7 +358,7 @@ namespace Privenex.Zaltano4.Tests
             Assert.Equal(new[] { "0001", "0002", "0003" }, unidades.Where(u => u.RawTableName == "[ART]").Select(u => u.Nart));
             Assert.Contains("CSBTSVL=AA(SAMSUNG)-AB(TEL 5)-", File.ReadAllLines(archivo));
             Assert.NotNull(Task.Run(() => da.SelectCaratula(carpeta)).Result.FechaGeneracionTxtRensatix);
-            File.Delete(archivo);
+            Directory.Delete(destino, true);
         }
 
         public void Dispose()
