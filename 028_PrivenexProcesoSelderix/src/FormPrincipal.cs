@@ -297,6 +297,9 @@ namespace Privenex.ProcesoSelderix
             /// Mostramos pantalla principal
             HacerPantallaVisible(formInternos1);
 
+            // Mono raises Load inside CreateHandle, which on return disables the window while Enabled is false, and the
+            // main form's Enabled = true never enables it again (no mouse or keyboard): the steps start after it.
+            await Task.Yield();
             await ConsultarActualizacion();
             /// Si ta pasao mucho tiempo desde que se recibio un xml advertimos
             await MostrarAdvertenciaXmlWebService();

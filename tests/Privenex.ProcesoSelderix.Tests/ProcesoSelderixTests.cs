@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -89,8 +90,27 @@ namespace Privenex.ProcesoSelderix.Tests
             Assert.Equal("24001IC04000123B", XDocument.Load(Path.Combine(standIns.Carpeta, "documentos", "20240301120000.xml")).Root.Element("aduana").Element("nr_registro").Value);
         }
 
+        [DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr nombre);
+        [DllImport("libX11")] static extern int XSendEvent(IntPtr display, IntPtr ventana, bool propagar, IntPtr mascara, long[] evento);
+        [DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>A click of the left button on the control, as the X server hands a user's click to Mono (press and release).</summary>
+        static void Clic(Control control)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            foreach (long tipo in new long[] { 4, 5 })
+            {
+                // XEvent in 64-bit words: type, serial, send_event, display, window, root, subwindow, time, x|y, x_root|y_root,
+                // state|button, same_screen.
+                var evento = new long[24];
+                evento[0] = tipo; evento[4] = (long)control.Handle; evento[8] = 5 | (5L << 32); evento[10] = 1L << 32; evento[11] = 1;
+                XSendEvent(display, control.Handle, false, IntPtr.Zero, evento);
+            }
+            XCloseDisplay(display);
+        }
+
         [Fact]
-        public void FormPrincipal_AlIniciarListaLasCaratulas()
+        public void FormPrincipal_AlIniciarListaLasCaratulasYAtiendeElMouse()
         {
             using (var db = new ContextoDb(standIns.Internos))
             {
@@ -104,6 +124,7 @@ namespace Privenex.ProcesoSelderix.Tests
             }
 
             var internos = new List<string>();
+            bool oficializaciones = false;
             Exception error = null;
             var hilo = new Thread(() =>
             {
@@ -115,10 +136,16 @@ namespace Privenex.ProcesoSelderix.Tests
                     timer.Tick += (s, e) =>
                     {
                         var grilla = (DataGridView)form.Controls.Find("dataGridView1", true).Single();
-                        if ((form.Enabled && grilla.Rows.Count > 0) || DateTime.Now > limite)
+                        if (internos.Count == 0 && form.Enabled && grilla.Rows.Count > 0)
+                        {
+                            internos.AddRange(grilla.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].FormattedValue));
+                            // The user goes to the Oficializaciones screen with the mouse once the list is loaded.
+                            Clic(form.Controls.Find("btnOficializaciones", true).Single());
+                        }
+                        else if (form.Controls.Find("formOficializaciones1", true).Single().Visible || DateTime.Now > limite)
                         {
                             timer.Stop();
-                            internos.AddRange(grilla.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].FormattedValue));
+                            oficializaciones = form.Controls.Find("formOficializaciones1", true).Single().Visible;
                             form.Close();
                         }
                     };
@@ -136,6 +163,7 @@ namespace Privenex.ProcesoSelderix.Tests
             Assert.Null(error);
             Assert.Contains("S-5001", internos);
             Assert.Contains("S-5002", internos);
+            Assert.True(oficializaciones);
         }
     }
 }
