@@ -11,7 +11,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Expressions;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
@@ -115,20 +114,17 @@ namespace ZaltanoApiStandIn
         /// </summary>
         public static async Task<object> Leer(Pedido p)
         {
-            var caratula = await ((ZaltanoMongoService)p.ServicioMongo).GetCaratula((string)p.Valor("EmpresaId"), (string)p.Valor("Carpeta"), p.Cancelacion)
-                ?? throw new Rechazo(404, "La caratula no existe");
-            async Task<List<T>> De<T>(Expression<Func<T, bool>> filtro) =>
-                await (await p.Servicios.Db.GetCollectionClientePrivenex<T>(p.NroClientePrivenex)).Find(filtro).ToListAsync(p.Cancelacion);
+            var caratula = await Caratulas.Caratula(p);
             return new
             {
                 Caratula = caratula,
-                Opciones = (await De<M.OpcionesArmadoItems>(o => o.CaratulaId == caratula.Id)).FirstOrDefault(),
-                Items = await De<M.Item>(i => i.CaratulaId == caratula.Id),
-                Subitems = await De<M.SubitemAgrupado>(s => s.CaratulaId == caratula.Id),
-                InformacionComplementaria = await De<M.InformacionComplementariaItem>(i => i.CaratulaId == caratula.Id),
-                MapeoSubitems = await De<M.MapeoSubitemARensatix>(m => m.CaratulaId == caratula.Id),
-                CancelacionesItems = await De<M.CancelacionItem>(c => c.CaratulaId == caratula.Id),
-                Ventajas = await De<M.VentajaItem>(v => v.CaratulaId == caratula.Id)
+                Opciones = (await Caratulas.DelArmado<M.OpcionesArmadoItems>(p, caratula.Id)).FirstOrDefault(),
+                Items = await Caratulas.DelArmado<M.Item>(p, caratula.Id),
+                Subitems = await Caratulas.DelArmado<M.SubitemAgrupado>(p, caratula.Id),
+                InformacionComplementaria = await Caratulas.DelArmado<M.InformacionComplementariaItem>(p, caratula.Id),
+                MapeoSubitems = await Caratulas.DelArmado<M.MapeoSubitemARensatix>(p, caratula.Id),
+                CancelacionesItems = await Caratulas.DelArmado<M.CancelacionItem>(p, caratula.Id),
+                Ventajas = await Caratulas.DelArmado<M.VentajaItem>(p, caratula.Id)
             };
         }
 

@@ -35,9 +35,14 @@ namespace ZaltanoApiStandIn
 
         static ZaltanoMongoService Servicio(Pedido p) => (ZaltanoMongoService)p.ServicioMongo;
 
-        static async Task<M.CaratulaZaltano> Caratula(Pedido p) =>
+        internal static async Task<M.CaratulaZaltano> Caratula(Pedido p) =>
             await Servicio(p).GetCaratula((string)p.Valor("EmpresaId"), (string)p.Valor("Carpeta"), p.Cancelacion)
             ?? throw new Rechazo(404, "La caratula no existe");
+
+        /// <summary>Los documentos de una colección del armado (items, subitems agrupados, mapeos, …) de la carátula.</summary>
+        internal static async Task<List<T>> DelArmado<T>(Pedido p, string caratulaId) =>
+            await (await p.Servicios.Db.GetCollectionClientePrivenex<T>(p.NroClientePrivenex)).Find(Builders<T>.Filter.Eq("CaratulaId", caratulaId))
+                .ToListAsync(p.Cancelacion);
 
         static async Task<List<M.Subitem>> Subitems(Pedido p, M.CaratulaZaltano c) =>
             await (await p.Servicios.Db.GetCollectionClientePrivenex<M.Subitem>(p.NroClientePrivenex))
@@ -170,14 +175,11 @@ namespace ZaltanoApiStandIn
         {
             var c = await Caratula(p);
             var ct = p.Cancelacion;
-            var db = p.Servicios.Db;
-            async Task<List<T>> DelArmado<T>(System.Linq.Expressions.Expression<Func<T, bool>> filtro) =>
-                await (await db.GetCollectionClientePrivenex<T>(p.NroClientePrivenex)).Find(filtro).ToListAsync(ct);
-            var items = await DelArmado<M.Item>(i => i.CaratulaId == c.Id);
-            var subitems = await DelArmado<M.SubitemAgrupado>(s => s.CaratulaId == c.Id);
-            var cancelaciones = await DelArmado<M.CancelacionItem>(x => x.CaratulaId == c.Id);
-            var infComp = await DelArmado<M.InformacionComplementariaItem>(i => i.CaratulaId == c.Id);
-            var ventajas = await DelArmado<M.VentajaItem>(v => v.CaratulaId == c.Id);
+            var items = await DelArmado<M.Item>(p, c.Id);
+            var subitems = await DelArmado<M.SubitemAgrupado>(p, c.Id);
+            var cancelaciones = await DelArmado<M.CancelacionItem>(p, c.Id);
+            var infComp = await DelArmado<M.InformacionComplementariaItem>(p, c.Id);
+            var ventajas = await DelArmado<M.VentajaItem>(p, c.Id);
             var importador = string.IsNullOrWhiteSpace(c.CuitImportador) ? null : await Servicio(p).SelectImportador(c.CuitImportador, ct);
             string nro(int n) => n.ToString("D4");
 

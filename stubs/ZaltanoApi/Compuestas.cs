@@ -1,4 +1,4 @@
-// Stands in for the Zaltano "mongo" Web API server: the routes (C.Metodo in Rutas.txt) whose server logic is nowhere in
+// Stands in for the Zaltano "mongo" Web API server: the routes (especial:Metodo in Rutas.txt) whose server logic is nowhere in
 // the project but is made of 012's own methods: the catalogue bulk load (012's article insert and update, one article at
 // a time, with only the fields the client marks) and the move of articles between catalogues (012's copy, then its
 // delete, under the catalogue locks the client takes).

@@ -47,7 +47,7 @@ namespace ZaltanoApiStandIn
     public static class Rutas
     {
         static readonly Regex formaLlamada = new Regex(
-            @"^(?:(?<nombre>\w+):)?(?<svc>[MADC])\.(?<met>\w+)(?:<(?<gen>[\w*]+)>)?(?::(?<tipo>[\w*]+)(?<glob>!)?(?:@(?<origen>[\w.]+))?)?(?:\((?<args>[^)]*)\))?(?:\.(?<prop>[\w.]+))?$");
+            @"^(?:(?<nombre>\w+):)?(?<svc>[MAD])\.(?<met>\w+)(?:<(?<gen>[\w*]+)>)?(?::(?<tipo>[\w*]+)(?<glob>!)?(?:@(?<origen>[\w.]+))?)?(?:\((?<args>[^)]*)\))?(?:\.(?<prop>[\w.]+))?$");
 
         public static Dictionary<string, Ruta> Leer()
         {
@@ -231,10 +231,6 @@ namespace ZaltanoApiStandIn
             {
                 resultado = await Servicios.Almacen.Ejecutar(ll, this);
             }
-            else if (ll.Servicio == "C")
-            {
-                resultado = await Compuestas.Ejecutar(ll.Metodo, this);
-            }
             else
             {
                 var (metodo, argumentos, saltear) = Enlazar(ll);
@@ -275,7 +271,6 @@ namespace ZaltanoApiStandIn
         public (bool completo, int llenos) Puntaje(Llamada ll)
         {
             if (ll.Servicio == "D") return (Servicios.Almacen.Viable(ll, this), 0);
-            if (ll.Servicio == "C") return (true, 0);
             var (metodo, _, _, completo, llenos) = Mejor(ll);
             return metodo == null ? (false, -1) : (completo, llenos);
         }

@@ -238,6 +238,8 @@ namespace ZaltanoApiStandIn
                     return versionMinima;
                 case "Ping":
                     return "pong";
+                case "InsertArticulosACatalogo": case "MoverArticulosACatalogo":
+                    return await Compuestas.Ejecutar(nombre, p);
                 default:
                     return await Caratulas.Ejecutar(nombre, p) ?? throw new InvalidOperationException("Ruta especial desconocida: " + nombre);
             }
