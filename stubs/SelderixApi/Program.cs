@@ -19,8 +19,6 @@ namespace SelderixApi
                 servidor.Iniciar();
                 // The first receive pass runs before the start is announced, so a program started after it finds the
                 // reception time stamped.
-                try { servidor.RecibirXml(); }
-                catch (Exception ex) { Console.Error.WriteLine("Error en la recepcion de XML: " + ex); }
                 servidor.IniciarRecepcion(TimeSpan.FromSeconds(10));
                 Console.WriteLine("API XML de Selderix escuchando en " + servidor.Direccion);
                 if (Console.IsInputRedirected)

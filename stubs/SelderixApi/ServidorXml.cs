@@ -41,13 +41,16 @@ namespace SelderixApi
             hilo.Start();
         }
 
+        /// <summary>Runs one receive pass now, then one every intervalo; a failed pass is logged and the next one runs.</summary>
         public void IniciarRecepcion(TimeSpan intervalo)
         {
-            receptor = new Timer(s =>
+            TimerCallback pasada = s =>
             {
                 try { RecibirXml(); }
                 catch (Exception ex) { Console.Error.WriteLine("Error en la recepcion de XML: " + ex); }
-            }, null, intervalo, intervalo);
+            };
+            pasada(null);
+            receptor = new Timer(pasada, null, intervalo, intervalo);
         }
 
         /// <summary>
