@@ -40,6 +40,8 @@ namespace SqlServerStub
             Base = bd;
             Conexion = new SqliteConnection(bd.CadenaConexion);
             Conexion.Open();
+            // As SQL Server with QUOTED_IDENTIFIER ON, a double-quoted name is a column or nothing (error 207), never a string.
+            SQLitePCL.raw.sqlite3_db_config(Conexion.Handle, SQLitePCL.raw.SQLITE_DBCONFIG_DQS_DML, 0, out int _);
             FuncionesTsql.Registrar(Conexion);
         }
 

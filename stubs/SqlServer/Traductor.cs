@@ -1,7 +1,7 @@
 // Stand-in for SQL Server (stubs/SqlServer): rewrites T-SQL (parsed by ScriptDom) into SQLite SQL, only where the two
 // differ (TOP, OFFSET/FETCH, N'' literals, three/four-part and INFORMATION_SCHEMA/sys names, table hints, string +,
-// T-SQL functions, CAST/CONVERT, INSERT without INTO, UPDATE/DELETE with FROM, @@ variables), and infers the SQL Server
-// type of each result column from the catalog and the expressions.
+// T-SQL functions, CAST/CONVERT, decimal division, INSERT without INTO, UPDATE/DELETE with FROM, @@ variables), and
+// infers the SQL Server type of each result column from the catalog and the expressions.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -162,6 +162,13 @@ namespace SqlServerStub
                         var ti = InferirTipo(b.FirstExpression); var td = InferirTipo(b.SecondExpression);
                         bool concatenar = (ti != null && ti.EsTexto && (td == null || td.EsTexto)) || (td != null && td.EsTexto && ti == null);
                         sb.Append(Texto(b.FirstExpression)).Append(concatenar ? " || " : " + ").Append(Texto(b.SecondExpression));
+                        return;
+                    }
+                case BinaryExpression b when b.BinaryExpressionType == BinaryExpressionType.Divide:
+                    {
+                        // SQLite keeps a whole decimal as an integer: a division with a decimal side is done in REAL, keeping the fraction.
+                        bool enReal = InferirTipo(b.FirstExpression)?.Familia == Familia.Decimal || InferirTipo(b.SecondExpression)?.Familia == Familia.Decimal;
+                        sb.Append(enReal ? "CAST(" + Texto(b.FirstExpression) + " AS REAL)" : Texto(b.FirstExpression)).Append(" / ").Append(Texto(b.SecondExpression));
                         return;
                     }
                 case OffsetClause o:
