@@ -691,6 +691,10 @@ create table [dbo].[LanviTix_Documentos] (
     [RTAARA] [nvarchar](max) null,
     primary key ([ID])
 );
+-- Columns the data access reads outside the EF model: whom a notification is for (NotificacionRensatixDA; NotMapped in
+-- 038) and the result of a cargo-notice process (ProcesoAvisoCargaDA.SeleccionarPendientes).
+alter table [dbo].[NotificacionRensatix] add [CorrespondeDespachante] [bit] null, [CorrespondeImpoExpo] [bit] null;
+alter table [dbo].[ProcesoAvisoCarga] add [Resultado] [nvarchar](max) null;
 
 -- The rows of the state and type tables: the members of 038's enums.
 SET IDENTITY_INSERT [dbo].[Accion] ON;
