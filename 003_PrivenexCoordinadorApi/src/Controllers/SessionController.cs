@@ -55,6 +55,10 @@ namespace Privenex.Coordinador.Api.Controllers
                 if (service == null)
                     return BadRequestResponse("Service " + ServiceId + " not found.");
 
+                // A machine in use is shared only by a multi-user service.
+                if (!service.Multiuser && Shared.Db.GetSessionByMachineId(VmId) != null)
+                    return BadRequestResponse("The Vm " + VmId + " already has an active session.");
+
                 VirtualMachine vm = Shared.VmService.GetVm(VmId);
                 if (vm == null)
                 {
