@@ -219,6 +219,7 @@ namespace Privenex.VMService
             else
             {
                 Log.Add($"DEBUG - La maquina ID: {VmId} esta ENCENDIDA, retornando");
+                MaquinaRensatix.FreshlyStarted = false;
                 return MaquinaRensatix;
             }
         }
