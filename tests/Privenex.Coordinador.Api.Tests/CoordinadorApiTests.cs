@@ -78,6 +78,10 @@ namespace Privenex.Coordinador.Api.Tests
             Assert.Contains("VM2\tRunning", File.ReadAllText(Path.Combine(sitio.Api.Carpeta, "hyperv-estado.txt")));
             using (var db = sitio.Conexion())
                 Assert.Equal((2, 1, 3600, true), db.QuerySingle<(int, int, int, bool)>("SELECT VirtualMachineId, ServiceId, DurationSeconds, Active FROM Coordinador_Sessions WHERE Token = @Token", new { respuesta.ApiResponse.Token }));
+
+            // The machine in use takes a session of a multi-user service, without the delay of a start.
+            respuesta = api.GetUrl(2, 2, CoordinadorServices.Capacitación, null);
+            Assert.Equal(0, respuesta.ApiResponse.AccessDelaySeconds);
         }
 
         [Fact]

@@ -105,6 +105,10 @@ namespace Privenex.Coordinador.WebApp.Tests
             Assert.NotEqual("", token);
             // The machine reports it is ready (Session/VmStart) and gets that session's token.
             Assert.Equal((HttpStatusCode.OK, token), sitio.Api.Get("api/Session/VmStart?Ip=10.0.0.2"));
+
+            // Cabina is not multi-user: a second Compartir on the machine in use is refused.
+            (estado, pagina) = sitio.Web.Post("Home/Compartir", "UserId=" + sitio.AdminId + "&MachineId=2", cookies);
+            Assert.Contains("Error al obtener enlace.", pagina);
         }
 
         [Fact]
@@ -128,7 +132,15 @@ namespace Privenex.Coordinador.WebApp.Tests
         [Fact]
         public void OuterUploadFilesSubeLosArchivosALaApi()
         {
-            var (estado, pagina) = sitio.Web.Get("Outer/UploadFiles?Ip=10.0.0.1");
+            Subir("10.0.0.1", "factura.pdf", "%PDF-1.4\n%%EOF");
+
+            Assert.True(File.Exists(Path.Combine(sitio.Api.Carpeta, "App_Data", "Archivos", "10001", "factura.pdf")));
+        }
+
+        /// <summary>Uploads a file to the machine of the IP as the browser does from Outer/UploadFiles.</summary>
+        void Subir(string ip, string nombre, string contenido)
+        {
+            var (estado, pagina) = sitio.Web.Get("Outer/UploadFiles?Ip=" + ip);
             Assert.True(estado == HttpStatusCode.OK, pagina + sitio.Web.Salida);
             Assert.Contains("<input type=\"hidden\" name=\"Inner\" value=\"True\" />", pagina);
 
@@ -139,25 +151,18 @@ namespace Privenex.Coordinador.WebApp.Tests
             {
                 foreach (Match campo in Regex.Matches(pagina, "type=\"hidden\" name=\"(\\w+)\" value=\"([^\"]*)\""))
                     formulario.Add(new StringContent(campo.Groups[2].Value), campo.Groups[1].Value);
-                formulario.Add(new ByteArrayContent(Encoding.ASCII.GetBytes("%PDF-1.4\n%%EOF")), "files", "factura.pdf");
+                formulario.Add(new ByteArrayContent(Encoding.ASCII.GetBytes(contenido)), "files", nombre);
                 var respuesta = cliente.PostAsync(accion, formulario).Result;
                 Assert.True(respuesta.StatusCode == HttpStatusCode.OK, accion + respuesta.Content.ReadAsStringAsync().Result + sitio.Api.Salida);
             }
-
-            Assert.True(File.Exists(Path.Combine(sitio.Api.Carpeta, "App_Data", "Archivos", "10001", "factura.pdf")));
         }
 
         [Fact]
         public void OuterDownloadDaElArchivoYDeleteLoBorra()
         {
-            string carpeta = Path.Combine(sitio.Api.Carpeta, "subidos");
-            Directory.CreateDirectory(carpeta);
-            using (var db = sitio.Conexion())
-                foreach (string nombre in new[] { "bajar.txt", "borrar.txt" })
-                {
-                    File.WriteAllText(Path.Combine(carpeta, nombre), "[DDT] " + nombre);
-                    db.Execute("INSERT INTO Coordinador_VmFiles (FileName, FilePath, VmId, Hash) VALUES (@nombre, @ruta, 2, @nombre)", new { nombre, ruta = Path.Combine(carpeta, nombre) });
-                }
+            string carpeta = Path.Combine(sitio.Api.Carpeta, "App_Data", "Archivos", "10002");
+            foreach (string nombre in new[] { "bajar.txt", "borrar.txt" })
+                Subir("10.0.0.2", nombre, "[DDT] " + nombre);
 
             Assert.Equal((HttpStatusCode.OK, "[DDT] bajar.txt"), sitio.Web.Get("Outer/Download?Ip=10.0.0.2&FileName=bajar.txt"));
             var (estado, _) = sitio.Web.Get("Outer/Delete?Ip=10.0.0.2&FileName=borrar.txt");
@@ -171,13 +176,9 @@ namespace Privenex.Coordinador.WebApp.Tests
         [Fact]
         public void OuterListFilesListaLosArchivosDeLaMaquinaDelToken()
         {
-            string archivo = Path.Combine(sitio.Web.Carpeta, "despacho.txt");
-            File.WriteAllText(archivo, "[DDT]");
+            Subir("10.0.0.1", "despacho.txt", "[DDT]");
             using (var db = sitio.Conexion())
-            {
                 db.Execute("INSERT INTO Coordinador_Sessions (Token, ServiceId, UserId, VirtualMachineId, DurationSeconds, Active) VALUES ('terminado', 2, 1, 1, 600, 0)");
-                db.Execute("INSERT INTO Coordinador_VmFiles (FileName, FilePath, VmId, Hash) VALUES ('despacho.txt', @archivo, 1, 'abc')", new { archivo });
-            }
 
             var (estado, pagina) = sitio.Web.Get("Outer/ListFiles?Token=terminado");
 
