@@ -47,6 +47,11 @@ namespace Privenex.Coordinador.WebApp.Controllers
 				var urlResponse = Shared.TryPullResource(() =>
 					Shared.Coordinador.GetUrl(TheUser.Id, TheUser.VirtualMachines.First().ID,
 						(CoordinadorServices)TheUser.Services.First().Id, null, Shared.GetTokenCookie(this))).ApiResponse;
+				if (urlResponse == null)
+				{
+					ViewBag.Error = "Error al obtener enlace.";
+					return View("Error");
+				}
 				Shared.SetTokenCookie(this, urlResponse);
 				Session["Uri"] = urlResponse.Url.AbsoluteUri;
 

@@ -127,6 +127,10 @@ namespace Privenex.Coordinador.WebApp.Tests
             Assert.Contains("Token de la sesión: " + token + "<", pagina);
             using (var db = sitio.Conexion())
                 Assert.Equal(1, db.QuerySingle<int>("SELECT COUNT(*) FROM Coordinador_Sessions WHERE VirtualMachineId = 3"));
+
+            // From another browser, without that token, the machine in use (Cabina) is not given a second session.
+            (estado, pagina) = sitio.Web.Get("Home/Machines", sitio.Ingresar("operador@privenex.example", "Operador.2024"));
+            Assert.Contains("Error al obtener enlace.", pagina);
         }
 
         [Fact]
