@@ -102,6 +102,7 @@ namespace GarneRen.General.Imagen
         {
             // Magick.NET picks the decoder from the file content or extension. A file it cannot
             // read throws MagickException.
+            MagickNativo.Cargar();
             using (MagickImage image = new MagickImage(RutaArchivoCR2))
             {
                 // The output format follows the extension of RutaArchivoJPG, so a path ending in

@@ -111,6 +111,7 @@ namespace GarneRen.General.PDF
 
         private static MagickImage LeerPagina(byte[] PDF, int Pagina, int DPI)
         {
+            GarneRen.General.Imagen.MagickNativo.Cargar();
             MagickReadSettings Opciones = new MagickReadSettings()
             {
                 Density = new Density(DPI),
