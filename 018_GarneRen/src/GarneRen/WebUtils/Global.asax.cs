@@ -27,9 +27,11 @@ namespace GarneRen.WebUtils {
 				ConnectionStringPrincipal = ConfigurationManager.ConnectionStrings["WebUtils"].ConnectionString
 			});
 			SesionUtilidades.ConnectionStringLogin = SesionUtilidades.ConnectionStringPrincipal;
-			// Tablas del login local y de los reportes (las consultas de Soporte, WebUtilsReporte y WebUtilsLoginLocal no las crean).
+			// Tablas del login local, de los reportes y de las actividades (las consultas de Soporte, WebUtilsReporte,
+			// WebUtilsLoginLocal y WebUtilsActividad no las crean).
 			LoginLocalUtils.Inicializar();
 			ReporteUtils.Inicializar();
+			ActividadUtils.Inicializar();
 		}
 	}
 }

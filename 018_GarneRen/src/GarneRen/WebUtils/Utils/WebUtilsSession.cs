@@ -20,7 +20,8 @@ namespace GarneRen.WebUtils.Utils
         {
             get
             {
-                return (UtilidadesUsuario)HttpContext.Current.Session[ObtenerSessionUsuario()];
+                // Web API requests have no session: no user logged in (SqlUtils asks it on every insert).
+                return (UtilidadesUsuario)HttpContext.Current.Session?[ObtenerSessionUsuario()];
             }
             set
             {
