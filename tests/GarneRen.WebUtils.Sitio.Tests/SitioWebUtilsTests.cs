@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using Dapper;
 using Privenex.Tests.Shared;
 using Xunit;
 
@@ -34,6 +36,8 @@ namespace GarneRen.WebUtils.Sitio.Tests
                 Assert.True(estado == HttpStatusCode.OK && usuario.Contains("\"UserId\":1"), usuario + Web.Salida);
                 return cookies;
             }
+
+            public SqlConnection Conexion() => new SqlConnection(Sql.CadenaConexion("WebUtils"));
 
             public string Get(string ruta, CookieContainer cookies)
             {
@@ -89,12 +93,22 @@ namespace GarneRen.WebUtils.Sitio.Tests
         }
 
         [Fact]
-        public void LaConfiguracionDeMailsMuestraLaPlantillaComoImagen()
+        public void LaConfiguracionDeMailsMuestraLaPlantillaComoImagenYLosTiposConfigurables()
         {
-            string pagina = sitio.Get("WebUtilsNotificacion/ConfiguracionMail", sitio.Ingresar());
+            var cookies = sitio.Ingresar();
+            // The first visit creates the notification tables; then two types whose mail the user may configure.
+            sitio.Get("WebUtilsNotificacion/ConfiguracionMail", cookies);
+            using (var db = sitio.Conexion())
+                db.Execute("INSERT INTO WebUtilsTipoNotificacion (Nombre, Mensaje, Habilitado, EnviarMail, EnviarRALBETO, AgruparEnvioMailPorUsuario, EnvioMailConfigurable)"
+                    + " VALUES ('Despacho oficializado', 'Se oficializó', 1, 1, 0, 0, 1), ('Despacho cancelado', 'Se canceló', 1, 1, 0, 0, 1)");
+
+            string pagina = sitio.Get("WebUtilsNotificacion/ConfiguracionMail", cookies);
 
             Assert.Contains("Configuración de notificaciones por Email", pagina);
             Assert.Contains("data:image/png;base64, /9j/", pagina);
+            Assert.Contains("Despacho oficializado", pagina);
+            Assert.Contains("Despacho cancelado", pagina);
+            Assert.Contains("class=\"WebUtilsMensajeCargando", pagina);
         }
 
         [Fact]
@@ -106,10 +120,29 @@ namespace GarneRen.WebUtils.Sitio.Tests
             // Each search registers its list in WebUtilsLista (created by the first one), the table the list shows.
             sitio.Post("WebUtilsLista/SeleccionarStoredProcedure", "ID=ListaWebUtilsListas&Pagina=1&Primero=true", cookies);
             Assert.Contains("id=\"WebUtilsListaCelda_1_Nombre_ListaWebUtilsListas\"", sitio.Post("WebUtilsLista/SeleccionarStoredProcedure", "ID=ListaWebUtilsListas&Pagina=1&Primero=true", cookies));
-            Assert.Contains("No hay plantillas guardadas", sitio.Post("WebUtilsLista/ObtenerPlantillas", "ID=ListaWebUtilsListas", cookies));
+            Assert.Contains("No hay plantillas guardadas", sitio.Post("WebUtilsLista/ObtenerPlantillas", "NombreLista=ListaWebUtilsListas", cookies));
+            using (var db = sitio.Conexion())
+                db.Execute("INSERT INTO WebUtilsListaPlantilla (ListaID, Nombre, UserId) SELECT ID, 'Solo soporte', 1 FROM WebUtilsLista WHERE Nombre = 'ListaWebUtilsListas'");
+            Assert.Contains(">Solo soporte</div>", sitio.Post("WebUtilsLista/ObtenerPlantillas", "NombreLista=ListaWebUtilsListas", cookies));
 
             Assert.Contains("No tiene reportes", sitio.Get("WebUtilsReporte/ObtenerReportes", cookies));
             Assert.Equal("", sitio.Post("WebUtilsLoginLocal/Login", "Usuario=ADMIN&Password=x", new CookieContainer()));
+        }
+
+        [Fact]
+        public void LasActividadesDeUnObjetoSeListan()
+        {
+            // WebUtilsActividad, created at the site's start, with activities of objects 7 and 8.
+            using (var db = sitio.Conexion())
+                db.Execute("INSERT INTO WebUtilsActividad (WebUtilsTipoActividadID, UserId, FechaInicio, Ajax, ObjetoID, IP, Navegador, VersionNavegador)"
+                    + " VALUES (1, 1, '2024-05-02 09:15', 0, 7, '10.0.0.5', 'Firefox', '126'), (1, 2, '2024-05-03 11:00', 0, 7, '10.0.0.9', 'Chrome', '125'), (1, 1, '2024-05-03 12:00', 0, 8, '10.0.0.6', 'Firefox', '126')");
+
+            string actividades = sitio.Get("WebUtilsActividad/ObtenerActividades?ID=Despacho7&ObjetoID=7", sitio.Ingresar());
+
+            Assert.Contains("<table id=\"tblActividadesDespacho7\"", actividades);
+            Assert.Contains("<td>10.0.0.5</td><td>Firefox 126</td>", actividades);
+            Assert.Contains("<td>10.0.0.9</td><td>Chrome 125</td>", actividades);
+            Assert.DoesNotContain("10.0.0.6", actividades);
         }
 
         [Fact]
@@ -155,23 +188,51 @@ namespace GarneRen.WebUtils.Sitio.Tests
         [Fact]
         public void LaPaginaDeUnPdfSeConvierteEnImagen()
         {
-            string pdf = "%PDF-1.1\n1 0 obj<</Type/Catalog/Pages 2 0 R>>endobj\n2 0 obj<</Type/Pages/Kids[3 0 R]/Count 1>>endobj\n"
-                + "3 0 obj<</Type/Page/Parent 2 0 R/MediaBox[0 0 200 100]>>endobj\ntrailer<</Root 1 0 R>>\n%%EOF\n";
-            string base64 = Uri.EscapeDataString(Convert.ToBase64String(Encoding.ASCII.GetBytes(pdf)));
-
-            string imagen = sitio.Post("WebUtilsArchivoPDF/ObtenerPaginaArchivo", "Pagina=1&ArchivoBase64=" + base64, sitio.Ingresar());
-
-            Assert.StartsWith("\"iVBORw0KGgo", imagen);
+            Assert.StartsWith("\"iVBORw0KGgo", ImagenDePagina(sitio.Ingresar()));
         }
 
         [Fact]
-        public void LaListaDeLaWebApiPideUsuarioYContraseña()
+        public void LasDescargasExcelFuncionanDespuesDeUnaImagenDePdf()
+        {
+            var cookies = sitio.Ingresar();
+            // Magick.NET's native library, loaded for the page image, must leave System.Drawing its fonts (ClosedXML's AdjustToContents).
+            ImagenDePagina(cookies);
+
+            string libro = sitio.Post("WebUtilsExcel/DescargarExcel", "NombreArchivo=despachos.xlsx&Hojas[0].Nombre=Despachos&Hojas[0].Tabla.Columnas[0].Nombre=Numero"
+                + "&Hojas[0].Tabla.Filas[0].Celdas[0].Valor=24001IC04000123A", cookies);
+            Assert.Contains("\"NombreArchivoDescarga\":\"despachos.xlsx\",\"ArchivoBase64\":\"UEsDB", libro);
+            sitio.Get("WebUtilsSoporte/Soporte", cookies);
+            Assert.Contains("\"ArchivoBase64\":\"UEsDB", sitio.Post("WebUtilsLista/DescargarExcelStoredProcedure", "ID=ListaWebUtilsListas&Pagina=1&Primero=true", cookies));
+        }
+
+        string ImagenDePagina(CookieContainer cookies)
+        {
+            string pdf = "%PDF-1.1\n1 0 obj<</Type/Catalog/Pages 2 0 R>>endobj\n2 0 obj<</Type/Pages/Kids[3 0 R]/Count 1>>endobj\n"
+                + "3 0 obj<</Type/Page/Parent 2 0 R/MediaBox[0 0 200 100]>>endobj\ntrailer<</Root 1 0 R>>\n%%EOF\n";
+            return sitio.Post("WebUtilsArchivoPDF/ObtenerPaginaArchivo", "Pagina=1&ArchivoBase64=" + Uri.EscapeDataString(Convert.ToBase64String(Encoding.ASCII.GetBytes(pdf))), cookies);
+        }
+
+        [Fact]
+        public void LaListaDeLaWebApiPideUsuarioYContraseñaYDaLasFilasDeUnaListaGuardada()
         {
             Assert.Equal(HttpStatusCode.Unauthorized, ObtenerLista("admin@privenex.example:otra").Estado);
+            // The list as the site stores it: its first search registers it in WebUtilsLista, where its procedure is named.
+            var cookies = sitio.Ingresar();
+            sitio.Get("WebUtilsSoporte/Soporte", cookies);
+            sitio.Post("WebUtilsLista/SeleccionarStoredProcedure", "ID=ListaWebUtilsListasOrigenesBusquedas&Pagina=1&Primero=true", cookies);
+            using (var db = sitio.Conexion())
+            {
+                db.Execute("CREATE PROCEDURE ListaOrigenesBusqueda AS SELECT ID, Nombre FROM WebUtilsListaOrigenBusqueda");
+                db.Execute("UPDATE WebUtilsLista SET StoredProcedure = 'ListaOrigenesBusqueda' WHERE Nombre = 'ListaWebUtilsListasOrigenesBusquedas'");
+            }
 
             var (estado, lista) = ObtenerLista("admin@privenex.example:Admin.2024");
+
             Assert.Equal(HttpStatusCode.OK, estado);
-            Assert.Contains("\"Objetos\":", lista);
+            Assert.Contains("{\"ID\":6,\"Nombre\":\"Excel Web\"}", lista);
+            // The API's search is recorded with the caller's origin (2, Windows).
+            using (var db = sitio.Conexion())
+                Assert.Equal(1, db.QuerySingle<int>("SELECT count(*) FROM WebUtilsListaBusqueda WHERE NombreLista = 'ListaWebUtilsListasOrigenesBusquedas' AND OrigenID = 2"));
         }
 
         (HttpStatusCode Estado, string Cuerpo) ObtenerLista(string credenciales)
@@ -180,7 +241,8 @@ namespace GarneRen.WebUtils.Sitio.Tests
             pedido.Method = "POST";
             pedido.ContentType = "application/json";
             pedido.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(credenciales));
-            byte[] cuerpo = Encoding.UTF8.GetBytes("{\"ID\":\"ListaWebUtilsListas\",\"Pagina\":1,\"UserId\":1,\"Origen\":1,\"ParametrosStore\":[]}");
+            byte[] cuerpo = Encoding.UTF8.GetBytes("{\"ID\":\"ListaWebUtilsListasOrigenesBusquedas\",\"Pagina\":1,\"UserId\":1,\"Origen\":2,"
+                + "\"TipoObjeto\":\"GarneRen.General.Entidades.WebUtils.Lista.WebUtilsListaOrigenBusqueda, GarneRen.General.Entidades\",\"ParametrosStore\":[]}");
             using (var s = pedido.GetRequestStream()) s.Write(cuerpo, 0, cuerpo.Length);
             HttpWebResponse respuesta;
             try { respuesta = (HttpWebResponse)pedido.GetResponse(); }
