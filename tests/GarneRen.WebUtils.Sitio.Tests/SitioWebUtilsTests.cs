@@ -202,7 +202,7 @@ namespace GarneRen.WebUtils.Sitio.Tests
                 + "&Hojas[0].Tabla.Filas[0].Celdas[0].Valor=24001IC04000123A", cookies);
             Assert.Contains("\"NombreArchivoDescarga\":\"despachos.xlsx\",\"ArchivoBase64\":\"UEsDB", libro);
             sitio.Get("WebUtilsSoporte/Soporte", cookies);
-            Assert.Contains("\"ArchivoBase64\":\"UEsDB", sitio.Post("WebUtilsLista/DescargarExcelStoredProcedure", "ID=ListaWebUtilsListas&Pagina=1&Primero=true", cookies));
+            Assert.Contains("\"ArchivoBase64\":\"UEsDB", sitio.Post("WebUtilsLista/DescargarExcelStoredProcedure", "ID=ListaWebUtilsReportes&Pagina=1&Primero=true", cookies));
         }
 
         string ImagenDePagina(CookieContainer cookies)
