@@ -57,9 +57,10 @@ namespace Privenex.Zaltano4.Forms
                         }
                         // Messages are joined one per line; an empty list still shows the prompt,
                         // with an empty detail box.
+                        // Bajo Mono, Close valida los campos y no cierra con uno en error; el DialogResult cierra el diálogo como Close en .NET.
                         if (Privenex.ControlesPersonalisados.MessageBoxSiNoConTextbox.Mostrar("Hay errores en la caratula. ¿Está seguro que desea salir?", String.Join("\r\n", errores), "", MessageBoxIcon.Warning) == DialogResult.Yes)
                         {
-                            Close();
+                            DialogResult = DialogResult.Cancel;
                         }
                     }
                     // Escape is always consumed, even when the user stays, so no default cancel
