@@ -57,8 +57,6 @@ namespace ZaltanoApiStandIn
             foreach (var json in (p.Valor("Articulos") as JArray ?? new JArray()).OfType<JObject>())
             {
                 var leido = (ArticuloCatalogo)Pedido.Convertir(json, typeof(ArticuloCatalogo));
-                // El cliente lo manda como KgNetoUnitario; 012 lo guarda en KgUnitario (como en el proceso Excel).
-                leido.KgUnitario = (decimal?)json.GetValue("KgNetoUnitario", StringComparison.OrdinalIgnoreCase);
                 bool ncmInvalido = validarNcm && !string.IsNullOrWhiteSpace(leido.Ncm) && !await p.Servicios.Admin.NcmExiste(leido.Ncm, ct);
 
                 var articulo = (await mongo.SelectArticuloCatalogo(leido.CodigoCatalogo, leido.CodigoArticulo, ct)).articulo

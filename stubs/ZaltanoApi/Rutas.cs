@@ -121,10 +121,24 @@ namespace ZaltanoApiStandIn
         }
     }
 
+    /// <summary>Los campos que el cliente (035) llama distinto que el modelo de 012 van y vienen con el nombre del cliente.</summary>
+    sealed class NombresDelCliente : Newtonsoft.Json.Serialization.DefaultContractResolver
+    {
+        protected override Newtonsoft.Json.Serialization.JsonProperty CreateProperty(MemberInfo miembro, MemberSerialization serializacion)
+        {
+            var propiedad = base.CreateProperty(miembro, serializacion);
+            // El peso unitario del artículo: KgNetoUnitario en 035, KgUnitario en 012.
+            if (miembro.DeclaringType == typeof(Privenex.ZaltanoMongo.DA.Models.ArticuloCatalogo) && miembro.Name == "KgUnitario")
+                propiedad.PropertyName = "KgNetoUnitario";
+            return propiedad;
+        }
+    }
+
     /// <summary>Un pedido HTTP ya leído: campos de la query y del cuerpo JSON, usuario y servicios de 012.</summary>
     public sealed class Pedido
     {
-        public static readonly JsonSerializer Serializador = JsonSerializer.CreateDefault();
+        public static readonly JsonSerializerSettings Ajustes = new JsonSerializerSettings { ContractResolver = new NombresDelCliente() };
+        public static readonly JsonSerializer Serializador = JsonSerializer.CreateDefault(Ajustes);
 
         public string Accion;
         public Dictionary<string, string> Query = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);

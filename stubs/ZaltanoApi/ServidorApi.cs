@@ -273,7 +273,7 @@ namespace ZaltanoApiStandIn
                 if (cuerpo is byte[] b) { bytes = b; respuesta.ContentType = "application/octet-stream"; }
                 else if (cuerpo is string s && (estado != 400 || !s.StartsWith("{"))) { bytes = Encoding.UTF8.GetBytes(s); respuesta.ContentType = "text/plain; charset=utf-8"; }
                 else if (cuerpo is string json) { bytes = Encoding.UTF8.GetBytes(json); respuesta.ContentType = "application/json; charset=utf-8"; }
-                else { bytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(cuerpo)); respuesta.ContentType = "application/json; charset=utf-8"; }
+                else { bytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(cuerpo, Pedido.Ajustes)); respuesta.ContentType = "application/json; charset=utf-8"; }
                 respuesta.ContentLength64 = bytes.Length;
                 respuesta.OutputStream.Write(bytes, 0, bytes.Length);
                 respuesta.OutputStream.Close();
