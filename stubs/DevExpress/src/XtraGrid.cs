@@ -517,6 +517,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (h >= 0) { LlenarCeldas(Grilla.Rows[h]); return; }
             }
             LlenarFilas(FocusedRowHandle);
+            // The grid it stands in for asks for unbound values when it shows them: they are read again once the code that
+            // changed the list goes on, since it may reset them right after (a selection array sized to the new list).
+            if (Grilla.IsHandleCreated)
+                Grilla.BeginInvoke(new Action(() => { foreach (DataGridViewRow fila in Grilla.Rows) LlenarCeldas(fila); }));
         }
 
         /// <summary>Without columns of its own, the view shows every property of the rows (or the rows themselves).</summary>
