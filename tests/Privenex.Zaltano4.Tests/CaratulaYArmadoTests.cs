@@ -116,25 +116,65 @@ namespace Privenex.Zaltano4.Tests
             return (principal, pantalla);
         }
 
-        /// <summary>La carátula guardada como la guarda CaratulaForm, con su importador dado de alta.</summary>
-        private void CaratulaCompleta(string carpeta, decimal totalFob = 1500)
+        private static readonly MethodInfo procesarTecla = typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        /// <summary>Una tecla de atajo del formulario (su ProcessCmdKey, que puede abrir un diálogo).</summary>
+        private void Tecla(Form form, Keys tecla) => host.BeginInvoke(new Action(() => procesarTecla.Invoke(form, new object[] { new Message(), tecla })));
+
+        /// <summary>Abre la carátula y le escribe el subrégimen IC04 y la aduana, hasta que sus campos quedan como los pide.</summary>
+        private Form AbrirCaratula(Control pantalla, string aduana)
         {
-            Assert.True(Task.Run(() => da.InsertImportadorConVentajas(new ImportadorMongo { CUIT = "30999999995", Nombre = "ACME IMPORTACIONES SA", IvaInscriptoRensatix = "SI", NroClientePrivenex = 1 },
-                new VentajaImportador[0], new PlantillaCalculoImportador[0])).Result.Item1, api.Salida);
-            Assert.True(Task.Run(() => da.UpdateCaratula(new ModeloUpdateCaratula
-            {
-                EmpresaId = "30712345670", Carpeta = carpeta, CodigoSubregimen = "IC04", CodigoAduana = "001", CuitImportador = "30999999995", TotalFob = totalFob,
-                CodigoDivisaFob = "DOL", TipoCambioFob = 1, Flete = 100, CodigoDivisaFlete = "DOL", TipoCambioFlete = 1, Seguro = 10, CodigoDivisaSeguro = "DOL",
-                TipoCambioSeguro = 1, DepositoAlmacenamiento = "DEP-1",
-                CodigoPaisOrigen = "310", CondicionVenta = "FOB", CodigoEstadoMercaderia = "N"
-            })).Result.exito, api.Salida);
+            Clic(pantalla, "btnCaratula");
+            var caratula = Ventana("CaratulaForm");
+            var informacion = (DevExpress.XtraGrid.GridControl)Buscar(caratula, "gridControlInfComp");
+            Esperar(() => informacion.DataSource != null && caratula.Enabled ? "" : null, "la carátula cargada");
+            Escribir(caratula, ("txtSubregimen", "IC04"), ("txtAduana", aduana));
+            Esperar(() => Buscar(caratula, "lblSubregimen").Text == "IMPORTACION A CONSUMO" ? "" : null, "el subrégimen del archivo de datos");
+            // Sus CamposSubregimen esconden la aduana de salida.
+            Esperar(() => Buscar(caratula, "txtAduanaSalida").Enabled ? null : "", "los campos del subrégimen");
+            return Ventana("CaratulaForm");
         }
 
-        /// <summary>Los subitems como los guarda SubitemForm (posición completa y sufijos ya validados).</summary>
+        /// <summary>
+        /// La carátula completa cargada en CaratulaForm: el importador se da de alta desde su campo (F6 abre la lista, Insert
+        /// ImportadorForm, cuyo Guardar lo cierra sin otra pregunta) y Escape guarda la carátula.
+        /// </summary>
+        private void CaratulaCompleta(Control pantalla, decimal totalFob = 1500)
+        {
+            var caratula = AbrirCaratula(pantalla, "001");
+            var cuit = (TextBox)Buscar(caratula, "txtCuitImpoExpo");
+            host.BeginInvoke(new Action(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cuit, new object[] { new KeyEventArgs(Keys.F6) })));
+            var lista = (ListboxLista<ImportadorMongo>)Ventana("ListboxImportadores");
+            Tecla(lista, Keys.Insert);
+            var importador = Ventana("ImportadorForm");
+            Ui(() =>
+            {
+                Buscar(importador, "txtCuit").Text = "30999999995";
+                Buscar(importador, "txtNombre").Text = "ACME IMPORTACIONES SA";
+                ((ComboBox)Buscar(importador, "cboIvaInscripto")).SelectedValue = "S";
+            });
+            Clic(importador, "btnGuardar");
+            Esperar(() => !importador.Visible && lista.Enabled && lista.Datos.Count == 1 ? "" : null, "el importador guardado, sin otra pregunta");
+            host.BeginInvoke(new Action(lista.Controls.OfType<FlowLayoutPanel>().SelectMany(b => b.Controls.OfType<Button>()).Single(b => b.Text == "Aceptar").PerformClick));
+            Esperar(() => cuit.Text == "30999999995" ? "" : null, "el importador elegido");
+
+            // Cada moneda trae al salir su tipo de pase (de AFIP o el guardado); el pase se escribe después.
+            Escribir(caratula, ("txtMontoFob", totalFob), ("txtMonedaFob", "DOL"), ("txtMontoFlete", 100m), ("txtMonedaFlete", "DOL"), ("txtMontoSeguro", 10m), ("txtMonedaSeguro", "DOL"));
+            Esperar(() => new[] { "txtPaseFob", "txtPaseFlete", "txtPaseSeguro" }.All(c => Buscar(caratula, c).Text != "") ? "" : null, "los tipos de pase de las monedas");
+            Escribir(caratula, ("txtPaseFob", 1m), ("txtPaseFlete", 1m), ("txtPaseSeguro", 1m), ("txtDepAlmacenamiento", "DEP-1"), ("txtPaisOrigen", "310"),
+                ("txtCondicionVenta", "FOB"), ("txtEstadoMercaderia", "N"));
+            Tecla(Ventana("CaratulaForm"), Keys.Escape);
+            Contestar("¿Desea guardar los cambios?", DialogResult.Yes);
+            Esperar(() => caratula.Visible ? null : "", "el cierre de la carátula guardada");
+            var completa = Buscar(pantalla, "lblCaratulaCompleta");
+            Esperar(() => completa.Visible ? "" : null, "la carátula completa");
+        }
+
+        /// <summary>Los subitems como los guarda SubitemForm (posición completa y sufijos ya validados); la remera a 12,50.</summary>
         private void Subitems(string carpeta)
         {
             foreach (var (articulo, ncm, sufijos, cantidad, precio) in new[] { ("NB-14", "8471.30.12.000W", "AA(LENOVO)-AB(NB 14)-BA01-", 2m, 500m),
-                ("TEL-5", "8517.13.00.000N", "AA(SAMSUNG)-AB(TEL 5)-", 1m, 400m), ("REM-1", "6109.10.00.000K", "AA(ALGO)-TA02-", 10m, 10m) })
+                ("TEL-5", "8517.13.00.000N", "AA(SAMSUNG)-AB(TEL 5)-", 1m, 400m), ("REM-1", "6109.10.00.000K", "AA(ALGO)-TA02-", 8m, 12.5m) })
             {
                 Assert.True(Task.Run(() => da.InsertSubitem(new Subitem
                 {
@@ -145,36 +185,24 @@ namespace Privenex.Zaltano4.Tests
         }
 
         [Fact]
-        public void Caratula_con_un_campo_erroneo_muestra_sus_errores_y_guardada_queda_completa()
+        public void Caratula_con_un_campo_erroneo_muestra_sus_errores_y_se_sale_sin_guardar_y_completa_queda_guardada()
         {
             const string carpeta = "24001IC04000500C";
             var (_, pantalla) = AbrirCarpetaNueva(carpeta);
             Assert.Contains("No se ha ingresado subregimen", Buscar(pantalla, "lblMensajeErrorCaratula").Text);
-            Clic(pantalla, "btnCaratula");
-            var caratula = Ventana("CaratulaForm");
-            var informacion = (DevExpress.XtraGrid.GridControl)Buscar(caratula, "gridControlInfComp");
-            Esperar(() => informacion.DataSource != null && caratula.Enabled ? "" : null, "la carátula cargada");
-            Escribir(caratula, ("txtSubregimen", "IC04"), ("txtAduana", "999"));
-            Esperar(() => Buscar(caratula, "lblSubregimen").Text == "IMPORTACION A CONSUMO" ? "" : null, "el subrégimen del archivo de datos");
-            // Sus CamposSubregimen esconden la aduana de salida.
-            Esperar(() => Buscar(caratula, "txtAduanaSalida").Enabled ? null : "", "los campos del subrégimen");
+            var caratula = AbrirCaratula(pantalla, "999");
 
-            var procesarTecla = typeof(CaratulaForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
-            host.BeginInvoke(new Action(() => procesarTecla.Invoke(caratula, new object[] { new Message(), Keys.Escape })));
+            // Escape con un campo erróneo: la lista de errores y "Sí, salir" cierra la carátula sin guardarla.
+            Tecla(caratula, Keys.Escape);
             var errores = Ventana("MessageBoxSiNoConTextbox");
             Assert.Contains("La aduana ingresada es invalida", Textos(errores));
-            Ui(() => errores.DialogResult = DialogResult.No);
+            Ui(() => errores.DialogResult = DialogResult.Yes);
+            Esperar(() => caratula.Visible ? null : "", "la salida de la carátula con errores");
+            Assert.Null(Task.Run(() => da.SelectCaratula(carpeta)).Result.CodigoSubregimen);
 
-            Escribir(caratula, ("txtAduana", "001"), ("txtMontoFob", 1500m), ("txtMonedaFob", "DOL"), ("txtPaseFob", 1m), ("txtMontoFlete", 100m), ("txtMonedaFlete", "DOL"),
-                ("txtPaseFlete", 1m), ("txtMontoSeguro", 10m), ("txtMonedaSeguro", "DOL"), ("txtPaseSeguro", 1m), ("txtDepAlmacenamiento", "DEP-1"));
-            host.BeginInvoke(new Action(() => procesarTecla.Invoke(caratula, new object[] { new Message(), Keys.Escape })));
-            Contestar("¿Desea guardar los cambios?", DialogResult.Yes);
-            Esperar(() => caratula.Visible ? null : "", "el cierre de la carátula guardada");
-
-            var completa = Buscar(pantalla, "lblCaratulaCompleta");
-            Esperar(() => completa.Visible ? "" : null, "la carátula completa");
+            CaratulaCompleta(pantalla);
             var guardada = Task.Run(() => da.SelectCaratula(carpeta)).Result;
-            Assert.Equal(("001", 1500m, "DEP-1"), (guardada.CodigoAduana, guardada.TotalFob, guardada.DepositoAlmacenamiento));
+            Assert.Equal(("001", 1500m, "DEP-1", "30999999995"), (guardada.CodigoAduana, guardada.TotalFob, guardada.DepositoAlmacenamiento, guardada.CuitImportador));
         }
 
         [Fact]
@@ -228,7 +256,7 @@ namespace Privenex.Zaltano4.Tests
         {
             const string carpeta = "24001IC04000700E";
             var (_, pantalla) = AbrirCarpetaNueva(carpeta);
-            CaratulaCompleta(carpeta, 1700);
+            CaratulaCompleta(pantalla, 1700);
             Subitems(carpeta);
             // Otro modelo de la misma posición: otro subitem del mismo item.
             Assert.True(Task.Run(() => da.InsertSubitem(new Subitem
@@ -257,7 +285,7 @@ namespace Privenex.Zaltano4.Tests
             Assert.Equal(new[] { (0, (string)null, 0m, (decimal?)null, (decimal?)null), (1, "6109.10.00.000K", 100m, 5.88m, 0.59m), (2, "8471.30.12.000W", 1200m, 70.59m, 7.06m),
                 (3, "8517.13.00.000N", 400m, 23.53m, 2.35m) }, items.Select(i => (i.NroItem, i.Ncm, i.TotalFob, i.Flete, i.Seguro)));
             var subitems = Ui(() => ((IEnumerable<SubitemAgrupado>)grillas[1].DataSource).ToList());
-            Assert.Equal(new[] { (1, 0, "REM-1", 10m, 5.88m), (2, 1, "NB-14", 2m, 58.83m), (2, 2, "NB-15", 1m, 11.76m), (3, 0, "TEL-5", 1m, 23.53m) },
+            Assert.Equal(new[] { (1, 0, "REM-1", 8m, 5.88m), (2, 1, "NB-14", 2m, 58.83m), (2, 2, "NB-15", 1m, 11.76m), (3, 0, "TEL-5", 1m, 23.53m) },
                 subitems.Select(x => (x.NroItem, x.NroSubitem, x.IdArticulo, x.CantidadEstadistica, x.Flete.Value)));
             Assert.All(subitems, x => Assert.Equal("N", x.CodigoEstadoMercaderia));
             Ui(resultado.Close);
@@ -309,7 +337,7 @@ namespace Privenex.Zaltano4.Tests
         {
             const string carpeta = "24001IC04000900G";
             var (_, pantalla) = AbrirCarpetaNueva(carpeta);
-            CaratulaCompleta(carpeta);
+            CaratulaCompleta(pantalla);
             Subitems(carpeta);
             Task.Run(() => da.SolicitarArmadoItems(carpeta, OrdenItems.Carga, false, false, false, false, false, null, false, false, null)).Wait();
             EsperarArmado(carpeta, EstadoCaratula.Presupuestada);
@@ -317,7 +345,7 @@ namespace Privenex.Zaltano4.Tests
             var liquidacion = Task.Run(() => da.SelectLiquidacionItem(carpeta)).Result.Item2;
             // Item 1, la notebook (8471.30.12: sin derecho de importación, tasa 3 %, IVA 10,5 y adicional 10): su base es el FOB con
             // el flete y el seguro repartidos (1000 + 66,66 + 6,66), la del IVA le suma la tasa; ganancias 6 % e ingresos brutos
-            // 2,5 % (el importador no tiene porcentaje). La carpeta lleva además el arancel SIM de 10.
+            // 2,5 %. La carpeta lleva además el arancel SIM de 10.
             Assert.Equal(new[] { ("011", 1073.32m, 3m, 32.20m), ("415", 1105.52m, 10.5m, 116.08m), ("422", 1105.52m, 10m, 110.55m), ("424", 1105.52m, 6m, 66.33m),
                 ("900", 1105.52m, 2.5m, 27.64m) }, liquidacion.Where(l => l.NroItem == 1).OrderBy(l => l.Codigo).Select(l => (l.Codigo, l.BaseImponible, l.Porcentaje, l.Total)));
             Assert.Equal(10m, liquidacion.Single(l => l.Codigo == "500").Total);
@@ -357,6 +385,8 @@ namespace Privenex.Zaltano4.Tests
             }
             Assert.Equal(new[] { "0001", "0002", "0003" }, unidades.Where(u => u.RawTableName == "[ART]").Select(u => u.Nart));
             Assert.Contains("CSBTSVL=AA(SAMSUNG)-AB(TEL 5)-", File.ReadAllLines(archivo));
+            // El unitario del subitem es su FOB sobre su cantidad (100 / 8), con sus decimales.
+            Assert.Contains("MSBTUNITAR=12.50000", File.ReadAllLines(archivo));
             Assert.NotNull(Task.Run(() => da.SelectCaratula(carpeta)).Result.FechaGeneracionTxtRensatix);
             Directory.Delete(destino, true);
         }

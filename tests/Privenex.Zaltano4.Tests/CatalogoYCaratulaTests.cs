@@ -137,10 +137,10 @@ namespace Privenex.Zaltano4.Tests
             var planilla = prefijo + "articulos.xlsx";
             var libro = new XSSFWorkbook();
             var hoja = libro.CreateSheet("Articulos");
-            var filas = new[] { new object[] { "Codigo", "Descripcion", "NCM", "Pais", "Precio" },
-                new object[] { "T-100", "Tornillo hexagonal", "7318.15.00.000A", "CHINA", 1.25 },
-                new object[] { "T-200", "Tuerca de bronce", "7318.16.00.000B", "china", 0.4 },
-                new object[] { "A-300", "Arandela plana", null, null, 0.05 } };
+            var filas = new[] { new object[] { "Codigo", "Descripcion", "NCM", "Pais", "Precio", "Kg" },
+                new object[] { "T-100", "Tornillo hexagonal", "7318.15.00.000A", "CHINA", 1.25, 0.02 },
+                new object[] { "T-200", "Tuerca de bronce", "7318.16.00.000B", "china", 0.4, 0.01 },
+                new object[] { "A-300", "Arandela plana", null, null, 0.05, 0.005 } };
             for (int i = 0; i < filas.Length; i++)
             {
                 var fila = hoja.CreateRow(i);
@@ -167,7 +167,7 @@ namespace Privenex.Zaltano4.Tests
             Ui(() =>
             {
                 var campos = new[] { CamposSeleccionCargaMasiva.CodigoArticulo, CamposSeleccionCargaMasiva.Descripcion, CamposSeleccionCargaMasiva.NCM,
-                    CamposSeleccionCargaMasiva.PaisOrigen, CamposSeleccionCargaMasiva.PrecioUnitario };
+                    CamposSeleccionCargaMasiva.PaisOrigen, CamposSeleccionCargaMasiva.PrecioUnitario, CamposSeleccionCargaMasiva.KiloUnitario };
                 for (int i = 0; i < campos.Length; i++)
                 {
                     var celda = (DataGridViewComboBoxCell)grilla.Rows[0].Cells[i];
@@ -176,7 +176,12 @@ namespace Privenex.Zaltano4.Tests
             });
             Clic(carga, "btnCargarDatos");
 
+            // Un código que no es numérico deja el pedido abierto con su mensaje; uno válido sigue la carga.
             var pais = (InputBox)Dialogo("IngresoPaisExcel");
+            Ui(() => pais.TextBox.Text = "AB");
+            host.BeginInvoke(new Action(pais.BotonOk.PerformClick));
+            var errores = (ErrorProvider)typeof(IngresoCodigoExcel).GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pais);
+            Assert.Equal(("El código debe ser numérico", true), Ui(() => (errores.GetError(pais.TextBox), pais.Visible)));
             Ui(() => pais.TextBox.Text = "310");
             host.BeginInvoke(new Action(pais.BotonOk.PerformClick));
             ClicTexto(Ventana("VistaPreviaCargaMasivaForm"), "Guardar");
@@ -186,21 +191,31 @@ namespace Privenex.Zaltano4.Tests
             Esperar(() => Codigos(articulos)?.Length == 3 ? "" : null, "los artículos cargados en el catálogo");
             Assert.Equal(new[] { "A-300", "T-100", "T-200" }, Codigos(articulos));
             var tornillo = Task.Run(() => da.SelectArticulo("CAT9", "T-100")).Result.Articulo;
-            Assert.Equal(("Tornillo hexagonal", "7318.15.00.000A", 1.25m, "310"), (tornillo.Descripcion, tornillo.Ncm, tornillo.PrecioUnitario, tornillo.CodigoPaisOrigen));
+            Assert.Equal(("Tornillo hexagonal", "7318.15.00.000A", 1.25m, "310", 0.02m), (tornillo.Descripcion, tornillo.Ncm, tornillo.PrecioUnitario, tornillo.CodigoPaisOrigen, tornillo.KgNetoUnitario));
             Assert.Equal("310", Task.Run(() => da.SelectArticulo("CAT9", "T-200")).Result.Articulo.CodigoPaisOrigen);
         }
 
+        /// <summary>El clic del usuario en la casilla de la fila del artículo.</summary>
+        private void Marcar(DataGridView grilla, string codigo) => Ui(() => typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grilla,
+            new object[] { new DataGridViewCellEventArgs(0, grilla.Rows.Cast<DataGridViewRow>().Single(f => f.Cells.Cast<DataGridViewCell>().Any(c => c.Value as string == codigo)).Index) }));
+
         [Fact]
-        public void Mover_a_catalogo_pasa_el_articulo_marcado_al_catalogo_elegido()
+        public void Mover_a_catalogo_despues_de_eliminar_pasa_el_articulo_marcado_al_catalogo_elegido()
         {
-            Catalogo("CAT1", ("A-1", "Tornillo", "7318.15.00.000A"), ("A-2", "Tuerca", "7318.16.00.000B"));
+            Catalogo("CAT1", ("A-0", "Arandela", null), ("A-1", "Tornillo", "7318.15.00.000A"), ("A-2", "Tuerca", "7318.16.00.000B"));
             Catalogo("CAT2");
 
             host.BeginInvoke(new Action(() => ArticulosCatalogoForm.Mostrar("CAT1")));
             var form = Ventana("ArticulosCatalogoForm");
             var grilla = (DevExpress.XtraGrid.GridControl)Buscar(form, "gridControl1");
-            Esperar(() => Codigos(grilla)?.Length == 2 ? "" : null, "los artículos del catálogo");
-            Ui(() => grilla.Rows.Cast<DataGridViewRow>().Single(f => f.Cells.Cast<DataGridViewCell>().Any(c => c.Value as string == "A-2")).Cells[0].Value = true);
+            Esperar(() => Codigos(grilla)?.Length == 3 ? "" : null, "los artículos del catálogo");
+            // Suprimir el marcado: después las casillas muestran la selección, vacía, y el clic marca el siguiente.
+            Marcar(grilla, "A-0");
+            host.BeginInvoke(new Action(() => typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new Message(), Keys.Delete })));
+            var confirmacion = Dialogo("MessageBoxForm");
+            Ui(() => confirmacion.DialogResult = DialogResult.Yes);
+            Esperar(() => Codigos(grilla)?.Length == 2 ? "" : null, "el catálogo sin el artículo eliminado");
+            Marcar(grilla, "A-2");
             ClicItem(form, "bbiMoverArticulosACatalogo");
 
             var lista = (ListboxCatalogos)Ventana("ListboxCatalogos");
@@ -214,6 +229,7 @@ namespace Privenex.Zaltano4.Tests
 
             Esperar(() => Codigos(grilla)?.Length == 1 ? "" : null, "el catálogo sin el artículo movido");
             Assert.Equal(new[] { "A-1" }, Codigos(grilla));
+            Assert.Null(Task.Run(() => da.SelectArticulo("CAT1", "A-0")).Result);
             Assert.Equal("Tuerca", Task.Run(() => da.SelectArticulo("CAT2", "A-2")).Result?.Articulo.Descripcion);
             Assert.Null(Task.Run(() => da.SelectArticulo("CAT1", "A-2")).Result);
         }
@@ -221,8 +237,9 @@ namespace Privenex.Zaltano4.Tests
         [Fact]
         public void Exportar_a_Excel_el_catalogo_y_su_reporte_deja_vacias_las_celdas_sin_valor()
         {
-            // Sin posición ni país: los formatos de país y anexo no reciben el valor nulo.
-            Catalogo("CAT1", ("A-1", "Tornillo", null));
+            // Sin posición ni país: los formatos de país y anexo no reciben el valor nulo; el peso unitario llega al reporte.
+            Catalogo("CAT1");
+            Assert.True(Task.Run(() => da.InsertArticulo(new ArticuloCatalogo { CodigoCatalogo = "CAT1", CodigoArticulo = "A-1", Descripcion = "Tornillo", KgNetoUnitario = 0.5m })).Result.Item1);
             host.BeginInvoke(new Action(() => ArticulosCatalogoForm.Mostrar("CAT1")));
             var form = Ventana("ArticulosCatalogoForm");
             Esperar(() => Codigos((DevExpress.XtraGrid.GridControl)Buscar(form, "gridControl1"))?.Length == 1 ? "" : null, "el artículo del catálogo");
@@ -242,6 +259,7 @@ namespace Privenex.Zaltano4.Tests
             var fila = hoja.GetRow(2);
             Assert.Equal("Reporte de articulos de catalogo CAT1", Celda(hoja.GetRow(0), 0));
             Assert.Equal(("A-1", "", ""), (Celda(fila, titulos.IndexOf("Articulo")), Celda(fila, titulos.IndexOf("Pais")), Celda(fila, titulos.IndexOf("Anexo SYDELIA"))));
+            Assert.Equal(0.5, fila.GetCell(titulos.IndexOf("Kg Neto Unitario")).NumericCellValue);
             Ui(reporte.Close);
             Esperar(() => reporte.Visible ? null : "", "el cierre del reporte");
             Ui(form.Close);

@@ -76,6 +76,7 @@ namespace Privenex.Zaltano4.Tests
                 Control(form, "CodigoArticulo").Text = "A-100";
                 Control(form, "Ncm").Text = "8413.70.10.000A";
                 Control(form, "PrecioUnitario").Text = 12.5m.ToString(CultureInfo.CurrentCulture);
+                Control(form, "KgNetoUnitario").Text = 0.75m.ToString(CultureInfo.CurrentCulture);
                 ((CheckBox)Control(form, "CertificadoOrigen")).Checked = true;
             });
 
@@ -90,8 +91,8 @@ namespace Privenex.Zaltano4.Tests
             Esperar(() => resultado?.ToString(), "el artículo guardado");
             Assert.Equal(DialogResult.OK, resultado.Value.Item1);
             var guardado = Task.Run(() => da.SelectArticulo("CAT1", "A-100")).Result.Articulo;
-            Assert.Equal(("Bomba centrifuga", "8413.70.10.000A", 12.5m, (bool?)true, 1),
-                (guardado.Descripcion, guardado.Ncm, guardado.PrecioUnitario, guardado.CertificadoOrigen, guardado.CreadoPor));
+            Assert.Equal(("Bomba centrifuga", "8413.70.10.000A", 12.5m, 0.75m, (bool?)true, 1),
+                (guardado.Descripcion, guardado.Ncm, guardado.PrecioUnitario, guardado.KgNetoUnitario, guardado.CertificadoOrigen, guardado.CreadoPor));
             Assert.Equal(("A-100", "prueba"), (resultado.Value.Item2.CodigoArticulo, resultado.Value.Item2.NombreCreadoPor));
         }
 
