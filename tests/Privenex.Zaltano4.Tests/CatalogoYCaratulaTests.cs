@@ -209,13 +209,13 @@ namespace Privenex.Zaltano4.Tests
             var form = Ventana("ArticulosCatalogoForm");
             var grilla = (DevExpress.XtraGrid.GridControl)Buscar(form, "gridControl1");
             Esperar(() => Codigos(grilla)?.Length == 3 ? "" : null, "los artículos del catálogo");
-            // Suprimir el marcado: después las casillas muestran la selección, vacía, y el clic marca el siguiente.
+            // Suprimir el marcado: después las casillas muestran la selección, vacía, y el clic marca el que le seguía.
             Marcar(grilla, "A-0");
             host.BeginInvoke(new Action(() => typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new Message(), Keys.Delete })));
             var confirmacion = Dialogo("MessageBoxForm");
             Ui(() => confirmacion.DialogResult = DialogResult.Yes);
             Esperar(() => Codigos(grilla)?.Length == 2 ? "" : null, "el catálogo sin el artículo eliminado");
-            Marcar(grilla, "A-2");
+            Marcar(grilla, "A-1");
             ClicItem(form, "bbiMoverArticulosACatalogo");
 
             var lista = (ListboxCatalogos)Ventana("ListboxCatalogos");
@@ -228,10 +228,10 @@ namespace Privenex.Zaltano4.Tests
             ClicTexto(lista, "Aceptar");
 
             Esperar(() => Codigos(grilla)?.Length == 1 ? "" : null, "el catálogo sin el artículo movido");
-            Assert.Equal(new[] { "A-1" }, Codigos(grilla));
+            Assert.Equal(new[] { "A-2" }, Codigos(grilla));
             Assert.Null(Task.Run(() => da.SelectArticulo("CAT1", "A-0")).Result);
-            Assert.Equal("Tuerca", Task.Run(() => da.SelectArticulo("CAT2", "A-2")).Result?.Articulo.Descripcion);
-            Assert.Null(Task.Run(() => da.SelectArticulo("CAT1", "A-2")).Result);
+            Assert.Equal("Tornillo", Task.Run(() => da.SelectArticulo("CAT2", "A-1")).Result?.Articulo.Descripcion);
+            Assert.Null(Task.Run(() => da.SelectArticulo("CAT1", "A-1")).Result);
         }
 
         [Fact]
