@@ -124,6 +124,8 @@ namespace Privenex.Zaltano4.Tests
         /// <summary>Abre la carátula y le escribe el subrégimen IC04 y la aduana, hasta que sus campos quedan como los pide.</summary>
         private Form AbrirCaratula(Control pantalla, string aduana)
         {
+            // Después de la carátula anterior la pantalla se actualiza con su diálogo de progreso.
+            Esperar(() => Application.OpenForms.Cast<Form>().Any(f => f is ControlesPersonalisados.ProgressDialog) ? null : "", "la pantalla actualizada");
             Clic(pantalla, "btnCaratula");
             var caratula = Ventana("CaratulaForm");
             var informacion = (DevExpress.XtraGrid.GridControl)Buscar(caratula, "gridControlInfComp");
