@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data.SqlClient;
 using System.Diagnostics;
@@ -215,6 +216,118 @@ namespace Privenex.ProcesoEvritra.Tests
                     }
                 }
             }
+        }
+
+        [Fact]
+        public void Configuracion_LoQueGuardaSeLeeAlReiniciarElPrograma()
+        {
+            var cambios = new Dictionary<string, string>
+            {
+                { "direccionFtp", "127.0.0.1:2199" }, { "nombreUsuario", "operador" }, { "password", "clave" }, { "claveSftp", "/tmp/clave" },
+                { "rutaDeArchivoCUSRES", "/tmp/cusres-nuevo" }, { "unidadDeclaradaDefecto", "01" }, { "urlWebService", "http://127.0.0.1:5999/" },
+                { "timeOutWebService", "30" }, { "minutosAdvertenciaWebService", "15" }
+            };
+            // The user's settings folder of these runs of the program (Mono keeps user.config under XDG_DATA_HOME).
+            string usuario = Path.Combine(Path.GetTempPath(), "evritra-usuario-" + Guid.NewGuid().ToString("N"));
+            string anterior = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", usuario);
+            try
+            {
+                using (var sql = SqlServerStandIn.Iniciar(new[] { "INTERNOS=CrearTablasEvritra.sql", "INTERNOS=ActualizarTablasEvritra.sql", "INTERNOS=sql/Internos.sql" }))
+                {
+                    EscribirDataAccessConfig(sql);
+                    // One run: the values typed in the Configuración screen. The program started again shows them there.
+                    Correr(c => c.Configurar(cambios));
+                    Dictionary<string, string> leidos = null;
+                    Correr(c => leidos = c.Leer(cambios.Keys.ToArray()));
+                    Assert.Equal(cambios, leidos);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", anterior);
+                try { Directory.Delete(usuario, true); } catch (IOException) { }
+            }
+        }
+
+        /// <summary>
+        /// Runs the program (its Main, in an AppDomain of its own with its App.config), hands the run to mientras and
+        /// closes it. The domain is left loaded: Mono 6.8 may crash after an unload.
+        /// </summary>
+        static void Correr(Action<Corrida> mientras)
+        {
+            string exe = Path.Combine(Carpeta, "Privenex.ProcesoEvritra.exe");
+            var dominio = AppDomain.CreateDomain("Privenex.ProcesoEvritra.exe", null, new AppDomainSetup { ApplicationBase = Carpeta, ConfigurationFile = exe + ".config" });
+            var corrida = (Corrida)dominio.CreateInstanceAndUnwrap(typeof(Corrida).Assembly.FullName, typeof(Corrida).FullName);
+            var ui = new Thread(() => dominio.ExecuteAssembly(exe)) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            try
+            {
+                mientras(corrida);
+            }
+            finally
+            {
+                corrida.Cerrar();
+            }
+            Assert.True(ui.Join(60000));
+        }
+    }
+
+    /// <summary>Drives a run of the program from inside its AppDomain, as a user would.</summary>
+    public class Corrida : MarshalByRefObject
+    {
+        static T Esperar<T>(Func<T> buscar) where T : class
+        {
+            var limite = DateTime.Now.AddSeconds(60);
+            for (T t; DateTime.Now < limite; Thread.Sleep(200))
+                if ((t = buscar()) != null) return t;
+            throw new TimeoutException(string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Text)));
+        }
+
+        /// <summary>The main form, once its start (update check, web service warning, carátulas) is over.</summary>
+        static Form1 Principal() => Esperar(() => Application.OpenForms.Cast<Form>().Any(f => f is Privenex.ControlesPersonalisados.ProgressDialog) ? null
+            : Application.OpenForms.OfType<Form1>().FirstOrDefault(f => f.Visible));
+
+        /// <summary>The main screen's Configuración button: the screen, once its buttons take clicks.</summary>
+        static Form AbrirConfiguracion()
+        {
+            Form1 principal = Principal();
+            principal.BeginInvoke(new Action(() => ((Button)principal.Controls.Find("botonConfiguracion", true).Single()).PerformClick()));
+            Form form = Esperar(() => Application.OpenForms.OfType<FormConfiguracion>().FirstOrDefault(f => f.Visible));
+            Esperar(() => (Button)form.Invoke(new Func<Button>(() => form.Controls.Find("botonOK", true).OfType<Button>().SingleOrDefault(b => b.CanSelect))));
+            return form;
+        }
+
+        /// <summary>The values typed in the Configuración screen, then Aceptar.</summary>
+        public void Configurar(Dictionary<string, string> valores)
+        {
+            Form form = AbrirConfiguracion();
+            form.Invoke(new Action(() =>
+            {
+                foreach (var valor in valores)
+                    form.Controls.Find(valor.Key, true).Single().Text = valor.Value;
+                ((Button)form.Controls.Find("botonOK", true).Single()).PerformClick();
+            }));
+            Esperar(() => form.Visible ? null : form);
+        }
+
+        /// <summary>What the Configuración screen shows, then Cancelar.</summary>
+        public Dictionary<string, string> Leer(string[] nombres)
+        {
+            Form form = AbrirConfiguracion();
+            return (Dictionary<string, string>)form.Invoke(new Func<Dictionary<string, string>>(() =>
+            {
+                var valores = nombres.ToDictionary(n => n, n => form.Controls.Find(n, true).Single().Text);
+                ((Button)form.Controls.Find("botonCancelar", true).Single()).PerformClick();
+                return valores;
+            }));
+        }
+
+        public void Cerrar()
+        {
+            Form1 principal = Application.OpenForms.OfType<Form1>().FirstOrDefault();
+            principal?.Invoke(new Action(Application.ExitThread));
         }
     }
 }

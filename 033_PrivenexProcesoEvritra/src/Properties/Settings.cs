@@ -3,8 +3,8 @@ using System.Configuration;
 namespace Privenex.ProcesoEvritra.Properties
 {
     /// <summary>
-    /// Configuración del usuario (FormConfiguracion la edita). Los valores iniciales, los mismos que en App.config,
-    /// apuntan a los stand-ins (stubs/EvritraApi, stubs/ServidorFtp).
+    /// Configuración del usuario (FormConfiguracion la edita). Los valores iniciales apuntan a los stand-ins
+    /// (stubs/EvritraApi, stubs/ServidorFtp); App.config no los repite, porque bajo Mono su valor reemplaza al guardado.
     /// </summary>
     internal sealed class Settings : ApplicationSettingsBase
     {
