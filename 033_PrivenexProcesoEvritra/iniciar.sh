@@ -25,9 +25,10 @@ mono "$raiz/stubs/SqlServer/bin/Debug/SqlServer.exe" --port 14330 --data "$datos
   --script "PROCESOXML=$raiz/025_PrivenexLibProcesoSelderix/sql/Historial.sql" &
 pids+=($!)
 for i in $(seq 1 120); do (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 1; done
-(cd "$raiz/027_InstaladorSql/bin/Debug" && mono InstaladorSql.exe)
-(cd "$datos" && exec mono "$raiz/stubs/EvritraApi/bin/Debug/EvritraApi.exe") &
+(cd "$raiz/027_InstaladorSql/bin/Debug" && LANG=es_AR.UTF-8 mono InstaladorSql.exe)
+(cd "$datos" && exec mono "$raiz/stubs/EvritraApi/bin/Debug/EvritraApi.exe" > "$datos/evritraapi.log" 2>&1) &
 pids+=($!)
+for i in $(seq 1 120); do grep -q "listening on" "$datos/evritraapi.log" && break; sleep 1; done
 mono "$raiz/stubs/ServidorFtp/bin/Debug/ServidorFtp.exe" 2121 "$datos/ftp" &
 pids+=($!)
 cd "$datos"

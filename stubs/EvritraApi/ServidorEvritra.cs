@@ -31,7 +31,10 @@ namespace EvritraApi
             listener.Prefixes.Add("http://127.0.0.1:" + puerto + "/");
             listener.Start();
             new Thread(Escuchar) { IsBackground = true }.Start();
-            receptor = new Timer(s => RecibirXml(), null, TimeSpan.Zero, intervaloRecepcion);
+            // The first receive pass runs before the constructor returns, so a program started after it finds the reception
+            // time stamped.
+            RecibirXml();
+            receptor = new Timer(s => RecibirXml(), null, intervaloRecepcion, intervaloRecepcion);
         }
 
         XmlDA NuevoDA() => new XmlDA(conexion);
