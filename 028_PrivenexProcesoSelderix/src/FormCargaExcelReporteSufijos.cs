@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 
@@ -154,6 +155,9 @@ namespace Privenex.ProcesoSelderix
 				// members bound through ValueMember "Key", so the cast below relies on that
 				// binding.
 				var valor = this.grillaExcel.Rows[0].Cells[i].Value;
+				// Under Mono the combo cell keeps the text shown, not the ValueMember: it is looked up in the cell's list.
+				if (valor is string texto)
+					valor = ((IList<KeyValuePair<Enum, string>>)((DataGridViewComboBoxCell)this.grillaExcel.Rows[0].Cells[i]).DataSource).First(c => c.Value == texto).Key;
 				if (valor != null)
 				{
 					var campo = (CampoReporteSufijos)valor;
