@@ -6,9 +6,12 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using Dapper;
+using System.Data.SqlClient;
 using Privenex.LibProcesoSelderix;
 using Privenex.LibProcesoSelderix.Entidades;
 using Privenex.LibWebServiceSelderix;
+using Privenex.Tests.Shared;
 using Xunit;
 
 namespace Privenex.ProcesoSelderix.Tests
@@ -79,15 +82,65 @@ namespace Privenex.ProcesoSelderix.Tests
         }
 
         [Fact]
-        public void EnviarDevolucion_ElServicioDeDocumentosGuardaElDocumentoYRespondeConSuEstado()
+        public void EnviarDevolucion_DeLaOficializacionDeUnaSimi_ElServicioDeDocumentosRecibeLaDevolucionArmada()
         {
-            var devolucion = new XDocument(new XElement("RESPONSE", new XElement("request_id", 501), new XElement("aduana", new XElement("nr_registro", "24001IC04000123B"))));
-            string mensaje;
+            string despacho = "24001SIMI000777K", carpetaRet = Path.Combine(standIns.Carpeta, "RET"), carpetaDevoluciones = Path.Combine(standIns.Carpeta, "Devoluciones");
+            Directory.CreateDirectory(carpetaRet);
+            Directory.CreateDirectory(carpetaDevoluciones);
+            Configuracion.Poner("PathArchivosRET", carpetaRet);
+            Configuracion.Poner("PathArchivosDevolucion", carpetaDevoluciones);
+            using (var db = new ContextoDb(standIns.Internos))
+            {
+                db.Ncm.Add(new ncm { C001 = "8504.40.90", C002 = "900", C003 = "Z", POSICION_ARANCELARIA = "8504.40.90.900Z", C012 = "07" });
+                db.MapeoPaisSelderix.Add(new MapeoPaisSelderix { CodigoPaisSelderix = "JP", CodigoPaisZaltano = "320" });
+                db.MapeoUnidadSelderix.Add(new MapeoUnidadSelderix { CodigoUnidadSelderix = "PZ", CodigoUnidadZaltano = "07" });
+                db.SaveChanges();
+            }
+            // The SIMI as Selderix sent it, imported into folder S-4101, whose articles went to Interlog.
+            List<ArticuloErrorNCM> erroresNcm;
+            List<AlertaIntervencion> alertas;
+            string xml = XmlSimi.Replace("501", "601").Replace("SIMI000321K", "SIMI000777K").Replace(">CN<", ">JP<").Replace(">UN<", ">PZ<").Replace("8471.30.12.100A", "8504.40.90.900Z");
+            Assert.True(XML.ImportarImpo("S-4101", "", DateTime.Now, XDocument.Parse(xml), out erroresNcm, out alertas));
+            Excel.ExportarArticulosSelderixAExcelParaInterlog("S-4101", Path.Combine(standIns.Carpeta, "S-4101.xlsx"));
+            // The SIMI made official (with its RET files), and Interlog's Excel that puts the article in item 1, subitem 1.
+            using (var con = new SqlConnection(standIns.ProcesoXml))
+            {
+                con.Execute("INSERT INTO CARATULA_CARATULA (DESPACHO, TIPO_IMPO_EXPO, FECHA_OFICIALIZACION, COD_ADUANA) VALUES (@despacho, 'I', @Fecha, '001')", new { despacho, Fecha = DateTime.Today });
+                con.Execute("INSERT INTO ITEMS_ARTICULOS (IDN_DESPACHO, NRO_ITEM, POSICION_ARANCELARIA, CANTIDAD_DECLARADA) VALUES (@despacho, '0001', '8504.40.90.900Z', '20')", new { despacho });
+                con.Execute("INSERT INTO ITEMS_SUBITEMS (IDN_DESPACHO, IDN_ITEM, NRO_SUBITEM, CANTIDAD_DECLARADA) VALUES (@despacho, '0001', '0001', '20')", new { despacho });
+            }
+            new XElement("CABECERA", new XElement("DESPACHO", despacho)).Save(Path.Combine(carpetaRet, "C" + despacho + ".RET"));
+            new XElement("DETALLE", new XElement("ITEM", "0001")).Save(Path.Combine(carpetaRet, "I" + despacho + ".RET"));
+            List<Excel.ErrorArticuloInterlog> errores;
+            Assert.True(Excel.ImportarExcelInterlog(new[] { ExcelTests.EscribirExcelInterlog(new object[] { "S-4101", 1, 1, "1", despacho }) }, false, out errores));
+            string mensaje = null;
+            int paso = 0;
 
-            Assert.True(WebServices.EnviarDevolucion("20240301120000", SelderixMessageType.DevolucionImpo, devolucion, out mensaje));
+            // The Oficializaciones screen: the dispatch searched, chosen and its return sent.
+            Pantalla.Correr(() => new Form { Size = new System.Drawing.Size(900, 500), Controls = { new FormOficializaciones { Dock = DockStyle.Fill } } }, form =>
+            {
+                var pantalla = form.Controls.OfType<FormOficializaciones>().Single();
+                var grilla = Pantalla.Campo<DataGridView>(pantalla, "grilla");
+                switch (paso++)
+                {
+                    case 0:
+                        Pantalla.Campo<TextBox>(pantalla, "txtBusqueda").Text = despacho;
+                        Pantalla.Boton(pantalla, "Buscar").PerformClick();
+                        grilla.Rows[0].Selected = true;
+                        form.BeginInvoke(new Action(Pantalla.Boton(pantalla, "Enviar devolucion").PerformClick));
+                        return false;
+                    default:
+                        return (mensaje = Pantalla.CerrarMensaje()) != null;
+                }
+            });
 
-            Assert.Equal("Documento 20240301120000 recibido", mensaje);
-            Assert.Equal("24001IC04000123B", XDocument.Load(Path.Combine(standIns.Carpeta, "documentos", "20240301120000.xml")).Root.Element("aduana").Element("nr_registro").Value);
+            Assert.Contains("Se envio la devolucion del despacho " + despacho + " exitosamente", mensaje);
+            XElement devolucion = Directory.GetFiles(Path.Combine(standIns.Carpeta, "documentos"), "*.xml").Select(XDocument.Load).Select(d => d.Root)
+                .Single(r => (string)r.Element("aduana")?.Element("nr_registro") == despacho);
+            Assert.Equal("601", (string)devolucion.Element("request_id"));
+            Assert.Equal(new[] { "1 8504.40.90.900Z" }, devolucion.Element("aduana").Elements("lineas_documento").Select(l => l.Element("id_linha").Value + " " + l.Element("arancel_position").Value));
+            Assert.Equal(despacho, (string)devolucion.Element("full_oficial_content").Element("cabecera").Element("CABECERA").Element("DESPACHO"));
+            Assert.Single(Directory.GetFiles(carpetaDevoluciones));
         }
 
         [DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr nombre);
@@ -124,46 +177,19 @@ namespace Privenex.ProcesoSelderix.Tests
             }
 
             var internos = new List<string>();
-            bool oficializaciones = false;
-            Exception error = null;
-            var hilo = new Thread(() =>
+            Pantalla.Correr(() => new FormPrincipal(), form =>
             {
-                try
+                var grilla = (DataGridView)form.Controls.Find("dataGridView1", true).Single();
+                if (internos.Count == 0 && form.Enabled && grilla.Rows.Count > 0)
                 {
-                    var form = new FormPrincipal();
-                    var limite = DateTime.Now.AddSeconds(90);
-                    var timer = new System.Windows.Forms.Timer { Interval = 250 };
-                    timer.Tick += (s, e) =>
-                    {
-                        var grilla = (DataGridView)form.Controls.Find("dataGridView1", true).Single();
-                        if (internos.Count == 0 && form.Enabled && grilla.Rows.Count > 0)
-                        {
-                            internos.AddRange(grilla.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].FormattedValue));
-                            // The user goes to the Oficializaciones screen with the mouse once the list is loaded.
-                            Clic(form.Controls.Find("btnOficializaciones", true).Single());
-                        }
-                        else if (form.Controls.Find("formOficializaciones1", true).Single().Visible || DateTime.Now > limite)
-                        {
-                            timer.Stop();
-                            oficializaciones = form.Controls.Find("formOficializaciones1", true).Single().Visible;
-                            form.Close();
-                        }
-                    };
-                    form.Shown += (s, e) => timer.Start();
-                    Application.Run(form);
+                    internos.AddRange(grilla.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].FormattedValue));
+                    // The user goes to the Oficializaciones screen with the mouse once the list is loaded.
+                    Clic(form.Controls.Find("btnOficializaciones", true).Single());
                 }
-                catch (Exception e)
-                {
-                    error = e;
-                }
+                return form.Controls.Find("formOficializaciones1", true).Single().Visible;
             });
-            hilo.SetApartmentState(ApartmentState.STA);
-            hilo.Start();
-            Assert.True(hilo.Join(TimeSpan.FromSeconds(150)));
-            Assert.Null(error);
             Assert.Contains("S-5001", internos);
             Assert.Contains("S-5002", internos);
-            Assert.True(oficializaciones);
         }
     }
 }
