@@ -225,7 +225,7 @@ namespace Privenex.ProcesoSelderix
 			}
 			finally
 			{
-				pd.Close();
+				pd.Dispose(); // Mono ignores Close while the report, a modal window, is open
 				this.Enabled = true;
 			}
 		}

@@ -199,9 +199,10 @@ namespace Privenex.ProcesoSelderix.Tests
                         form.BeginInvoke(new Action(Pantalla.Boton(form, "Procesar Datos").PerformClick));
                         return false;
                     default:
+                        // The report shown, then closed: no progress dialog stays behind.
                         var resultado = Pantalla.Abierto("FormReporteSufijos");
-                        if (resultado != null) reporte = (List<ReporteSufijos.Fila>)resultado.Controls.OfType<DataGridView>().Single().DataSource;
-                        return resultado != null;
+                        if (resultado != null) { reporte = (List<ReporteSufijos.Fila>)resultado.Controls.OfType<DataGridView>().Single().DataSource; resultado.BeginInvoke(new Action(resultado.Close)); }
+                        return reporte != null && resultado == null && Pantalla.Abierto("ProgressDialog") == null;
                 }
             });
 
