@@ -78,7 +78,6 @@ namespace Privenex.Zaltano4
             // botonOK
             // 
             botonOK.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            botonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             botonOK.Location = new System.Drawing.Point(239, 77);
             botonOK.Name = "botonOK";
             botonOK.Size = new System.Drawing.Size(75, 23);
@@ -252,6 +251,8 @@ namespace Privenex.Zaltano4
                 DialogResult = DialogResult.None;
                 return;
             }
+            // Mono closes the dialog on the button's DialogResult before this handler runs, so OK is set here.
+            DialogResult = DialogResult.OK;
         }
     }
 }

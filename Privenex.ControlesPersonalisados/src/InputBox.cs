@@ -7,6 +7,8 @@ namespace Privenex.ControlesPersonalisados
 {
     /// <summary>
     /// Ventana con un mensaje, un cuadro de texto y los botones Aceptar y Cancelar. Base de los ingresos de un valor.
+    /// Las derivadas validan en el Click de Aceptar y lo rechazan poniendo DialogResult en None; la ventana se cierra con
+    /// OK recién después de esos manejadores (bajo Mono, el DialogResult del botón la cerraría antes).
     /// </summary>
     public class InputBox : Form
     {
@@ -26,7 +28,7 @@ namespace Privenex.ControlesPersonalisados
             lblMensaje.Size = new Size(316, 32);
             lblMensaje.Text = mensaje;
             TextBox = new TextBox { Location = new Point(12, 44), Size = new Size(316, 20) };
-            BotonOk = new Button { Text = "Aceptar", DialogResult = DialogResult.OK, Location = new Point(172, 76), Size = new Size(75, 23) };
+            BotonOk = new Button { Text = "Aceptar", Location = new Point(172, 76), Size = new Size(75, 23) };
             BotonCancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel, Location = new Point(253, 76), Size = new Size(75, 23), CausesValidation = false };
 
             Controls.Add(lblMensaje);
@@ -35,6 +37,20 @@ namespace Privenex.ControlesPersonalisados
             Controls.Add(BotonCancelar);
             AcceptButton = BotonOk;
             CancelButton = BotonCancelar;
+            BotonOk.Click += (s, e) => datosValidos = true;
+            Load += (s, e) => BotonOk.Click += (s2, e2) =>
+            {
+                if (datosValidos)
+                    base.DialogResult = DialogResult.OK;
+            };
+        }
+
+        private bool datosValidos;
+
+        public new DialogResult DialogResult
+        {
+            get { return base.DialogResult; }
+            set { datosValidos &= value != DialogResult.None; base.DialogResult = value; }
         }
 
         public TextBox TextBox { get; }

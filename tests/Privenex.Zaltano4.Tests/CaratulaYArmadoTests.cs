@@ -231,6 +231,9 @@ namespace Privenex.Zaltano4.Tests
             Ui(() => { marca.Controls.Find("textBox1", true).Single().Text = "LENOVO"; ((Button)marca.AcceptButton).PerformClick(); });
             var modelo = Esperar(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is InputBoxSufijos && f != marca && f.Visible), "el sufijo AB");
             Assert.Equal("AB: MODELO", Ui(() => modelo.Controls.Find("messageText", true).Single().Text));
+            // Vacío se rechaza y el pedido sigue abierto con su valor.
+            var valorModelo = Ui(() => { var texto = modelo.Controls.Find("textBox1", true).Single(); var valor = texto.Text; texto.Text = ""; ((Button)modelo.AcceptButton).PerformClick(); return valor; });
+            Ui(() => modelo.Controls.Find("textBox1", true).Single().Text = valorModelo);
             Ui(() => ((Button)modelo.AcceptButton).PerformClick());
             var lista = Ventana("ListBoxSufijos");
             Ui(() => { lista.Controls.OfType<ListBox>().Single().SelectedIndex = 1; ((Button)lista.AcceptButton).PerformClick(); });

@@ -9,31 +9,22 @@ namespace Privenex.Zaltano4.Forms
     /// <summary>
     /// Asignación de un valor leído de una planilla Excel a un código del sistema (país, unidad o estado de la
     /// mercadería): muestra el valor de la planilla y pide el código. Base de IngresoPaisExcel, IngresoUnidadExcel
-    /// e IngresoEstadoMercExcel. Aceptar cierra con OK recién después de sus validaciones y solo si ninguna falló (bajo
-    /// Mono, el DialogResult del botón lo cerraría antes).
+    /// e IngresoEstadoMercExcel.
     /// </summary>
     public class IngresoCodigoExcel : InputBox
     {
         private readonly ErrorProvider errorProvider = new ErrorProvider();
-        private bool valido;
 
         protected IngresoCodigoExcel(string titulo, string mensaje, bool numerico) : base(titulo, mensaje)
         {
-            BotonOk.DialogResult = DialogResult.None;
             BotonOk.Click += (s, e) =>
             {
                 var codigo = TextBox.Text.Trim();
-                valido = true;
                 if (codigo.Length == 0 || (numerico && !int.TryParse(codigo, out _)))
                 {
                     errorProvider.SetError(TextBox, numerico ? "El código debe ser numérico" : "Debe ingresar un código");
-                    valido = false;
+                    DialogResult = DialogResult.None;
                 }
-            };
-            Load += (s, e) => BotonOk.Click += (s2, e2) =>
-            {
-                if (valido)
-                    DialogResult = DialogResult.OK;
             };
         }
 
@@ -60,7 +51,7 @@ namespace Privenex.Zaltano4.Forms
                     if (existentes.Contains(form.TextBox.Text.Trim()))
                     {
                         form.errorProvider.SetError(form.TextBox, "Ya existe una asignación para ese valor");
-                        form.valido = false;
+                        form.DialogResult = DialogResult.None;
                     }
                 };
                 var resultado = form.ShowDialog();
