@@ -139,7 +139,7 @@ namespace Privenex.Zaltano4.Tests
 
         /// <summary>
         /// La carátula completa cargada en CaratulaForm: el importador se da de alta desde su campo (F6 abre la lista, Insert
-        /// ImportadorForm, cuyo Guardar lo cierra sin otra pregunta) y Escape guarda la carátula.
+        /// ImportadorForm, cuyos Cancelar y Guardar lo cierran sin otra pregunta) y Escape guarda la carátula.
         /// </summary>
         private void CaratulaCompleta(Control pantalla, decimal totalFob = 1500)
         {
@@ -147,6 +147,12 @@ namespace Privenex.Zaltano4.Tests
             var cuit = (TextBox)Buscar(caratula, "txtCuitImpoExpo");
             host.BeginInvoke(new Action(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cuit, new object[] { new KeyEventArgs(Keys.F6) })));
             var lista = (ListboxLista<ImportadorMongo>)Ventana("ListboxImportadores");
+            // Cancelar, con cambios, cierra sin preguntar ni guardar.
+            Tecla(lista, Keys.Insert);
+            var cancelado = Ventana("ImportadorForm");
+            Ui(() => ((ComboBox)Buscar(cancelado, "cboIvaInscripto")).SelectedValue = "S");
+            Clic(cancelado, "btnCancelar");
+            Esperar(() => !cancelado.Visible && lista.Enabled && lista.Datos.Count == 0 ? "" : null, "el importador cancelado, sin pregunta");
             Tecla(lista, Keys.Insert);
             var importador = Ventana("ImportadorForm");
             Ui(() =>

@@ -748,11 +748,12 @@ namespace Privenex.Zaltano4.Forms
 		/// <summary>
 		/// Asks to save only for user-initiated closes with pending changes. If the user says yes
 		/// and validation fails, the close is cancelled so the errors stay visible. Answering no
-		/// closes the form without saving. Mono raises the close that Guardar's DialogResult OK starts as a user close.
+		/// closes the form without saving. Mono raises the close that a DialogResult starts (Guardar's OK, Cancelar's Cancel) as a
+		/// user close.
 		/// </summary>
 		private void ImportadorForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			if(huboCambios && e.CloseReason == CloseReason.UserClosing && DialogResult != DialogResult.OK)
+			if(huboCambios && e.CloseReason == CloseReason.UserClosing && DialogResult == DialogResult.None)
 			{
 				if (MessageBox.Show("¿Desea guardar los cambios?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
 				{
