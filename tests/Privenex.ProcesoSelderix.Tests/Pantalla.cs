@@ -19,6 +19,8 @@ namespace Privenex.ProcesoSelderix.Tests
 
         static Pantalla()
         {
+            // Mono's file dialogs open in the desktop folder, which a fresh machine lacks, and stop at a message about it.
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", System.IO.Path.GetTempPath());
             var hilo = new Thread(() => { foreach (Action correr in pantallas.GetConsumingEnumerable()) correr(); }) { IsBackground = true };
             hilo.SetApartmentState(ApartmentState.STA);
             hilo.Start();
