@@ -285,9 +285,11 @@ namespace Privenex.ProcesoEvritra.Tests
             throw new TimeoutException(string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Text)));
         }
 
-        /// <summary>The main form, once its start (update check, web service warning, carátulas) is over.</summary>
+        /// <summary>The main form, once its start (update check, web service warning, carátulas) is over: between the
+        /// warning's progress dialog and the load's, no dialog is open, and a click there is lost.</summary>
         static Form1 Principal() => Esperar(() => Application.OpenForms.Cast<Form>().Any(f => f is Privenex.ControlesPersonalisados.ProgressDialog) ? null
-            : Application.OpenForms.OfType<Form1>().FirstOrDefault(f => f.Visible));
+            : Application.OpenForms.OfType<Form1>().FirstOrDefault(f => f.Visible
+                && ((Privenex.ControlesPersonalisados.PantallaPrincipal)f.Controls.Find("pantallaPrincipal1", true).Single()).DataSourceGrillaCaratulas != null));
 
         /// <summary>The main screen's Configuración button: the screen, once its buttons take clicks.</summary>
         static Form AbrirConfiguracion()
