@@ -281,7 +281,10 @@ namespace Privenex.ProcesoEvritra.Tests
         {
             var limite = DateTime.Now.AddSeconds(60);
             for (T t; DateTime.Now < limite; Thread.Sleep(200))
-                if ((t = buscar()) != null) return t;
+            {
+                // This thread is not the program's: its UI thread may open or close a form while Application.OpenForms is read.
+                try { if ((t = buscar()) != null) return t; } catch (InvalidOperationException) { }
+            }
             throw new TimeoutException(string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Text)));
         }
 
