@@ -331,7 +331,10 @@ namespace Privenex.ProcesoEvritra.Tests
 
         public void Cerrar()
         {
-            Form1 principal = Application.OpenForms.OfType<Form1>().FirstOrDefault();
+            // Read as in Esperar: Configuración may still be closing.
+            Form1 principal = null;
+            for (var limite = DateTime.Now.AddSeconds(5); principal == null && DateTime.Now < limite; Thread.Sleep(100))
+                try { principal = Application.OpenForms.OfType<Form1>().FirstOrDefault(); } catch (InvalidOperationException) { }
             principal?.Invoke(new Action(Application.ExitThread));
         }
     }
