@@ -31,7 +31,7 @@ namespace Privenex.Coordinador.Api.Tests
                     // VM2: off, on the Hyper-V host of the stand-in (its state file beside the site).
                     db.Execute("INSERT INTO VMS_MaquinasRensatix (Nombre, IP) VALUES ('VM2', '10.0.0.2')");
                     db.Execute("INSERT INTO VMS_MaquinasMasterTableEstado (ID_MaquinaRensatix, ID_MaquinaEstado) VALUES (2, 2)");
-                    db.Execute("INSERT INTO Coordinador_Sessions (Token, ServiceId, UserId, VirtualMachineId, DurationSeconds, Active) VALUES ('activo', 2, 1, 1, 600, 1)");
+                    db.Execute("INSERT INTO Coordinador_Sessions (Token, ServiceId, UserId, VirtualMachineId, DurationSeconds, Active) VALUES ('activo', 1, 1, 1, 600, 1)");
                     db.Execute("INSERT INTO Coordinador_Sessions (Token, ServiceId, UserId, VirtualMachineId, DurationSeconds, Active) VALUES ('terminado', 2, 1, 1, 600, 0)");
                 }
             }
@@ -70,18 +70,22 @@ namespace Privenex.Coordinador.Api.Tests
         {
             var api = new CoordinadorApi(sitio.Api.Url + "api/");
 
-            var respuesta = api.GetUrl(1, 2, CoordinadorServices.Cabina, null);
+            var respuesta = api.GetUrl(1, 2, CoordinadorServices.Capacitación, null);
 
             Assert.True(respuesta.ApiResponse != null, respuesta.ExceptionBodyText + sitio.Api.Salida);
             Assert.Equal("http://10.0.0.2/", respuesta.ApiResponse.Url.AbsoluteUri);
             Assert.True(respuesta.ApiResponse.AccessDelaySeconds > 0);
             Assert.Contains("VM2\tRunning", File.ReadAllText(Path.Combine(sitio.Api.Carpeta, "hyperv-estado.txt")));
             using (var db = sitio.Conexion())
-                Assert.Equal((2, 1, 3600, true), db.QuerySingle<(int, int, int, bool)>("SELECT VirtualMachineId, ServiceId, DurationSeconds, Active FROM Coordinador_Sessions WHERE Token = @Token", new { respuesta.ApiResponse.Token }));
+                Assert.Equal((2, 2, 3600, true), db.QuerySingle<(int, int, int, bool)>("SELECT VirtualMachineId, ServiceId, DurationSeconds, Active FROM Coordinador_Sessions WHERE Token = @Token", new { respuesta.ApiResponse.Token }));
 
             // The machine in use takes a session of a multi-user service, without the delay of a start.
             respuesta = api.GetUrl(2, 2, CoordinadorServices.Capacitación, null);
             Assert.Equal(0, respuesta.ApiResponse.AccessDelaySeconds);
+
+            // It is shared only when both services are multi-user: Cabina is refused there, Capacitación on VM1 that a Cabina session holds.
+            Assert.Equal("The Vm 2 already has an active session.", api.GetUrl(3, 2, CoordinadorServices.Cabina, null).ExceptionBodyText);
+            Assert.Equal("The Vm 1 already has an active session.", api.GetUrl(3, 1, CoordinadorServices.Capacitación, null).ExceptionBodyText);
         }
 
         [Fact]

@@ -55,8 +55,9 @@ namespace Privenex.Coordinador.Api.Controllers
                 if (service == null)
                     return BadRequestResponse("Service " + ServiceId + " not found.");
 
-                // A machine in use is shared only by a multi-user service.
-                if (!service.Multiuser && Shared.Db.GetSessionByMachineId(VmId) != null)
+                // A machine in use is shared only when both its session's service and this one are multi-user.
+                Session activeSession = Shared.Db.GetSessionByMachineId(VmId);
+                if (activeSession != null && !(service.Multiuser && Shared.Db.GetServices(activeSession.ServiceId).Any(s => s.Multiuser)))
                     return BadRequestResponse("The Vm " + VmId + " already has an active session.");
 
                 VirtualMachine vm = Shared.VmService.GetVm(VmId);
