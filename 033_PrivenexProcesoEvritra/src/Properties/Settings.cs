@@ -13,6 +13,17 @@ namespace Privenex.ProcesoEvritra.Properties
         public static Settings Default => defaultInstance;
 
         /// <summary>
+        /// Bajo Mono, Save escribe vacío el valor que sigue en su DefaultSettingValue (leído o no, su SerializedValue
+        /// queda vacío); asignado otra vez, se guarda su texto.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsPropertyValue valor in PropertyValues)
+                valor.PropertyValue = valor.PropertyValue;
+            base.Save();
+        }
+
+        /// <summary>
         /// Número de secuencia de los archivos CUSRES (0..9999).
         /// </summary>
         [UserScopedSetting, DefaultSettingValue("0")]
