@@ -250,6 +250,37 @@ namespace Privenex.ProcesoEvritra.Tests
             }
         }
 
+        [Fact]
+        public void CrearOperacion_ConLaConfiguracionInicial_SeCreaOtraAlReiniciarElPrograma()
+        {
+            // A new user: an empty settings folder, so the program's first values (its FTP on 2121) are in force.
+            string usuario = Path.Combine(Path.GetTempPath(), "evritra-usuario-" + Guid.NewGuid().ToString("N"));
+            string trabajo = Path.Combine(Path.GetTempPath(), "evritra-" + Guid.NewGuid().ToString("N")), xml = Path.Combine(trabajo, "factura.xml");
+            Directory.CreateDirectory(trabajo);
+            File.WriteAllText(xml, "<Evritra><NroFactura>F-0001</NroFactura><Articulo><ArticuloNro>A-100</ArticuloNro><Descripcion>Bomba centrifuga</Descripcion><Cantidad>2</Cantidad><Unitario>150.50</Unitario><Total>301.00</Total></Articulo></Evritra>");
+            string anterior = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", usuario);
+            try
+            {
+                using (var sql = SqlServerStandIn.Iniciar(new[] { "INTERNOS=CrearTablasEvritra.sql", "INTERNOS=ActualizarTablasEvritra.sql", "INTERNOS=sql/Internos.sql", "INTERNOS=sql/DatosInternos.sql",
+                    "PRIVENEX2000=sql/Privenex2000.sql", "PRIVENEX2000=sql/DatosPrivenex2000.sql" }))
+                using (new ServidorFtp(2121, Path.Combine(trabajo, "ftp")))
+                {
+                    EscribirDataAccessConfig(sql);
+                    // One operation, whose creation saves the settings; the program started again creates another.
+                    Correr(c => c.CrearOperacion(xml, "24001EVR000001A", "CAT1"));
+                    Correr(c => c.CrearOperacion(xml, "24001EVR000001A", "CAT1"));
+                    Assert.Equal(2, Directory.GetFiles(Path.Combine(trabajo, "ftp"), "Evritra_CUSRES_*.xml").Length);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", anterior);
+                try { Directory.Delete(usuario, true); } catch (IOException) { }
+                try { Directory.Delete(trabajo, true); } catch (IOException) { }
+            }
+        }
+
         /// <summary>
         /// Runs the program (its Main, in an AppDomain of its own with its App.config), hands the run to mientras and
         /// closes it. The domain is left loaded: Mono 6.8 may crash after an unload.
@@ -315,6 +346,27 @@ namespace Privenex.ProcesoEvritra.Tests
                 ((Button)form.Controls.Find("botonOK", true).Single()).PerformClick();
             }));
             Esperar(() => form.Visible ? null : form);
+        }
+
+        /// <summary>Crear operación desde archivo with these values, then Aceptar; done when the carátulas are loaded again.</summary>
+        public void CrearOperacion(string xml, string interno, string catalogo)
+        {
+            Form1 principal = Principal();
+            var pantalla = (Privenex.ControlesPersonalisados.PantallaPrincipal)principal.Controls.Find("pantallaPrincipal1", true).Single();
+            var antes = pantalla.DataSourceGrillaCaratulas;
+            principal.BeginInvoke(new Action(() => ((Button)pantalla.Controls.Find("botonCrearOperacionDesdeArchivo", true).Single()).PerformClick()));
+            Form form = Esperar(() => Application.OpenForms.OfType<FormCrearOperacion>().FirstOrDefault(f => f.Visible));
+            Esperar(() => (Button)form.Invoke(new Func<Button>(() => form.Controls.Find("botonOK", true).OfType<Button>().SingleOrDefault(b => b.CanSelect))));
+            form.Invoke(new Action(() =>
+            {
+                form.Controls.Find("textBoxArchivo", true).Single().Text = xml;
+                form.Controls.Find("textBoxInterno", true).Single().Text = interno;
+                form.Controls.Find("textBoxCatalogo", true).Single().Text = catalogo;
+                ((Button)form.Controls.Find("botonOK", true).Single()).PerformClick();
+            }));
+            // Read on the UI thread: the list is loaded again just before the progress dialog closes.
+            Esperar(() => (Form1)principal.Invoke(new Func<Form1>(() => pantalla.DataSourceGrillaCaratulas == antes
+                || Application.OpenForms.OfType<Privenex.ControlesPersonalisados.ProgressDialog>().Any() ? null : principal)));
         }
 
         /// <summary>What the Configuración screen shows, then Cancelar.</summary>
