@@ -31,6 +31,7 @@ namespace Privenex.ZaltanoMongo.DA
         /// </summary>
         public bool ValidarSufijos(string sufijos)
         {
+            sufijos ??= string.Empty;
             var sufijosPrimeras2Letras = sufijosNcm.Select(s => s.Codigo[..2]).Distinct().ToArray();
 
             // An empty input passes only when the catalog has no suffixes at all.

@@ -254,6 +254,34 @@ namespace Privenex.Zaltano4.Tests
             Assert.False(Ui(() => Buscar(pantalla, "lblCaratulaCompleta").Visible));
         }
 
+        [Fact]
+        public void Subitem_de_una_posicion_sin_sufijos_se_guarda_sin_ellos_y_la_carpeta_muestra_su_estado_y_se_arma()
+        {
+            const string carpeta = "24001IC04000650J";
+            var (principal, pantalla) = AbrirCarpetaNueva(carpeta);
+            CaratulaCompleta(pantalla);
+            Clic(pantalla, "btnCargaSubitems");
+            var listado = Buscar(principal, "listadoSubitems");
+            var subitemForm = (SubitemForm)Buscar(listado, "subitemForm1");
+            Esperar(() => Buscar(subitemForm, "lblTitulo").Text == "Subitem nuevo" ? "" : null, "el subitem nuevo");
+
+            // 7318.15.00.900X no tiene sufijos: el campo queda vacío y no se piden.
+            Escribir(subitemForm, ("txtArticulo", "TOR-8"), ("txtDescripcion", "TORNILLO"), ("txtNcm", "7318.15.00.900X"), ("txtUnidad", "07"), ("txtCantidad", 100m),
+                ("txtPrecioUnitario", 15m), ("txtKgNeto", 5m), ("txtPaisOrigen", "310"));
+            var guardado = Ui(() => subitemForm.GuardarSubitem(false));
+            Esperar(() => guardado.IsCompleted ? "" : null, "el subitem guardado");
+            Esperar(() => Buscar(listado, "lblCantidadSubitems").Text == "1" && !Application.OpenForms.Cast<Form>().Any(f => f is ControlesPersonalisados.ProgressDialog) ? "" : null,
+                "el subitem en la lista, cargada");
+            Assert.Null(Task.Run(() => da.BusquedaSubitemsDeCaratula(carpeta, TipoBusquedaSubitems.Todos, null)).Result.Single().Sufijos);
+
+            var volver = (ToolStripButton)typeof(MainForm).GetField("btnVolver", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(principal);
+            Ui(volver.PerformClick);
+            Esperar(() => Buscar(pantalla, "lblSubitemsCompletos").Visible && Buscar(pantalla, "btn_armado").Enabled ? "" : null, "los subitems completos y el armado habilitado");
+            Clic(pantalla, "btn_armado");
+            var mensajes = Ventana("MensajesArmadoItemsForm");
+            Esperar(() => Textos(mensajes).Contains("Items armados") ? "" : null, "los items armados\n" + api.Salida);
+        }
+
         /// <summary>El armado que el servidor corre al pedirlo y la liquidación que le sigue, hasta que la carpeta queda en su estado.</summary>
         private void EsperarArmado(string carpeta, EstadoCaratula esperado)
         {
