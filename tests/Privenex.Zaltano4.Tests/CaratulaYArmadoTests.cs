@@ -139,7 +139,7 @@ namespace Privenex.Zaltano4.Tests
 
         /// <summary>
         /// La carátula completa cargada en CaratulaForm: el importador se da de alta desde su campo (F6 abre la lista, Insert
-        /// ImportadorForm, cuyos Cancelar y Guardar lo cierran sin otra pregunta) y Escape guarda la carátula.
+        /// ImportadorForm, cuyos Cancelar y Guardar lo cierran sin otra pregunta, y la X con "No" sin guardar) y Escape guarda la carátula.
         /// </summary>
         private void CaratulaCompleta(Control pantalla, decimal totalFob = 1500)
         {
@@ -153,6 +153,13 @@ namespace Privenex.Zaltano4.Tests
             Ui(() => ((ComboBox)Buscar(cancelado, "cboIvaInscripto")).SelectedValue = "S");
             Clic(cancelado, "btnCancelar");
             Esperar(() => !cancelado.Visible && lista.Enabled && lista.Datos.Count == 0 ? "" : null, "el importador cancelado, sin pregunta");
+            // La X de la ventana (Close), con cambios y el cuit vacío, y "No" a guardar: cierra sin guardar.
+            Tecla(lista, Keys.Insert);
+            var cerrado = Ventana("ImportadorForm");
+            Ui(() => ((ComboBox)Buscar(cerrado, "cboIvaInscripto")).SelectedValue = "S");
+            host.BeginInvoke(new Action(cerrado.Close));
+            Contestar("¿Desea guardar los cambios?", DialogResult.No);
+            Esperar(() => !cerrado.Visible && lista.Enabled && lista.Datos.Count == 0 ? "" : null, "el importador cerrado con la X, sin guardar");
             Tecla(lista, Keys.Insert);
             var importador = Ventana("ImportadorForm");
             Ui(() =>

@@ -762,6 +762,11 @@ namespace Privenex.Zaltano4.Forms
 						e.Cancel = true;
 					}
 				}
+				else
+				{
+					// Bajo Mono, el cierre valida los campos y empieza cancelado con uno en error; "No" cierra sin guardar como en .NET.
+					e.Cancel = false;
+				}
 			}
 		}
 
