@@ -287,6 +287,9 @@ namespace Privenex.Zaltano4.Tests
             Clic(pantalla, "btn_armado");
             var mensajes = Ventana("MensajesArmadoItemsForm");
             Esperar(() => Textos(mensajes).Contains("Items armados") ? "" : null, "los items armados\n" + api.Salida);
+            host.BeginInvoke(new Action(() => mensajes.Controls.OfType<FlowLayoutPanel>().SelectMany(b => b.Controls.OfType<Button>()).Single(b => b.Text == "Cerrar").PerformClick()));
+            Esperar(() => Buscar(pantalla, "lblItemsArmados").Visible && !Application.OpenForms.Cast<Form>().Any(f => f is ControlesPersonalisados.ProgressDialog) ? "" : null,
+                "los items armados en la pantalla");
         }
 
         /// <summary>El armado que el servidor corre al pedirlo y la liquidación que le sigue, hasta que la carpeta queda en su estado.</summary>
