@@ -227,11 +227,7 @@ namespace Privenex.ProcesoEvritra.Tests
                 { "rutaDeArchivoCUSRES", "/tmp/cusres-nuevo" }, { "unidadDeclaradaDefecto", "01" }, { "urlWebService", "http://127.0.0.1:5999/" },
                 { "timeOutWebService", "30" }, { "minutosAdvertenciaWebService", "15" }
             };
-            // The user's settings folder of these runs of the program (Mono keeps user.config under XDG_DATA_HOME).
-            string usuario = Path.Combine(Path.GetTempPath(), "evritra-usuario-" + Guid.NewGuid().ToString("N"));
-            string anterior = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", usuario);
-            try
+            ConCarpetaDeUsuarioNueva(() =>
             {
                 using (var sql = SqlServerStandIn.Iniciar(new[] { "INTERNOS=CrearTablasEvritra.sql", "INTERNOS=ActualizarTablasEvritra.sql", "INTERNOS=sql/Internos.sql" }))
                 {
@@ -242,42 +238,52 @@ namespace Privenex.ProcesoEvritra.Tests
                     Correr(c => leidos = c.Leer(cambios.Keys.ToArray()));
                     Assert.Equal(cambios, leidos);
                 }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("XDG_DATA_HOME", anterior);
-                try { Directory.Delete(usuario, true); } catch (IOException) { }
-            }
+            });
         }
 
         [Fact]
         public void CrearOperacion_ConLaConfiguracionInicial_SeCreaOtraAlReiniciarElPrograma()
         {
-            // A new user: an empty settings folder, so the program's first values (its FTP on 2121) are in force.
-            string usuario = Path.Combine(Path.GetTempPath(), "evritra-usuario-" + Guid.NewGuid().ToString("N"));
             string trabajo = Path.Combine(Path.GetTempPath(), "evritra-" + Guid.NewGuid().ToString("N")), xml = Path.Combine(trabajo, "factura.xml");
             Directory.CreateDirectory(trabajo);
             File.WriteAllText(xml, "<Evritra><NroFactura>F-0001</NroFactura><Articulo><ArticuloNro>A-100</ArticuloNro><Descripcion>Bomba centrifuga</Descripcion><Cantidad>2</Cantidad><Unitario>150.50</Unitario><Total>301.00</Total></Articulo></Evritra>");
+            // A new user: an empty settings folder, so the program's first values (its FTP on 2121) are in force.
+            try
+            {
+                ConCarpetaDeUsuarioNueva(() =>
+                {
+                    using (var sql = SqlServerStandIn.Iniciar(new[] { "INTERNOS=CrearTablasEvritra.sql", "INTERNOS=ActualizarTablasEvritra.sql", "INTERNOS=sql/Internos.sql", "INTERNOS=sql/DatosInternos.sql",
+                        "PRIVENEX2000=sql/Privenex2000.sql", "PRIVENEX2000=sql/DatosPrivenex2000.sql" }))
+                    using (new ServidorFtp(2121, Path.Combine(trabajo, "ftp")))
+                    {
+                        EscribirDataAccessConfig(sql);
+                        // One operation, whose creation saves the settings; the program started again creates another.
+                        Correr(c => c.CrearOperacion(xml, "24001EVR000001A", "CAT1"));
+                        Correr(c => c.CrearOperacion(xml, "24001EVR000001A", "CAT1"));
+                        Assert.Equal(2, Directory.GetFiles(Path.Combine(trabajo, "ftp"), "Evritra_CUSRES_*.xml").Length);
+                    }
+                });
+            }
+            finally
+            {
+                try { Directory.Delete(trabajo, true); } catch (IOException) { }
+            }
+        }
+
+        /// <summary>Runs prueba with a user settings folder of its own, empty at first (Mono keeps user.config under XDG_DATA_HOME).</summary>
+        static void ConCarpetaDeUsuarioNueva(Action prueba)
+        {
+            string usuario = Path.Combine(Path.GetTempPath(), "evritra-usuario-" + Guid.NewGuid().ToString("N"));
             string anterior = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", usuario);
             try
             {
-                using (var sql = SqlServerStandIn.Iniciar(new[] { "INTERNOS=CrearTablasEvritra.sql", "INTERNOS=ActualizarTablasEvritra.sql", "INTERNOS=sql/Internos.sql", "INTERNOS=sql/DatosInternos.sql",
-                    "PRIVENEX2000=sql/Privenex2000.sql", "PRIVENEX2000=sql/DatosPrivenex2000.sql" }))
-                using (new ServidorFtp(2121, Path.Combine(trabajo, "ftp")))
-                {
-                    EscribirDataAccessConfig(sql);
-                    // One operation, whose creation saves the settings; the program started again creates another.
-                    Correr(c => c.CrearOperacion(xml, "24001EVR000001A", "CAT1"));
-                    Correr(c => c.CrearOperacion(xml, "24001EVR000001A", "CAT1"));
-                    Assert.Equal(2, Directory.GetFiles(Path.Combine(trabajo, "ftp"), "Evritra_CUSRES_*.xml").Length);
-                }
+                prueba();
             }
             finally
             {
                 Environment.SetEnvironmentVariable("XDG_DATA_HOME", anterior);
                 try { Directory.Delete(usuario, true); } catch (IOException) { }
-                try { Directory.Delete(trabajo, true); } catch (IOException) { }
             }
         }
 
@@ -325,12 +331,12 @@ namespace Privenex.ProcesoEvritra.Tests
             : Application.OpenForms.OfType<Form1>().FirstOrDefault(f => f.Visible
                 && ((Privenex.ControlesPersonalisados.PantallaPrincipal)f.Controls.Find("pantallaPrincipal1", true).Single()).DataSourceGrillaCaratulas != null));
 
-        /// <summary>The main screen's Configuración button: the screen, once its buttons take clicks.</summary>
-        static Form AbrirConfiguracion()
+        /// <summary>The main screen's button boton: the dialog T it opens, once its buttons take clicks.</summary>
+        static T Abrir<T>(string boton) where T : Form
         {
             Form1 principal = Principal();
-            principal.BeginInvoke(new Action(() => ((Button)principal.Controls.Find("botonConfiguracion", true).Single()).PerformClick()));
-            Form form = Esperar(() => Application.OpenForms.OfType<FormConfiguracion>().FirstOrDefault(f => f.Visible));
+            principal.BeginInvoke(new Action(() => ((Button)principal.Controls.Find(boton, true).Single()).PerformClick()));
+            T form = Esperar(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible));
             Esperar(() => (Button)form.Invoke(new Func<Button>(() => form.Controls.Find("botonOK", true).OfType<Button>().SingleOrDefault(b => b.CanSelect))));
             return form;
         }
@@ -338,7 +344,7 @@ namespace Privenex.ProcesoEvritra.Tests
         /// <summary>The values typed in the Configuración screen, then Aceptar.</summary>
         public void Configurar(Dictionary<string, string> valores)
         {
-            Form form = AbrirConfiguracion();
+            Form form = Abrir<FormConfiguracion>("botonConfiguracion");
             form.Invoke(new Action(() =>
             {
                 foreach (var valor in valores)
@@ -354,9 +360,7 @@ namespace Privenex.ProcesoEvritra.Tests
             Form1 principal = Principal();
             var pantalla = (Privenex.ControlesPersonalisados.PantallaPrincipal)principal.Controls.Find("pantallaPrincipal1", true).Single();
             var antes = pantalla.DataSourceGrillaCaratulas;
-            principal.BeginInvoke(new Action(() => ((Button)pantalla.Controls.Find("botonCrearOperacionDesdeArchivo", true).Single()).PerformClick()));
-            Form form = Esperar(() => Application.OpenForms.OfType<FormCrearOperacion>().FirstOrDefault(f => f.Visible));
-            Esperar(() => (Button)form.Invoke(new Func<Button>(() => form.Controls.Find("botonOK", true).OfType<Button>().SingleOrDefault(b => b.CanSelect))));
+            Form form = Abrir<FormCrearOperacion>("botonCrearOperacionDesdeArchivo");
             form.Invoke(new Action(() =>
             {
                 form.Controls.Find("textBoxArchivo", true).Single().Text = xml;
@@ -372,7 +376,7 @@ namespace Privenex.ProcesoEvritra.Tests
         /// <summary>What the Configuración screen shows, then Cancelar.</summary>
         public Dictionary<string, string> Leer(string[] nombres)
         {
-            Form form = AbrirConfiguracion();
+            Form form = Abrir<FormConfiguracion>("botonConfiguracion");
             return (Dictionary<string, string>)form.Invoke(new Func<Dictionary<string, string>>(() =>
             {
                 var valores = nombres.ToDictionary(n => n, n => form.Controls.Find(n, true).Single().Text);
