@@ -46,14 +46,16 @@ namespace Privenex.LanviTix.Datos.DA
                 throw;
             }
             // -1 means the target table was not found; 0 means the insert returned no identity.
-            // Both still fall through and the loops below run.
+            // Both stop the import before any child unit is parsed or inserted.
             if (result.DDTID == -1)
             {
                 result.InnerErrorMessage = $"Something went wrong while inserting DDT: the table {DDT.DatabaseReadyTableName} doesn't exist. ConnStr: {ConnStr}. Are you missing a DatabaseReadyTableNameFunc configuration or pointing to the wrong database?";
+                return result;
             }
             else if (result.DDTID == 0)
             {
                 result.InnerErrorMessage = $"Something went wrong while inserting DDT.";
+                return result;
             }
             allRowsInserted++;
             var index = 1;
