@@ -11,7 +11,6 @@ namespace Privenex.LanviTix.Datos.Migrations
             // column itself is dropped only at the end of Up.
             DropForeignKey("dbo.RespuestaVentanaRensatix", "HistorialAcciones_ID", "dbo.HistorialAcciones");
             DropIndex("dbo.RespuestaVentanaRensatix", new[] { "HistorialAcciones_ID" });
-            RenameColumn(table: "dbo.HistorialAccionesRespuestas", name: "HistorialAcciones_ID", newName: "HistorialAccionesID");
             // The composite key allows each history and response pair at most once. Both cascades
             // delete the link rows when either side is deleted.
             CreateTable(
@@ -48,7 +47,6 @@ namespace Privenex.LanviTix.Datos.Migrations
             DropColumn("dbo.HistorialAcciones", "Error");
             DropColumn("dbo.HistorialAcciones", "Cancelado");
             DropTable("dbo.HistorialAccionesRespuestas");
-            RenameColumn(table: "dbo.HistorialAccionesRespuestas", name: "HistorialAccionesID", newName: "HistorialAcciones_ID");
             CreateIndex("dbo.RespuestaVentanaRensatix", "HistorialAcciones_ID");
             AddForeignKey("dbo.RespuestaVentanaRensatix", "HistorialAcciones_ID", "dbo.HistorialAcciones", "ID", cascadeDelete: true);
         }
