@@ -20,7 +20,7 @@ namespace Privenex.LanviTix.Datos.Migrations
             AddColumn("dbo.Proceso", "EstadoProcesoArchivoDespachoID", c => c.Int());
             AddColumn("dbo.Proceso", "ConversionLicenciaID", c => c.Int());
             AddColumn("dbo.Proceso", "EstadoProcesoConversionLicenciaID", c => c.Int());
-            AddColumn("dbo.Proceso", "Discriminator", c => c.String(nullable: false, maxLength: 128));
+            AddColumn("dbo.Proceso", "Discriminator", c => c.String(nullable: false, maxLength: 128, defaultValue: "ProcesoDespacho"));
             // Nullable because rows of the other process kinds now share this table and carry no
             // dispatch state. Its index was dropped above because SQL Server will not alter a
             // column an index depends on.
