@@ -29,10 +29,9 @@ namespace Privenex.LanviTix.Datos.RensatixDA
         {
             using (SqlConnection conn = new SqlConnection(ConnectionString.Robot()))
             {
-                // FechaHoy is sent as a day/month/year string such as "5/3/2021", so the
-                // comparison with FechaTelecarga depends on how SQL Server converts that string
-                // under the session's date format.
-                List<SimStatus> Lista = conn.Query<SimStatus>("Select * from SimStatus where IdPingType = 1 and IdGrupo = 1 and (FechaTelecarga is null or FechaTelecarga < @FechaHoy)", new { FechaHoy = (DateTime.Now.Day) + "/" + (DateTime.Now.Month) + "/" + (DateTime.Now.Year) }).ToList();
+                // FechaHoy is sent as a date parameter holding today at midnight, so the
+                // comparison with FechaTelecarga does not depend on the session's date format.
+                List<SimStatus> Lista = conn.Query<SimStatus>("Select * from SimStatus where IdPingType = 1 and IdGrupo = 1 and (FechaTelecarga is null or FechaTelecarga < @FechaHoy)", new { FechaHoy = DateTime.Now.Date }).ToList();
                 return Lista;
 
             }
