@@ -63,6 +63,7 @@ namespace Privenex.Coordinador.Api.Controllers
 				if (FileControllerFilters.InvalidFile(file, inner))
 				{
 					LogUtil.Log("Invalid file.");
+					File.Delete(file.LocalFileName);
 					continue;
 				}
 
@@ -71,6 +72,7 @@ namespace Privenex.Coordinador.Api.Controllers
 				if (nameInfo == null)
 				{
 					LogUtil.Log("No se pudo obtener el nombre del archivo. Se saltea.");
+					File.Delete(file.LocalFileName);
 					continue;
 				}
 
