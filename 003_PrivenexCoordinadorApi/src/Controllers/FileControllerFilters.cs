@@ -105,7 +105,7 @@ namespace Privenex.Coordinador.Api.Controllers
 		}
 		public static bool IsCSVOrTabDelimited(string FilePath)
 		{			
-			if (FileUtil.IsPdf(FilePath))
+			if (FileUtil.IsPdf(FilePath) || !FileUtil.IsValidTextFile(FilePath))
 				return false;
 			
 			using (TextFieldParser parser = new TextFieldParser(FilePath))
