@@ -21,7 +21,7 @@ namespace Privenex.Coordinador.Api
 			);
 
 
-			config.IncludeErrorDetailPolicy = IncludeErrorDetailPolicy.Always;
+			config.IncludeErrorDetailPolicy = IncludeErrorDetailPolicy.LocalOnly;
 			config.Formatters.XmlFormatter.SupportedMediaTypes.Add(
 			                                                       new
 				                                                       System.Net.Http.Headers.MediaTypeHeaderValue(
