@@ -75,6 +75,14 @@ namespace Privenex.Coordinador.WebApp.Controllers
 		public ActionResult Compartir(int UserId, int MachineId, TimeSpan? SessionDuration = null)
 		{
 			LogsUtils.Loguear("HomeController.Compartir.");
+			var UsuarioLogueado = (UtilidadesUsuario)Session["WebUtilsUsuario"];
+			var LoggedUser = Shared.TryPullResource(() =>
+				Shared.Db.GetUserByLoginUtilsId(UsuarioLogueado.UserId)?.IncludeAll(Shared.Db));
+			if (LoggedUser == null || (!LoggedUser.Admin && !LoggedUser.VirtualMachines.Any(v => v.ID == MachineId)))
+			{
+				ViewBag.Error = "Error al obtener enlace.";
+				return View("Error");
+			}
 			var TheUser = Shared.TryPullResource(() =>
 				Shared.Db.GetUsers(new int[] { UserId }).FirstOrDefault()?.IncludeServices(Shared.Db));
 			LogsUtils.Loguear("The user: " + TheUser.ToJson() + ".");
