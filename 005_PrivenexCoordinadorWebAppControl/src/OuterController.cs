@@ -48,10 +48,10 @@ namespace Privenex.Coordinador.WebApp.Controllers
 		{
 			var machine = GetVmFromToken(Token);
 			SetViewBag(machine?.IP ?? Ip, Inner, Token);
-			var result = Shared.TryPullResource(() => Shared.Coordinador.DownloadFiles(Ip, FileName)).ApiResponse;
+			var result = Shared.TryPullResource(() => Shared.Coordinador.DownloadFiles(machine?.IP ?? Ip, FileName)).ApiResponse;
 			if (result == null)
 				return RedirectToAction("ListFiles", new { Ip, Inner });
-			Shared.TryPullResource(() => Shared.Coordinador.ConfirmDownload(Ip, FileName));
+			Shared.TryPullResource(() => Shared.Coordinador.ConfirmDownload(machine?.IP ?? Ip, FileName));
 			ViewBag.DownloadFinished = true;
 			return File(result, MimeMapping.GetMimeMapping(FileName), FileName);
 		}
@@ -61,7 +61,7 @@ namespace Privenex.Coordinador.WebApp.Controllers
 		{
 			var machine = GetVmFromToken(Token);
 			SetViewBag(machine?.IP ?? Ip, Inner, Token);
-			Shared.TryPullResource(() => Shared.Coordinador.DeleteFile(Ip, FileName));
+			Shared.TryPullResource(() => Shared.Coordinador.DeleteFile(machine?.IP ?? Ip, FileName));
 			return RedirectToAction("ListFiles", new { Ip, Inner });
 		}
 
