@@ -99,10 +99,11 @@ namespace Privenex.Despachos.Datos.BankDA
                 }
                 catch (Exception ex)
                 {
-
+                    LogsUtils.Loguear("ERROR_TRANSFERIR_REFERENCIA: " + ex.Message, GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Error);
+                    return;
                 }
-                // This runs even when the check or insert failed, because the catch ignores the
-                // error, so the dispatch is marked transferred either way.
+                // This runs only when the check and insert succeeded, so a failed dispatch stays
+                // untransferred and is picked up again later.
                 var result2 = cn.Query("Update Despachos set WebDespachos_ReferenciaTransferida = getdate(), WebDespachos_ConsultaNroReferencia = getdate()  where NumeroDespacho = @NroDespacho",
                             new { @NroDespacho = NroDespacho});
 
