@@ -26,8 +26,8 @@ namespace Privenex.Despachos.Datos.BankDA
             using (System.Data.IDbConnection connection = new SqlConnection(ConfigurationManager.ConnectionStrings["Bank"].ConnectionString))
             {
                 // Reads at most 5000 rows marked with a null
-                // WebDespachos_RelacionUsuarioActualizada; nothing here sets that column, so the
-                // same rows are selected on each run.
+                // WebDespachos_RelacionUsuarioActualizada; each processed row gets that column set,
+                // so later runs move on to the next rows.
                 string sqlCommand = "select top 5000 CuitImportadorExportador,CuitDespachante from despachos where WebDespachos_RelacionUsuarioActualizada is null";
                 List<DespachanteImpoExpoBank> dataList = connection.Query<DespachanteImpoExpoBank>(sqlCommand).ToList();
 
@@ -63,6 +63,9 @@ namespace Privenex.Despachos.Datos.BankDA
                         }
 
                         #endregion insertar importador si no existe
+
+                        string sqlCommandMarcar = "update despachos set WebDespachos_RelacionUsuarioActualizada = getdate() where WebDespachos_RelacionUsuarioActualizada is null and (CuitImportadorExportador = @CuitImpo or (CuitImportadorExportador is null and @CuitImpo is null)) and (CuitDespachante = @CuitDesp or (CuitDespachante is null and @CuitDesp is null))";
+                        connection.Execute(sqlCommandMarcar, new { CuitImpo = item.CuitImportadorExportador, CuitDesp = item.CuitDespachante });
                     }
                     catch (Exception ex)
                     {
