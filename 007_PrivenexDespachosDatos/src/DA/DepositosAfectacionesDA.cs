@@ -177,10 +177,10 @@ namespace Privenex.Despachos.Datos.DA
                 {
 
                 }
-                if (row["SaldoBoleta"] != null)
+                if (row["SaldoBoleta"] != DBNull.Value)
                 {
-                    // Unlike the other numeric fields this parse is not wrapped, so a NULL or
-                    // non-numeric SaldoBoleta throws and aborts the whole listing.
+                    // Unlike the other numeric fields this parse is not wrapped, so a
+                    // non-numeric SaldoBoleta throws and aborts the whole listing; NULL is skipped.
                     deposito.SaldoBoleta = decimal.Parse(row["SaldoBoleta"].ToString());
                 }
                 try
