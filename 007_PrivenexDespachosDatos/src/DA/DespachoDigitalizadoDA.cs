@@ -20,12 +20,12 @@ namespace Privenex.Despachos.Datos.DA
     /// <summary>
     /// Static data-access helpers over the "Bank" and "DespachosContext" connection strings. Every
     /// stored-procedure call first assigns the shared static BaseDatosUtils.ConnectionString and
-    /// then executes, so the two steps must stay together and in that order. Concurrent callers
-    /// that pick different connection strings can interleave between the assignment and the
-    /// execution.
+    /// then executes, so the two steps must stay together and in that order. Within this class
+    /// both steps run under one lock, so concurrent callers do not interleave between them.
     /// </summary>
     public static class DespachoDigitalizadoDA
     {
+        private static readonly object ConexionLock = new object();
         /// <summary>
         /// Loads one page of web records from sp_DespachosWebLoadPage. The same filter set is sent
         /// to sp_DespachosWebCantidadRegistros by SeleccionarCantidad, so any filter added here
@@ -61,8 +61,12 @@ namespace Privenex.Despachos.Datos.DA
 
             // Set the shared connection string immediately before executing, because other methods
             // in this class reassign it.
-            GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["Bank"].ConnectionString;
-            DataSet DS = GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("sp_DespachosWebLoadPage", Parametros);
+            DataSet DS;
+            lock (ConexionLock)
+            {
+                GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["Bank"].ConnectionString;
+                DS = GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("sp_DespachosWebLoadPage", Parametros);
+            }
             List<WebDespacho> Despachos = new List<WebDespacho>();
             // Only the first result table is read. An empty table gives an empty list.
             foreach (DataRow fila in DS.Tables[0].Rows)
@@ -117,8 +121,12 @@ namespace Privenex.Despachos.Datos.DA
         public static List<string> ObtenerDespachosSelrozoNoTraidosPorAFIP()
         {
             List<string> Despachos = new List<string>();
-            GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-            DataSet DS = GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("sp_rep_DespachosDigitalizadosSinRet", null);
+            DataSet DS;
+            lock (ConexionLock)
+            {
+                GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
+                DS = GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("sp_rep_DespachosDigitalizadosSinRet", null);
+            }
             foreach (DataRow fila in DS.Tables[0].Rows)
             {
                 // The column is read by its lowercase name, and DataRow lookups ignore case. A
@@ -154,8 +162,12 @@ namespace Privenex.Despachos.Datos.DA
             Parametros.Add(new SqlParameter { ParameterName = "NroFactura", Value = ParametrosBusqueda.NroFactura, Direction = ParameterDirection.Input });
             Parametros.Add(new SqlParameter { ParameterName = "DocumentoAdicional", Value = ParametrosBusqueda.DocumentoAdicional, Direction = ParameterDirection.Input });
             Parametros.Add(new SqlParameter { ParameterName = "Referencia", Value = ParametrosBusqueda.Referencia, Direction = ParameterDirection.Input });
-            GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["Bank"].ConnectionString;
-            DataSet DS = GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("sp_DespachosWebCantidadRegistros", Parametros);
+            DataSet DS;
+            lock (ConexionLock)
+            {
+                GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["Bank"].ConnectionString;
+                DS = GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("sp_DespachosWebCantidadRegistros", Parametros);
+            }
             // The procedure must return at least one row with a "Cantidad" column. With no rows,
             // Rows[0] throws instead of returning 0.
             return Convert.ToInt32(DS.Tables[0].Rows[0]["Cantidad"].ToString());
@@ -170,8 +182,12 @@ namespace Privenex.Despachos.Datos.DA
         {
             List<SqlParameter> Parametros = new List<SqlParameter>();
             Parametros.Add(new SqlParameter { ParameterName = "NroDespacho", Value = NroDespacho, Direction = ParameterDirection.Input });
-            GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["Bank"].ConnectionString;
-            DataSet DS = GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("ObtenerIdDespacho", Parametros);
+            DataSet DS;
+            lock (ConexionLock)
+            {
+                GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["Bank"].ConnectionString;
+                DS = GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("ObtenerIdDespacho", Parametros);
+            }
             if (DS.Tables[0].Rows.Count > 0)
             {
                 return Convert.ToInt32(DS.Tables[0].Rows[0]["GeneradorId"].ToString());
@@ -187,13 +203,18 @@ namespace Privenex.Despachos.Datos.DA
         public static List<DespachoDigitalizadoBank> SeleccionarPendientesActualizacion()
         {
             List<DespachoDigitalizadoBank> despachos = new List<DespachoDigitalizadoBank>();
-            GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["Bank"].ConnectionString;
-            DataSet DS1 = GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("SeleccionarDespachosPendientesActualizacion", null);
+            DataSet DS1;
+            DataSet DS2;
+            lock (ConexionLock)
+            {
+                GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["Bank"].ConnectionString;
+                DS1 = GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("SeleccionarDespachosPendientesActualizacion", null);
+                DS2 = GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("SeleccionarDespachosPendientesTransferir", null);
+            }
             foreach (DataRow fila in DS1.Tables[0].Rows)
             {
                 despachos.Add(CargarDespacho(fila));
             }
-            DataSet DS2 = GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("SeleccionarDespachosPendientesTransferir", null);
 
             foreach (DataRow fila in DS2.Tables[0].Rows)
             {
@@ -255,10 +276,15 @@ namespace Privenex.Despachos.Datos.DA
             Despacho.CuitImportadorExportador = Fila["CuitImportadorExportador"].ToString();
             Despacho.CUITPSAD = Fila["CUITPSAD"].ToString();
             Despacho.CuitTransporte = Fila["CuitTransporte"].ToString();
-            // Unlike the fields around it, DigitalizadoPor is not guarded. A null or non-numeric
-            // value throws here and aborts the whole list being built in
-            // SeleccionarPendientesActualizacion.
-            Despacho.DigitalizadoPor = int.Parse(Fila["DigitalizadoPor"].ToString());
+            // Like the numeric fields around it, a null or non-numeric DigitalizadoPor leaves the
+            // default value in place.
+            try
+            {
+                Despacho.DigitalizadoPor = int.Parse(Fila["DigitalizadoPor"].ToString());
+            }
+            catch (Exception ex)
+            {
+            }
             Despacho.DigitoControl = Fila["DigitoControl"].ToString();
             Despacho.Estado = Fila["Estado"].ToString();
             Despacho.EstadoAfip = Fila["EstadoAfip"].ToString();
@@ -546,8 +572,11 @@ namespace Privenex.Despachos.Datos.DA
         {
             List<SqlParameter> parametros = new List<SqlParameter>();
             parametros.Add(new SqlParameter { ParameterName = "NroDespacho", Value = NroDespacho, Direction = ParameterDirection.Input });
-            GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["Bank"].ConnectionString;
-            GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("ActualizarFechaTransferido", parametros);
+            lock (ConexionLock)
+            {
+                GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["Bank"].ConnectionString;
+                GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("ActualizarFechaTransferido", parametros);
+            }
         }
 
         /// <summary>
@@ -558,8 +587,11 @@ namespace Privenex.Despachos.Datos.DA
         {
             List<SqlParameter> parametros = new List<SqlParameter>();
             parametros.Add(new SqlParameter { ParameterName = "NroDespacho", Value = NroDespacho, Direction = ParameterDirection.Input });
-            GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["Bank"].ConnectionString;
-            GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("ActualizarFechaActualizado", parametros);
+            lock (ConexionLock)
+            {
+                GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["Bank"].ConnectionString;
+                GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("ActualizarFechaActualizado", parametros);
+            }
         }
 
         /// <summary>
