@@ -28,9 +28,14 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
             {
                 Despacho_BeneficioReintegro Item = new Despacho_BeneficioReintegro();
                 Item.CodigoConcepto = row["CodigoConcepto"].ToString();
-                Item.CoeficienteAplicado = (Single)float.Parse(row["CoeficienteAplicado"].ToString());
-                Item.MontoBase = (Single)float.Parse(row["MontoBase"].ToString());
-                Item.Monto = (Single)float.Parse(row["Monto"].ToString());
+                if (CodigoConcepto != null && Item.CodigoConcepto != CodigoConcepto)
+                    continue;
+                if (row["CoeficienteAplicado"] != DBNull.Value)
+                    Item.CoeficienteAplicado = (Single)float.Parse(row["CoeficienteAplicado"].ToString());
+                if (row["MontoBase"] != DBNull.Value)
+                    Item.MontoBase = (Single)float.Parse(row["MontoBase"].ToString());
+                if (row["Monto"] != DBNull.Value)
+                    Item.Monto = (Single)float.Parse(row["Monto"].ToString());
                 rs.Add(Item);
 
             }
