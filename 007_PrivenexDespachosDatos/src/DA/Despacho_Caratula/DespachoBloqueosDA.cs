@@ -89,12 +89,12 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
                 // connection is disposed. Enumerating them later does not need an open connection.
                 Bloqueos = connection.Query<Despacho_Bloqueos>("SeleccionarBloqueosPendientesTransferir", commandType: CommandType.StoredProcedure);
             }
-            // Keeps a block if its CodigoBloqueo occurs only once in the whole pending batch, or
-            // if its FechaBloqueo equals the latest FechaBloqueo for that code anywhere in the
-            // batch. Grouping is by code alone, not by NroDespacho. For example, two pending PRES
-            // rows dated March 1 and March 5 leave only the March 5 row, even when they belong to
-            // different entries. Rows that tie on the latest date are all kept.
-            var Bloqueos2 = Bloqueos.Where(B => Bloqueos.Count(x => x.CodigoBloqueo == B.CodigoBloqueo) == 1 || B.FechaBloqueo == Bloqueos.Where(x => x.CodigoBloqueo == B.CodigoBloqueo).OrderByDescending(B3 => B3.FechaBloqueo).First().FechaBloqueo).ToList();
+            // Keeps a block if its CodigoBloqueo occurs only once for its NroDespacho in the
+            // pending batch, or if its FechaBloqueo equals the latest FechaBloqueo for that code
+            // within the same entry. Grouping is by NroDespacho and code. For example, two pending
+            // PRES rows of the same entry dated March 1 and March 5 leave only the March 5 row.
+            // Rows that tie on the latest date are all kept.
+            var Bloqueos2 = Bloqueos.Where(B => Bloqueos.Count(x => x.NroDespacho == B.NroDespacho && x.CodigoBloqueo == B.CodigoBloqueo) == 1 || B.FechaBloqueo == Bloqueos.Where(x => x.NroDespacho == B.NroDespacho && x.CodigoBloqueo == B.CodigoBloqueo).OrderByDescending(B3 => B3.FechaBloqueo).First().FechaBloqueo).ToList();
 
             // Takes one representative block per NroDespacho, so each clearance header is loaded
             // only once. The representative's other fields are not used beyond its NroDespacho.
