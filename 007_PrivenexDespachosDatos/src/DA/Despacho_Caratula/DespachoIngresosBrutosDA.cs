@@ -65,7 +65,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
 
 
             BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-            BaseDatosUtils.EjecutarStoredProcedure("InsertarDespachoInformacionComplementaria", parametros, true);
+            BaseDatosUtils.EjecutarStoredProcedure("InsertarDespachoIngresosBrutos", parametros, true);
         }
 
         /// <summary>
