@@ -73,13 +73,13 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
                     Liquidacion.NroDespacho = Liquidacion.NroDespacho.Trim();
                 }
 
-                // Any exception from the insert is swallowed, so a caller cannot tell whether the
-                // row was written.
+                // Any exception from the insert is passed on to the caller, so a row that was not
+                // written is reported.
                 SqlUtils.Insertar(Liquidacion, ConnectionString.Despachos(), null, true);
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 
