@@ -38,10 +38,10 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
                 using (DespachosContext ctx = new DespachosContext())
                 {
                     //Si tiene numero de despacho, busco el despacho para actualizar las fechas de caratula (si no existia)
-                    if (Reintegros.NroDespacho != null)
+                    if (Reintegros != null && Reintegros.NroDespacho != null)
                     {
-                        // Reintegros comes from FirstOrDefault above and is used without a null
-                        // check, so a block whose refund ID does not exist throws here.
+                        // Reintegros comes from FirstOrDefault above; a block whose refund ID does
+                        // not exist is skipped here and still marked transferred below.
                         var despacho = ctx.Despacho.Where(D => D.NroDespacho == Reintegros.NroDespacho).FirstOrDefault();
                         if (despacho != null)
                         {
