@@ -84,10 +84,9 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
                 // are kept.
                 foreach (Despacho_ReintegrosBloqueos Bloqueo in Reintegros.Bloqueos)
                 {
-                    // The lookup matches on the trimmed, upper-cased code across all refund
-                    // records, not only this one, so an equal code on another dispatch is updated
-                    // in place of being added here.
-                    var oBloqueo = ctx.Despacho_Reintegros_Bloqueos.Where(B => B.CodigoBloqueo.Trim().ToUpper() == Bloqueo.CodigoBloqueo.Trim().ToUpper()).FirstOrDefault();
+                    // The lookup matches on the trimmed, upper-cased code among the blocks of
+                    // this refund record only.
+                    var oBloqueo = ctx.Despacho_Reintegros_Bloqueos.Where(B => B.Despacho_ReintegrosID == registro.ID && B.CodigoBloqueo.Trim().ToUpper() == Bloqueo.CodigoBloqueo.Trim().ToUpper()).FirstOrDefault();
                     if (oBloqueo == null)
                     {
                         Despacho_ReintegrosBloqueos Nuevo = new Despacho_ReintegrosBloqueos();
