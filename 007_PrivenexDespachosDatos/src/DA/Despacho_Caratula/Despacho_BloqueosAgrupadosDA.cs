@@ -38,17 +38,12 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
         {
             using IDbConnection db = new SqlConnection(ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString);
             // Dapper is called with buffered set to true, so the result is fully read into memory.
-            // That allows it to be enumerated several times in the filter below without querying
-            // the database again.
+            // That allows it to be sorted below without querying the database again.
             var resultado = db.Query<Despacho_Bloqueos>("SeleccionarBloqueosAgrupadosPendientesTransferir", null, null, true, null , CommandType.StoredProcedure);
-            // The filter keeps a record when its block code appears only once among the pending
-            // records, or when its FechaBloqueo equals the latest FechaBloqueo for that code. The
-            // comparison runs across every pending record of that code, not per NroDespacho. For
-            // example, with code BI05 on clearance A dated the 3rd and on clearance B dated the
-            // 5th, only B's record is kept. Records that tie on the latest date are all kept. The
-            // check recounts the whole result for each record, so the cost grows with the square
-            // of the pending count.
-            var Bloqueos = resultado.Where(B => resultado.Count(B2 => B2.CodigoBloqueo == B.CodigoBloqueo) == 1 || B.FechaBloqueo == resultado.Where(B3 => B3.CodigoBloqueo == B.CodigoBloqueo).OrderByDescending(B3 => B3.FechaBloqueo).First().FechaBloqueo).ToList();
+            // Every pending record is kept and processed in ascending FechaBloqueo order, so for
+            // each clearance and block code the latest record is written last and its values
+            // remain. Older records are applied and marked as well, so none stay pending.
+            var Bloqueos = resultado.OrderBy(B => B.FechaBloqueo).ToList();
 
             foreach (var item in Bloqueos)
             {
