@@ -72,8 +72,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
         /// <summary>
         /// Batch job with no arguments. Every pending document returned by the stored procedure
         /// sets the item's TieneCertificadoOrigen flag and is then stamped as transferred. If an
-        /// item has several pending documents, the one processed last decides the flag, so a
-        /// certificate can be cleared by a later non-certificate document.
+        /// item has several pending documents, the flag is 1 when any of them is a certificate.
         /// </summary>
         public static void ActualizarInformacionItem()
         {
@@ -82,13 +81,14 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
 
                 // ToList buffers every pending row before the loop runs its updates on the same
                 // connection. A lazy reader would still be open when the first update is issued.
-                foreach (Item_Documentos Documento in cn.Query<Item_Documentos>("SeleccionarItemDocumentosPendientesTransferir",
-                   null, commandType: CommandType.StoredProcedure).ToList())
+                var Pendientes = cn.Query<Item_Documentos>("SeleccionarItemDocumentosPendientesTransferir",
+                   null, commandType: CommandType.StoredProcedure).ToList();
+                foreach (Item_Documentos Documento in Pendientes)
                 {
 
-                    // Each document writes 1 or 0. Non-certificate documents also write a value,
-                    // so an earlier 1 is not kept.
-                    if(EsCertificadoOrigen(Documento.Codigo))
+                    // Each document writes 1 or 0. The value is 1 when any pending document of
+                    // the same item is a certificate, so a later non-certificate keeps the 1.
+                    if(Pendientes.Any(d => d.NroDespacho == Documento.NroDespacho && d.NroItem == Documento.NroItem && EsCertificadoOrigen(d.Codigo)))
                         cn.Query("Update Item set TieneCertificadoOrigen = 1 where NroDespacho = @NroDespacho and NroItem = @NroItem",new { Documento.NroDespacho , Documento.NroItem});
                     else
                         cn.Query("Update Item set TieneCertificadoOrigen = 0 where NroDespacho = @NroDespacho and NroItem = @NroItem", new { Documento.NroDespacho, Documento.NroItem });
