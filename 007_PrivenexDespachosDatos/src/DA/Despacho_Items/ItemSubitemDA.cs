@@ -156,6 +156,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
                         {
                             foreach (string strSufijo in DatosSufijo)
                             {
+                                if (strSufijo.Length <= 3) continue;
                                 if (strSufijo.StartsWith("AA("))
                                 {
                                     // Skips the three-character prefix and the closing character.
@@ -277,6 +278,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
                         {
                             foreach (string strSufijo in DatosSufijo)
                             {
+                                if (strSufijo.Length <= 3 && strSufijo != "AI(") continue;
                                 if (strSufijo.StartsWith("AA("))
                                 {
                                     AA = strSufijo.Substring(3, strSufijo.Length - 4);
@@ -322,32 +324,13 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
                         }
                         else
                         {
-                            // A value is appended only when the stored text is not blank and
-                            // differs from it. For example, "X" followed by "Y" gives "X | Y". The
-                            // comparison is made against the whole joined text, so a later "X" is
-                            // compared with "X | Y".
-                            if (!string.IsNullOrWhiteSpace(Suf.AA.Trim()) && Suf.AA != AA)
-                            {
-                                Suf.AA += " | ";
-                                Suf.AA += AA;
-                            }
-
-                            if (!string.IsNullOrWhiteSpace(Suf.AB.Trim()) && Suf.AB != AB)
-                            {
-                                Suf.AB += " | ";
-                                Suf.AB += AB;
-                            }
-
-                            if (!string.IsNullOrWhiteSpace(Suf.AC.Trim()) && Suf.AC != AC)
-                            {
-                                Suf.AC += " | ";
-                                Suf.AC += AC;
-                            }
-                            if (!string.IsNullOrWhiteSpace(Suf.AI.Trim()) && Suf.AI != AI)
-                            {
-                                Suf.AI += " | ";
-                                Suf.AI += AI;
-                            }
+                            // A value is appended only when it is not blank and is not already
+                            // one of the joined values. For example, "X" followed by "Y" gives
+                            // "X | Y". A blank stored text takes the value as it is.
+                            Suf.AA = AgregarValor(Suf.AA, AA);
+                            Suf.AB = AgregarValor(Suf.AB, AB);
+                            Suf.AC = AgregarValor(Suf.AC, AC);
+                            Suf.AI = AgregarValor(Suf.AI, AI);
                         }
 
                         // The same object can be added once per sub-item. The grouping below keeps
@@ -391,6 +374,14 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
                 }
             }
 
+        }
+
+        private static string AgregarValor(string Actual, string Valor)
+        {
+            if (string.IsNullOrWhiteSpace(Valor)) return Actual;
+            if (string.IsNullOrWhiteSpace(Actual)) return Valor;
+            if (Actual.Split(new[] { " | " }, StringSplitOptions.None).Contains(Valor)) return Actual;
+            return Actual + " | " + Valor;
         }
 
         /// <summary>
