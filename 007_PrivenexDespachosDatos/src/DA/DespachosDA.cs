@@ -78,9 +78,11 @@ namespace Privenex.Despachos.Datos.DA
                 // Each "@X is null or ..." clause switches off its filter when the argument is
                 // null. Comparisons are exact, with no trimming or uppercasing, unlike the Entity
                 // Framework version.
+                if (CuitsDespachantes == null) CuitsDespachantes = new List<string>();
+                if (CuitsImpoExpo == null) CuitsImpoExpo = new List<string>();
                 var Sql = "select * from Despacho where (@NroDespacho is null or NroDespacho = @NroDespacho)" +
-                          " and (CuitDespachante in @CuitsDespachantes)" +
-                          " and (CuitImpoExpo in @CuitImpoExpo)" +
+                          " and (@CantidadCuitsDespachantes = 0 or CuitDespachante in @CuitsDespachantes)" +
+                          " and (@CantidadCuitsImpoExpo = 0 or CuitImpoExpo in @CuitImpoExpo)" +
                           " and (@TipoImpoExpo is null or TipoImpoExpo = @TipoImpoExpo)" +
                           " and (@NroReferenciaInterna is null or NroReferenciaInterna = @NroReferenciaInterna)" +
                           " and (@IdentificadorPropio is null or IdentificadorPropio = @IdentificadorPropio)" +
@@ -94,6 +96,8 @@ namespace Privenex.Despachos.Datos.DA
                         NroDespacho = NroDespacho,
                         CuitsDespachantes = CuitsDespachantes,
                         CuitImpoExpo = CuitsImpoExpo,
+                        CantidadCuitsDespachantes = CuitsDespachantes.Count,
+                        CantidadCuitsImpoExpo = CuitsImpoExpo.Count,
                         TipoImpoExpo = TipoImpoExpo,
                         NroReferenciaInterna = NroReferenciaInterna,
                         IdentificadorPropio = IdentificadorPropio,
@@ -716,13 +720,13 @@ namespace Privenex.Despachos.Datos.DA
                     Despacho.NroReferenciaInterna = item["NroReferenciaInterna"].ToString();
                 if (item["FechaOficializacion"] != null)
                 { try { string Fecha = item["FechaOficializacion"].ToString(); Despacho.FechaOficializacion = DateTime.Parse(Fecha); } catch (System.Exception ex) { } }
-                // int.Parse has no try around it, so a NULL or non-numeric day count throws and
-                // stops the whole report.
-                if (item["CantidadDiasAutorizadosDestinacionSuspensiva"] != null)
+                // int.Parse has no try around it, so a non-numeric day count throws and stops the
+                // whole report.
+                if (item["CantidadDiasAutorizadosDestinacionSuspensiva"] != DBNull.Value)
                 { Despacho.CantidadDiasAutorizadosDestinacionSuspensiva = int.Parse(item["CantidadDiasAutorizadosDestinacionSuspensiva"].ToString()); }
                 if (item["FechaVencimientoDestinacionSuspensiva"] != null)
                 { try { string Fecha = item["FechaVencimientoDestinacionSuspensiva"].ToString(); Despacho.FechaVencimiento = DateTime.Parse(Fecha); } catch (System.Exception ex) { } }
-                if (item["CantidadDiasProrrogaDestinacionSuspensiva"] != null)
+                if (item["CantidadDiasProrrogaDestinacionSuspensiva"] != DBNull.Value)
                 { Despacho.CantidadDiasProrrogaDestinacionSuspensiva = int.Parse(item["CantidadDiasProrrogaDestinacionSuspensiva"].ToString()); }
                 if (item["MotivoDestinacionSuspensiva"] != null) Despacho.MotivoSuspensiva = item["MotivoDestinacionSuspensiva"].ToString();
 
@@ -735,7 +739,7 @@ namespace Privenex.Despachos.Datos.DA
                 if (Despacho.CantidadDiasAutorizadosDestinacionSuspensiva != null) CantidadDiasVencimiento = Despacho.CantidadDiasAutorizadosDestinacionSuspensiva.Value;
                 // An extension of 0 or null leaves CantidadDiasVencimientoProrroga at 0, so no
                 // extended date is set.
-                if (Despacho.CantidadDiasProrrogaDestinacionSuspensiva != null && Despacho.CantidadDiasProrrogaDestinacionSuspensiva != 0) CantidadDiasVencimientoProrroga = Despacho.CantidadDiasAutorizadosDestinacionSuspensiva.Value + Despacho.CantidadDiasProrrogaDestinacionSuspensiva.Value;
+                if (Despacho.CantidadDiasProrrogaDestinacionSuspensiva != null && Despacho.CantidadDiasProrrogaDestinacionSuspensiva != 0) CantidadDiasVencimientoProrroga = CantidadDiasVencimiento + Despacho.CantidadDiasProrrogaDestinacionSuspensiva.Value;
                 if (Despacho.FechaOficializacion != null)
                 {
                     // Without a value in CantidadDiasAutorizadosDestinacionSuspensiva, the expiry
@@ -756,8 +760,8 @@ namespace Privenex.Despachos.Datos.DA
 
         /// <summary>
         /// Builds the operations report. Amounts, package counts and weights are parsed to double
-        /// with the current culture. These parses have no try, so a NULL value throws for the whole
-        /// report.
+        /// with the current culture. These parses have no try, so a non-numeric value throws for the
+        /// whole report.
         /// </summary>
         public static List<DespachoOperacionesViewLista> SeleccionarReporteOperaciones(List<string> NrosDespacho, int? Pagina, int? TamañoPagina)
         {
@@ -788,13 +792,13 @@ namespace Privenex.Despachos.Datos.DA
                 if (item["Pais"] != null) Despacho.Pais = item["Pais"].ToString();
                 if (item["CondicionVenta"] != null) Despacho.CondicionVenta = item["CondicionVenta"].ToString();
                 if (item["DivisaFOB"] != null) Despacho.DivisaFOB = item["DivisaFOB"].ToString();
-                if (item["MontoFOB"] != null) Despacho.MontoFOB = double.Parse(item["MontoFOB"].ToString());
-                if (item["MontoFOBTotDol"] != null) Despacho.FOBDolares = double.Parse(item["MontoFOBTotDol"].ToString());
-                if (item["BaseImponible"] != null) Despacho.BaseImponible = double.Parse(item["BaseImponible"].ToString());
+                if (item["MontoFOB"] != DBNull.Value) Despacho.MontoFOB = double.Parse(item["MontoFOB"].ToString());
+                if (item["MontoFOBTotDol"] != DBNull.Value) Despacho.FOBDolares = double.Parse(item["MontoFOBTotDol"].ToString());
+                if (item["BaseImponible"] != DBNull.Value) Despacho.BaseImponible = double.Parse(item["BaseImponible"].ToString());
                 if (item["DivisaFlete"] != null) Despacho.DivisaFlete = item["DivisaFlete"].ToString();
-                if (item["MontoFlete"] != null) Despacho.MontoFlete = double.Parse(item["MontoFlete"].ToString());
+                if (item["MontoFlete"] != DBNull.Value) Despacho.MontoFlete = double.Parse(item["MontoFlete"].ToString());
                 if (item["DivisaSeguro"] != null) Despacho.DivisaSeguro = item["DivisaSeguro"].ToString();
-                if (item["MontoSeguro"] != null) Despacho.MontoSeguro = double.Parse(item["MontoSeguro"].ToString());
+                if (item["MontoSeguro"] != DBNull.Value) Despacho.MontoSeguro = double.Parse(item["MontoSeguro"].ToString());
                 if (item["MedioTransporte"] != null) Despacho.MedioTransporte = item["MedioTransporte"].ToString();
                 if (item["NroGuia"] != null) Despacho.Guia = item["NroGuia"].ToString();
                 if (item["CodigoDeposito"] != null) Despacho.DepositoLugarGiro = item["CodigoDeposito"].ToString();
@@ -810,8 +814,8 @@ namespace Privenex.Despachos.Datos.DA
                 if (item["FechaDigitalizacion"] != null)
                 { try { string Fecha = item["FechaDigitalizacion"].ToString(); Despacho.FechaDigitalizacion = DateTime.Parse(Fecha); } catch (System.Exception ex) { } }
                 if (item["NroRegManifiesto"] != null) Despacho.Manifiesto = item["NroRegManifiesto"].ToString();
-                if (item["CantidadBultos"] != null) Despacho.Bultos = double.Parse(item["CantidadBultos"].ToString());
-                if (item["PesoBrutoBultos"] != null) Despacho.PesoBultosSIM = double.Parse(item["PesoBrutoBultos"].ToString());
+                if (item["CantidadBultos"] != DBNull.Value) Despacho.Bultos = double.Parse(item["CantidadBultos"].ToString());
+                if (item["PesoBrutoBultos"] != DBNull.Value) Despacho.PesoBultosSIM = double.Parse(item["PesoBrutoBultos"].ToString());
                 if (item["CodigoCanal"] != null) Despacho.Canal = item["CodigoCanal"].ToString();
                 if (item["EstadoDeclaracion"] != null) Despacho.Estado = item["EstadoDeclaracion"].ToString();
                 if (item["CompradorVendedor"] != null) Despacho.VendedorCliente = item["CompradorVendedor"].ToString();
