@@ -38,9 +38,9 @@ namespace Privenex.Despachos.Datos.DA
 		{
 			using (IDbConnection db = new SqlConnection(ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString))
 			{
-				// Handles at most 100 pending rows per call. A row counts as pending while
-				// TransferidoDespacho is null, so repeated calls work through the backlog.
-				List<FechaFacturacionPendienteView> FechasFacturacion = db.Query<FechaFacturacionPendienteView>("select top 100 * from FechasFacturacionPendientes where TransferidoDespacho is null").ToList();
+				// Handles every pending row on each call. A row counts as pending while
+				// TransferidoDespacho is null, so rows that fail are retried on later calls.
+				List<FechaFacturacionPendienteView> FechasFacturacion = db.Query<FechaFacturacionPendienteView>("select * from FechasFacturacionPendientes where TransferidoDespacho is null").ToList();
 
 				LogsUtils.Loguear("Actualizando " + FechasFacturacion.Count.ToString() + " fechas de facturacion", TipoLogEnum.Information);
 
