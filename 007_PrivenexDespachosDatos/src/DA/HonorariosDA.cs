@@ -49,9 +49,9 @@ namespace Privenex.Despachos.Datos.DA
 
 
 
-            // The null checks are always true because NULL arrives as DBNull, so Convert throws on
-            // NULL numeric and date columns. Only the two range columns are guarded by their
-            // empty-string check.
+            // The plain null checks are always true because NULL arrives as DBNull, so Convert throws on
+            // NULL numeric columns checked only that way. The two range columns are guarded by their
+            // empty-string check, and the price, audit, id and date columns by a DBNull check.
             if (Ds.Tables[0].Rows[0]["Generadorid"] != null) { HonEscala.Generadorid = Convert.ToInt32(Ds.Tables[0].Rows[0]["Generadorid"]); }
 
             // The empty-string check catches DBNull, which turns into "", so a NULL lower or upper
@@ -64,29 +64,29 @@ namespace Privenex.Despachos.Datos.DA
 
             if (Ds.Tables[0].Rows[0]["Porcentaje"] != null) { HonEscala.Porcentaje = Convert.ToDecimal(Ds.Tables[0].Rows[0]["Porcentaje"]); }
 
-            if (Ds.Tables[0].Rows[0]["PrecioMinimo"] != null ) {HonEscala.PrecioMinimo = Convert.ToDecimal(Ds.Tables[0].Rows[0]["PrecioMinimo"]); }
+            if (Ds.Tables[0].Rows[0]["PrecioMinimo"] != DBNull.Value ) {HonEscala.PrecioMinimo = Convert.ToDecimal(Ds.Tables[0].Rows[0]["PrecioMinimo"]); }
 
-            if (Ds.Tables[0].Rows[0]["PrecioMaximo"] != null ) {HonEscala.PrecioMaximo = Convert.ToDecimal(Ds.Tables[0].Rows[0]["PrecioMaximo"]); }
+            if (Ds.Tables[0].Rows[0]["PrecioMaximo"] != DBNull.Value ) {HonEscala.PrecioMaximo = Convert.ToDecimal(Ds.Tables[0].Rows[0]["PrecioMaximo"]); }
 
-            if (Ds.Tables[0].Rows[0]["Creadopor"] != null){HonEscala.Creadopor = Convert.ToInt32(Ds.Tables[0].Rows[0]["Creadopor"]);}
+            if (Ds.Tables[0].Rows[0]["Creadopor"] != DBNull.Value){HonEscala.Creadopor = Convert.ToInt32(Ds.Tables[0].Rows[0]["Creadopor"]);}
 
-            if (Ds.Tables[0].Rows[0]["Creadoel"] != null){HonEscala.Creadoel = Convert.ToDateTime(Ds.Tables[0].Rows[0]["Creadoel"]);}
+            if (Ds.Tables[0].Rows[0]["Creadoel"] != DBNull.Value){HonEscala.Creadoel = Convert.ToDateTime(Ds.Tables[0].Rows[0]["Creadoel"]);}
 
-            if (Ds.Tables[0].Rows[0]["Modificadopor"] != null) {HonEscala.Modificadopor = Convert.ToInt32(Ds.Tables[0].Rows[0]["Modificadopor"]); }
+            if (Ds.Tables[0].Rows[0]["Modificadopor"] != DBNull.Value) {HonEscala.Modificadopor = Convert.ToInt32(Ds.Tables[0].Rows[0]["Modificadopor"]); }
 
-            if (Ds.Tables[0].Rows[0]["Modificadoel"] != null){ HonEscala.Modificadoel = Convert.ToDateTime(Ds.Tables[0].Rows[0]["Modificadoel"]); }
+            if (Ds.Tables[0].Rows[0]["Modificadoel"] != DBNull.Value){ HonEscala.Modificadoel = Convert.ToDateTime(Ds.Tables[0].Rows[0]["Modificadoel"]); }
 
-            if (Ds.Tables[0].Rows[0]["IdServicio"] != null){HonEscala.IdServicio = Convert.ToInt32(Ds.Tables[0].Rows[0]["IdServicio"]); }
+            if (Ds.Tables[0].Rows[0]["IdServicio"] != DBNull.Value){HonEscala.IdServicio = Convert.ToInt32(Ds.Tables[0].Rows[0]["IdServicio"]); }
 
-            if (Ds.Tables[0].Rows[0]["IdBaseCalculo"] != null){ HonEscala.IdBaseCalculo = Convert.ToInt32(Ds.Tables[0].Rows[0]["IdBaseCalculo"]); }
+            if (Ds.Tables[0].Rows[0]["IdBaseCalculo"] != DBNull.Value){ HonEscala.IdBaseCalculo = Convert.ToInt32(Ds.Tables[0].Rows[0]["IdBaseCalculo"]); }
 
-            if (Ds.Tables[0].Rows[0]["IdModeloOperacion"] != null){HonEscala.IdModeloOperacion = Convert.ToInt32(Ds.Tables[0].Rows[0]["IdModeloOperacion"]); }
+            if (Ds.Tables[0].Rows[0]["IdModeloOperacion"] != DBNull.Value){HonEscala.IdModeloOperacion = Convert.ToInt32(Ds.Tables[0].Rows[0]["IdModeloOperacion"]); }
 
             if (Ds.Tables[0].Rows[0]["Observaciones"] != null) {HonEscala.Observaciones = Convert.ToString(Ds.Tables[0].Rows[0]["Observaciones"]);}
 
-            if (Ds.Tables[0].Rows[0]["Fecha_Desde"] != null){HonEscala.Fecha_Desde = Convert.ToDateTime(Ds.Tables[0].Rows[0]["Fecha_Desde"]);}
+            if (Ds.Tables[0].Rows[0]["Fecha_Desde"] != DBNull.Value){HonEscala.Fecha_Desde = Convert.ToDateTime(Ds.Tables[0].Rows[0]["Fecha_Desde"]);}
 
-            if (Ds.Tables[0].Rows[0]["Fecha_Hasta"] != null){HonEscala.Fecha_Hasta = Convert.ToDateTime(Ds.Tables[0].Rows[0]["Fecha_Hasta"]);}
+            if (Ds.Tables[0].Rows[0]["Fecha_Hasta"] != DBNull.Value){HonEscala.Fecha_Hasta = Convert.ToDateTime(Ds.Tables[0].Rows[0]["Fecha_Hasta"]);}
 
             if (Ds.Tables[0].Rows[0]["Empresa"] != null){HonEscala.Empresa = Convert.ToString(Ds.Tables[0].Rows[0]["Empresa"]);}
 
