@@ -13,8 +13,8 @@ namespace Privenex.Despachos.Datos.DA
     public static class ReintegroDA
     {
         /// <summary>
-        /// Paginador is dereferenced without a check, so despite the null default, a null value
-        /// throws. NrosDespacho and Aduanas are accepted but never sent to the procedure.
+        /// When Paginador is null, the paging parameters are omitted and the procedure's defaults
+        /// apply. NrosDespacho and Aduanas are accepted but never sent to the procedure.
         /// </summary>
         public static List<ReintegroViewLista> Seleccionar(List<string> NrosDespacho = null, List<string> ImpoExpo = null, List<string> Despachantes = null, List<string> Aduanas = null, Paginador Paginador = null)
         {
@@ -31,8 +31,11 @@ namespace Privenex.Despachos.Datos.DA
             {
                 Parametros.Add(new SqlParameter { ParameterName = "ImpoExpo", Value = String.Join(",", ImpoExpo), Direction = ParameterDirection.Input });
             }
-            Parametros.Add(new SqlParameter { ParameterName = "Pagina", Value = Paginador.Pagina, Direction = ParameterDirection.Input });
-            Parametros.Add(new SqlParameter { ParameterName = "TamañoPagina", Value = Paginador.TamañoPagina, Direction = ParameterDirection.Input });
+            if (Paginador != null)
+            {
+                Parametros.Add(new SqlParameter { ParameterName = "Pagina", Value = Paginador.Pagina, Direction = ParameterDirection.Input });
+                Parametros.Add(new SqlParameter { ParameterName = "TamañoPagina", Value = Paginador.TamañoPagina, Direction = ParameterDirection.Input });
+            }
             BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
 
             DataSet ds = BaseDatosUtils.EjecutarStoredProcedure("SeleccionarReintegros", Parametros, true);
