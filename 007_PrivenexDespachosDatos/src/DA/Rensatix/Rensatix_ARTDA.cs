@@ -170,9 +170,8 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
 
                 // An insert happens only when the dispatch number is present, no item with this
                 // number exists yet, and the dispatch header exists. Every other case goes to
-                // Actualizar. int.Parse throws on a non-numeric NARTEXT, and that ends the whole
-                // run.
-                if (item.NroDespacho != null && ItemDA.Seleccionar(item.NroDespacho, int.Parse(item.NARTEXT)).Count()==0 && Despacho_Caratula.DespachoDA.Existe(item.NroDespacho))
+                // Actualizar, including a non-numeric NARTEXT.
+                if (item.NroDespacho != null && int.TryParse(item.NARTEXT, out int nroItem) && ItemDA.Seleccionar(item.NroDespacho, nroItem).Count()==0 && Despacho_Caratula.DespachoDA.Existe(item.NroDespacho))
                     ItemDA.Insertar(i);
                 else
                     ItemDA.Actualizar(i);
@@ -312,9 +311,9 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
                 i.NroDespacho = item.IDDT;
 
 
-                // Same insert-or-update rule as the local variant, keyed on IDDT. A non-numeric
-                // NARTEXT throws and stops the batch.
-                if (item.IDDT != null && ItemDA.Seleccionar(item.IDDT, int.Parse(item.NARTEXT)).Count() == 0 && Despacho_Caratula.DespachoDA.Existe(item.IDDT))
+                // Same insert-or-update rule as the local variant, keyed on IDDT, including a
+                // non-numeric NARTEXT.
+                if (item.IDDT != null && int.TryParse(item.NARTEXT, out int nroItem) && ItemDA.Seleccionar(item.IDDT, nroItem).Count() == 0 && Despacho_Caratula.DespachoDA.Existe(item.IDDT))
                     ItemDA.Insertar(i);
                 else
                     ItemDA.Actualizar(i);
