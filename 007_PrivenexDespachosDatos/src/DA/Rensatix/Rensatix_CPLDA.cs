@@ -39,12 +39,13 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
                 {
                     // Rows whose dispatch is missing or unknown are still marked transferred below
                     // and are never retried.
-                    if (Rensatix_CPL.NroDespacho!=null && DespachoDA.Existe(Rensatix_CPL.NroDespacho))
+                    int nart;
+                    if (Rensatix_CPL.NroDespacho!=null && int.TryParse(Rensatix_CPL.NART, out nart) && DespachoDA.Existe(Rensatix_CPL.NroDespacho))
                     {
                         bool ic = true;
                         // Article number 0 means header-level information. A non-numeric NART
-                        // throws and stops the whole run.
-                        if (int.Parse(Rensatix_CPL.NART) == 0)
+                        // skips the row, which is still marked below.
+                        if (nart == 0)
                         {
                             //la informacion complementaria es de Cabecera
                           
