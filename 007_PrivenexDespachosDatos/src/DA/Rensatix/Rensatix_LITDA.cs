@@ -40,7 +40,7 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
             {
                 // ACTUALIZAR LIQUI
 
-                List<string> despachos = db.Query<string>("select distinct top 1000 NroDespacho from Rensatix_LIT where FechaTransferido is null order by nroDespacho desc").ToList();
+                List<string> despachos = db.Query<string>("select distinct NroDespacho from Rensatix_LIT where FechaTransferido is null order by nroDespacho desc").Where(x => DespachoDA.Existe(x)).Take(1000).ToList();
 
                 foreach (var NroDespacho in despachos)
                 {
