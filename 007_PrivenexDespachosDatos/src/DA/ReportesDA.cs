@@ -38,8 +38,8 @@ namespace Privenex.Despachos.Datos.DA
                     ("Reportes_OperacionesPorDiaMes",
                     new
                     {
-                        ClientesDespachante = String.Join(",", CuitsDespachantes.ToArray()),
-                        ClientesImpoExpo = String.Join(",", CuitsImpoExpo.ToArray())
+                        ClientesDespachante = String.Join(",", (CuitsDespachantes ?? new List<string>()).ToArray()),
+                        ClientesImpoExpo = String.Join(",", (CuitsImpoExpo ?? new List<string>()).ToArray())
                     }, commandType: CommandType.StoredProcedure).ToList();
 
             }
@@ -63,8 +63,8 @@ namespace Privenex.Despachos.Datos.DA
                     ("Reportes_OperacionesPorAño",
                     new
                     {
-                        ClientesDespachante = String.Join(",", CuitsDespachantes.ToArray()),
-                        ClientesImpoExpo = String.Join(",", CuitsImpoExpo.ToArray())
+                        ClientesDespachante = String.Join(",", (CuitsDespachantes ?? new List<string>()).ToArray()),
+                        ClientesImpoExpo = String.Join(",", (CuitsImpoExpo ?? new List<string>()).ToArray())
                     }, commandType: CommandType.StoredProcedure).ToList();
 
             }
@@ -88,8 +88,8 @@ namespace Privenex.Despachos.Datos.DA
                     ("Reportes_OperacionesPorDespachante",
                     new
                     {
-                        ClientesDespachante = String.Join(",", CuitsDespachantes.ToArray()),
-                        ClientesImpoExpo = String.Join(",", CuitsImpoExpo.ToArray())
+                        ClientesDespachante = String.Join(",", (CuitsDespachantes ?? new List<string>()).ToArray()),
+                        ClientesImpoExpo = String.Join(",", (CuitsImpoExpo ?? new List<string>()).ToArray())
                     }, commandType: CommandType.StoredProcedure).ToList();
 
             }
@@ -115,8 +115,8 @@ namespace Privenex.Despachos.Datos.DA
                     ("Reportes_OperacionesDiasDigitalizacion",
                     new
                     {
-                        ClientesDespachante = String.Join(",", CuitsDespachantes.ToArray()),
-                        ClientesImpoExpo = String.Join(",", CuitsImpoExpo.ToArray())
+                        ClientesDespachante = String.Join(",", (CuitsDespachantes ?? new List<string>()).ToArray()),
+                        ClientesImpoExpo = String.Join(",", (CuitsImpoExpo ?? new List<string>()).ToArray())
                     }, commandType: CommandType.StoredProcedure).ToList();
 
             }
@@ -176,15 +176,15 @@ namespace Privenex.Despachos.Datos.DA
             parametros.Add(new SqlParameter
             { ParameterName = "IdentificadorPropio", Value = IdentificadorPropio, Direction = ParameterDirection.Input });
             parametros.Add(new SqlParameter
-            { ParameterName = "Aduanas", Value = Aduanas, Direction = ParameterDirection.Input });
+            { ParameterName = "Aduanas", Value = Aduanas == null ? null : String.Join(",", Aduanas.ToArray()), Direction = ParameterDirection.Input });
             parametros.Add(new SqlParameter
-            { ParameterName = "ImpoExpo", Value = ImpoExpo, Direction = ParameterDirection.Input });
+            { ParameterName = "ImpoExpo", Value = ImpoExpo == null ? null : String.Join(",", ImpoExpo.ToArray()), Direction = ParameterDirection.Input });
             parametros.Add(new SqlParameter
-            { ParameterName = "Despachantes", Value = NrosDespacho, Direction = ParameterDirection.Input });
+            { ParameterName = "Despachantes", Value = Despachantes == null ? null : String.Join(",", Despachantes.ToArray()), Direction = ParameterDirection.Input });
             parametros.Add(new SqlParameter
             { ParameterName = "DocumentoTransporte", Value = DocumentoTransporte, Direction = ParameterDirection.Input });
             parametros.Add(new SqlParameter
-            { ParameterName = "Destinaciones", Value = NrosDespacho, Direction = ParameterDirection.Input });
+            { ParameterName = "Destinaciones", Value = Destinaciones == null ? null : String.Join(",", Destinaciones.ToArray()), Direction = ParameterDirection.Input });
             parametros.Add(new SqlParameter
             { ParameterName = "MarcaBulto", Value = MarcaBulto, Direction = ParameterDirection.Input });
             // IncluirDJAI is sent as the string "1" or "0", not as a bit value.
@@ -195,15 +195,15 @@ namespace Privenex.Despachos.Datos.DA
             parametros.Add(new SqlParameter
             { ParameterName = "FechaOficializacionHasta", Value = FechaOficializacionHasta, Direction = ParameterDirection.Input });
             parametros.Add(new SqlParameter
-            { ParameterName = "FechaReadyDesde datetime", Value = FechaReadyDesde, Direction = ParameterDirection.Input });
+            { ParameterName = "FechaReadyDesde", Value = FechaReadyDesde, Direction = ParameterDirection.Input });
             parametros.Add(new SqlParameter
-            { ParameterName = "FechaReadyHasta datetime", Value = FechaReadyHasta, Direction = ParameterDirection.Input });
+            { ParameterName = "FechaReadyHasta", Value = FechaReadyHasta, Direction = ParameterDirection.Input });
             
         // Paging values come from the Paginador, so the procedure returns only the requested page.
         parametros.Add(new SqlParameter
-            { ParameterName = "Pagina", Value = Paginador.Pagina, Direction = ParameterDirection.Input });
+            { ParameterName = "Pagina", Value = Paginador != null ? (object)Paginador.Pagina : null, Direction = ParameterDirection.Input });
             parametros.Add(new SqlParameter
-            { ParameterName = "TamañoPagina", Value = Paginador.TamañoPagina, Direction = ParameterDirection.Input });
+            { ParameterName = "TamañoPagina", Value = Paginador != null ? (object)Paginador.TamañoPagina : null, Direction = ParameterDirection.Input });
 
             // This sets a static connection string on the shared helper, which also affects any
             // later BaseDatosUtils call made from elsewhere.
