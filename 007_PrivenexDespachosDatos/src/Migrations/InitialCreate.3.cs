@@ -48,7 +48,7 @@ namespace Privenex.Despachos.Datos.Migrations
                         IN_BACK = c.String(),
                         TX_DETALLE = c.String(),
                         TX_OBSERVACION_ARTICULO = c.String(),
-                        TX_USUARIO_CONSOLIDA = c.Boolean(nullable: false),
+                        TX_USUARIO_CONSOLIDA = c.String(),
                         TMS_CONSOLIDADO = c.DateTime(),
                     })
                 .PrimaryKey(t => t.ID);
