@@ -319,6 +319,7 @@ namespace Privenex.Despachos.Datos.Migrations
             AlterColumn("dbo.Despacho_SICOM", "Cantidad_Despacho", c => c.Int());
             AlterColumn("dbo.Orden_Cargue_Para_Sicom_Glp", "Cantidad_Orden", c => c.Int(nullable: false));
             AlterColumn("dbo.TRM", "TRM_Valor", c => c.Int());
+            AlterColumn("dbo.Pedido_BaseOperativa_Detalle", "Pedido_VolumenAPresupuestar", c => c.Int());
             AlterColumn("dbo.Pedido_BaseOperativa_Detalle", "Pedido_VolumenPresupuestado", c => c.Int());
             AlterColumn("dbo.Pedido_BaseOperativa_Detalle", "Pedido_VolumenPresupuestadoCR", c => c.Int());
             AlterColumn("dbo.Pedido_BaseOperativa_Detalle", "Pedido_VolumenFacturado", c => c.Int(nullable: false));
