@@ -11,15 +11,16 @@ namespace Privenex.Despachos.Datos.Migrations
         public override void Up()
         {
             // The table name has no schema prefix, so it goes into the migration's default schema.
-            // No primary key is declared here. Id_TransaccionDetalle is an identity column, so the
-            // database generates its values instead of taking the detail id supplied on insert.
+            // The primary key is the pair of ids. Id_TransaccionDetalle is not an identity column,
+            // so the database takes the detail id supplied on insert.
             CreateTable(
                 "DETALLE_FA_PROGRAMACION",
                 c => new
                     {
-                        Id_TransaccionDetalle = c.Int(nullable: false, identity: true),
+                        Id_TransaccionDetalle = c.Int(nullable: false),
                         Id_Programacion = c.Int(nullable: false),
-                    });
+                    })
+                .PrimaryKey(t => new { t.Id_TransaccionDetalle, t.Id_Programacion });
             // Each AlterColumn replaces the whole column definition. No nullable argument is
             // passed, so every altered column will accept null. Code that reads these values must
             // handle null where it once got a number. The new type is double, which is binary
