@@ -32,16 +32,22 @@ namespace Privenex.Despachos.Datos.MoaDA
 
             using (var conn = new SqlConnection(ConnectionString.Despachos()))
             {
-                // The copy replaces the table's contents: all rows go first, so an empty source
-                // leaves SaldosSubtotales empty.
-                conn.Query("delete from SaldosSubtotales");
-
-                foreach (MOA_DepositosAfectacionesSaldoALaFecha d in DepositosAfectacionesSaldoALaFecha)
+                conn.Open();
+                using (var tx = conn.BeginTransaction())
                 {
-                    // One insert per source row. Saldo comes from ObtenerSaldo() rather than a
-                    // stored column, and cuitImEx lands in CuitImportadorExportador.
-                    conn.Query("insert into SaldosSubtotales (CuitImportadorExportador,CuitDespachante,Aduana, NroBono, Moneda, Saldo, TipoReg, FechaModificado)" +
-                        "values(@CuitImportadorExportador,@CuitDespachante, @Aduana, @NroBono, @Moneda, @Saldo, @TipoReg, @FechaModificado)", new { CuitImportadorExportador = d.cuitImEx, CuitDespachante = d.cuitDsp, Aduana = d.aduana, NroBono = d.NroBono, Moneda = d.moneda, Saldo = d.ObtenerSaldo(), TipoReg = d.TipoReg, FechaModificado = d.FechaModificado});
+                    // The copy replaces the table's contents: all rows go first, so an empty source
+                    // leaves SaldosSubtotales empty.
+                    conn.Query("delete from SaldosSubtotales", transaction: tx);
+
+                    foreach (MOA_DepositosAfectacionesSaldoALaFecha d in DepositosAfectacionesSaldoALaFecha)
+                    {
+                        // One insert per source row. Saldo comes from ObtenerSaldo() rather than a
+                        // stored column, and cuitImEx lands in CuitImportadorExportador.
+                        conn.Query("insert into SaldosSubtotales (CuitImportadorExportador,CuitDespachante,Aduana, NroBono, Moneda, Saldo, TipoReg, FechaModificado)" +
+                            "values(@CuitImportadorExportador,@CuitDespachante, @Aduana, @NroBono, @Moneda, @Saldo, @TipoReg, @FechaModificado)", new { CuitImportadorExportador = d.cuitImEx, CuitDespachante = d.cuitDsp, Aduana = d.aduana, NroBono = d.NroBono, Moneda = d.moneda, Saldo = d.ObtenerSaldo(), TipoReg = d.TipoReg, FechaModificado = d.FechaModificado}, tx);
+                    }
+
+                    tx.Commit();
                 }
             }
         }
