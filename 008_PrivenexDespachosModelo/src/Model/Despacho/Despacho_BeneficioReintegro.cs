@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
 
 namespace Privenex.Despachos.Modelo.Model.Despacho
 {
@@ -25,8 +26,8 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
 
         /// <summary>
         /// Copies one response record. A numeric field that float.Parse rejects, including a null
-        /// one, leaves its property null while the other fields are still copied. Parsing follows
-        /// the current culture, so the decimal separator depends on the machine's locale settings.
+        /// one, leaves its property null while the other fields are still copied. Parsing uses
+        /// the invariant culture, so the decimal separator is a dot on every machine.
         /// </summary>
         public Despacho_BeneficioReintegro(GarneRen.General.Entidades.RET.BeneficioReintegroRET RET, string NroDespacho)
         {
@@ -34,11 +35,11 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
             this.NroDespacho = NroDespacho;
             this.NroLinea = RET.NRO_LINEA;
             this.CodigoConcepto = RET.CODIGO_CONCEPTO;
-            try { this.CoeficienteAplicado = float.Parse(RET.COEFICIENTE_APLICADO); }
+            try { this.CoeficienteAplicado = float.Parse(RET.COEFICIENTE_APLICADO, CultureInfo.InvariantCulture); }
             catch (Exception ex) { }
-            try { this.MontoBase = float.Parse(RET.MONTO_BASE); }
+            try { this.MontoBase = float.Parse(RET.MONTO_BASE, CultureInfo.InvariantCulture); }
             catch (Exception ex) { }
-            try { this.Monto = float.Parse(RET.MONTO); }
+            try { this.Monto = float.Parse(RET.MONTO, CultureInfo.InvariantCulture); }
             catch (Exception ex) { }
             // NroDespacho is assigned a second time here with the same value it received at the
             // start.
@@ -158,10 +159,10 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
 
             this.NroDespacho = NroDespacho;
             NroLinea = RET.NRO_LINEA;
-            try { this.CantidadBultosDeclarados = float.Parse(RET.CANTIDAD_BULTOS_DECLARADOS); }
+            try { this.CantidadBultosDeclarados = float.Parse(RET.CANTIDAD_BULTOS_DECLARADOS, CultureInfo.InvariantCulture); }
             catch (Exception ex) { }
             this.UnidadMedida = RET.UNIDAD_MEDIDA;
-            try { this.CantidadUnidadMedida = float.Parse(RET.CANTIDAD_UNIDAD_MEDIDA); }
+            try { this.CantidadUnidadMedida = float.Parse(RET.CANTIDAD_UNIDAD_MEDIDA, CultureInfo.InvariantCulture); }
             catch (Exception ex) { }
             this.NroBultos = RET.NRO_BULTOS;
             this.CodigoEmbalaje = RET.CODIGO_EMBALAJE;
@@ -272,7 +273,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
         {
             this.NroDespacho = NroDespacho;
             NroLinea = GarantiaRET.NRO_LINEA;
-            try { this.MontoAfectado = float.Parse(GarantiaRET.MONTO_AFECTADO); }
+            try { this.MontoAfectado = float.Parse(GarantiaRET.MONTO_AFECTADO, CultureInfo.InvariantCulture); }
             catch (Exception ex) { }
             CodigoMotivo = GarantiaRET.CODIGO_MOTIVO;
             NroGarantia = GarantiaRET.NRO_GARANTIA;
@@ -396,7 +397,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
             NroLinea = LiquidacionRET.NRO_LINEA;
             FechaVencimientoMotivo = LiquidacionRET.FECHA_VENCIMIENTO_MOTIVO;
             MotivoGarantia = LiquidacionRET.MOTIVO_GARANTIA;
-            try { this.MontoConcepto = float.Parse(LiquidacionRET.MONTO_CONCEPTO); }
+            try { this.MontoConcepto = float.Parse(LiquidacionRET.MONTO_CONCEPTO, CultureInfo.InvariantCulture); }
             catch (Exception ex) { }
             TipoObligacion = LiquidacionRET.TIPO_OBLIGACION;
             CodigoConcepto = LiquidacionRET.CODIGO_CONCEPTO;
@@ -427,14 +428,14 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
         {
             this.NroDespacho = NroDespacho;
             NroLinea = LiquidacionItemRET.NRO_LINEA;
-            try { this.BaseImponible = float.Parse(LiquidacionItemRET.BASE_IMPONIBLE); }
+            try { this.BaseImponible = float.Parse(LiquidacionItemRET.BASE_IMPONIBLE, CultureInfo.InvariantCulture); }
             catch (Exception ex) { }           
             MotivoGarantia = LiquidacionItemRET.MOTIVO_GARANTIA;
-            try { this.MontoConcepto = float.Parse(LiquidacionItemRET.MONTO_CONCEPTO); }
+            try { this.MontoConcepto = float.Parse(LiquidacionItemRET.MONTO_CONCEPTO, CultureInfo.InvariantCulture); }
             catch (Exception ex) { }
             TipoObligacion = LiquidacionItemRET.TIPO_OBLIGACION;
             CodigoConcepto = LiquidacionItemRET.CODIGO_CONCEPTO;
-            try { this.Coeficiente = float.Parse(LiquidacionItemRET.COEFICIENTE); }
+            try { this.Coeficiente = float.Parse(LiquidacionItemRET.COEFICIENTE, CultureInfo.InvariantCulture); }
             catch (Exception ex) { }           
 
         }
