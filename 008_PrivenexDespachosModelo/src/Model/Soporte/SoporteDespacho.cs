@@ -11,18 +11,17 @@ namespace Privenex.Despachos.Modelo.Model.Soporte
     public class SoporteDespacho : BaseTablaSoporte
     {
         /// <summary>
-        /// These members hide the base members. Code that reads the object as BaseTablaSoporte or
-        /// ITablaSoporte sees the base values, not these.
+        /// These members hide the base members and store their values in them, so code that reads
+        /// the object as BaseTablaSoporte or ITablaSoporte sees the same values.
         /// </summary>
-        public new string Tabla { get; set; }
-        public new IDictionary<string, object> FlagDefaultValue { get; set; }
-        public new int CountPendientes { get; set; }
-        public new IPseudoEnum FlagsGrupo { get; set; }
+        public new string Tabla { get { return base.Tabla; } set { base.Tabla = value; } }
+        public new IDictionary<string, object> FlagDefaultValue { get { return base.FlagDefaultValue; } set { base.FlagDefaultValue = value; } }
+        public new int CountPendientes { get { return base.CountPendientes; } set { base.CountPendientes = value; } }
+        public new IPseudoEnum FlagsGrupo { get { return base.FlagsGrupo; } set { base.FlagsGrupo = value; } }
 
         public SoporteDespacho()
         {
-            // This sets the hiding property declared here, so the base FlagsGrupo is not assigned
-            // by this constructor.
+            // This sets the hiding property declared here, which assigns the base FlagsGrupo.
             FlagsGrupo = new FlagsDespachoEnum();
         }
     }
