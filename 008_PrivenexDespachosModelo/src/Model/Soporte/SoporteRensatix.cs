@@ -12,17 +12,17 @@ namespace Privenex.Despachos.Modelo.Model.Soporte
     public class SoporteRensatix : BaseTablaSoporte
     {
         /// <summary>
-        /// These members hide the base members. Reads through BaseTablaSoporte or ITablaSoporte
-        /// return the base values instead.
+        /// Tabla, FlagDefaultValue, CountPendientes and FlagsGrupo store their values in the base
+        /// members, so reads through BaseTablaSoporte or ITablaSoporte see them.
         /// </summary>
-        public new string Tabla { get; set; }
-        public new IDictionary<string, object> FlagDefaultValue { get; set; }
-        public new int CountPendientes { get; set; }
-        public new IPseudoEnum FlagsGrupo { get; set; }
+        public new string Tabla { get { return base.Tabla; } set { base.Tabla = value; } }
+        public new IDictionary<string, object> FlagDefaultValue { get { return base.FlagDefaultValue; } set { base.FlagDefaultValue = value; } }
+        public new int CountPendientes { get { return base.CountPendientes; } set { base.CountPendientes = value; } }
+        public new IPseudoEnum FlagsGrupo { get { return base.FlagsGrupo; } set { base.FlagsGrupo = value; } }
 
         public SoporteRensatix()
         {
-            // This sets this class's own FlagsGrupo; the base property is untouched.
+            // This sets FlagsGrupo, which is stored in the base property.
             FlagsGrupo = new FlagsRensatixEnum();
         }
     }
