@@ -125,7 +125,7 @@ namespace Privenex.Despachos.Modelo.RET
             if (PESO_GUIA != null) {
                 try
                 {
-                    Model.PesoGuia = float.Parse(PESO_GUIA);
+                    Model.PesoGuia = float.Parse(PESO_GUIA, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception ex)
                 {
@@ -134,7 +134,7 @@ namespace Privenex.Despachos.Modelo.RET
             if (COTIZACION_PAGOS != null) {
                 try
                 {
-                    Model.CotizacionPagos = float.Parse(COTIZACION_PAGOS);
+                    Model.CotizacionPagos = float.Parse(COTIZACION_PAGOS, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception ex)
                 {
@@ -167,7 +167,7 @@ namespace Privenex.Despachos.Modelo.RET
             {
                 try
                 {
-                    Model.BaseImponible = float.Parse(BASE_IMPONIBLE);
+                    Model.BaseImponible = float.Parse(BASE_IMPONIBLE, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception ex)
                 {
@@ -177,7 +177,7 @@ namespace Privenex.Despachos.Modelo.RET
             {
                 try
                 {
-                    Model.MontoFOB = float.Parse(MONTO_FOB);
+                    Model.MontoFOB = float.Parse(MONTO_FOB, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception ex)
                 {
@@ -187,7 +187,7 @@ namespace Privenex.Despachos.Modelo.RET
             {
                 try
                 {
-                    Model.MontoFlete = float.Parse(MONTO_FLETE);
+                    Model.MontoFlete = float.Parse(MONTO_FLETE, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception ex)
                 {
@@ -197,7 +197,7 @@ namespace Privenex.Despachos.Modelo.RET
             {
                 try
                 {
-                    Model.MontoSeguro = float.Parse(MONTO_SEGURO);
+                    Model.MontoSeguro = float.Parse(MONTO_SEGURO, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception ex)
                 {
@@ -209,7 +209,7 @@ namespace Privenex.Despachos.Modelo.RET
             {
                 try
                 {
-                    Model.CantidadBultos = float.Parse(CANTIDAD_BULTOS);
+                    Model.CantidadBultos = float.Parse(CANTIDAD_BULTOS, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception ex)
                 {
@@ -219,7 +219,7 @@ namespace Privenex.Despachos.Modelo.RET
             {
                 try
                 {
-                    Model.PesoBrutoBultos = float.Parse(PESO_BRUTO_BULTOS);
+                    Model.PesoBrutoBultos = float.Parse(PESO_BRUTO_BULTOS, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception ex)
                 {
