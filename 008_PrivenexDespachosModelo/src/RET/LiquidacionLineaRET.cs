@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Serialization;
 
 namespace Privenex.Despachos.Modelo.RET
@@ -26,14 +27,14 @@ namespace Privenex.Despachos.Modelo.RET
             // TOTAL_A_PAGAR be read.
             try
             {
-                Model.TotalGarantizar = float.Parse(TOTAL_A_GARANTIZAR);
+                Model.TotalGarantizar = float.Parse(TOTAL_A_GARANTIZAR, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
             }
             try
             {
-                Model.TotalPagar = float.Parse(TOTAL_A_PAGAR);
+                Model.TotalPagar = float.Parse(TOTAL_A_PAGAR, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
