@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Serialization;
 
 namespace Privenex.Despachos.Modelo.RET
@@ -36,11 +37,11 @@ namespace Privenex.Despachos.Modelo.RET
             Model.Despacho.Despacho_Bultos d = new Model.Despacho.Despacho_Bultos();
             d.NroLinea = NRO_LINEA;
             // A missing or non-numeric value is swallowed, leaving the field at its default, so
-            // bad input never stops the conversion. float.Parse uses the current culture, so "1.5"
-            // may fail where the comma is the decimal mark.
-            try { d.CantidadBultosDeclarados = float.Parse(CANTIDAD_BULTOS_DECLARADOS); } catch (Exception) { }            
+            // bad input never stops the conversion. float.Parse uses the invariant culture, so "1.5"
+            // is read with the dot as the decimal mark whatever the current culture.
+            try { d.CantidadBultosDeclarados = float.Parse(CANTIDAD_BULTOS_DECLARADOS, CultureInfo.InvariantCulture); } catch (Exception) { }            
             d.UnidadMedida = UNIDAD_MEDIDA;
-            try { d.CantidadUnidadMedida = float.Parse(CANTIDAD_UNIDAD_MEDIDA); } catch (Exception) { }
+            try { d.CantidadUnidadMedida = float.Parse(CANTIDAD_UNIDAD_MEDIDA, CultureInfo.InvariantCulture); } catch (Exception) { }
             d.NroBultos = NRO_BULTOS;
             d.CodigoEmbalaje = CODIGO_EMBALAJE;
             d.NroDespacho = NroDespacho;
