@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml.Serialization;
 
 namespace Privenex.Despachos.Modelo.RET
@@ -26,11 +27,11 @@ namespace Privenex.Despachos.Modelo.RET
 
 
             Model.NroLinea = NRO_LINEA;
-            // float.Parse uses the current culture, so a decimal separator that does not match it
-            // throws. The empty catch then leaves PorcDistribucion at its default.
+            // float.Parse uses the invariant culture, matching the point decimals of the export. A value
+            // that does not parse throws. The empty catch then leaves PorcDistribucion at its default.
             try
             {
-                Model.PorcDistribucion = float.Parse(PORC_DISTRIBUCION);
+                Model.PorcDistribucion = float.Parse(PORC_DISTRIBUCION, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
