@@ -176,7 +176,7 @@ namespace Privenex.Despachos.Modelo.View.Bank
             {
                 return 8;
             }
-            else if (Estado.Trim().ToUpper() == "WSDEROOR")
+            else if (Estado.Trim().ToUpper() == "WSDERROR")
             {
                 return 9;
             }
