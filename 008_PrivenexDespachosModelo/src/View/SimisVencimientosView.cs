@@ -189,13 +189,12 @@ namespace Privenex.Despachos.Modelo.View
                 {
                     if (FechaIntervBloqueoBI05 != null && FechaIntervBloqueoBI05.Trim() != "")
                     {
-                        // Parts read as [0] day, [1] month, [2] year. The day part is cut to its
-                        // first four characters, which keeps "05 10:30" as "05 1" and makes
-                        // int.Parse throw; "05" has fewer than four characters, so Substring
-                        // throws too, and either way the catch leaves FechaInterv null.
+                        // Parts read as [0] day, [1] month, [2] year. The year part is cut to its
+                        // first four characters, so a time part after it, as in "2023 10:30", is
+                        // dropped.
                         var fecha = FechaIntervBloqueoBI05.Split('/');
-                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2]), int.Parse(fecha[1]), 
-                            int.Parse(fecha[0].Substring(0,4)));
+                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2].Substring(0,4)), int.Parse(fecha[1]), 
+                            int.Parse(fecha[0]));
                     }
 
                 }catch(Exception Ex) { }
@@ -224,8 +223,8 @@ namespace Privenex.Despachos.Modelo.View
                     if (FechaIntervBloqueoBI11 != null && FechaIntervBloqueoBI11.Trim() != "")
                     {
                         var fecha = FechaIntervBloqueoBI11.Split('/');
-                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2]), int.Parse(fecha[1]),
-                            int.Parse(fecha[0].Substring(0, 4)));
+                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2].Substring(0, 4)), int.Parse(fecha[1]),
+                            int.Parse(fecha[0]));
                     }
 
                 }
@@ -251,8 +250,8 @@ namespace Privenex.Despachos.Modelo.View
                     if (FechaIntervBloqueoBI15 != null && FechaIntervBloqueoBI15.Trim() != "")
                     {
                         var fecha = FechaIntervBloqueoBI15.Split('/');
-                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2]), int.Parse(fecha[1]),
-                            int.Parse(fecha[0].Substring(0, 4)));
+                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2].Substring(0, 4)), int.Parse(fecha[1]),
+                            int.Parse(fecha[0]));
                     }
 
                 }
@@ -278,8 +277,8 @@ namespace Privenex.Despachos.Modelo.View
                     if (FechaIntervBloqueoBI17 != null && FechaIntervBloqueoBI17.Trim() != "")
                     {
                         var fecha = FechaIntervBloqueoBI17.Split('/');
-                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2]), int.Parse(fecha[1]),
-                            int.Parse(fecha[0].Substring(0, 4)));
+                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2].Substring(0, 4)), int.Parse(fecha[1]),
+                            int.Parse(fecha[0]));
                     }
 
                 }
@@ -305,8 +304,8 @@ namespace Privenex.Despachos.Modelo.View
                     if (FechaIntervBloqueoBI18 != null && FechaIntervBloqueoBI18.Trim() != "")
                     {
                         var fecha = FechaIntervBloqueoBI18.Split('/');
-                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2]), int.Parse(fecha[1]),
-                            int.Parse(fecha[0].Substring(0, 4)));
+                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2].Substring(0, 4)), int.Parse(fecha[1]),
+                            int.Parse(fecha[0]));
                     }
 
                 }
@@ -333,8 +332,8 @@ namespace Privenex.Despachos.Modelo.View
                     if (FechaIntervBloqueoBI20 != null && FechaIntervBloqueoBI20.Trim() != "")
                     {
                         var fecha = FechaIntervBloqueoBI20.Split('/');
-                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2]), int.Parse(fecha[1]),
-                            int.Parse(fecha[0].Substring(0, 4)));
+                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2].Substring(0, 4)), int.Parse(fecha[1]),
+                            int.Parse(fecha[0]));
                     }
 
                 }
@@ -360,8 +359,8 @@ namespace Privenex.Despachos.Modelo.View
                     if (FechaIntervBloqueoBI30 != null && FechaIntervBloqueoBI30.Trim() != "")
                     {
                         var fecha = FechaIntervBloqueoBI30.Split('/');
-                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2]), int.Parse(fecha[1]),
-                            int.Parse(fecha[0].Substring(0, 4)));
+                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2].Substring(0, 4)), int.Parse(fecha[1]),
+                            int.Parse(fecha[0]));
                     }
 
                 }
@@ -387,8 +386,8 @@ namespace Privenex.Despachos.Modelo.View
                     if (FechaIntervBloqueoBI31 != null && FechaIntervBloqueoBI31.Trim() != "")
                     {
                         var fecha = FechaIntervBloqueoBI31.Split('/');
-                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2]), int.Parse(fecha[1]),
-                            int.Parse(fecha[0].Substring(0, 4)));
+                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2].Substring(0, 4)), int.Parse(fecha[1]),
+                            int.Parse(fecha[0]));
                     }
 
                 }
@@ -414,8 +413,8 @@ namespace Privenex.Despachos.Modelo.View
                     if (FechaIntervBloqueoBI32 != null && FechaIntervBloqueoBI32.Trim() != "")
                     {
                         var fecha = FechaIntervBloqueoBI32.Split('/');
-                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2]), int.Parse(fecha[1]),
-                            int.Parse(fecha[0].Substring(0, 4)));
+                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2].Substring(0, 4)), int.Parse(fecha[1]),
+                            int.Parse(fecha[0]));
                     }
 
                 }
@@ -442,8 +441,8 @@ namespace Privenex.Despachos.Modelo.View
                     if (FechaIntervBloqueoBI33 != null && FechaIntervBloqueoBI33.Trim() != "")
                     {
                         var fecha = FechaIntervBloqueoBI33.Split('/');
-                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2]), int.Parse(fecha[1]),
-                            int.Parse(fecha[0].Substring(0, 4)));
+                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2].Substring(0, 4)), int.Parse(fecha[1]),
+                            int.Parse(fecha[0]));
                     }
 
                 }
@@ -469,8 +468,8 @@ namespace Privenex.Despachos.Modelo.View
                     if (FechaIntervBloqueoBI34 != null && FechaIntervBloqueoBI34.Trim() != "")
                     {
                         var fecha = FechaIntervBloqueoBI34.Split('/');
-                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2]), int.Parse(fecha[1]),
-                            int.Parse(fecha[0].Substring(0, 4)));
+                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2].Substring(0, 4)), int.Parse(fecha[1]),
+                            int.Parse(fecha[0]));
                     }
 
                 }
@@ -497,8 +496,8 @@ namespace Privenex.Despachos.Modelo.View
                     if (FechaIntervBloqueoBI38 != null && FechaIntervBloqueoBI38.Trim() != "")
                     {
                         var fecha = FechaIntervBloqueoBI38.Split('/');
-                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2]), int.Parse(fecha[1]),
-                            int.Parse(fecha[0].Substring(0, 4)));
+                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2].Substring(0, 4)), int.Parse(fecha[1]),
+                            int.Parse(fecha[0]));
                     }
 
                 }
@@ -524,8 +523,8 @@ namespace Privenex.Despachos.Modelo.View
                     if (FechaIntervBloqueoBI39 != null && FechaIntervBloqueoBI39.Trim() != "")
                     {
                         var fecha = FechaIntervBloqueoBI39.Split('/');
-                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2]), int.Parse(fecha[1]),
-                            int.Parse(fecha[0].Substring(0, 4)));
+                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2].Substring(0, 4)), int.Parse(fecha[1]),
+                            int.Parse(fecha[0]));
                     }
 
                 }
@@ -551,8 +550,8 @@ namespace Privenex.Despachos.Modelo.View
                     if (FechaIntervBloqueoBI41 != null && FechaIntervBloqueoBI41.Trim() != "")
                     {
                         var fecha = FechaIntervBloqueoBI41.Split('/');
-                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2]), int.Parse(fecha[1]),
-                            int.Parse(fecha[0].Substring(0, 4)));
+                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2].Substring(0, 4)), int.Parse(fecha[1]),
+                            int.Parse(fecha[0]));
                     }
 
                 }
@@ -578,8 +577,8 @@ namespace Privenex.Despachos.Modelo.View
                     if (FechaIntervBloqueoBI48 != null && FechaIntervBloqueoBI48.Trim() != "")
                     {
                         var fecha = FechaIntervBloqueoBI48.Split('/');
-                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2]), int.Parse(fecha[1]),
-                            int.Parse(fecha[0].Substring(0, 4)));
+                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2].Substring(0, 4)), int.Parse(fecha[1]),
+                            int.Parse(fecha[0]));
                     }
 
                 }
@@ -605,8 +604,8 @@ namespace Privenex.Despachos.Modelo.View
                     if (FechaIntervBloqueoBI55 != null && FechaIntervBloqueoBI55.Trim() != "")
                     {
                         var fecha = FechaIntervBloqueoBI55.Split('/');
-                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2]), int.Parse(fecha[1]),
-                            int.Parse(fecha[0].Substring(0, 4)));
+                        bloqueo.FechaInterv = new DateTime(int.Parse(fecha[2].Substring(0, 4)), int.Parse(fecha[1]),
+                            int.Parse(fecha[0]));
                     }
 
                 }
