@@ -166,7 +166,7 @@ namespace Privenex.SetiUploader.HtmlParser
                 else
                 {
                     // otherwise the < is just regular text
-                    chRet = AdvanceCurrentChar();
+                    chRet = '<';
                 }
             }
             else
