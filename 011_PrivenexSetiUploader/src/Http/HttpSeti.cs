@@ -157,7 +157,7 @@ namespace Privenex.SetiUploader.Http
             {
                 // The ticket-2 address is built by joining several string pieces together.
                 _urlGetTicket2 = "https://seti.afip.gob.ar/setiweb/DisplayTicket.do?dispatch=displayTicketFromSession&maxresultsuserselect=1" +
-                              "framedCollectionName=framedCollectionDjFromSession" +
+                              "&framedCollectionName=framedCollectionDjFromSession" +
                               "&pager=paginadorDjFromSession" +
                               "&framedCollection=PresentacionPago";
 
@@ -165,7 +165,7 @@ namespace Privenex.SetiUploader.Http
             else
             {
                 _urlGetTicket2 = HostTest + Configuracion.getHostDummy() + "/afip/DisplayTicket.asp?dispatch=displayTicketFromSession&maxresultsuserselect=1" +
-                               "framedCollectionName=framedCollectionDjFromSession" +
+                               "&framedCollectionName=framedCollectionDjFromSession" +
                                "&pager=paginadorDjFromSession" +
                                "&framedCollection=PresentacionPago";
 
@@ -1195,8 +1195,13 @@ namespace Privenex.SetiUploader.Http
             string loc = "";
             loc = response.Headers["location"];
 
+            if (loc == null || loc.IndexOf('=') < 0)
+            {
+                response.Close();
+                return false;
+            }
             string jSessId = loc.Split('=')[1];
-            req.CookieContainer.Add(new Cookie("jsessionid", loc));
+            req.CookieContainer.Add(new Cookie("jsessionid", jSessId, "/", req.RequestUri.Host));
             StreamReader reader = new StreamReader(response.GetResponseStream());
             string data = reader.ReadToEnd();
             reader.Close();
@@ -1497,13 +1502,16 @@ namespace Privenex.SetiUploader.Http
                 byte[] buffer = new byte[1024]; 
                 int bytesRead = 0;
 
-                MyLog.getLog().Debug("HttpSeti->UploadFile3101() - Tamaño del archivo: " + System.Convert.ToString(stream.Length));
-
-                while ((bytesRead = stream.Read(buffer, 0, buffer.Length)) != 0)
+                using (stream)
                 {
-                    // deja un espacio para que el proceso pueda refrescarse y recibir eventos del GUI
-                    Application.DoEvents();
-                    memStream.Write(buffer, 0, bytesRead);
+                    MyLog.getLog().Debug("HttpSeti->UploadFile3101() - Tamaño del archivo: " + System.Convert.ToString(stream.Length));
+
+                    while ((bytesRead = stream.Read(buffer, 0, buffer.Length)) != 0)
+                    {
+                        // deja un espacio para que el proceso pueda refrescarse y recibir eventos del GUI
+                        Application.DoEvents();
+                        memStream.Write(buffer, 0, bytesRead);
+                    }
                 }
 
                 string filename = Path.GetFileName(fullPath);
@@ -1574,30 +1582,38 @@ namespace Privenex.SetiUploader.Http
                 byte[] buffer = new byte[1024];
                 int bytesRead = 0;
 
-                while ((bytesRead = stream.Read(buffer, 0, buffer.Length)) != 0)
+                using (stream)
                 {
-                    memStream.Write(buffer, 0, bytesRead);
+                    while ((bytesRead = stream.Read(buffer, 0, buffer.Length)) != 0)
+                    {
+                        memStream.Write(buffer, 0, bytesRead);
+                    }
                 }
 
                 string filename = Path.GetFileName(fullPath);
                 System.Net.WebResponse tr = Upload.PostFile(new Uri(_urlToUpload), memStream, filename, _cookie);
-                Stream readStrem;
-                readStrem = tr.GetResponseStream();
-
-                System.IO.Stream serverFile;
-                serverFile = System.IO.File.Create(localPathFile);
-
-                byte[] oByte = new byte[1024];
-                int byteLen;
-                do
+                using (tr)
                 {
-                    // The buffer and the read size are both 1024, so each read fits. A read of
-                    // zero ends the loop after writing nothing.
-                    byteLen = readStrem.Read(oByte, 0, buffer.Length);
-                    serverFile.Write(oByte, 0, byteLen);
-                } while (byteLen > 0);
+                    Stream readStrem;
+                    readStrem = tr.GetResponseStream();
 
-                serverFile.Close();
+                    System.IO.Stream serverFile;
+                    serverFile = System.IO.File.Create(localPathFile);
+                    using (serverFile)
+                    {
+                        byte[] oByte = new byte[1024];
+                        int byteLen;
+                        do
+                        {
+                            // The buffer and the read size are both 1024, so each read fits. A read of
+                            // zero ends the loop after writing nothing.
+                            byteLen = readStrem.Read(oByte, 0, buffer.Length);
+                            serverFile.Write(oByte, 0, byteLen);
+                        } while (byteLen > 0);
+
+                        serverFile.Close();
+                    }
+                }
 
                 return "";
 
