@@ -54,9 +54,12 @@ namespace Privenex.SetiUploader.Http
             SetiResponse ret = new SetiResponse();
             if (documentBody.DocumentNode != null)
             {
-                // SelectNodes yields null when no row matches, and the foreach below does not
-                // guard against that.
+                // SelectNodes yields null when no row matches, and that case returns early.
                 HtmlNodeCollection htmlNodeC = documentBody.DocumentNode.SelectNodes("//tr[@class=\"odd\"]");
+                if (htmlNodeC == null)
+                {
+                    return null;
+                }
                 foreach (HtmlNode h in htmlNodeC)
                 {
                     MyLog.getLog().Info("<tr>----------------------------------");
@@ -67,6 +70,7 @@ namespace Privenex.SetiUploader.Http
                     doc1.OptionFixNestedTags = true;
                     doc1.LoadHtml(h.InnerHtml);
                     HtmlNodeCollection htmlNodeC2 = doc1.DocumentNode.SelectNodes("//td");
+                    if (htmlNodeC2 != null)
                     foreach (HtmlNode h2 in htmlNodeC2)
                     {
                         MyLog.getLog().Info("<td>------------------------------------");
@@ -198,18 +202,19 @@ namespace Privenex.SetiUploader.Http
                         {
                             // f3 keeps the first matching form. A later form with the same name
                             // cannot overwrite the action and target already read.
-                            if (!f3 && tag["name"].Value == "myform")
+                            if (!f3 && tag["name"] != null && tag["name"].Value == "myform")
                             {
                                 ret.myform.Action = tag["action"].Value;
                                 ret.myform.Name = tag["name"].Value;
-                                ret.myform.Target = tag["target"].Value;
+                                if (tag["target"] != null)
+                                    ret.myform.Target = tag["target"].Value;
                                 f3 = true;
                             }
 
                         }
                         if (tag.Name == "input")
                         {
-                            if (tag["type"].Value == "hidden")
+                            if (tag["type"] != null && tag["type"].Value == "hidden")
                             {
                                 // The "sign" input is stored in hiddenToken and the "token" input
                                 // in hiddenSign. Callers read the fields under those names, so the
@@ -221,7 +226,7 @@ namespace Privenex.SetiUploader.Http
                                     f2 = true;
                                 }
                             }
-                            if (tag["type"].Value == "hidden")
+                            if (tag["type"] != null && tag["type"].Value == "hidden")
                             {
                                 if (tag["name"].Value == "token")
                                 {
@@ -320,7 +325,7 @@ namespace Privenex.SetiUploader.Http
                         AttributeList tag = rdr.GetTag();
                         if (tag.Name == "form")
                         {
-                            if (tag["name"].Value == "myform")
+                            if (tag["name"] != null && tag["name"].Value == "myform")
                             {
                                 ret.form = new HtmlForm();
                                 ret.form.Action = tag["action"].Value;
@@ -330,7 +335,7 @@ namespace Privenex.SetiUploader.Http
 
                         if (tag.Name == "input")
                         {
-                            if (tag["name"].Value == "jwt")
+                            if (tag["name"] != null && tag["name"].Value == "jwt")
                             {
                                 ret.input = new InputHidden();
                                 ret.input.Name = tag["name"].Value;
@@ -377,7 +382,7 @@ namespace Privenex.SetiUploader.Http
                         AttributeList tag = rdr.GetTag();
                         if (tag.Name == "input")
                         {
-                            if (tag["name"].Value == "javax.faces.ViewState")
+                            if (tag["name"] != null && tag["name"].Value == "javax.faces.ViewState")
                             {
                                 string viewState = tag["value"].Value;
                                 return viewState;
@@ -418,7 +423,7 @@ namespace Privenex.SetiUploader.Http
 
                         if (tag.Name == "form")
                         {
-                            if (!f3 && tag["name"].Value == "myform")
+                            if (!f3 && tag["name"] != null && tag["name"].Value == "myform")
                             {
                                 ret.myform.Action = tag["action"].Value;
                                 ret.myform.Name = tag["name"].Value;
@@ -428,7 +433,7 @@ namespace Privenex.SetiUploader.Http
                         }
                         if (tag.Name == "input")
                         {
-                            if (tag["type"].Value == "hidden")
+                            if (tag["type"] != null && tag["type"].Value == "hidden")
                             {
                                 if (tag["name"].Value == "sign")
                                 {
@@ -437,7 +442,7 @@ namespace Privenex.SetiUploader.Http
                                     f2 = true;
                                 }
                             }
-                            if (tag["type"].Value == "hidden")
+                            if (tag["type"] != null && tag["type"].Value == "hidden")
                             {
                                 if (tag["name"].Value == "token")
                                 {
