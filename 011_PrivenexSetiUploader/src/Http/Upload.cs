@@ -175,6 +175,7 @@ namespace Privenex.SetiUploader.Http
                 MyLog.getLog().Debug("Tiempo Fallar en subir Todo:" + Convert.ToString(ts22.Subtract(ts1).TotalMilliseconds) + " ms. Total Subido: " + Convert.ToString(iCrand));
 
                 // Returns without writing the closing boundary, so the body stays incomplete.
+                request.Abort();
                 return null;
             }
             TimeSpan ts222 = new TimeSpan(DateTime.Now.Ticks);
@@ -185,6 +186,7 @@ namespace Privenex.SetiUploader.Http
                 // The closing boundary goes last. Any exception from GetResponse, including an
                 // HTTP error status, ends as null.
                 requestStream.Write(postFileData, 0, postFileData.Length);
+                requestStream.Close();
                 return request.GetResponse();
             }
             catch (Exception ex)
@@ -192,6 +194,7 @@ namespace Privenex.SetiUploader.Http
                 fResponse.Code = ResultadoUpload.Exception;
                 fResponse.Message = ex.Message;
                 MyLog.getLog().Error("Upload->PostFile Error:" + ex.Message);
+                request.Abort();
                 return null;
             }
         }
