@@ -114,7 +114,7 @@ namespace Privenex.ZaltanoMongo.DA.Models
 
             // Identifying keys and list fields are excluded here. The lists are compared
             // separately below, because Equals on a list compares references, not contents.
-            string[] excluir = new string[] { "NroClientePrivenex", "CodigoCatalogo", "CodigoArticulo", "Ventajas", "InformacionComplementaria", "IdsIntervencion", "Observaciones", "CreadoPor", "CreadoEl", "CreadoPorExterno", "NombreCreadoPor", "PCCreadoPorExterno", "ModificadoEl", "ModificadoPor", "ModificadoPorExterno", "NombreModificadoPor", "PCModificadoPorExterno", "SufijosParcial" };
+            string[] excluir = new string[] { "NroClientePrivenex", "CodigoCatalogo", "CodigoArticulo", "Ventajas", "InformacionComplementaria", "IdsIntervencion", "Observaciones", "CreadoPor", "CreadoEl", "CreadoPorExterno", "NombreCreadoPor", "PCCreadoPorExterno", "ModificadoEl", "ModificadoPor", "FechaVencimiento", "ModificadoPorExterno", "NombreModificadoPor", "PCModificadoPorExterno", "SufijosParcial" };
 
             var bitacora = new BitacoraArticuloCatalogo();
 
