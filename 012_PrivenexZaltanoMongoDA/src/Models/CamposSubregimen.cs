@@ -63,7 +63,7 @@ namespace Privenex.ZaltanoMongo.DA.Models
             get
             {
                 var retVal = new Dictionary<string, bool>();
-                foreach (var campo in _campos)
+                foreach (var campo in _campos ?? new Dictionary<string, object>())
                 {
                     if (campo.Value != null)
                     {
