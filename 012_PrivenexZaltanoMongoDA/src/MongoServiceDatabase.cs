@@ -514,7 +514,7 @@ namespace Privenex.ZaltanoMongo.DA
             { "_id", 0 }, { "POSICION_ARANCELARIA", 1 }
         }).ToListAsync();
       }
-      catch (MongoException ex)
+      catch (MongoException ex) when (ex.InnerException != null)
       {
         throw ex.InnerException;
       }
