@@ -39,7 +39,7 @@ namespace Privenex.ZaltanoMongo.DA
         {
             var results = new List<ValidationResult>();
 
-            if (CantidadEstadistica == null || KgNeto == null)
+            if (CantidadEstadistica == null && KgNeto == null)
                 results.Add(new ValidationResult("Debe ingresar la cantidad estadistica o el peso neto", new[] { nameof(CantidadEstadistica), nameof(KgNeto) }));
 
             return results;
