@@ -97,8 +97,7 @@ namespace Privenex.ZaltanoMongo.DA
                 // document was removed.
                 if (!deleteResult.IsAcknowledged) throw new Exception("Error al reemplazar refresh token");
 
-                // Proyecto is not copied from the old record, so the new record leaves it at its
-                // default value.
+                // Proyecto is copied from the old record, so the session keeps its project.
                 await refreshTokens.InsertOneAsync(session, new RefreshTokenUsuario
                 {
                     UsuarioId = UsuarioId,
@@ -109,7 +108,8 @@ namespace Privenex.ZaltanoMongo.DA
                     AccessToken = AccessTokenNuevo,
                     RefreshToken = RefreshTokenNuevo,
                     VencimientoRefreshToken = refreshTokenViejo.VencimientoRefreshToken,
-                    FechaInicioSesion = refreshTokenViejo.FechaInicioSesion
+                    FechaInicioSesion = refreshTokenViejo.FechaInicioSesion,
+                    Proyecto = refreshTokenViejo.Proyecto
                 }, cancellationToken: CancelToken);
 
                 // The commit is explicit inside the delegate, so any throw before this point
@@ -226,20 +226,19 @@ namespace Privenex.ZaltanoMongo.DA
                 await db.RunWithTransactionAsync(async session =>
                 {
 #if ZALTANO_OTRA_VERSION
-                    // All nine upserts share one session and run concurrently through
-                    // Task.WhenAll; if any fails, the exception propagates and the commit below
-                    // never runs.
+                    // All nine upserts share one session and run one after another; if any
+                    // fails, the exception propagates and the commit below never runs.
                     async Task deleteAllOfNewDocuments()
                     {
-                        await Task.WhenAll(caratulasDb.UpsertAllAsync(session, caratulas, CancelToken),
-                           subitemsDb.UpsertAllAsync(session, subitems, CancelToken),
-                        vendedoresDb.UpsertAllAsync(session, vendedores, CancelToken),
-                        despachantesDb.UpsertAllAsync(session, despachantes, CancelToken),
-                        importadoresDb.UpsertAllAsync(session, importadores, CancelToken),
-                        catalogosDb.UpsertAllAsync(session, catalogos, CancelToken),
-                        articulosDb.UpsertAllAsync(session, articulos, CancelToken),
-                        conceptosPresupuestoDb.UpsertAllAsync(session, conceptosPresupuesto, CancelToken),
-                        referenciasPresupuestoDb.UpsertAllAsync(session, referenciasPresupuesto, CancelToken));
+                        await caratulasDb.UpsertAllAsync(session, caratulas, CancelToken);
+                        await subitemsDb.UpsertAllAsync(session, subitems, CancelToken);
+                        await vendedoresDb.UpsertAllAsync(session, vendedores, CancelToken);
+                        await despachantesDb.UpsertAllAsync(session, despachantes, CancelToken);
+                        await importadoresDb.UpsertAllAsync(session, importadores, CancelToken);
+                        await catalogosDb.UpsertAllAsync(session, catalogos, CancelToken);
+                        await articulosDb.UpsertAllAsync(session, articulos, CancelToken);
+                        await conceptosPresupuestoDb.UpsertAllAsync(session, conceptosPresupuesto, CancelToken);
+                        await referenciasPresupuestoDb.UpsertAllAsync(session, referenciasPresupuesto, CancelToken);
 
                         logger?.LogInformation("TRANSACCION NroClientePrivenex {0} completada", NroClientePrivenex);
 
