@@ -222,17 +222,18 @@ namespace Privenex.ZaltanoMongo.DA
 
             // Runs only after the document store transaction has committed. It is not part of that
             // transaction, so a failure here leaves the saved documents in place.
+            Catalogo? catalogoArticulos = null;
             Func<Task<int>> DBAction = async () =>
             {
-                var conexion = await cliente.CrearAbrirConexion();
-                // Holds the incoming table ids for the subitem NOT IN filter below.
+                using var conexion = await cliente.CrearAbrirConexion();
+                // Holds the incoming subitem numbers for the subitem NOT IN filter below.
                 var subitemsEnDb = new List<string>();
                 // Only one Baja is logged per call. Each later block replaces it, so the record
                 // comes from the last non-null collection.
                 var baja = new Baja();
 
                 if (subitems != null)
-                    subitemsEnDb = subitems.Select(s => s.IdEnTabla).Distinct().ToList();
+                    subitemsEnDb = subitems.Select(s => s.NroSubItem.ToString()).Distinct().ToList();
 
                 // Each block overwrites this count, so the returned value is the count from the
                 // last block that ran.
@@ -335,9 +336,11 @@ namespace Privenex.ZaltanoMongo.DA
                     }
 
                     cantidadBajas = await conexion.ExecuteAsync(query, parametros);
-                    // The log entry takes its fields from the catalogues collection, not from the
-                    // articles.
-                    baja = new Baja { _Id = uuid, DateTime = DateTime.UtcNow, nro_cliente_privenex = NroClientePrivenex, id_caratula = catalogos.FirstOrDefault().IdEntidad, tipo_entidad = catalogos.FirstOrDefault().TipoEntidad, codigo_entidad = catalogos.FirstOrDefault().CodigoEntidad };
+                    // The log entry takes its fields from the catalogues collection, or from the
+                    // articles' parent catalogue when only articles came in.
+                    catalogoArticulos = catalogos?.FirstOrDefault() ?? await (await db.GetCollectionFromType<Catalogo>()).AsQueryable().Where(c => c.NroCatalogo == articulos.FirstOrDefault().NroCatalogo).FirstOrDefaultAsync();
+                    if (catalogoArticulos != null)
+                        baja = new Baja { _Id = uuid, DateTime = DateTime.UtcNow, nro_cliente_privenex = NroClientePrivenex, id_caratula = catalogoArticulos.IdEntidad, tipo_entidad = catalogoArticulos.TipoEntidad, codigo_entidad = catalogoArticulos.CodigoEntidad };
                 }
 
                 if (conceptosPresupuesto != null)
@@ -403,9 +406,10 @@ namespace Privenex.ZaltanoMongo.DA
                 if (resultado > 0)
                 {
                     cache.PingAction("EliminarCachesCaratulasEditDocumentalesBorradas");
-                    // The ids are taken from the catalogues collection, even when the call came in
-                    // with articles.
-                    Task.Factory.StartNew(async () => await cache.EliminarCachesCaratulasEditDocumentalesBorradas(db, catalogos.Select(c => c.IdEntidad.ToString()).ToList()));
+                    // The ids are taken from the catalogues collection, or from the articles'
+                    // parent catalogue when only articles came in.
+                    var idsEntidad = catalogos?.Select(c => c.IdEntidad.ToString()).ToList() ?? (catalogoArticulos != null ? new List<string> { catalogoArticulos.IdEntidad.ToString() } : new List<string>());
+                    Task.Factory.StartNew(async () => await cache.EliminarCachesCaratulasEditDocumentalesBorradas(db, idsEntidad));
                 }
             }
         }
