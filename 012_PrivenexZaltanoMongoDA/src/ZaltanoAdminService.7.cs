@@ -141,8 +141,8 @@ namespace Privenex.ZaltanoMongo.DA
                         from a_f in f.ArticulosFichas 
                         where
                         f.PeriodoMes == periodoMes && 
-                        c.FechaUltimoSegmentoRevisado >= fechaRevisionDesde && 
-                        c.FechaUltimoSegmentoRevisado <= fechaRevisionHasta &&
+                        (fechaRevisionDesde == null || c.FechaUltimoSegmentoRevisado >= fechaRevisionDesde) && 
+                        (fechaRevisionHasta == null || c.FechaUltimoSegmentoRevisado <= fechaRevisionHasta) &&
                         (soloIncluirArticulosPresupuestadosEnExportacion == false || a_f.ControlFiro == false)
                         select new FichaPresupuesto
                         {
@@ -176,8 +176,8 @@ namespace Privenex.ZaltanoMongo.DA
                         from a_f in f.ArticulosFichas 
                         where
                         f.PeriodoMes == periodoMes && 
-                        c.FechaUltimoSegmentoRevisado >= fechaRevisionDesde && 
-                        c.FechaUltimoSegmentoRevisado <= fechaRevisionHasta &&
+                        (fechaRevisionDesde == null || c.FechaUltimoSegmentoRevisado >= fechaRevisionDesde) && 
+                        (fechaRevisionHasta == null || c.FechaUltimoSegmentoRevisado <= fechaRevisionHasta) &&
                         (soloIncluirArticulosPresupuestadosEnExportacion == false || a_f.ControlFiro == false)
                         select new FichaCantidadesPresupuesto
                         {
