@@ -36,9 +36,9 @@ namespace Privenex.ZaltanoMongo.DA
 				// stays empty.
 				var temp = await lnas.Find(session, f => true).ToListAsync(cancellationToken: cancellation);
 				if (temp.Any ()) {
-					// This insert does not pass the session, so it runs outside the transaction
-					// and is not undone if a later step fails.
-					await lnasAnteriores.InsertManyAsync (temp, cancellationToken: cancellation);
+					// This insert passes the session, so it runs inside the transaction
+					// and is undone if a later step fails.
+					await lnasAnteriores.InsertManyAsync (session, temp, cancellationToken: cancellation);
 				}
 
 				resultado = await lnas.DeleteManyAsync (session, _ => true, cancellationToken: cancellation);
@@ -95,9 +95,9 @@ namespace Privenex.ZaltanoMongo.DA
                 // Suffixes are keyed by the first 14 characters of the position. A position
                 // shorter than 14 characters throws here and aborts the copy. Any suffixes already
                 // stored under the target key are removed before the source's suffixes are copied.
-                await sufijos.DeleteManyAsync(session, s => s.SIM == NcmCopia.Substring(0, 14), cancellationToken: cancellation);
-
                 var sufijosDelNcmACopiar = await sufijos.Find(session, s => s.SIM == NcmACopiar.Substring(0, 14)).ToListAsync(cancellation);
+
+                await sufijos.DeleteManyAsync(session, s => s.SIM == NcmCopia.Substring(0, 14), cancellationToken: cancellation);
 
                 var sufijosNuevos = new List<Sufijo>();
                 foreach (var sufijo in sufijosDelNcmACopiar)
