@@ -195,9 +195,9 @@ namespace Privenex.ZaltanoMongo.DA
         public async Task<List<T>> GetLike<T>(string campo, string valor, CancellationToken CancelToken) where T : ICodigo
         {
             var client = await db.GetCollectionFromType<T>();
-            // The value is placed into the pattern as given and matched case-insensitively
+            // The value is escaped into the pattern as literal text and matched case-insensitively
             // anywhere in the field.
-            return await client.Find(Builders<T>.Filter.Regex(campo, new BsonRegularExpression(new Regex(".*" + valor + ".*", RegexOptions.IgnoreCase)))).ToListAsync(CancelToken);
+            return await client.Find(Builders<T>.Filter.Regex(campo, new BsonRegularExpression(new Regex(".*" + Regex.Escape(valor) + ".*", RegexOptions.IgnoreCase)))).ToListAsync(CancelToken);
         }
 
         /// <summary>
