@@ -186,7 +186,7 @@ namespace Privenex.ZaltanoMongo.DA
             var intervenciones = await db.GetCollectionClientePrivenex<Intervencion>(NroClientePrivenex);
             var bitacoras = await db.GetCollectionClientePrivenex<BitacoraIntervencion>(NroClientePrivenex);
 
-            var bitacora = new BitacoraIntervencion() { NroClientePrivenex = NroClientePrivenex, Descripcion = intervencion.Descripcion };
+            var bitacora = new BitacoraIntervencion() { NroClientePrivenex = NroClientePrivenex, Descripcion = intervencion.Descripcion, Fecha = DateTime.Now };
             if (string.IsNullOrWhiteSpace(intervencion.Id))
             {
                 intervencion.Id = MongoDB.Bson.ObjectId.GenerateNewId().ToString();
