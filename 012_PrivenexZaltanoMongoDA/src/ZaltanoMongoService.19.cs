@@ -22,7 +22,7 @@ namespace Privenex.ZaltanoMongo.DA
             var coll = await this.db.GetCollectionClientePrivenex<Aviso>(this.NroClientePrivenex);
 
             // Pairs with a blank name or value are dropped and duplicates removed; a null list
-            // behaves as empty, so only avisos carrying their own armado data are returned.
+            // behaves as empty, so only avisos without armado data are returned.
             Items = Items?.Where(i => !string.IsNullOrWhiteSpace(i.Nombre) && !string.IsNullOrWhiteSpace(i.Valor)).Distinct() ?? Enumerable.Empty<(string Nombre, string Valor)>();
 
             // A blank subregime or catalog on an aviso acts as a wildcard; avisos tied to an
@@ -33,10 +33,10 @@ namespace Privenex.ZaltanoMongo.DA
                 (a.CodigoArticulo == null || a.CodigoArticulo == ""))
                 .ToListAsync(cancellation);
 
-            // Avisos with armado data are always included; the loop below adds those matched by
+            // Avisos without armado data are always included; the loop below adds those matched by
             // one of the items, keyed by Id so each appears once.
             var diccionario = avisos
-                .Where(a => a.TieneAlgunDatoArmado())
+                .Where(a => !a.TieneAlgunDatoArmado())
                 .ToDictionary(a => a.Id);
 
             foreach (var item in Items)
