@@ -200,11 +200,12 @@ namespace Privenex.ZaltanoMongo.DA
                 .OrderBy(d => d.T_F_Comprobante);
 
             // The whole filtered result set is loaded before Paginado slices it. SumDebe and
-            // SumHaber add up only the current page, so they are page totals and not range totals.
+            // SumHaber add up every row in the range, so they are range totals and not page totals.
             // The compensation rows contribute zero to both.
-            var documentos = (await query.ToListAsync(cancellationToken)).Paginado(Desde, Hasta).ToList();
+            var todos = await query.ToListAsync(cancellationToken);
+            var documentos = todos.Paginado(Desde, Hasta).ToList();
 
-            return (documentos, await query.CountAsync(cancellationToken), documentos.Sum(d => d.Debe), documentos.Sum(d => d.Haber));
+            return (documentos, await query.CountAsync(cancellationToken), todos.Sum(d => d.Debe), todos.Sum(d => d.Haber));
         }
 #endif
         #endregion Reporte Cuenta Corriente de Clientes, Proveedores y Proveedores Terceros
