@@ -218,10 +218,13 @@ namespace Privenex.ZaltanoMongo.DA
                                     TareaAlterna = IdentificadorTareaAlterna(t.IdentificadorTarea, datosCaratula.ExisteSYDELIA)
                                 };
 
-                // The query is deferred, so it is enumerated here, inside the session; the
-                // template's Tareas must yield at least one task, as InsertManyAsync rejects an
-                // empty batch.
-                await tareas.InsertManyAsync(session, lstTareas, cancellationToken: cancellationToken);
+                // The query is deferred, so it is enumerated here, inside the session; an empty
+                // batch is skipped, as InsertManyAsync rejects it.
+                var listaTareas = lstTareas.ToList();
+                if (listaTareas.Count > 0)
+                {
+                    await tareas.InsertManyAsync(session, listaTareas, cancellationToken: cancellationToken);
+                }
 
                 if (!SoloTareas)
                 {
