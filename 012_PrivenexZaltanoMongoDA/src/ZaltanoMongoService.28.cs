@@ -68,16 +68,15 @@ namespace Privenex.ZaltanoMongo.DA
 
             var collectionNcm = db.GetCollection<Ncm>("ncmid");
 
-            // Mapper is static and process-wide, so Reset followed by Initialize replaces the
-            // configuration for every other caller of the static Mapper in the process.
-            Mapper.Reset();
-            Mapper.Initialize(cfg =>
+            // The mapping configuration is local to this call, so other users of AutoMapper
+            // in the process are unaffected.
+            var mapper = new MapperConfiguration(cfg =>
         {
             cfg.CreateMap<Subitem, Resultados.ResultadoReporteSubitemIntervenciones>().ForMember(o => o.Codigo, opt => opt.MapFrom(i => i.CodigoNcm))
             .ForMember(o => o.DescripcionArancelaria, opt => opt.MapFrom(i => i.DescripcionSubitem));
             cfg.CreateMap<Ncm, Resultados.ResultadoReporteSubitemIntervenciones>()
             .ForMember(o=>o.Codigo, opt => opt.MapFrom(i=>i.Codigo));
-        }); ;
+        }).CreateMapper();
 
             var modelos = new List<Resultados.ResultadoReporteSubitemIntervenciones>();
 
@@ -85,7 +84,7 @@ namespace Privenex.ZaltanoMongo.DA
 
             foreach (var item in reporte)
             {
-                var sub = Mapper.Map<Resultados.ResultadoReporteSubitemIntervenciones>(item);
+                var sub = mapper.Map<Resultados.ResultadoReporteSubitemIntervenciones>(item);
                 mapeo.Add(sub);
             }
             // Ncm headers are added only for the regular subitem codes; the mining codes
@@ -98,7 +97,7 @@ namespace Privenex.ZaltanoMongo.DA
                 
                 foreach (var item in subcodigos)
                 {
-                    var ncmD = Mapper.Map<Resultados.ResultadoReporteSubitemIntervenciones>(item);
+                    var ncmD = mapper.Map<Resultados.ResultadoReporteSubitemIntervenciones>(item);
                     mapeo.Add(ncmD);
                 }  
             }
