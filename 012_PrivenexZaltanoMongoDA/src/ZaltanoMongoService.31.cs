@@ -47,7 +47,7 @@ namespace Privenex.ZaltanoMongo.DA
 
 			// FechaDesde is inclusive and FechaHasta exclusive, so a movement stamped exactly at
 			// FechaHasta is left out of the report.
-			List<T> listadoFiltrado = listado.Where(r => r.F_Comprobante >= FechaDesde && r.F_Comprobante < FechaHasta).ToList();
+			List<T> listadoFiltrado = listado.Where(r => r.F_Comprobante >= FechaDesde && r.F_Comprobante < FechaHasta).OrderBy(r => r.F_Comprobante).ThenBy(r => r.N_ComprobanteFiscal_Editado).ToList();
 			var saldo = saldoAnterior;
 			foreach (var reporteCuentaCorriente in listadoFiltrado)
 			{
@@ -97,7 +97,7 @@ namespace Privenex.ZaltanoMongo.DA
 			foreach (var reporteCuentaCorriente in listado.Where(r => r.F_Comprobante < FechaDesde))
 				saldoAnterior = saldoAnterior + reporteCuentaCorriente.Debe.GetValueOrDefault() + reporteCuentaCorriente.Haber.GetValueOrDefault();
 
-			List<T> listadoFiltrado = listado.Where(r => r.F_Comprobante >= FechaDesde && r.F_Comprobante < FechaHasta).ToList();
+			List<T> listadoFiltrado = listado.Where(r => r.F_Comprobante >= FechaDesde && r.F_Comprobante < FechaHasta).OrderBy(r => r.F_Comprobante).ThenBy(r => r.N_ComprobanteFiscal_Editado).ToList();
 			var saldo = saldoAnterior;
 			foreach (var reporteCuentaCorriente in listadoFiltrado)
 			{
