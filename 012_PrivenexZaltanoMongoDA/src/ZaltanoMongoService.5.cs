@@ -177,7 +177,7 @@ namespace Privenex.ZaltanoMongo.DA
 
 
                     // Existing data for the same company and folder is replaced rather than
-                    // merged: the dossier and all its subitems are deleted, then inserted again
+                    // merged: the dossier, its subitems and its cancellations are deleted, then inserted again
                     // inside the same transaction. If anything fails later, the deletes are rolled
                     // back with the rest.
                     var deleteResult = await caratulasDb.DeleteOneAsync(session, c => c.EmpresaId == caratula.EmpresaId && c.Carpeta == caratula.Carpeta, cancellationToken: cancellationToken);
@@ -188,6 +188,12 @@ namespace Privenex.ZaltanoMongo.DA
 
                     var deleteResultSubitem = await subitemsDb.DeleteManyAsync(session, s => s.EmpresaId == caratula.EmpresaId && s.Carpeta == caratula.Carpeta, cancellationToken: cancellationToken);
                     if (!deleteResultSubitem.IsAcknowledged)
+                    {
+                        throw new Exception("Error al insertar varias caratulas");
+                    }
+
+                    var deleteResultCancelacion = await cancelacionesDb.DeleteManyAsync(session, c => c.EmpresaId == caratula.EmpresaId && c.Carpeta == caratula.Carpeta, cancellationToken: cancellationToken);
+                    if (!deleteResultCancelacion.IsAcknowledged)
                     {
                         throw new Exception("Error al insertar varias caratulas");
                     }
