@@ -88,10 +88,9 @@ namespace Privenex.ZaltanoMongo.DA
                 if (!delRes.IsAcknowledged)
                     throw new Exception($"Error al eliminar carpeta {Carpeta} de empresa {EmpresaId} de cliente privenex {NroClientePrivenex}");
 
-                // A folder goes to the recycle bin only when both the folder document and at least
-                // one subitem were found. A folder with no subitems is deleted without a bin
-                // entry, and so are its tasks and budgets.
-                if (caratula != null && subitems.Count() > 0)
+                // A folder goes to the recycle bin whenever the folder document was found, together
+                // with its tasks, budgets and any subitems.
+                if (caratula != null)
                 {
                     CaratulaZaltanoEliminada caratulaPapelera = new CaratulaZaltanoEliminada()
                     {
