@@ -175,7 +175,7 @@ namespace Privenex.ZaltanoMongo.DA
       }
       var listaResult = new List<Subitem>();
       // A null result is cached too, so an Ncm that does not validate is looked up only once per
-      // batch. A null Ncm makes TryGetValue throw ArgumentNullException.
+      // batch. A null Ncm is validated on each line and is not cached.
       var dictionaryNcm = new Dictionary<string, Ncm>(); //Puede tener NCMs repetidos, de manera que para no ir a buscar el ncm a la coleccion, se guarda el ncm ya buscado
       var ahora = DateTime.Now;
       // The stored match is null when no stored subitem in this folder shares the Id, and that
@@ -189,7 +189,7 @@ namespace Privenex.ZaltanoMongo.DA
         subitem.EmpresaId = EmpresaId;
         subitem.Carpeta = Carpeta;
         subitem.TotalFob = Math.Round(subitem.TotalFob, 2);
-        if (dictionaryNcm.TryGetValue(subitem.Ncm, out var ncm))
+        if (subitem.Ncm != null && dictionaryNcm.TryGetValue(subitem.Ncm, out var ncm))
         {
           if(ncm != null)
           {
@@ -199,7 +199,10 @@ namespace Privenex.ZaltanoMongo.DA
         else
         {
           ncm = await ValidarNCM(subitem.Ncm, CancelToken);
-          dictionaryNcm.Add(subitem.Ncm, ncm);
+          if (subitem.Ncm != null)
+          {
+            dictionaryNcm.Add(subitem.Ncm, ncm);
+          }
           if (ncm != null)
           {
             subitem.CodigoUnidadEstadistica = ncm.m012;
