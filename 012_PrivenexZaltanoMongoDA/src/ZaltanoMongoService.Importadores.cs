@@ -67,7 +67,7 @@ namespace Privenex.ZaltanoMongo.DA
        
         /// <summary>
         /// Returns (true, null, saved importer) on success, or (false, message, null) when a new
-        /// importer repeats an existing CUIT.
+        /// importer, or an update that changes CUIT, repeats an existing CUIT.
         /// </summary>
         public async Task<(bool, string,Importador)> InsertImportador(Importador importador,string EmpresaId, CancellationToken CancelToken)
         {
@@ -95,8 +95,7 @@ namespace Privenex.ZaltanoMongo.DA
                 // No document with this Id means insert, even when the caller supplied the Id.
                 if (importadorViejo == null)
                 {
-                    // CUIT uniqueness is checked only on insert; a replace may change CUIT without
-                    // this check.
+                    // CUIT uniqueness is checked on insert, and on replace when CUIT changes.
                     if (await importadores.Find(session, i => i.CUIT == importador.CUIT).AnyAsync(CancelToken))
                     {
                         return (false, "Ya existe el importador con cuit " + importador.CUIT,null);
@@ -114,6 +113,12 @@ namespace Privenex.ZaltanoMongo.DA
                 }
                 else
                 {
+                    if (importador.CUIT != importadorViejo.CUIT
+                        && await importadores.Find(session, i => i.CUIT == importador.CUIT && i.Id != importador.Id).AnyAsync(CancelToken))
+                    {
+                        return (false, "Ya existe el importador con cuit " + importador.CUIT, null);
+                    }
+
                     // Creator fields are kept from the stored document so an update cannot change
                     // them.
                     importador.CreadoPor = importadorViejo.CreadoPor;
