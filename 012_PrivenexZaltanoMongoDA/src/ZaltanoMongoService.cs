@@ -131,6 +131,13 @@ namespace Privenex.ZaltanoMongo.DA
                             // effect when this line completes; the false paths return without
                             // committing.
                             await session.CommitTransactionAsync(CancelToken);
+                            // Once committed, a live lock of another session on the same key means
+                            // both inserted at once; this row is removed and the lock is not taken.
+                            if (await LockCollection.Find(c => c.Tipo == Tipo && (!nivelEmpresa || c.EmpresaId == EmpresaId) && c.Nombre == Nombre && (Nombre2 == "" || c.Nombre2 == Nombre2) && c.SessionId != SessionId && c.FechaModificacion > DateTime.Now - ZaltanoAdminService.LockTimeout).AnyAsync(CancelToken))
+                            {
+                                await LockCollection.DeleteOneAsync(MongoDB.Driver.Builders<Models.Lock>.Filter.Eq(c => c.Id, Lock.Id), CancelToken);
+                                return false;
+                            }
                             return true;
                         }
                         return false;
