@@ -322,7 +322,7 @@ namespace Privenex.ZaltanoMongo.DA
             // with no end is still running and is counted up to now.
             foreach (var subitem in subitems)
             {
-                var horasTrackeadas = subitem.TareasHoras.Sum(t => (t.Fin == null ? DateTime.Now.Ticks - t.Comienzo : t.Horas) / 3600D);
+                var horasTrackeadas = subitem.TareasHoras.Sum(t => (t.Fin == null ? (DateTime.Now.Ticks - t.Comienzo) / TimeSpan.TicksPerSecond : t.Horas) / 3600D);
                 totalHsEstimadas += subitem.Subitem.HsEstimadasTrackeadas;
 
                 var cantidadesTrackeadas = subitem.TareasCantidad.Sum(t => t.Horas);
@@ -373,7 +373,7 @@ namespace Privenex.ZaltanoMongo.DA
             switch (ColumnaOrden)
             {
                 case OrdenBusquedaSubitems.HorasEstimadas:
-                    listaResultados = Orden == Ordenamiento.Ascendente ? listaResultados.OrderBy(s => s.HsEstimadas).ToList() : listaResultados.OrderByDescending(s => s.HsEstimadas).ToList();
+                    listaResultados = Orden == Ordenamiento.Ascendente ? listaResultados.OrderBy(s => s.HsEstimadasTrackeadas).ToList() : listaResultados.OrderByDescending(s => s.HsEstimadasTrackeadas).ToList();
                     break;
                 case OrdenBusquedaSubitems.HorasPendientes:
                     listaResultados = Orden == Ordenamiento.Ascendente ? listaResultados.OrderBy(s => s.HsEstimadasPendientes).ToList() : listaResultados.OrderByDescending(s => s.HsEstimadasPendientes).ToList();
@@ -459,7 +459,7 @@ namespace Privenex.ZaltanoMongo.DA
 
             foreach (var subitem in subitems)
             {
-                var horasTrackeadas = subitem.TareasHoras.Sum(t => (t.Fin == null ? DateTime.Now.Ticks - t.Comienzo : t.Horas) / 3600D);
+                var horasTrackeadas = subitem.TareasHoras.Sum(t => (t.Fin == null ? (DateTime.Now.Ticks - t.Comienzo) / TimeSpan.TicksPerSecond : t.Horas) / 3600D);
                 totalHsEstimadas += subitem.Subitem.HsEstimadasTrackeadas;
 
                 var cantidadesTrackeadas = subitem.TareasCantidad.Sum(t => t.Horas);
@@ -506,7 +506,7 @@ namespace Privenex.ZaltanoMongo.DA
             switch (ColumnaOrden)
             {
                 case OrdenBusquedaSubitems.HorasEstimadas:
-                    listaResultados = Orden == Ordenamiento.Ascendente ? listaResultados.OrderBy(s => s.HsEstimadas).ToList() : listaResultados.OrderByDescending(s => s.HsEstimadas).ToList();
+                    listaResultados = Orden == Ordenamiento.Ascendente ? listaResultados.OrderBy(s => s.HsEstimadasTrackeadas).ToList() : listaResultados.OrderByDescending(s => s.HsEstimadasTrackeadas).ToList();
                     break;
                 case OrdenBusquedaSubitems.HorasPendientes:
                     listaResultados = Orden == Ordenamiento.Ascendente ? listaResultados.OrderBy(s => s.HsEstimadasPendientes).ToList() : listaResultados.OrderByDescending(s => s.HsEstimadasPendientes).ToList();
