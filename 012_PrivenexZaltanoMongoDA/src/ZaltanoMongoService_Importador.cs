@@ -35,11 +35,11 @@ namespace Privenex.ZaltanoMongo.DA
                 }
             }
 
-            // Collections are resolved from the incoming importer's client number, while the
-            // importer is then stamped with the service's NroClientePrivenex.
-            var importadores = await db.GetCollectionClientePrivenex<Importador>(importador.NroClientePrivenex);
-            var ventajasDb = await db.GetCollectionClientePrivenex<VentajaImportador>(importador.NroClientePrivenex);
-            var plantillasDb = await db.GetCollectionClientePrivenex<PlantillaCalculoImportador>(importador.NroClientePrivenex);
+            // Collections are resolved from the service's NroClientePrivenex, the same number the
+            // importer is then stamped with.
+            var importadores = await db.GetCollectionClientePrivenex<Importador>(NroClientePrivenex);
+            var ventajasDb = await db.GetCollectionClientePrivenex<VentajaImportador>(NroClientePrivenex);
+            var plantillasDb = await db.GetCollectionClientePrivenex<PlantillaCalculoImportador>(NroClientePrivenex);
 
             return await db.RunWithTransactionAsync(async session =>
             {
@@ -119,6 +119,11 @@ namespace Privenex.ZaltanoMongo.DA
                 }
                 else
                 {
+                    if (importador.CUIT != importadorDb.CUIT && await importadores.Find(session, i => i.CUIT == importador.CUIT && i.Id != importador.Id).AnyAsync(CancelToken))
+                    {
+                        return (false, "Ya existe el importador con cuit " + importador.CUIT, null);
+                    }
+
                     // On update the creation audit fields are taken from the stored record so the
                     // caller cannot overwrite them.
                     importador.CreadoPor = importadorDb.CreadoPor;
@@ -133,7 +138,7 @@ namespace Privenex.ZaltanoMongo.DA
                     // replaces it in place.
                     await importadores.ReplaceOneAsync(session, i => i.Id == importador.Id, importador, new ReplaceOptions { IsUpsert = false }, CancelToken);
 
-                    var ventajasExistentes = await ventajasDb.Find(session, v => v.CuitImportador == importador.CUIT).ToListAsync(CancelToken);
+                    var ventajasExistentes = await ventajasDb.Find(session, v => v.CuitImportador == importadorDb.CUIT).ToListAsync(CancelToken);
 
                     // Ids of stored benefits for this CUIT that the incoming list no longer
                     // carries; incoming entries with a blank Id are new and never protect a stored
@@ -177,7 +182,7 @@ namespace Privenex.ZaltanoMongo.DA
                     // the kept ones.
                     await ventajasDb.BulkUpsertAsync(session, v => v2 => v2.Id == v.Id, ventajas, CancelToken);
 
-                    var plantillasExistentes = await plantillasDb.Find(session, v => v.CuitImportador == importador.CUIT).ToListAsync(CancelToken);
+                    var plantillasExistentes = await plantillasDb.Find(session, v => v.CuitImportador == importadorDb.CUIT).ToListAsync(CancelToken);
 
                     // Same rule as for benefits: stored templates missing from the incoming list
                     // are removed, and an empty list removes them all.
