@@ -35,9 +35,10 @@ namespace Privenex.Util.Ale
 
 				string encoded = Regex.Replace(argument, @"(\\*)""", @"$1\$0");
 				// Arguments containing whitespace are wrapped in quotes. Trailing backslashes are
-				// doubled so the closing quote is not escaped. Arguments without whitespace,
-				// including empty ones, are left unquoted.
+				// doubled so the closing quote is not escaped. Non-empty arguments without
+				// whitespace are left unquoted; an empty argument is written as a pair of quotes.
 				encoded = Regex.Replace(encoded, @"^(.*\s.*?)(\\*)$", @"""$1$2$2""");
+				if (encoded.Length == 0) encoded = "\"\"";
 
 				argumentsBuilder.Append(encoded);
 			}
