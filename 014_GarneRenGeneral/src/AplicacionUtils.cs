@@ -919,6 +919,11 @@ namespace GarneRen.General
 
             // Aplicacion is null here when the ID was not cached and the login service returned
             // nothing.
+            if (Aplicacion == null)
+            {
+                return "";
+            }
+
             if (Tipo == UrlEnum.produccion)
             {
                 return Aplicacion.UrlProduccion;
