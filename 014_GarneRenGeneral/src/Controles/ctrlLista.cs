@@ -69,6 +69,9 @@ namespace GarneRen.General.Controles
         {
             try
             {
+                foreach (Control Control in panelLista.Controls.Cast<Control>().ToList()) Control.Dispose();
+                foreach (Control Control in panelListaColumnas.Controls.Cast<Control>().ToList()) Control.Dispose();
+                foreach (Control Control in panelPaginas.Controls.Cast<Control>().ToList()) Control.Dispose();
                 panelLista.Controls.Clear();
                 panelListaColumnas.Controls.Clear();
                 panelPaginas.Controls.Clear();
