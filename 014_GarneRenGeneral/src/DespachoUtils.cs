@@ -170,12 +170,12 @@ namespace GarneRen.General
             }
         }
         /// <summary>
-        /// Sends the update as a GET, with the values unencoded in the query string. The response
+        /// Sends the update as a GET, with the values URL-encoded in the query string. The response
         /// is not checked, so failures are silent to the caller.
         /// </summary>
         public static void ActualizarIdentificadorPropioReferencia(string NroDespacho, string IdentificadorPropio, string Referencia)
         {
-            Entidades.RespuestaWeb Respuesta = WebUtils.Get<byte[]>("" + ObtenerUrlDespachos() + "api/Despachos/GetActualizarIdentificadorPropioReferencia?NroDespacho=" + NroDespacho + "&IdentificadorPropio=" + IdentificadorPropio + "&Referencia=" + Referencia + "", null, null, null, null, Entidades.Web.HmacUtils.ObtenerHmacPrivenex2000(), Entidades.Web.TipoResultadoWebEnum.JSON, true);
+            Entidades.RespuestaWeb Respuesta = WebUtils.Get<byte[]>("" + ObtenerUrlDespachos() + "api/Despachos/GetActualizarIdentificadorPropioReferencia?NroDespacho=" + Uri.EscapeDataString(NroDespacho ?? "") + "&IdentificadorPropio=" + Uri.EscapeDataString(IdentificadorPropio ?? "") + "&Referencia=" + Uri.EscapeDataString(Referencia ?? "") + "", null, null, null, null, Entidades.Web.HmacUtils.ObtenerHmacPrivenex2000(), Entidades.Web.TipoResultadoWebEnum.JSON, true);
         }
         /// <summary>
         /// Builds the field layout for a sub-regime. The comparison trims and upper-cases both
@@ -283,10 +283,10 @@ namespace GarneRen.General
             }
             string cadena = NroDespacho.ToUpper();
             bool esmane = false;
-            if (InStr(1, cadena, "NAME", false) == 6)
+            if (InStr(1, cadena, "MANE", false) == 6)
             {
                 esmane = true;
-                cadena.Replace("MANE", "MANI");
+                cadena = cadena.Replace("MANE", "MANI");
             }
             int itotal = 0;
             System.Text.Encoding ascii = System.Text.Encoding.ASCII;
