@@ -102,9 +102,12 @@ namespace GarneRen.General.Entidades.Json
                 {
                     foreach (Object Objeto in Lista)
                     {
-                        // Each list item is written as a nested documentation object; a null list
-                        // still gives an empty array.
-                        WriteJson(Writer, Objeto, Serializer);
+                        // Simple items are written as their value; other items are written as a nested
+                        // documentation object. A null list still gives an empty array.
+                        if (Objeto != null && (Objeto is string || Objeto is decimal || Objeto is DateTime || Objeto.GetType().IsPrimitive || Objeto.GetType().IsEnum))
+                            Writer.WriteValue(Objeto);
+                        else
+                            WriteJson(Writer, Objeto, Serializer);
                     }
                 }
                 Writer.WriteEndArray();
