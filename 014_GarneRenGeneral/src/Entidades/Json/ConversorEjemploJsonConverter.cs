@@ -30,7 +30,7 @@ namespace GarneRen.General.Entidades.Json
 
                 // Matching is by name, so a property hidden with the same name in the derived type
                 // is written once, in the base position.
-                foreach (PropertyInfo p in value.GetType().GetProperties().Where(P => !PropiedadesBase.Contains(P.Name)))
+                foreach (PropertyInfo p in value.GetType().GetProperties().Where(P => !PropiedadesBase.Contains(P.Name) && P.GetIndexParameters().Length == 0))
                 {
                     EscribirPropiedad(p, writer, value, serializer);
                 }
