@@ -152,11 +152,15 @@ namespace GarneRen.General
                         {
                             string PM_AM = FH[2];
                             // Only PM with an hour below 12 is shifted, so "12:15:00 PM" stays
-                            // 12:15. "12:15:00 AM" is also left as 12:15, not 00:15, and an hour
+                            // 12:15. "12:15:00 AM" becomes 00:15, and an hour
                             // of 13 or more under PM is kept as it is.
                             if (PM_AM.Trim().ToUpper() == "PM" && horas < 12)
                             {
                                 horas = horas + 12;
+                            }
+                            else if (PM_AM.Trim().ToUpper() == "AM" && horas == 12)
+                            {
+                                horas = 0;
                             }
                         }
                         DateTime Fecha = new DateTime(ano, mes, dia, horas, minutos, segundos);
