@@ -153,9 +153,9 @@ namespace GarneRen.General.Forms
         /// <param name="Control">Control de la aplicación donde se encuentra el panel de carga.</param>
         public static void OcultarCargando(Control Control)
         {
-            // Removing an item from Controls while enumerating it can throw or skip the next item.
-            // With two loading panels present, one may remain.
-            foreach (Control ControlPanel in Control.Controls)
+            // The panels are collected into an array first, so removing them from Controls does
+            // not disturb the enumeration.
+            foreach (Control ControlPanel in Control.Controls.Find("UtilidadespanelCargando", false))
             {
                 if (ControlPanel.Name == "UtilidadespanelCargando")
                 {
