@@ -365,11 +365,14 @@ namespace GarneRen.General.Formularios
                                     this.Hide();
                                 }));
 
-                                // The dialog is shown from the pool thread. When it returns,
+                                // The dialog is shown on the UI thread. When it returns,
                                 // execution continues to the report below.
-                                frmFinConexion Form = new frmFinConexion();
+                                this.Invoke((MethodInvoker)(() =>
+                                {
+                                    frmFinConexion Form = new frmFinConexion();
 
-                                Form.ShowDialog();
+                                    Form.ShowDialog();
+                                }));
                             }
                         }
                     }
