@@ -7,6 +7,8 @@ namespace GarneRen.General
 {
     public static class IdentificacionUtils
     {
+        private static readonly Random RandomCompartido = new Random();
+
         /// <summary>
         /// Generar un ID
         /// </summary>
@@ -18,9 +20,9 @@ namespace GarneRen.General
             {
                 Longitud = 20;
             }
-            // A new time-seeded Random is made on each call, so calls made very close together can
-            // return the same ID.
-            Random Random = new Random();
+            // One shared Random is used for every call, so calls made very close together still
+            // return different IDs.
+            Random Random = RandomCompartido;
             string CaracterValido;
             if (SoloLetras)
             {
@@ -30,9 +32,12 @@ namespace GarneRen.General
             {
                 CaracterValido = "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
             }
-            return new string(Enumerable.Repeat(CaracterValido, Longitud.Value)
-                .Select(s => s[Random.Next(s.Length)])
-                .ToArray());
+            lock (RandomCompartido)
+            {
+                return new string(Enumerable.Repeat(CaracterValido, Longitud.Value)
+                    .Select(s => s[Random.Next(s.Length)])
+                    .ToArray());
+            }
         }
 
 
