@@ -76,7 +76,7 @@ namespace GarneRen.General
 
             Traducciones.Add(ObtenerTextoTraducciones("Notificaciones", "Notifications", "Benachrichtigungen", "Notificações"));
             Traducciones.Add(ObtenerTextoTraducciones("Un Documento", "A document", "Ein Dokument", "Um documento"));
-            Traducciones.Add(ObtenerTextoTraducciones("Documentos", "Documents", "Unterlagen", "Um documento"));
+            Traducciones.Add(ObtenerTextoTraducciones("Documentos", "Documents", "Unterlagen", "Documentos"));
             Traducciones.Add(ObtenerTextoTraducciones("Configuracion", "Setting", "Rahmen", "Configuração"));
             Traducciones.Add(ObtenerTextoTraducciones("Contactos", "Contacts", "Kontakte", "Contatos"));
             Traducciones.Add(ObtenerTextoTraducciones("Reportes", "Reports", "Berichte", "Relatórios"));
@@ -96,7 +96,7 @@ namespace GarneRen.General
             Traducciones.Add(ObtenerTextoTraducciones("Febrero", "February", "Februar", "Fevereiro"));
             Traducciones.Add(ObtenerTextoTraducciones("Marzo", "March", "März", "Março"));
             Traducciones.Add(ObtenerTextoTraducciones("Abril", "April", "April", "Abril"));
-            Traducciones.Add(ObtenerTextoTraducciones("Mayo", "May", "Kann", "Posso"));
+            Traducciones.Add(ObtenerTextoTraducciones("Mayo", "May", "Mai", "Maio"));
             Traducciones.Add(ObtenerTextoTraducciones("Junio", "June", "Juni", "Junho"));
             Traducciones.Add(ObtenerTextoTraducciones("Julio", "July", "Juli", "Julho"));
             Traducciones.Add(ObtenerTextoTraducciones("Agosto", "August", "August", "Agosto"));
