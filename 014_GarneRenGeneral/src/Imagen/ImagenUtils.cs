@@ -88,12 +88,10 @@ namespace GarneRen.General.Imagen
         {
             Bitmap bmp;
 
-            // Unlike byteArrayToImage, this disposes the stream. The Bitmap(Stream) constructor is
-            // relied on to decode everything before the using block ends.
-            using (var ms = new MemoryStream(Imagen))
-            {
-                bmp = new Bitmap(ms);
-            }
+            // Like byteArrayToImage, the stream is left open: GDI+ may read from it again for as
+            // long as the Bitmap lives.
+            var ms = new MemoryStream(Imagen);
+            bmp = new Bitmap(ms);
 
             return bmp;
         }
@@ -121,10 +119,11 @@ namespace GarneRen.General.Imagen
             var f = new Bitmap(r.Width, r.Height);
 
             //Instanciar
-            var g = Graphics.FromImage(f);
-
-            //Que se dibuje la imagen target desde afuera
-            g.DrawImage(b, -r.X, -r.Y);
+            using (var g = Graphics.FromImage(f))
+            {
+                //Que se dibuje la imagen target desde afuera
+                g.DrawImage(b, new Rectangle(-r.X, -r.Y, b.Width, b.Height));
+            }
 
             //Retorna.
             return f;
