@@ -558,6 +558,11 @@ namespace GarneRen.General
             {
                 // Obtengo toda la lista de propiedades del objeto
                 List<InformacionPropiedad> informacionPropiedades = ObtenerPropiedades(Objeto1);
+                // Sin propiedades que comparar (por ejemplo, el primer objeto es nulo), solo son iguales si son el mismo objeto
+                if (informacionPropiedades.Count == 0)
+                {
+                    return Equals(Objeto1, Objeto2);
+                }
                 // Para cada propiedad
                 foreach (InformacionPropiedad propiedad in informacionPropiedades)
                 {
