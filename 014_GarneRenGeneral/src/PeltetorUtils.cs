@@ -89,7 +89,7 @@ namespace GarneRen.General
         {
             Entidades.RespuestaWeb Respuesta = WebUtils.Get<bool>("" + AplicacionUtils.ObtenerURL(Entidades.Login.UtilidadesAplicacionEnum.Peltetor, ConfiguracionUtils.Url) + "/api/RequerimientoFisica/GetPuedeGenerarSolicitud?UserId=" + UserId, null, null, null, null, Entidades.Web.HmacUtils.ObtenerHmacPeltetorEscritorio(), Entidades.Web.TipoResultadoWebEnum.JSON, true);
             // Any missing response means false, so permission is denied by default.
-            if (Respuesta != null && Respuesta.Response != null)
+            if (Respuesta != null && Respuesta.Response != null && Respuesta.Resultado != null)
             {
                 return (bool)Respuesta.Resultado;
             }
@@ -101,7 +101,7 @@ namespace GarneRen.General
         public static bool PuedeGenerarSolicitudJuridica(int UserId)
         {
             Entidades.RespuestaWeb Respuesta = WebUtils.Get<bool>("" + AplicacionUtils.ObtenerURL(Entidades.Login.UtilidadesAplicacionEnum.Peltetor, ConfiguracionUtils.Url) + "/api/RequerimientoJuridica/GetPuedeGenerarSolicitud?UserId=" + UserId, null, null, null, null, Entidades.Web.HmacUtils.ObtenerHmacPeltetorEscritorio(), Entidades.Web.TipoResultadoWebEnum.JSON, true);
-            if (Respuesta != null && Respuesta.Response != null)
+            if (Respuesta != null && Respuesta.Response != null && Respuesta.Resultado != null)
             {
                 return (bool)Respuesta.Resultado;
             }
