@@ -392,7 +392,7 @@ namespace GarneRen.General
                     bool Actualizacion = false;
                     // The application is marked as running processes at most once per minute. Only
                     // a tick that set the flag clears it again afterwards.
-                    if (LoginUtils.FechaUltimaActualizacionAplicacion == null || (DateTime.Now - LoginUtils.FechaUltimaActualizacionAplicacion).Value.TotalMinutes >= 1)
+                    if (App != null && (LoginUtils.FechaUltimaActualizacionAplicacion == null || (DateTime.Now - LoginUtils.FechaUltimaActualizacionAplicacion).Value.TotalMinutes >= 1))
                     {
                         Actualizacion = true;
                         App.EjecutandoProcesos = true;
