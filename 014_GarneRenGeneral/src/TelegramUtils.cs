@@ -22,8 +22,8 @@ namespace GarneRen.General
             }
             else if (EnvioMensaje.HttpMethod == HttpMethodEnum.GET)
             {
-                // Text and chat id are appended to the query string exactly as they are.
-                var Resultado = WebUtils.Get<string>("https://api.telegram.org/" + EnvioMensaje.BotID + "/sendMessage?chat_id=" + EnvioMensaje.chat_id + "&text=" + EnvioMensaje.text, null, null, null, null, null, TipoResultadoWebEnum.Texto, true, null, null, null, false, null, false);
+                // The chat id is appended as is and the text is URL-encoded before being appended to the query string.
+                var Resultado = WebUtils.Get<string>("https://api.telegram.org/" + EnvioMensaje.BotID + "/sendMessage?chat_id=" + EnvioMensaje.chat_id + "&text=" + Uri.EscapeDataString(EnvioMensaje.text ?? ""), null, null, null, null, null, TipoResultadoWebEnum.Texto, true, null, null, null, false, null, false);
             }
         }
 
