@@ -234,7 +234,7 @@ namespace GarneRen.General
 
             if (CantidadMinimaCaracteres != null)
             {
-                if (Contraseña.Length < CantidadMinimaCaracteres)
+                if (Contraseña == null || Contraseña.Length < CantidadMinimaCaracteres)
                 {
                     CumpleValidaciones = false;
                 }
@@ -242,7 +242,7 @@ namespace GarneRen.General
 
             if (DebeContenerMinusculas == true)
             {
-                if (!Minusculas.Any(M => Contraseña.Contains(M)))
+                if (Contraseña == null || !Minusculas.Any(M => Contraseña.Contains(M)))
                 {
                     CumpleValidaciones = false;
                 }
@@ -250,7 +250,7 @@ namespace GarneRen.General
 
             if (DebeContenerMayusculas == true)
             {
-                if (!Mayusculas.Any(M => Contraseña.Contains(M)))
+                if (Contraseña == null || !Mayusculas.Any(M => Contraseña.Contains(M)))
                 {
                     CumpleValidaciones = false;
                 }
@@ -258,7 +258,7 @@ namespace GarneRen.General
 
             if (DebeContenerNumeros == true)
             {
-                if (!Numeros.Any(N => Contraseña.Contains(N)))
+                if (Contraseña == null || !Numeros.Any(N => Contraseña.Contains(N)))
                 {
                     CumpleValidaciones = false;
                 }
