@@ -25,8 +25,8 @@ namespace GarneRen.General.BaseDatos
             {
                 var type = _fields[binder.Name].Key;
                 // Requires the exact runtime type, so subclasses or implicit conversions are
-                // rejected; a null value throws here.
-                if (value.GetType() == type)
+                // rejected; a null value is stored as is.
+                if (value == null || value.GetType() == type)
                 {
                     _fields[binder.Name] = new KeyValuePair<Type, object>(type, value);
                     return true;
