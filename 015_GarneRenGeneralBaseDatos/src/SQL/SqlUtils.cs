@@ -698,7 +698,7 @@ namespace GarneRen.General.BaseDatos.SQL
             catch (Exception ex)
             {
                 LogsUtils.Loguear(ex.Message, TipoLogEnum.Error, ex.ToString());
-                return false;
+                return null;
             }
         }
 
@@ -793,7 +793,7 @@ namespace GarneRen.General.BaseDatos.SQL
                             sql = sql + ", ";
                         }
 
-                        sql = sql + colName + " = @" + colName;
+                        sql = sql + colName + " = @" + propiedad.Nombre;
                     }
                 }
 
