@@ -343,7 +343,7 @@ namespace GarneRen.General.BaseDatos.Utilidades
 					var condiciones2 = "where Año = @Año and " + CondicionesBase;
 					var condiciones3 = "where " + CondicionesBase;
 
-					var Loop1 = Conn.Query<WebUtilsElementoReporteMes>("Select Mes,Año,UserId,CuitOrganizacion,CuitDespachante,Nombre, WebUtilsTipoElementoReporteID,WebUtilsReporteID, sum(Cantidad) as Cantidad from WebUtilsElementoReporteDia " +
+					var Loop1 = Conn.Query<WebUtilsElementoReporteMes>("Select Mes,Año,UserId,CuitOrganizacion,CuitDespachante,CuitImpoExpo,Nombre, WebUtilsTipoElementoReporteID,WebUtilsReporteID, sum(Cantidad) as Cantidad from WebUtilsElementoReporteDia " +
 						" where FechaFinBurbujeo is null and WebUtilsReporteID = @ReporteID " +
 						" group by Mes, Año, UserId, CuitOrganizacion, CuitDespachante, CuitImpoExpo, Nombre, WebUtilsTipoElementoReporteID,WebUtilsReporteID", new { @ReporteID = item.ID }).ToList();
 
@@ -372,7 +372,7 @@ namespace GarneRen.General.BaseDatos.Utilidades
 
 					// This second query runs after the unmarking, so each sum covers every day row
 					// of the group, both old and new.
-					Loop1 = Conn.Query<WebUtilsElementoReporteMes>("Select Mes,Año,UserId,CuitOrganizacion,CuitDespachante,Nombre, WebUtilsTipoElementoReporteID,WebUtilsReporteID, sum(Cantidad) as Cantidad from WebUtilsElementoReporteDia " +
+					Loop1 = Conn.Query<WebUtilsElementoReporteMes>("Select Mes,Año,UserId,CuitOrganizacion,CuitDespachante,CuitImpoExpo,Nombre, WebUtilsTipoElementoReporteID,WebUtilsReporteID, sum(Cantidad) as Cantidad from WebUtilsElementoReporteDia " +
 						" where FechaFinBurbujeo is null and WebUtilsReporteID = @ReporteID " +
 						" group by Mes, Año, UserId, CuitOrganizacion, CuitDespachante, CuitImpoExpo, Nombre, WebUtilsTipoElementoReporteID,WebUtilsReporteID", new { @ReporteID = item.ID }).ToList();
 					if (Loop1.Count > 0)
@@ -434,7 +434,7 @@ namespace GarneRen.General.BaseDatos.Utilidades
 
 
 					// Same two-pass rebuild, one level up: month rows go into year rows.
-					var query2 = "Select Año,UserId,CuitOrganizacion,CuitDespachante,Nombre, WebUtilsTipoElementoReporteID,WebUtilsReporteID, sum(Cantidad) as Cantidad from WebUtilsElementoReporteMes " +
+					var query2 = "Select Año,UserId,CuitOrganizacion,CuitDespachante,CuitImpoExpo,Nombre, WebUtilsTipoElementoReporteID,WebUtilsReporteID, sum(Cantidad) as Cantidad from WebUtilsElementoReporteMes " +
 						" where FechaFinBurbujeo is null and WebUtilsReporteID = @ReporteID " +
 						" group by Año, UserId, CuitOrganizacion, CuitDespachante, CuitImpoExpo, Nombre, WebUtilsTipoElementoReporteID,WebUtilsReporteID";
 					var Loop2 = Conn.Query<WebUtilsElementoReporteAño>(query2, new { @ReporteID = item.ID }).ToList();
@@ -503,7 +503,7 @@ namespace GarneRen.General.BaseDatos.Utilidades
 
 					// Same two-pass rebuild, one level up: year rows go into the overall table,
 					// which has no period columns.
-					var query3 = "Select UserId,CuitOrganizacion,CuitDespachante,Nombre, WebUtilsTipoElementoReporteID, sum(Cantidad) as Cantidad,WebUtilsReporteID from WebUtilsElementoReporteAño " +
+					var query3 = "Select UserId,CuitOrganizacion,CuitDespachante,CuitImpoExpo,Nombre, WebUtilsTipoElementoReporteID, sum(Cantidad) as Cantidad,WebUtilsReporteID from WebUtilsElementoReporteAño " +
 						" where FechaFinBurbujeo is null and WebUtilsReporteID = @ReporteID " +
 						" group by UserId, CuitOrganizacion, CuitDespachante, CuitImpoExpo, Nombre, WebUtilsTipoElementoReporteID,WebUtilsReporteID";
 					var Loop3 = Conn.Query<WebUtilsElementoReporte>(query3, new { @ReporteID = item.ID }).ToList();
