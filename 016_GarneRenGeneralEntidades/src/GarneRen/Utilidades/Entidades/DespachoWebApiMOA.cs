@@ -545,7 +545,7 @@ namespace GarneRen.Utilidades.Entidades
 
         /// <summary>
         /// Most assignments here repeat the defaults the runtime already gives. The ones that
-        /// matter are FechaOficializacion and the six nullable amount, count and weight fields,
+        /// matter are the six nullable amount, count and weight fields,
         /// which do not start as null. Changing these lines changes what a record that was never
         /// filled looks like to every caller.
         /// </summary>
@@ -555,11 +555,9 @@ namespace GarneRen.Utilidades.Entidades
             _CuitDespachante = null;
             _CuitImpoExpo = null;
             _Via = null;
-            // This is the only date that does not start as null. It takes the local time
-            // (DateTime.Now) when the object is built. A record whose service data never sets this
-            // date still reports HasValue as true, holding the construction moment rather than an
-            // officialization date.
-            _FechaOficializacion = DateTime.Now;
+            // Like the other dates, this starts as null. A record whose service data never sets
+            // this date reports HasValue as false.
+            _FechaOficializacion = null;
             _NroDespacho = null;
             _Canal = null;
             _DescVendedor = null;
