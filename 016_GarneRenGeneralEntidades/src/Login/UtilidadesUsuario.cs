@@ -264,6 +264,8 @@ namespace GarneRen.General.Entidades.Login
                 {
                     foreach (UtilidadesOrganizacionPersona OrganizacionPersona in this.Persona.Organizaciones)
                     {
+                        if (OrganizacionPersona.Organizacion == null)
+                            continue;
                         if (Salida != "")
                         {
                             Salida += " | ";
@@ -449,7 +451,7 @@ namespace GarneRen.General.Entidades.Login
                                 Repetida = true;
                             }
                         }
-                        if (!Repetida)
+                        if (!Repetida && OrganizacionPersona.Organizacion != null)
                         {
                             Salida.Add(OrganizacionPersona.Organizacion);
                         }
@@ -590,7 +592,7 @@ namespace GarneRen.General.Entidades.Login
                     foreach (UtilidadesOrganizacionPersona OrganizacionPersona in this.Persona.Organizaciones)
                     {
                         bool MostrarLegajo = false;
-                        foreach (UtilidadesOrganizacion Organizacion in UsuarioLogueado.Organizaciones)
+                        foreach (UtilidadesOrganizacion Organizacion in UsuarioLogueado.Organizaciones ?? new List<UtilidadesOrganizacion>())
                         {
                             if (Organizacion.CUIT.Trim() == OrganizacionPersona.CUIT.Trim())
                             {
@@ -629,7 +631,7 @@ namespace GarneRen.General.Entidades.Login
                                         Salida += " [";
                                     }
 
-                                    bool Prim = true;
+                                    bool Prim = Salida.EndsWith(" [");
                                     foreach (int NumeroLegajo in OrganizacionPersona.NumerosLegajo)
                                     {
                                         if (Prim)
