@@ -2,6 +2,7 @@ namespace GarneRen.General.Entidades.Rensatix
 {
     using GarneRen.General.Entidades.Enums;
     using System.Collections.Generic;
+    using System.Xml;
     using System.Xml.Serialization;
 
     /// <summary>
@@ -281,23 +282,35 @@ namespace GarneRen.General.Entidades.Rensatix
         [XmlAttribute]
         public string LBULNUMCLS { get; set; }
         /// <summary>
-        /// XmlSerializer does not write nullable value types as attributes, so serializing this
-        /// class can fail; reading is the safe direction.
+        /// XmlSerializer does not map nullable value types as attributes, so each one is carried
+        /// through a string attribute of the same name.
         /// </summary>
-        [XmlAttribute]
+        [XmlIgnore]
         public int? QBULDSO { get; set; }
-        [XmlAttribute]
+        [XmlAttribute("QBULDSO")]
+        public string QBULDSOXml { get { return QBULDSO.HasValue ? XmlConvert.ToString(QBULDSO.Value) : null; } set { QBULDSO = string.IsNullOrEmpty(value) ? (int?)null : XmlConvert.ToInt32(value); } }
+        [XmlIgnore]
         public double? QBULUMMBRT { get; set; }
+        [XmlAttribute("QBULUMMBRT")]
+        public string QBULUMMBRTXml { get { return QBULUMMBRT.HasValue ? XmlConvert.ToString(QBULUMMBRT.Value) : null; } set { QBULUMMBRT = string.IsNullOrEmpty(value) ? (double?)null : XmlConvert.ToDouble(value); } }
         [XmlAttribute]
         public string CBULUNTMSR { get; set; }
-        [XmlAttribute]
+        [XmlIgnore]
         public int? QBULDECLAR { get; set; }
-        [XmlAttribute]
+        [XmlAttribute("QBULDECLAR")]
+        public string QBULDECLARXml { get { return QBULDECLAR.HasValue ? XmlConvert.ToString(QBULDECLAR.Value) : null; } set { QBULDECLAR = string.IsNullOrEmpty(value) ? (int?)null : XmlConvert.ToInt32(value); } }
+        [XmlIgnore]
         public int? QBULDSP { get; set; }
-        [XmlAttribute]
+        [XmlAttribute("QBULDSP")]
+        public string QBULDSPXml { get { return QBULDSP.HasValue ? XmlConvert.ToString(QBULDSP.Value) : null; } set { QBULDSP = string.IsNullOrEmpty(value) ? (int?)null : XmlConvert.ToInt32(value); } }
+        [XmlIgnore]
         public int? QBULCANCUM { get; set; }
-        [XmlAttribute]
+        [XmlAttribute("QBULCANCUM")]
+        public string QBULCANCUMXml { get { return QBULCANCUM.HasValue ? XmlConvert.ToString(QBULCANCUM.Value) : null; } set { QBULCANCUM = string.IsNullOrEmpty(value) ? (int?)null : XmlConvert.ToInt32(value); } }
+        [XmlIgnore]
         public double? QBULPESCUM { get; set; }
+        [XmlAttribute("QBULPESCUM")]
+        public string QBULPESCUMXml { get { return QBULPESCUM.HasValue ? XmlConvert.ToString(QBULPESCUM.Value) : null; } set { QBULPESCUM = string.IsNullOrEmpty(value) ? (double?)null : XmlConvert.ToDouble(value); } }
         /// <summary>
         /// The date is kept as raw text and never parsed here.
         /// </summary>
@@ -313,14 +326,18 @@ namespace GarneRen.General.Entidades.Rensatix
     {
         [XmlAttribute]
         public string IDDT { get; set; }
-        [XmlAttribute]
+        [XmlIgnore]
         public double? NART { get; set; }
+        [XmlAttribute("NART")]
+        public string NARTXml { get { return NART.HasValue ? XmlConvert.ToString(NART.Value) : null; } set { NART = string.IsNullOrEmpty(value) ? (double?)null : XmlConvert.ToDouble(value); } }
         [XmlAttribute]
         public string CCCM { get; set; }
         [XmlAttribute]
         public string MCCM { get; set; }
-        [XmlAttribute]
+        [XmlIgnore]
         public double? DESARROLLO { get; set; }
+        [XmlAttribute("DESARROLLO")]
+        public string DESARROLLOXml { get { return DESARROLLO.HasValue ? XmlConvert.ToString(DESARROLLO.Value) : null; } set { DESARROLLO = string.IsNullOrEmpty(value) ? (double?)null : XmlConvert.ToDouble(value); } }
         [XmlAttribute]
         public string CCCMNART { get; set; }
     }
@@ -405,8 +422,10 @@ namespace GarneRen.General.Entidades.Rensatix
         /// <summary>
         /// This is the only nullable field in the row, so an absent version stays null.
         /// </summary>
-        [XmlAttribute]
+        [XmlIgnore]
         public int? NDCNVER { get; set; }
+        [XmlAttribute("NDCNVER")]
+        public string NDCNVERXml { get { return NDCNVER.HasValue ? XmlConvert.ToString(NDCNVER.Value) : null; } set { NDCNVER = string.IsNullOrEmpty(value) ? (int?)null : XmlConvert.ToInt32(value); } }
         [XmlAttribute]
         public string CDCNIREV { get; set; }
         [XmlAttribute]
