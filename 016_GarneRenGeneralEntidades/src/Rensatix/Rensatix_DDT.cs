@@ -104,14 +104,22 @@ namespace GarneRen.General.Entidades.Rensatix
         /// These counts are nullable, unlike the double amounts below, so callers must handle null
         /// before doing arithmetic.
         /// </summary>
-        [System.Xml.Serialization.XmlAttribute] 
+        [System.Xml.Serialization.XmlIgnore]
         public int? QDDTREGSUS { get; set; }
-        [System.Xml.Serialization.XmlAttribute] 
+        [System.Xml.Serialization.XmlAttribute("QDDTREGSUS")]
+        public string QDDTREGSUSXml { get { return QDDTREGSUS.HasValue ? System.Xml.XmlConvert.ToString(QDDTREGSUS.Value) : null; } set { QDDTREGSUS = string.IsNullOrEmpty(value) ? (int?)null : System.Xml.XmlConvert.ToInt32(value); } }
+        [System.Xml.Serialization.XmlIgnore]
         public int? QDDTPROVEN { get; set; }
-        [System.Xml.Serialization.XmlAttribute] 
+        [System.Xml.Serialization.XmlAttribute("QDDTPROVEN")]
+        public string QDDTPROVENXml { get { return QDDTPROVEN.HasValue ? System.Xml.XmlConvert.ToString(QDDTPROVEN.Value) : null; } set { QDDTPROVEN = string.IsNullOrEmpty(value) ? (int?)null : System.Xml.XmlConvert.ToInt32(value); } }
+        [System.Xml.Serialization.XmlIgnore]
         public int? QDDTPROEMB { get; set; }
-        [System.Xml.Serialization.XmlAttribute] 
+        [System.Xml.Serialization.XmlAttribute("QDDTPROEMB")]
+        public string QDDTPROEMBXml { get { return QDDTPROEMB.HasValue ? System.Xml.XmlConvert.ToString(QDDTPROEMB.Value) : null; } set { QDDTPROEMB = string.IsNullOrEmpty(value) ? (int?)null : System.Xml.XmlConvert.ToInt32(value); } }
+        [System.Xml.Serialization.XmlIgnore]
         public int? QDDTDPL { get; set; }
+        [System.Xml.Serialization.XmlAttribute("QDDTDPL")]
+        public string QDDTDPLXml { get { return QDDTDPL.HasValue ? System.Xml.XmlConvert.ToString(QDDTDPL.Value) : null; } set { QDDTDPL = string.IsNullOrEmpty(value) ? (int?)null : System.Xml.XmlConvert.ToInt32(value); } }
         /// <summary>
         /// Doubles are written with XmlConvert, which always uses a dot as the decimal separator,
         /// whatever the thread culture. For example, 1234.5 is written as "1234.5" and never as
@@ -119,8 +127,10 @@ namespace GarneRen.General.Entidades.Rensatix
         /// </summary>
         [System.Xml.Serialization.XmlAttribute] 
         public double QDDTPDSBRT { get; set; }
-        [System.Xml.Serialization.XmlAttribute] 
+        [System.Xml.Serialization.XmlIgnore]
         public int? QDDTBULTOS { get; set; }
+        [System.Xml.Serialization.XmlAttribute("QDDTBULTOS")]
+        public string QDDTBULTOSXml { get { return QDDTBULTOS.HasValue ? System.Xml.XmlConvert.ToString(QDDTBULTOS.Value) : null; } set { QDDTBULTOS = string.IsNullOrEmpty(value) ? (int?)null : System.Xml.XmlConvert.ToInt32(value); } }
         /// <summary>
         /// Amounts are double, so sums can carry binary rounding; for example, 0.1 + 0.2 gives
         /// 0.30000000000000004. Round before comparing totals.
