@@ -25,9 +25,9 @@ namespace GarneRen.General.Entidades.WebUtils.Notificaciones {
         [WebUtilsListaAtributo(Orden = 4, MostrarEnLista = true, Filtro = true, Grupo = "SMTP", NombreColumna = "Usuario")]
         public String SMTP_Usuario { get; set; }
         /// <summary>
-        /// Marked for display and filtering in the list just like the other SMTP fields.
+        /// Not shown or filtered in the list, unlike the other SMTP fields.
         /// </summary>
-        [WebUtilsListaAtributo(Orden = 5, MostrarEnLista = true, Filtro = true, Grupo = "SMTP", NombreColumna = "Password")]
+        [WebUtilsListaAtributo(Orden = 5, MostrarEnLista = false, Filtro = false, Grupo = "SMTP", NombreColumna = "Password")]
         public String SMTP_Contraseña { get; set; }
         [WebUtilsListaAtributo(Orden = 6, MostrarEnLista = true, Filtro = true, Grupo = "SMTP", NombreColumna = "Email Remitente")]
         public String EmailRemitente { get; set; }
