@@ -224,7 +224,11 @@ WriteLiteral(";\r\n\r\n            NavegarAjax(\'/WebUtilsArchivoPDF/ObtenerCant
             
             #line default
             #line hidden
-WriteLiteral(" = CantidadPaginas;\r\n\r\n                selectPaginaActualArchivoPDF");
+WriteLiteral(" = CantidadPaginas;\r\n\r\n                PaginaActualArchivoPDF");
+
+            Write(NombreVistaParcial);
+
+WriteLiteral(" = 1;\r\n\r\n                selectPaginaActualArchivoPDF");
 
             
             #line 61 "..\..\Vistas\Shared\_ArchivoPDF.cshtml"
