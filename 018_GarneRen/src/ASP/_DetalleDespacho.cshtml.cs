@@ -510,7 +510,7 @@ WriteLiteral("        ");
 
             
             #line 109 "..\..\Views\Despacho\_DetalleDespacho.cshtml"
-   Write(Html.Partial(WebUtilsVistasParciales.Label(), new ParametrosVistaParcialLabel() { Nombre = "Motivo Destinacion Suspensiva", Valor = CantidadDias }));
+   Write(Html.Partial(WebUtilsVistasParciales.Label(), new ParametrosVistaParcialLabel() { Nombre = "Dias Autorizados Destinacion Suspensiva", Valor = CantidadDias }));
 
             
             #line default
@@ -568,7 +568,7 @@ WriteLiteral("        ");
 
             
             #line 120 "..\..\Views\Despacho\_DetalleDespacho.cshtml"
-   Write(Html.Partial(WebUtilsVistasParciales.Label(), new ParametrosVistaParcialLabel() { Nombre = "Codigo Deposito", Valor = CierreVenta }));
+   Write(Html.Partial(WebUtilsVistasParciales.Label(), new ParametrosVistaParcialLabel() { Nombre = "Fecha Cierre Venta", Valor = CierreVenta }));
 
             
             #line default
@@ -641,7 +641,7 @@ WriteLiteral("        ");
 
             
             #line 134 "..\..\Views\Despacho\_DetalleDespacho.cshtml"
-   Write(Html.Partial(WebUtilsVistasParciales.Label(), new ParametrosVistaParcialLabel() { Nombre = "Codigo Tipo Procedimiento", Valor = BaseImponible }));
+   Write(Html.Partial(WebUtilsVistasParciales.Label(), new ParametrosVistaParcialLabel() { Nombre = "Base Imponible", Valor = BaseImponible }));
 
             
             #line default
