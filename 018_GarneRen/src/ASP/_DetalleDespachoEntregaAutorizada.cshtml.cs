@@ -508,7 +508,7 @@ WriteLiteral("        ");
 
             
             #line 108 "..\..\Views\Despacho\_DetalleDespachoEntregaAutorizada.cshtml"
-   Write(Html.Partial(WebUtilsVistasParciales.Label(), new ParametrosVistaParcialLabel() { Nombre = "Motivo Destinacion Suspensiva", Valor = CantidadDias }));
+   Write(Html.Partial(WebUtilsVistasParciales.Label(), new ParametrosVistaParcialLabel() { Nombre = "Dias Autorizados Destinacion Suspensiva", Valor = CantidadDias }));
 
             
             #line default
@@ -566,7 +566,7 @@ WriteLiteral("        ");
 
             
             #line 119 "..\..\Views\Despacho\_DetalleDespachoEntregaAutorizada.cshtml"
-   Write(Html.Partial(WebUtilsVistasParciales.Label(), new ParametrosVistaParcialLabel() { Nombre = "Codigo Deposito", Valor = CierreVenta }));
+   Write(Html.Partial(WebUtilsVistasParciales.Label(), new ParametrosVistaParcialLabel() { Nombre = "Fecha Cierre Venta", Valor = CierreVenta }));
 
             
             #line default
@@ -639,7 +639,7 @@ WriteLiteral("        ");
 
             
             #line 133 "..\..\Views\Despacho\_DetalleDespachoEntregaAutorizada.cshtml"
-   Write(Html.Partial(WebUtilsVistasParciales.Label(), new ParametrosVistaParcialLabel() { Nombre = "Codigo Tipo Procedimiento", Valor = BaseImponible }));
+   Write(Html.Partial(WebUtilsVistasParciales.Label(), new ParametrosVistaParcialLabel() { Nombre = "Base Imponible", Valor = BaseImponible }));
 
             
             #line default
