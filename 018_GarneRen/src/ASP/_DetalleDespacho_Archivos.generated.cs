@@ -266,7 +266,7 @@ WriteLiteral(@"')
 </script>
 
 <div style=""width:100%"">
-    <form id=""frmSubirArchivoDespacho"" enctype=""multipart/form-data"" method=""post"" onsubmit=""OnSubmitSubirArchivoDespacho(this);"">
+    <form id=""frmSubirArchivoDespacho"" enctype=""multipart/form-data"" method=""post"" onsubmit=""OnSubmitSubirArchivoDespacho(this); return false;"">
 
         <input id=""FileSubirArchivoDespacho"" name=""FileSubirArchivoDespacho"" type=""file"" style=""display:none"" onchange=""btnSubirArchivoDespacho.click();""/>
 
