@@ -849,7 +849,7 @@ WriteLiteral("\r\n");
             #line hidden
 WriteLiteral("                            ");
 
-WriteLiteral("\r\n        var d = new Date();\r\n        d.setDate(d.getDate() - ");
+WriteLiteral("\r\n        var d = new Date();\r\n        d.setDate(d.getDate() + ");
 
             
             #line 354 "..\..\Views\Shared\_FiltrosBusqueda.cshtml"
