@@ -160,7 +160,7 @@ WriteLiteral("(Campo) {\r\n\r\n        if (Campo.value == \'\') {\r\n           
             
             #line default
             #line hidden
-WriteLiteral("(div) {\r\n\r\n        var Inputs = div.getElementsByTagName(\"input\");\r\n\r\n        for " +
+WriteLiteral("(div) {\r\n\r\n        var Inputs = div.querySelectorAll(\"input, textarea\");\r\n\r\n        for " +
 "(var i = 0; i < Inputs.length; i++) {\r\n            if (Inputs[i].value == \'\') {\r\n     " +
 "           return false;\r\n            }\r\n        }\r\n\r\n        return true;\r\n\r\n        " +
 "//$(\'#companyInfo input\').each(function () {\r\n        //    alert(this.value);\r\n    " +
