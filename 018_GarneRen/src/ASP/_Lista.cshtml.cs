@@ -50,7 +50,7 @@ WriteLiteral("\r\n");
         
     var CantidadPaginas = 1;
 
-    if(Model.CantidadResultadosPorPagina.HasValue)
+    if(Model.CantidadResultadosPorPagina.HasValue && Model.Objetos != null)
     {
         CantidadPaginas = GarneRen.General.PaginadorUtils.CantidadPaginas(Model.Objetos.Count, Model.CantidadResultadosPorPagina.Value);
 
@@ -153,7 +153,7 @@ WriteLiteral("\r\n                            </div>\r\n");
 
                 }
 
-        if (Model.MostrarBotonDescargarExcel && Model.Objetos.Count > 0)
+        if (Model.MostrarBotonDescargarExcel && Model.Objetos != null && Model.Objetos.Count > 0)
         {
             var FunctionString = "";
 
@@ -201,7 +201,7 @@ WriteLiteral("\r\n                            </div>\r\n");
         }
 
 
-        if (Model.MostrarBotonEliminarTodo && Model.Objetos.Count > 0)
+        if (Model.MostrarBotonEliminarTodo && Model.Objetos != null && Model.Objetos.Count > 0)
         {
 WriteLiteral("                            <div");
 
