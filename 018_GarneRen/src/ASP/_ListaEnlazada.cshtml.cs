@@ -283,7 +283,7 @@ WriteLiteral("() {\r\n\r\n        var Parametros = {};\r\n\r\n        Parametros
 
             
             #line 93 "..\..\Views\Shared\_ListaEnlazada.cshtml"
-                                              Write(StoredProcedure.Nombre);
+                                              Write(StoredProcedure != null ? StoredProcedure.Nombre : null);
 
             
             #line default
@@ -319,7 +319,7 @@ WriteLiteral(";\r\n\r\n        Parametros.Parametros = [];\r\n");
 
             
             #line 99 "..\..\Views\Shared\_ListaEnlazada.cshtml"
-             foreach (var Parametro in StoredProcedure.Parametros)
+             if (StoredProcedure != null) foreach (var Parametro in StoredProcedure.Parametros)
             {
             
             #line default
