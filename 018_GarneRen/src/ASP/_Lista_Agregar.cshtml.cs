@@ -209,9 +209,9 @@ WriteLiteral("\r\n");
 
 		        if (valor != null && valor.Trim() != "")
 		        {
-		            if (p.Tipo == typeof(string))
+		            if (p.Tipo == typeof(string) || p.Tipo == typeof(DateTime) || p.Tipo == typeof(DateTime?))
 		            {
-		                valor = "'" + valor + "'";
+		                valor = "'" + HttpUtility.JavaScriptStringEncode(valor) + "'";
 		            }
 
 
@@ -233,7 +233,7 @@ WriteLiteral(" = ");
 
             
             #line 89 "..\..\Views\Shared\_Lista_Agregar.cshtml"
-                                            Write(valor);
+                                            Write(Html.Raw(valor));
 
             
             #line default
