@@ -615,10 +615,12 @@ WriteLiteral(">\r\n\r\n");
                 {
                     if(Tab.ParametrosBusqueda != null && Tab.ParametrosBusqueda.Count > 0)
                     {
+                        Tab.Tab.OnClick = "";
                         foreach(WebUtilsListaParametroBusqueda ParametroBusqueda in Tab.ParametrosBusqueda)
                         {
-                            Tab.Tab.OnClick = "txtBusquedaLista" + Model.ParametrosLista.ID + "_" + ParametroBusqueda.NombrePropiedad + ".value = '" + ParametroBusqueda.Valor + "';WebUtilsListaBusqueda" + Model.ParametrosLista.ID + "();";
+                            Tab.Tab.OnClick += "txtBusquedaLista" + Model.ParametrosLista.ID + "_" + ParametroBusqueda.NombrePropiedad + ".value = '" + ParametroBusqueda.Valor + "';";
                         }
+                        Tab.Tab.OnClick += "WebUtilsListaBusqueda" + Model.ParametrosLista.ID + "();";
                     }
                     ParametrosTabs.Tabs.Add(Tab.Tab);
                 }
