@@ -408,7 +408,7 @@ double CantidadPaginas = 0;
 int CantidadElementosPagina = 0;
 int CantidadFilas = 0;
 int PaginaActual = 1;
-string Display = "block";
+string Display = "table-row";
 
 bool HayContenido = true;
 if(Model.ParametrosLista.Enlace != null && Model.ParametrosLista.CantidadRegistros == 0)
@@ -1995,7 +1995,7 @@ WriteLiteral("\r\n                        \r\n                    </tr>\r\n");
             
             #line 613 "..\..\Views\Shared\_Lista_Filas.cshtml"
  
-    if(Model.ParametrosLista.CantidadResultadosPorPagina != null || Model.ParametrosLista.CantidadRegistros > 0)
+    if(Model.ParametrosLista.CantidadResultadosPorPagina != null)
     {
         if(Model.ParametrosLista.Enlace != null)
         {
