@@ -1522,7 +1522,7 @@ WriteLiteral(">");
 
             
             #line 423 "..\..\Vistas\Vistas\Shared\Utils\_Lista_Filas_Celda.cshtml"
-                                                                                                                           Write(Html.Raw(Valor.Trim()));
+                                                                                                                           Write(Valor.Trim());
 
             
             #line default
@@ -1827,7 +1827,7 @@ WriteLiteral("            ");
 
             
             #line 499 "..\..\Vistas\Vistas\Shared\Utils\_Lista_Filas_Celda.cshtml"
-       Write(Html.Raw(Valor.Trim()));
+       Write(Valor.Trim());
 
             
             #line default
