@@ -125,7 +125,7 @@ WriteLiteral("\r\n\r\n\r\n\r\n\r\n\r\n");
         Write(Html.Partial(Model.ParametrosLista.VistaParcialFilas, Model.ParametrosLista.Objetos));
     }
 
-    if (Model.ParametrosLista.CantidadResultadosPorPagina != null || Model.ParametrosLista.CantidadRegistros > 0 )
+    if (Model.ParametrosLista.CantidadResultadosPorPagina != null)
     {
         if (Model.ParametrosLista.Enlace != null)
         {
