@@ -268,7 +268,7 @@ WriteLiteral("\r\n                        if (Elemento.");
             
             #line default
             #line hidden
-WriteLiteral(" != \'\' && !Elemento.");
+WriteLiteral(" && !Elemento.");
 
 
                                                                    Write(Html.Raw(Propiedad.InformacionPropiedad.Nombre));
