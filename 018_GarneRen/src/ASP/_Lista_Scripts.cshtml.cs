@@ -1107,7 +1107,7 @@ WriteLiteral("[i].Estilo.backgroundColor = Estilo.backgroundColor;\r\n          
 #line default
 #line hidden
 WriteLiteral("[i].Estilo;\r\n            }\r\n        }\r\n\r\n        var Fila = {};\r\n        Fi" +
-"la.ID = ID;\r\n        Fila.Estilo = Estilo;\r\n        WebUtilsListaObjetosFilas" +
+"la.ID = ID;\r\n        Fila.Estilo = { color: Estilo.color, backgroundColor: Estilo.backgroundColor };\r\n        WebUtilsListaObjetosFilas" +
 "Estilos");
 
 
@@ -1451,7 +1451,7 @@ WriteLiteral(" = \'");
 
             
             #line 477 "..\..\Views\Shared\_Lista_Scripts.cshtml"
-                                                                             Write(GarneRen.General.ObjetoUtils.ObtenerValorPropiedad(Propiedad.InformacionPropiedad.Nombre, item));
+                                                                             Write(Html.Raw(HttpUtility.JavaScriptStringEncode(Convert.ToString(GarneRen.General.ObjetoUtils.ObtenerValorPropiedad(Propiedad.InformacionPropiedad.Nombre, item)))));
 
 #line default
 #line hidden
