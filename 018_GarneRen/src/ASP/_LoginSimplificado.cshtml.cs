@@ -356,10 +356,10 @@ WriteLiteral("\r\n                        /*AbrirAplicacionAndroid();*/\r\n     
 
 
 WriteLiteral("\r\n                        //console.log(\'");
-             Write(Model.LoginMobile);
+             WriteLiteral(HttpUtility.JavaScriptStringEncode(Model.LoginMobile));
 
 WriteLiteral("\');\r\n                        var Desencriptado = CryptoJS.AES.decrypt(\'");
-                                              Write(Model.LoginMobile);
+                                              WriteLiteral(HttpUtility.JavaScriptStringEncode(Model.LoginMobile));
 
 WriteLiteral("\', \'AES_KEY_PLACEHOLDER\');\r\n                        Desencriptado = Desencriptado.toSt" +
 "ring(CryptoJS.enc.Utf8);\r\n                        linkAplicacionAndroid.href += Desencriptad" +
@@ -367,7 +367,7 @@ WriteLiteral("\', \'AES_KEY_PLACEHOLDER\');\r\n                        Desencrip
                                                                                                     Write(GarneRen.General.SeguridadUtils.Encriptar(Model.LoginMobile));
 
 WriteLiteral("----");
-                                                                                                                                        Write(Model.LoginMobile);
+                                                                                                                                        WriteLiteral(HttpUtility.JavaScriptStringEncode(Model.LoginMobile));
 
 WriteLiteral("\';\r\n\r\n                        divVentanaAbrirAplicacionAndroid.style.display = \'blo" +
 "ck\';\r\n                    ");
