@@ -133,6 +133,7 @@ WriteLiteral("\r\n\r\n\r\n\r\n");
     }
 
 
+    if (Usuario != null)
     foreach (GarneRen.General.Entidades.Login.UtilidadesAplicacion Aplicacion in Usuario.Aplicaciones)
     {
         if (Aplicacion.Proyecto == Model.Proyecto)
@@ -180,7 +181,7 @@ WriteLiteral("\r\n\r\n\r\n\r\n");
     }
 
 
-    if (Usuario.UserName.Trim().ToUpper() == "SOPORTE")
+    if (Usuario != null && Usuario.UserName.Trim().ToUpper() == "SOPORTE")
     {
         var ac = new GarneRen.General.Entidades.Login.UtilidadesBotonNivel1Aplicacion();
         ac.ID = 4588977;
