@@ -60,6 +60,10 @@ WriteLiteral("\r\n");
     {
         U = (GarneRen.General.Entidades.Login.UtilidadesUsuario)Session["WebUtilsUsuario"];
     }
+    if (U == null)
+    {
+        return;
+    }
 
 
     string SubDirectorioWeb = "";
@@ -583,7 +587,7 @@ WriteLiteral(" enctype=\"multipart/form-data\"");
 
 WriteLiteral(" method=\"post\"");
 
-WriteLiteral(" onsubmit=\"OnSubmitSubirImagenPerfil(this);\"");
+WriteLiteral(" onsubmit=\"return OnSubmitSubirImagenPerfil(this);\"");
 
 WriteLiteral(">\r\n\r\n");
 
