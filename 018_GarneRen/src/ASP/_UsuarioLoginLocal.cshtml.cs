@@ -244,7 +244,7 @@ WriteLiteral(" enctype=\"multipart/form-data\"");
 
 WriteLiteral(" method=\"post\"");
 
-WriteLiteral(" onsubmit=\"OnSubmitSubirImagenPerfil(this);\"");
+WriteLiteral(" onsubmit=\"return OnSubmitSubirImagenPerfil(this);\"");
 
 WriteLiteral(">\r\n\r\n");
 
