@@ -241,6 +241,9 @@ namespace ASP
 
             e.preventDefault();
 
+            document.getElementById('MensajeImagen_UserIdReceptor').value = UserIdSeleccionado;
+            document.getElementById('MensajeImagen_ServicioID').value = ServicioIDSeleccionado;
+
             CerrarVentana('divVentanaEnviarImagen');
 
             DescargarArchivoPersonalizadoSubirImagenes('/WebUtilsLogin/InsertarMensajeImagen', new FormData(this), null)
