@@ -41,6 +41,7 @@ if(Model.BotonDescarga){
     if(Model.OnClick!=null){
         onclick=Model.OnClick;
     }
+    Model.OnClick = onclick;
 }
 
 
