@@ -478,7 +478,7 @@ WriteLiteral(" = \'");
 
             
             #line 165 "..\..\Views\Shared\_WebUtilsTabs.cshtml"
-                                                          Write(Model.Tabs.Where(T => T.Activo).FirstOrDefault().ID);
+                                                          Write(Model.Tabs.Where(T => T.Activo).Select(T => T.ID).FirstOrDefault());
 
             
             #line default
