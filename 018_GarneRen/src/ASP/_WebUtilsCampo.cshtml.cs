@@ -54,6 +54,11 @@ WriteLiteral("\r\n");
         Model.Tipo == GarneRen.WebUtils.Entidades.Enums.WebUtilsTipoCampoEnum.CargosOrganizacion |
         Model.Tipo == GarneRen.WebUtils.Entidades.Enums.WebUtilsTipoCampoEnum.SubOrganizaciones |
         Model.Tipo == GarneRen.WebUtils.Entidades.Enums.WebUtilsTipoCampoEnum.Select |
+        Model.Tipo == GarneRen.WebUtils.Entidades.Enums.WebUtilsTipoCampoEnum.Ventajas |
+        Model.Tipo == GarneRen.WebUtils.Entidades.Enums.WebUtilsTipoCampoEnum.PuertosAeropuertos |
+        Model.Tipo == GarneRen.WebUtils.Entidades.Enums.WebUtilsTipoCampoEnum.Organizacion |
+        Model.Tipo == GarneRen.WebUtils.Entidades.Enums.WebUtilsTipoCampoEnum.Mes |
+        Model.Tipo == GarneRen.WebUtils.Entidades.Enums.WebUtilsTipoCampoEnum.ContactosExternos |
         Model.Tipo == GarneRen.WebUtils.Entidades.Enums.WebUtilsTipoCampoEnum.Contactos)
     {
         if (Model.Multiple)
