@@ -112,7 +112,9 @@ WriteLiteral("\", false, { x: 0, y: 0 });\r\n\r\n        // Add event listeners 
 "   document.addEventListener(\'mouseup\', function (e) {\r\n            canvas.st" +
 "opDrawing(e);\r\n        });\r\n        document.addEventListener(\'mousemove\', func" +
 "tion (e) {\r\n            canvas.drawSketch(e);\r\n        });\r\n        document" +
-".addEventListener(\'touchmove\', function (e) {\r\n            canvas.drawSketch(e" +
+".addEventListener(\'touchstart\', function (e) {\r\n            canvas.startDrawing(e.touches[0]);\r\n        });\r\n        document" +
+".addEventListener(\'touchend\', function (e) {\r\n            canvas.stopDrawing(e);\r\n        });\r\n        document" +
+".addEventListener(\'touchmove\', function (e) {\r\n            canvas.drawSketch(e.touches[0]" +
 ");\r\n        });\r\n        //.addEventListener(\'touchmove\', function (e) {\r\n   " +
 "     //    myMoveEvent(e);\r\n        //}, 0);\r\n    });\r\n\r\n    function BlanquearD" +
 "ibujo");
