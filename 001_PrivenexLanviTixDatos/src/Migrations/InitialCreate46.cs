@@ -68,7 +68,7 @@ namespace Privenex.LanviTix.Datos.Migrations {
         }
         
         public override void Down() {
-            AddColumn("dbo.ProcesoDespacho", "Discriminator", c => c.String(nullable: false, maxLength: 128));
+            AddColumn("dbo.ProcesoDespacho", "Discriminator", c => c.String(nullable: false, maxLength: 128, defaultValue: "ProcesoDespacho"));
             AddColumn("dbo.ProcesoDespacho", "EstadoProcesoConversionLicenciaID", c => c.Int());
             AddColumn("dbo.ProcesoDespacho", "ConversionLicenciaID", c => c.Int());
             AddColumn("dbo.ProcesoDespacho", "EstadoProcesoArchivoDespachoID", c => c.Int());
