@@ -50,7 +50,7 @@ namespace Privenex.Coordinador.WebApp.Controllers
 			SetViewBag(machine?.IP ?? Ip, Inner, Token);
 			var result = Shared.TryPullResource(() => Shared.Coordinador.DownloadFiles(machine?.IP ?? Ip, FileName)).ApiResponse;
 			if (result == null)
-				return RedirectToAction("ListFiles", new { Ip, Inner });
+				return RedirectToAction("ListFiles", new { Ip, Inner, Token });
 			Shared.TryPullResource(() => Shared.Coordinador.ConfirmDownload(machine?.IP ?? Ip, FileName));
 			ViewBag.DownloadFinished = true;
 			return File(result, MimeMapping.GetMimeMapping(FileName), FileName);
@@ -62,7 +62,7 @@ namespace Privenex.Coordinador.WebApp.Controllers
 			var machine = GetVmFromToken(Token);
 			SetViewBag(machine?.IP ?? Ip, Inner, Token);
 			Shared.TryPullResource(() => Shared.Coordinador.DeleteFile(machine?.IP ?? Ip, FileName));
-			return RedirectToAction("ListFiles", new { Ip, Inner });
+			return RedirectToAction("ListFiles", new { Ip, Inner, Token });
 		}
 
 		static string GetVisitorIp()
