@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Net;
+using System.Net.Http;
 using Dapper;
 using Privenex.Coordinador.Interfaces.Models;
 using Privenex.Coordinador.Interfaces.Shared;
@@ -110,6 +111,22 @@ namespace Privenex.Coordinador.Api.Tests
 
             Assert.Equal((HttpStatusCode.OK, "despacho.txt|abc"), sitio.Api.Get("api/File/VmListFiles?Ip=10.0.0.1"));
             Assert.Equal((HttpStatusCode.BadRequest, "Empty"), sitio.Api.Get("api/File/VmListFiles?Ip=10.0.0.9"));
+        }
+
+        [Fact]
+        public void FileVmUploadNoGuardaUnArchivoBinarioComoCsv()
+        {
+            using (var cliente = new HttpClient())
+            using (var formulario = new MultipartFormDataContent { { new StringContent("10.0.0.1"), "Ip" }, { new StringContent("True"), "Inner" } })
+            {
+                formulario.Add(new ByteArrayContent(new byte[] { 0x50, 0x4B, 0x03, 0x04, 0x14, 0x00, 0x00, 0x00 }), "files", "datos.zip");
+                var respuesta = cliente.PostAsync(sitio.Api.Url + "api/File/VmUpload", formulario).Result;
+
+                Assert.Equal((HttpStatusCode.BadRequest, "Couldn't save any file."), (respuesta.StatusCode, respuesta.Content.ReadAsStringAsync().Result));
+            }
+            Assert.False(File.Exists(Path.Combine(sitio.Api.Carpeta, "App_Data", "Archivos", "10001", "datos.zip")));
+            // The rejected upload leaves no part behind in App_Data.
+            Assert.Empty(Directory.GetFiles(Path.Combine(sitio.Api.Carpeta, "App_Data"), "BodyPart_*"));
         }
     }
 }

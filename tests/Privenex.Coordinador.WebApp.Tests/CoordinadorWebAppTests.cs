@@ -189,6 +189,9 @@ namespace Privenex.Coordinador.WebApp.Tests
             Assert.True(estado == HttpStatusCode.OK, pagina + sitio.Web.Salida);
             Assert.Contains("Archivos de la máquina 10.0.0.1", pagina);
             Assert.Contains("<td>despacho.txt</td>", pagina);
+
+            // A link with only the token downloads the file of the token's machine.
+            Assert.Equal((HttpStatusCode.OK, "[DDT]"), sitio.Web.Get("Outer/Download?Token=terminado&FileName=despacho.txt"));
         }
     }
 }
