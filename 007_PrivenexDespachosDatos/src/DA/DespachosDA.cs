@@ -348,8 +348,8 @@ namespace Privenex.Despachos.Datos.DA
 
         /// <summary>
         /// Returns one page of declaration numbers matching the filters and sets
-        /// Paginador.CantidadRegistros to the total. Paginador must not be null: Pagina and
-        /// TamañoPagina are always read. Only the filters that were given become procedure
+        /// Paginador.CantidadRegistros to the total. Without a Paginador, Pagina and TamañoPagina
+        /// are sent as null. Only the filters that were given become procedure
         /// parameters, and the procedure treats any absent one as unrestricted.
         /// </summary>
         public static List<string> SeleccionarNrosDespacho(List<string> NroDespacho = null, string IdentificadorPropio = null, string NroReferenciaInterna = null, List<string> Aduanas = null, List<string> ImpoExpo = null, List<string> Despachantes = null, string DocumentoTransporte = null, List<string> Destinaciones = null, List<string> Paises = null, List<string> ViasTransporte = null, string MarcaBulto = null, string NroFactura = null, string FechaOficializacionDesde = null, string FechaOficializacionHasta = null, string FechaReadyDesde = null, string FechaReadyHasta = null, string DJAI = null, Paginador Paginador = null, bool? Importaciones = null, bool? Exportaciones = null, int? CantidadDiasProximosVencimientoSuspensiva = null)
@@ -432,8 +432,8 @@ namespace Privenex.Despachos.Datos.DA
                 if (CantidadDiasProximosVencimientoSuspensiva != null) Parametros.Add(new SqlParameter() { ParameterName = "CantidadDiasVencimientoSuspensiva", Value = CantidadDiasProximosVencimientoSuspensiva, Direction = System.Data.ParameterDirection.Input });
             }
 
-            Parametros.Add(new SqlParameter() { ParameterName = "Pagina", Value = Paginador.Pagina, Direction = System.Data.ParameterDirection.Input });
-            Parametros.Add(new SqlParameter() { ParameterName = "TamañoPagina", Value = Paginador.TamañoPagina, Direction = System.Data.ParameterDirection.Input });
+            Parametros.Add(new SqlParameter() { ParameterName = "Pagina", Value = Paginador != null ? (object)Paginador.Pagina : null, Direction = System.Data.ParameterDirection.Input });
+            Parametros.Add(new SqlParameter() { ParameterName = "TamañoPagina", Value = Paginador != null ? (object)Paginador.TamañoPagina : null, Direction = System.Data.ParameterDirection.Input });
             // This sets a shared static connection string on BaseDatosUtils before each call.
             // Every method that uses BaseDatosUtils sets it again immediately before executing.
             BaseDatosUtils.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
@@ -446,7 +446,7 @@ namespace Privenex.Despachos.Datos.DA
             foreach (DataRow Resultado in ListaResultados.Tables[0].Rows)
             {
                 ListaDespachos.Add(Resultado[0].ToString());
-                Paginador.CantidadRegistros = int.Parse(Resultado[1].ToString());
+                if (Paginador != null) Paginador.CantidadRegistros = int.Parse(Resultado[1].ToString());
             }
             return ListaDespachos;
         }

@@ -18,8 +18,8 @@ namespace Privenex.Despachos.Datos.DA
     {
         /// <summary>
         /// Search for guarantees through the SeleccionarGarantias procedure, one page at a time.
-        /// Paginador must not be null, since its Pagina and TamañoPagina are always read, and it
-        /// also receives the total row count.
+        /// Without a Paginador, Pagina and TamañoPagina are sent as null; a given Paginador also
+        /// receives the total row count.
         /// </summary>
         public static List<GarantiaViewLista> Seleccionar(List<string> NroDespacho = null, List<string> ImpoExpo = null, List<string> Despachantes = null, List<string> Aduanas = null, List<string> Estados = null, List<string> Tipos = null, List<string> Motivos = null, List<string> Clases = null, string FechaOficializacionDesde = null, string FechaOficializacionHasta = null, string FechaCreacionDesde = null, string FechaCreacionHasta = null, string FechaEstadoDesde = null, string FechaEstadoHasta = null, string Garante = null, string DocRefUno = null, string NumeroPoliza = null, Paginador Paginador = null)
         {
@@ -68,8 +68,8 @@ namespace Privenex.Despachos.Datos.DA
                 if (NumeroPoliza != null && NumeroPoliza.Trim() != "") { Parametros.Add(new SqlParameter { ParameterName = "NumeroPoliza", Value = NumeroPoliza, Direction = ParameterDirection.Input }); }
 
             }
-            Parametros.Add(new SqlParameter { ParameterName = "Pagina", Value = Paginador.Pagina, Direction = ParameterDirection.Input });
-            Parametros.Add(new SqlParameter { ParameterName = "TamañoPagina", Value = Paginador.TamañoPagina, Direction = ParameterDirection.Input });
+            Parametros.Add(new SqlParameter { ParameterName = "Pagina", Value = Paginador != null ? (object)Paginador.Pagina : null, Direction = ParameterDirection.Input });
+            Parametros.Add(new SqlParameter { ParameterName = "TamañoPagina", Value = Paginador != null ? (object)Paginador.TamañoPagina : null, Direction = ParameterDirection.Input });
                         
             // The connection string is set on a static member of BaseDatosUtils, which every
             // caller in the process shares.
