@@ -31,21 +31,21 @@ namespace Privenex.Despachos.Modelo.RET
             Model.CodigoConcepto = CODIGO_CONCEPTO;
             try
             {
-                Model.CoeficienteAplicado = float.Parse(COEFICIENTE_APLICADO);
+                Model.CoeficienteAplicado = float.Parse(COEFICIENTE_APLICADO, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
             }
             try
             {
-                Model.MontoBase = float.Parse(MONTO_BASE);
+                Model.MontoBase = float.Parse(MONTO_BASE, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
             }
             try
             {
-                Model.Monto = float.Parse(MONTO);
+                Model.Monto = float.Parse(MONTO, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {

@@ -29,7 +29,7 @@ namespace Privenex.Despachos.Modelo.RET
             // and the rest of the record is still filled.
             try
             {
-                Model.MontoAfectado = float.Parse(MONTO_AFECTADO);
+                Model.MontoAfectado = float.Parse(MONTO_AFECTADO, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {

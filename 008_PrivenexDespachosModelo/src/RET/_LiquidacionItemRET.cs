@@ -36,7 +36,7 @@ namespace Privenex.Despachos.Modelo.RET
             // record.
             try
             {
-                Model.BaseImponible = float.Parse(BASE_IMPONIBLE);
+                Model.BaseImponible = float.Parse(BASE_IMPONIBLE, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
@@ -45,7 +45,7 @@ namespace Privenex.Despachos.Modelo.RET
             Model.MotivoGarantia = MOTIVO_GARANTIA;
             try
             {
-                Model.MontoConcepto =float.Parse(MONTO_CONCEPTO);
+                Model.MontoConcepto =float.Parse(MONTO_CONCEPTO, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
@@ -54,7 +54,7 @@ namespace Privenex.Despachos.Modelo.RET
             Model.CodigoConcepto = CODIGO_CONCEPTO;
             try
             {
-                Model.Coeficiente = float.Parse(COEFICIENTE);
+                Model.Coeficiente = float.Parse(COEFICIENTE, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {

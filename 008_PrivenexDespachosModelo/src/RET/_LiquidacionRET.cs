@@ -34,7 +34,7 @@ namespace Privenex.Despachos.Modelo.RET
             Model.MotivoGarantia = MOTIVO_GARANTIA;
             try
             {
-                Model.MontoConcepto = float.Parse(MONTO_CONCEPTO);
+                Model.MontoConcepto = float.Parse(MONTO_CONCEPTO, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {

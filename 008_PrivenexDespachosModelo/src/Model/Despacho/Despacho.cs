@@ -445,10 +445,9 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
             {
                 try
                 {
-                    // float.Parse uses the current thread culture, so the decimal separator
-                    // expected depends on where this runs. "12,5" and "12.5" can read differently
-                    // or fail, and a failure only leaves PesoGuia null.
-                    this.PesoGuia = float.Parse(RET.PESO_GUIA);
+                    // float.Parse uses the invariant culture, matching the point decimals of the
+                    // RET export on every machine; a failure only leaves PesoGuia null.
+                    this.PesoGuia = float.Parse(RET.PESO_GUIA, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception)
                 {
@@ -458,7 +457,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
             {
                 try
                 {
-                    this.CotizacionPagos = float.Parse(RET.COTIZACION_PAGOS);
+                    this.CotizacionPagos = float.Parse(RET.COTIZACION_PAGOS, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception)
                 {
@@ -492,7 +491,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
             {
                 try
                 {
-                    this.BaseImponible = float.Parse(RET.BASE_IMPONIBLE);
+                    this.BaseImponible = float.Parse(RET.BASE_IMPONIBLE, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception)
                 {
@@ -502,7 +501,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
             {
                 try
                 {
-                    this.MontoFOB = float.Parse(RET.MONTO_FOB);
+                    this.MontoFOB = float.Parse(RET.MONTO_FOB, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception)
                 {
@@ -512,7 +511,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
             {
                 try
                 {
-                    this.MontoFlete = float.Parse(RET.MONTO_FLETE);
+                    this.MontoFlete = float.Parse(RET.MONTO_FLETE, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception)
                 {
@@ -522,7 +521,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
             {
                 try
                 {
-                    this.MontoSeguro = float.Parse(RET.MONTO_SEGURO);
+                    this.MontoSeguro = float.Parse(RET.MONTO_SEGURO, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception)
                 {
@@ -532,7 +531,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
             {
                 try
                 {
-                    this.CantidadBultos = float.Parse(RET.CANTIDAD_BULTOS);
+                    this.CantidadBultos = float.Parse(RET.CANTIDAD_BULTOS, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception)
                 {
@@ -542,7 +541,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
             {
                 try
                 {
-                    this.PesoBrutoBultos = float.Parse(RET.PESO_BRUTO_BULTOS);
+                    this.PesoBrutoBultos = float.Parse(RET.PESO_BRUTO_BULTOS, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception)
                 {
