@@ -139,7 +139,7 @@ namespace Privenex.MOA.Web.ParseHtml
 					return (char)0;
 				}
 				else
-					return AdvanceCurrentChar();
+					return '<';
 			}
 			else
 				return AdvanceCurrentChar();

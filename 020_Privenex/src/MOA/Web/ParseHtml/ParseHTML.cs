@@ -186,7 +186,7 @@ namespace Privenex.MOA.Web.ParseHtml
                 }
                 else
                 {
-                    return AdvanceCurrentChar();
+                    return '<';
                 }
             }
             else
