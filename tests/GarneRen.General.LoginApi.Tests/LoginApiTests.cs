@@ -70,6 +70,20 @@ namespace GarneRen.General.LoginApi.Tests
         }
 
         [Fact]
+        public void Servicio_ConProyectoSinAplicacionEjecutaSusMetodos()
+        {
+            // The Login API knows no application for this project, so the tick gets App null.
+            var Ejecutado = new System.Threading.ManualResetEventSlim();
+            GarneRen.General.Sesion.SesionUtilidades.Ambiente = GarneRen.General.Entidades.Enums.AmbienteEnum.Produccion;
+            var Parametros = new GarneRen.General.Entidades.Servicio.ParametrosInicioServicio { Proyecto = "Servicio.SinAplicacion" };
+            Parametros.Metodos.Add(new GarneRen.General.Entidades.Servicio.MetodoServicio { Nombre = "Prueba", Habilitado = true, MetodoEjecutar = () => Ejecutado.Set() });
+
+            ServicioUtils.IniciarServicio(Parametros);
+
+            Assert.True(Ejecutado.Wait(15000), api.Servidor.Salida);
+        }
+
+        [Fact]
         public void DatosGenericos_AduanasFiltradasPorTermino()
         {
             Assert.Equal(3, DatosGenericosUtils.ObtenerAduanas().Count);
