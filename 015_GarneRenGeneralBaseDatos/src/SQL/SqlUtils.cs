@@ -685,9 +685,9 @@ namespace GarneRen.General.BaseDatos.SQL
                         sql = sql + " and ";
                     }
 
-                    // The parameter is named after the column, so when NombreColumna differs from
-                    // the property name, Objeto has to expose a member with the column's name.
-                    sql = sql + colName + " = @" + colName;
+                    // The parameter is named after the property, so it binds to Objeto even when
+                    // NombreColumna differs from the property name.
+                    sql = sql + colName + " = @" + prop.Nombre;
                 }
 
                 using (IDbConnection conn = new SqlConnection(ConnectionString))
@@ -851,8 +851,8 @@ namespace GarneRen.General.BaseDatos.SQL
                         sqlWhere = sqlWhere + " and ";
                     }
 
-                    sql = sql + colName + " = @" + colName;
-                    sqlWhere = sqlWhere + colName + " = @" + colName;
+                    sql = sql + colName + " = @" + prop.Nombre;
+                    sqlWhere = sqlWhere + colName + " = @" + prop.Nombre;
                 }
 
                 bool EjecutaModificacion = true;
@@ -936,9 +936,9 @@ namespace GarneRen.General.BaseDatos.SQL
                                 sql = sql + " and ";
                             }
 
-                            // Parameter names use the mapped column name, so Objeto needs a
-                            // property with that exact name for the value to bind.
-                            sql = sql + colName + " = @" + colName;
+                            // Parameter names use the property name, so the value binds
+                            // even when the mapped column name differs.
+                            sql = sql + colName + " = @" + propiedad.Nombre;
                             existenWheres = true;
                         }
                     }
