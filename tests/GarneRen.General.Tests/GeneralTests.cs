@@ -112,6 +112,19 @@ public class GeneralTests
     }
 
     [Fact]
+    public void XmlUtils_LeeFilasRensatixConNumerosOpcionales()
+    {
+        var Bultos = XmlUtils.StringXmlAObjeto<GarneRen.General.Entidades.Rensatix.BUL>("<BUL><row QBULDSO=\"3\" QBULUMMBRT=\"12.5\" QBULDSP=\"\" /></BUL>");
+        var Bulto = Assert.Single(Bultos.rows);
+        Assert.Equal(3, Bulto.QBULDSO);
+        Assert.Equal(12.5, Bulto.QBULUMMBRT);
+        Assert.Null(Bulto.QBULDSP);
+        var Caratula = Assert.Single(XmlUtils.StringXmlAObjeto<GarneRen.General.Entidades.Rensatix.DDT>("<DDT><row QDDTREGSUS=\"90\" /></DDT>").rows);
+        Assert.Equal(90, Caratula.QDDTREGSUS);
+        Assert.Null(Caratula.QDDTBULTOS);
+    }
+
+    [Fact]
     public void SeguridadUtils_CifraYValidaContraseña()
     {
         string Cifrado = SeguridadUtils.Encriptar("LOGIN|1/1/2024|ana|clave", WebUtilsClaves.Privenex2000);
