@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -59,5 +60,19 @@ public class LocksYCaratulasTests
 		Assert.Equal(150.5m, (await ana.GetCaratula("E1", "AB-001", ct)).TotalFob);
 		Assert.Equal(2, await ana.SelectCantidadSubitems("E1", "AB-001", ct));
 		Assert.Empty(await ana.BusquedaCaratulasEliminadas("E1", null, null, null, null, null, ct));
+
+		await ana.DeleteCaratula("E1", "AB-002", ct); // sin subitems: también va a la papelera
+		Assert.Equal("AB-002", Assert.Single(await ana.BusquedaCaratulasEliminadas("E1", null, null, null, null, null, ct)).Carpeta);
+	}
+
+	[Fact]
+	public async Task Sesiones_AlRenovarLosTokensConservaElProyecto()
+	{
+		using var mongo = new MongoStandIn();
+		await mongo.Admin.AgregarAccessToken(7, "ana", "127.0.0.1", MongoStandIn.NroCliente, "sesion-ana", "at1", "rt1", TimeSpan.FromHours(1), Proyecto.Escritorio, ct);
+		await mongo.Admin.ReemplazarTokens(7, "ana", "127.0.0.1", MongoStandIn.NroCliente, "at1", "rt1", "at2", "rt2", ct);
+
+		var (sesiones, _) = await mongo.Admin.ObtenerSesiones(null, MongoStandIn.NroCliente, 1, 10, false, ct);
+		Assert.Equal("at2", Assert.Single(sesiones).AccessToken);
 	}
 }

@@ -95,6 +95,10 @@ public class MaestrosNcmEInformesTests
 		Assert.Equal(new[] { "AA", "CB10" }, ncm.Sufijos.Select(s => s.Codigo.Trim()));
 		Assert.Equal(2, (await ana.BusquedaNcm("847", null, false, false, ct)).Count);
 		Assert.True(await mongo.Admin.NcmExiste("8473.30.99.100B", ct));
+
+		Assert.True((await mongo.Admin.CopiarNcm("8471.30.12.000A", "8471.30.12.000B", ct)).success); // misma clave de sufijos
+		foreach (var posicion in new[] { "8471.30.12.000A", "8471.30.12.000B" })
+			Assert.Equal(new[] { "AA", "CB10" }, Assert.Single(await ana.BusquedaNcm(posicion, null, true, false, ct)).Sufijos.Select(s => s.Codigo.Trim()));
 	}
 
 	[Fact]

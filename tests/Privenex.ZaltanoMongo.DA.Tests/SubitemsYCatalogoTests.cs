@@ -42,6 +42,8 @@ public class SubitemsYCatalogoTests
 		await ana.DeleteSubitem("E1", "C1", lote[1].Id, ct);
 		Assert.Equal(2, await ana.SelectCantidadSubitems("E1", "C1", ct));
 		Assert.Equal(EstadoCaratula.Ninguno, (await ana.GetCaratula("E1", "C1", ct)).Estado);
+
+		Assert.Single(await ana.InsertSubitems("E1", "C2", new[] { new Subitem { Descripcion = "Sin NCM todavía", TotalFob = 1m } }, ct));
 	}
 
 	[Fact]
