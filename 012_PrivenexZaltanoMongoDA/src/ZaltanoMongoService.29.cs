@@ -61,7 +61,7 @@ namespace Privenex.ZaltanoMongo.DA
 
       //consultamos ncms para consultar mineria
       var coleccionNcm = await db.GetCollectionFromType<Ncm>();
-      var ncmsSubitems = listaResponse.Select(s => s.Ncm).Distinct().ToList();
+      var ncmsSubitems = listaResponse.Select(s => s.Ncm).Where(n => n != null).Distinct().ToList();
       var ncms =await coleccionNcm.Find(n => ncmsSubitems.Contains(n.POSICION_ARANCELARIA)).ToListAsync(CancelToken);
       var ncmsDictionary = ncms.ToDictionary(n => n.POSICION_ARANCELARIA);
       
@@ -76,7 +76,7 @@ namespace Privenex.ZaltanoMongo.DA
       //groupby con manejo de multiples interv
       foreach (var grupoNcm in listaResponse.GroupBy(s=> s.Ncm)){
             // NCMs missing from the NCM collection get no intervention text here.
-            if (!ncmsDictionary.TryGetValue(grupoNcm.Key, out var ncm)) continue;
+            if (grupoNcm.Key == null || !ncmsDictionary.TryGetValue(grupoNcm.Key, out var ncm)) continue;
 
             var intervenciones = new List<string>();
 
