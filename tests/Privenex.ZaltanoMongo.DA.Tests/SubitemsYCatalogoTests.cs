@@ -44,6 +44,7 @@ public class SubitemsYCatalogoTests
 		Assert.Equal(EstadoCaratula.Ninguno, (await ana.GetCaratula("E1", "C1", ct)).Estado);
 
 		Assert.Single(await ana.InsertSubitems("E1", "C2", new[] { new Subitem { Descripcion = "Sin NCM todavía", TotalFob = 1m } }, ct));
+		Assert.Equal(await ana.SelectCantidadSubitems("E1", "C2", ct), (await ana.SelectSubitemsIntervenciones("E1", "C2", ct)).Count);
 	}
 
 	[Fact]
