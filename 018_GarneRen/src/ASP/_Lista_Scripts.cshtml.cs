@@ -1176,7 +1176,7 @@ WriteLiteral("[i].Estilo.backgroundColor = Estilo.backgroundColor;\r\n          
 #line default
 #line hidden
 WriteLiteral("[i].Estilo;\r\n            }\r\n        }\r\n\r\n        var Celda = {};\r\n        Cel" +
-"da.ID = ID;\r\n        Celda.Estilo = Estilo;\r\n        WebUtilsListaObjetosCeldas" +
+"da.ID = ID;\r\n        Celda.Estilo = { color: Estilo.color, backgroundColor: Estilo.backgroundColor };\r\n        WebUtilsListaObjetosCeldas" +
 "Estilos");
 
 
