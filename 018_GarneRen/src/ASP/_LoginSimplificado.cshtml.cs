@@ -632,11 +632,12 @@ WriteLiteral(@"
                             divContraseñaRestablecida.style.display = 'none'
 
                             $.ajax({
-                                type: ""GET"",
+                                type: ""POST"",
                                 url: '/WebUtilsLogin/RestablecerPassword?UserId=' + ");
                                  Write(Model.UsuarioRestablecerPassword.UserId);
 
-WriteLiteral(@" + '&Password=' + encodeURIComponent(txtRestablecerContraseña1.value),
+WriteLiteral(@",
+                                data: { Password: txtRestablecerContraseña1.value },
                                 success: function () {
 
                                     divConfigurarContraseña.style.display = 'none';
