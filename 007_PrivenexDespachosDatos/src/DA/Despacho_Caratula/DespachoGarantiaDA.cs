@@ -36,9 +36,9 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
                 Despacho_Garantia Garantia = new Despacho_Garantia();
                 Garantia.CodigoMotivo = Fila["CodigoMotivo"].ToString();
                 // float.Parse follows the current culture, so the text of the amount must match
-                // that culture's decimal separator, and a null column gives an empty string that
-                // throws here.
-                Garantia.MontoAfectado = float.Parse(Fila["MontoAfectado"].ToString());
+                // that culture's decimal separator; a null column leaves the default amount.
+                if (Fila["MontoAfectado"] != System.DBNull.Value)
+                    Garantia.MontoAfectado = float.Parse(Fila["MontoAfectado"].ToString());
                 // The dispatch number comes from the argument, not from the row.
                 Garantia.NroDespacho = NroDespacho;
                 Garantia.NroGarantia = Fila["NroGarantia"].ToString();

@@ -28,11 +28,11 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
                 item.Jurisdiccion = rw["Jurisdiccion"].ToString();
                 item.NroDespacho = NroDespacho;
                 item.NroLinea = rw["NroLinea"].ToString();
-                // PorcDistribucion is parsed with the current culture. A null column gives an
-                // empty string, which throws, and the whole selection then fails. In a culture
-                // that uses a decimal comma, a value such as "12.5" can parse to a different
-                // number or throw.
-                item.PorcDistribucion = float.Parse(rw["PorcDistribucion"].ToString());
+                // PorcDistribucion is parsed with the current culture; a null column leaves the
+                // default. In a culture that uses a decimal comma, a value such as "12.5" can
+                // parse to a different number or throw.
+                if (rw["PorcDistribucion"] != System.DBNull.Value)
+                    item.PorcDistribucion = float.Parse(rw["PorcDistribucion"].ToString());
                 IngresosBrutosItem.Add(item);
             }
 

@@ -36,9 +36,10 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
 
                 Item.CodigoConcepto = row["CodigoConcepto"].ToString();
                 Item.FechaVencimientoMotivo = row["FechaVencimientoMotivo"].ToString();
-                // A null or non-numeric amount makes float.Parse throw and aborts the whole read,
-                // unlike the pending-transfer query below.
-                Item.MontoConcepto = float.Parse(row["MontoConcepto"].ToString());
+                // A non-numeric amount makes float.Parse throw and aborts the whole read, unlike
+                // the pending-transfer query below; a null amount leaves the default.
+                if (row["MontoConcepto"] != DBNull.Value)
+                    Item.MontoConcepto = float.Parse(row["MontoConcepto"].ToString());
                 Item.MotivoGarantia = row["MotivoGarantia"].ToString();
                 // The dispatch number comes from the argument, not from the row, so it keeps
                 // whatever spacing the caller passed.

@@ -30,12 +30,15 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
             {
                 Despacho_LiquidacionItem Item = new Despacho_LiquidacionItem();
 
-                // BaseImponible, Coeficiente and MontoConcepto must all be numeric; a null or
-                // empty value makes float.Parse throw and the whole read fails.
-                Item.BaseImponible = float.Parse(row["BaseImponible"].ToString());
+                // BaseImponible, Coeficiente and MontoConcepto must all be numeric; a null value
+                // leaves the default in place.
+                if (row["BaseImponible"] != System.DBNull.Value)
+                    Item.BaseImponible = float.Parse(row["BaseImponible"].ToString());
                 Item.CodigoConcepto = row["CodigoConcepto"].ToString();
-                Item.Coeficiente = float.Parse(row["Coeficiente"].ToString());
-                Item.MontoConcepto = float.Parse(row["MontoConcepto"].ToString());
+                if (row["Coeficiente"] != System.DBNull.Value)
+                    Item.Coeficiente = float.Parse(row["Coeficiente"].ToString());
+                if (row["MontoConcepto"] != System.DBNull.Value)
+                    Item.MontoConcepto = float.Parse(row["MontoConcepto"].ToString());
                 Item.MotivoGarantia = row["MotivoGarantia"].ToString();
                 // The dispatch number is taken from the argument rather than from the row.
                 Item.NroDespacho = NroDespacho;
