@@ -350,8 +350,26 @@ create table [dbo].[Despacho_Bloqueos] (
     primary key ([ID])
 )
 GO
+-- Bloqueos sin pasar a la carátula (DespachoBloqueosDA.ActualizarInformacionCaratula)
+create procedure [dbo].[SeleccionarBloqueosPendientesTransferir]
+as
+begin
+    set nocount on;
+    select * from Despacho_Bloqueos where TransferidoDespacho is null order by ID
+end
+GO
+-- Bloqueos sin pasar al resumen (Despacho_BloqueosAgrupadosDA.ActualizarInformacionCaratula)
+create procedure [dbo].[SeleccionarBloqueosAgrupadosPendientesTransferir]
+as
+begin
+    set nocount on;
+    select * from Despacho_Bloqueos where TransferidoBloqueosAgrupados is null order by ID
+end
+GO
 create table [dbo].[Despacho_BloqueosAgrupados] (
     [NroDespacho] [nvarchar](128) not null,
+    [CuitImpoExpo] [nvarchar](max) null,
+    [CuitDespachante] [nvarchar](max) null,
     [FechaInicioBloqueoAUTO] [datetime] null,
     [FechaInicioBloqueoB793] [datetime] null,
     [FechaInicioBloqueoBBDD] [datetime] null,
@@ -2505,6 +2523,14 @@ create table [dbo].[Item_Documentos] (
     [TransferidoItem] [datetime] null,
     primary key ([NroDespacho], [NroItem], [NroLinea])
 )
+GO
+-- Documentos de items sin pasar al item (ItemDocumentosDA.ActualizarInformacionItem)
+create procedure [dbo].[SeleccionarItemDocumentosPendientesTransferir]
+as
+begin
+    set nocount on;
+    select * from Item_Documentos where TransferidoItem is null order by NroDespacho, NroItem, NroLinea
+end
 GO
 create table [dbo].[Item_InformacionComplementaria] (
     [NroDespacho] [nvarchar](128) not null,
