@@ -14,55 +14,52 @@ using Xunit;
 namespace Privenex.Despachos.ServicioActualizadorRensatix.Tests
 {
     /// <summary>
-    /// 007's batch jobs that pass pending blocks and item documents on to the carátula, the block summary and the item, and a refund's blocks,
-    /// against the SQL Server stand-in with Despachos.sql, each run in an AppDomain whose config is the service's.
+    /// 007's batch jobs that pass pending blocks and item documents on to the carátula, the block summary and the item,
+    /// and a refund's blocks, against the SQL Server stand-in with Despachos.sql. The jobs run in one AppDomain whose config
+    /// is the service's (Mono 6.8 aborts when EF builds its model in more domains of one process); each test uses its own
+    /// dispatch numbers.
     /// </summary>
-    public class BloqueosYDocumentosTests : IDisposable
+    public class BloqueosYDocumentosTests : IClassFixture<BloqueosYDocumentosTests.BaseDespachos>
     {
-        readonly SqlServerStandIn servidor = SqlServerStandIn.Iniciar(new[] { "Despachos=sql/Despachos.sql" });
-        readonly string raiz = Path.Combine(Path.GetTempPath(), "bloqueos-" + Guid.NewGuid().ToString("N"));
+        readonly BaseDespachos baseDespachos;
 
-        public void Dispose()
-        {
-            servidor.Dispose();
-            try { Directory.Delete(raiz, true); } catch (IOException) { }
-        }
+        public BloqueosYDocumentosTests(BaseDespachos baseDespachos) { this.baseDespachos = baseDespachos; }
 
-        SqlConnection Conexion() { return new SqlConnection(servidor.CadenaConexion("Despachos")); }
+        SqlConnection Conexion() { return new SqlConnection(baseDespachos.Servidor.CadenaConexion("Despachos")); }
 
-        void CargarBloqueos(string codigo)
+        void CargarBloqueos(string codigo, string a, string b)
         {
             using (var db = Conexion())
             {
-                db.Execute("insert into Despacho (NroDespacho, EsSALIParcial) values ('24001IC04000001A', 0), ('24001IC04000002B', 0)");
-                db.Execute("insert into Despacho_Bloqueos (NroDespacho, CodigoBloqueo, FechaBloqueo) values ('24001IC04000001A', @codigo, @d1), ('24001IC04000002B', @codigo, @d2)",
-                    new { codigo, d1 = new DateTime(2024, 3, 1), d2 = new DateTime(2024, 3, 5) });
+                db.Execute("insert into Despacho (NroDespacho, EsSALIParcial) values (@a, 0), (@b, 0)", new { a, b });
+                db.Execute("insert into Despacho_Bloqueos (NroDespacho, CodigoBloqueo, FechaBloqueo) values (@a, @codigo, @d1), (@b, @codigo, @d2)",
+                    new { a, b, codigo, d1 = new DateTime(2024, 3, 1), d2 = new DateTime(2024, 3, 5) });
             }
         }
 
         [Fact]
         public void CaratulaRecibeElBloqueoDeCadaDespachoAunqueOtroTengaElMismoCodigoMasNuevo()
         {
-            CargarBloqueos("PRES");
-            Ejecutar(DespachoBloqueosDA.ActualizarInformacionCaratula);
+            CargarBloqueos("PRES", "24001IC04000001A", "24001IC04000002B");
+            baseDespachos.Ejecutar(DespachoBloqueosDA.ActualizarInformacionCaratula);
             using (var db = Conexion())
             {
                 Assert.Equal(new DateTime(2024, 3, 1), db.ExecuteScalar<DateTime?>("select FechaInicioBloqueoPRES from Despacho where NroDespacho = '24001IC04000001A'"));
                 Assert.Equal(new DateTime(2024, 3, 5), db.ExecuteScalar<DateTime?>("select FechaInicioBloqueoPRES from Despacho where NroDespacho = '24001IC04000002B'"));
-                Assert.Equal(0, db.ExecuteScalar<int>("select count(*) from Despacho_Bloqueos where TransferidoDespacho is null"));
+                Assert.Equal(0, db.ExecuteScalar<int>("select count(*) from Despacho_Bloqueos where NroDespacho in ('24001IC04000001A', '24001IC04000002B') and TransferidoDespacho is null"));
             }
         }
 
         [Fact]
         public void ResumenRecibeElBloqueoDeCadaDespachoAunqueOtroTengaElMismoCodigoMasNuevo()
         {
-            CargarBloqueos("BI05");
-            Ejecutar(Despacho_BloqueosAgrupadosDA.ActualizarInformacionCaratula);
+            CargarBloqueos("PRES", "24001IC04000003C", "24001IC04000004D");
+            baseDespachos.Ejecutar(Despacho_BloqueosAgrupadosDA.ActualizarInformacionCaratula);
             using (var db = Conexion())
             {
-                Assert.Equal(new DateTime(2024, 3, 1), db.ExecuteScalar<DateTime?>("select FechaInicioBloqueoBI05 from Despacho_BloqueosAgrupados where NroDespacho = '24001IC04000001A'"));
-                Assert.Equal(new DateTime(2024, 3, 5), db.ExecuteScalar<DateTime?>("select FechaInicioBloqueoBI05 from Despacho_BloqueosAgrupados where NroDespacho = '24001IC04000002B'"));
-                Assert.Equal(0, db.ExecuteScalar<int>("select count(*) from Despacho_Bloqueos where TransferidoBloqueosAgrupados is null"));
+                Assert.Equal(new DateTime(2024, 3, 1), db.ExecuteScalar<DateTime?>("select FechaInicioBloqueoPRES from Despacho_BloqueosAgrupados where NroDespacho = '24001IC04000003C'"));
+                Assert.Equal(new DateTime(2024, 3, 5), db.ExecuteScalar<DateTime?>("select FechaInicioBloqueoPRES from Despacho_BloqueosAgrupados where NroDespacho = '24001IC04000004D'"));
+                Assert.Equal(0, db.ExecuteScalar<int>("select count(*) from Despacho_Bloqueos where NroDespacho in ('24001IC04000003C', '24001IC04000004D') and TransferidoBloqueosAgrupados is null"));
             }
         }
 
@@ -71,14 +68,14 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Tests
         {
             using (var db = Conexion())
             {
-                db.Execute("insert into Despacho (NroDespacho, EsSALIParcial) values ('24001IC04000001A', 0)");
-                db.Execute("insert into Item (NroDespacho, NroItem, CoeficienteExportacion, MontoDisponibleCancelar) values ('24001IC04000001A', '1', 0, 0)");
-                db.Execute("insert into Item_Documentos (NroDespacho, NroItem, NroLinea, Codigo) values ('24001IC04000001A', '1', '1', 'CORIGTERMERCOSUR'), ('24001IC04000001A', '1', '2', 'FACTURACOMERCIAL')");
+                db.Execute("insert into Despacho (NroDespacho, EsSALIParcial) values ('24001IC04000005E', 0)");
+                db.Execute("insert into Item (NroDespacho, NroItem, CoeficienteExportacion, MontoDisponibleCancelar) values ('24001IC04000005E', '1', 0, 0)");
+                db.Execute("insert into Item_Documentos (NroDespacho, NroItem, NroLinea, Codigo) values ('24001IC04000005E', '1', '1', 'CORIGTERMERCOSUR'), ('24001IC04000005E', '1', '2', 'FACTURACOMERCIAL')");
             }
-            Ejecutar(ItemDocumentosDA.ActualizarInformacionItem);
+            baseDespachos.Ejecutar(ItemDocumentosDA.ActualizarInformacionItem);
             using (var db = Conexion())
             {
-                Assert.True(db.ExecuteScalar<bool>("select TieneCertificadoOrigen from Item where NroDespacho = '24001IC04000001A' and NroItem = '1'"));
+                Assert.True(db.ExecuteScalar<bool>("select TieneCertificadoOrigen from Item where NroDespacho = '24001IC04000005E' and NroItem = '1'"));
             }
         }
 
@@ -87,38 +84,54 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Tests
         {
             using (var db = Conexion())
             {
-                db.Execute("insert into Despacho (NroDespacho, EsSALIParcial) values ('24001IC04000001A', 0), ('24001IC04000002B', 0)");
-                db.Execute("insert into Despacho_Reintegros (NroDespacho, ImporteDevolucion, NroComprobante) values ('24001IC04000001A', 0, 1), ('24001IC04000002B', 0, 2)");
-                db.Execute("insert into Despacho_ReintegrosBloqueos (Despacho_ReintegrosID, CodigoBloqueo, FechaInicio) select ID, 'AUTO', @d from Despacho_Reintegros where NroDespacho = '24001IC04000001A'", new { d = new DateTime(2024, 3, 1) });
+                db.Execute("insert into Despacho (NroDespacho, EsSALIParcial) values ('24001IC04000006F', 0), ('24001IC04000007G', 0)");
+                db.Execute("insert into Despacho_Reintegros (NroDespacho, ImporteDevolucion, NroComprobante) values ('24001IC04000006F', 0, 1), ('24001IC04000007G', 0, 2)");
+                db.Execute("insert into Despacho_ReintegrosBloqueos (Despacho_ReintegrosID, CodigoBloqueo, FechaInicio) select ID, 'AUTO', @d from Despacho_Reintegros where NroDespacho = '24001IC04000006F'", new { d = new DateTime(2024, 3, 1) });
             }
-            Ejecutar(AgregarBloqueoAutoAlSegundoDespacho);
+            baseDespachos.Ejecutar(AgregarBloqueoAutoAlSegundoDespacho);
             using (var db = Conexion())
             {
                 string sql = "select B.FechaInicio from Despacho_ReintegrosBloqueos B join Despacho_Reintegros R on R.ID = B.Despacho_ReintegrosID where R.NroDespacho = @nro";
-                Assert.Equal(new DateTime?[] { new DateTime(2024, 3, 1) }, db.Query<DateTime?>(sql, new { nro = "24001IC04000001A" }));
-                Assert.Equal(new DateTime?[] { new DateTime(2024, 3, 5) }, db.Query<DateTime?>(sql, new { nro = "24001IC04000002B" }));
+                Assert.Equal(new DateTime?[] { new DateTime(2024, 3, 1) }, db.Query<DateTime?>(sql, new { nro = "24001IC04000006F" }));
+                Assert.Equal(new DateTime?[] { new DateTime(2024, 3, 5) }, db.Query<DateTime?>(sql, new { nro = "24001IC04000007G" }));
             }
         }
 
         static void AgregarBloqueoAutoAlSegundoDespacho()
         {
-            var reintegro = DespachoReintegrosDA.Existe("24001IC04000002B");
+            var reintegro = DespachoReintegrosDA.Existe("24001IC04000007G");
             reintegro.Bloqueos = new List<Despacho_ReintegrosBloqueos> { new Despacho_ReintegrosBloqueos { CodigoBloqueo = "AUTO", FechaInicio = new DateTime(2024, 3, 5) } };
             DespachoReintegrosDA.Actualizar(reintegro);
         }
 
-        /// <summary>Runs the job (a static method) in a new AppDomain whose config is the service's, pointed at the stand-in.</summary>
-        void Ejecutar(CrossAppDomainDelegate trabajo)
+        /// <summary>The stand-in and the AppDomain (config: the service's, pointed at the stand-in) the jobs run in (static methods).</summary>
+        public sealed class BaseDespachos : IDisposable
         {
-            Directory.CreateDirectory(raiz);
-            var config = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServicioActualizadorRensatix.config"));
-            config.Descendants("add").Single(a => (string)a.Attribute("key") == "RutaCarpetaLogs").SetAttributeValue("value", Path.Combine(raiz, "Logs"));
-            config.Descendants("add").Single(a => (string)a.Attribute("name") == "DespachosContext").SetAttributeValue("connectionString", servidor.CadenaConexion("Despachos"));
-            string ruta = Path.Combine(raiz, "Despachos.config");
-            config.Save(ruta);
-            var dominio = AppDomain.CreateDomain("trabajo", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = ruta });
-            try { dominio.DoCallBack(trabajo); }
-            finally { AppDomain.Unload(dominio); }
+            public readonly SqlServerStandIn Servidor = SqlServerStandIn.Iniciar(new[] { "Despachos=sql/Despachos.sql" });
+            readonly string raiz = Path.Combine(Path.GetTempPath(), "bloqueos-" + Guid.NewGuid().ToString("N"));
+            AppDomain dominio;
+
+            public void Ejecutar(CrossAppDomainDelegate trabajo)
+            {
+                if (dominio == null)
+                {
+                    Directory.CreateDirectory(raiz);
+                    var config = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServicioActualizadorRensatix.config"));
+                    config.Descendants("add").Single(a => (string)a.Attribute("key") == "RutaCarpetaLogs").SetAttributeValue("value", Path.Combine(raiz, "Logs"));
+                    config.Descendants("add").Single(a => (string)a.Attribute("name") == "DespachosContext").SetAttributeValue("connectionString", Servidor.CadenaConexion("Despachos"));
+                    string ruta = Path.Combine(raiz, "Despachos.config");
+                    config.Save(ruta);
+                    dominio = AppDomain.CreateDomain("trabajos", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = ruta });
+                }
+                dominio.DoCallBack(trabajo);
+            }
+
+            public void Dispose()
+            {
+                if (dominio != null) { AppDomain.Unload(dominio); }
+                Servidor.Dispose();
+                try { Directory.Delete(raiz, true); } catch (IOException) { }
+            }
         }
     }
 }
