@@ -25,6 +25,7 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Tests
         const string Base64Despacho = "24001IC04000124B";
         const string Despachante = "20999999995";
         const string ImpoExpo = "30700000001";
+        const string Pendiente = "24001IC04000200A";
 
         readonly SqlServerStandIn servidor = SqlServerStandIn.Iniciar(
             new[] { "Despachos=sql/Despachos.sql", "PrivenexMOAServer=sql/PrivenexMOAServer.sql" }, new[] { "192.168.2.186=PrivenexMOAServer" });
@@ -49,10 +50,19 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Tests
                 // The carátula already exists (another process set TipoImpoExpo) and item 1 already has one tax line.
                 db.Execute("insert into Despacho (NroDespacho, TipoImpoExpo, EsSALIParcial) values (@Oficializado, 'I', 0)", new { Oficializado });
                 db.Execute("insert into Item_Liquidacion (NroDespacho, NroItem, NroLinea, CodigoConcepto, TipoObligacion) values (@Oficializado, '1', '1', '011', 'G')", new { Oficializado });
+                // Pending rows the cycle cannot pass (a non-numeric item number, LIT lines of 1000 dispatches without a
+                // carátula numbered above the real one) ahead of valid ones of another carátula, which must still reach it.
+                db.Execute("insert into Despacho (NroDespacho, TipoImpoExpo, EsSALIParcial) values (@Pendiente, 'I', 0)", new { Pendiente });
+                db.Execute("insert into Rensatix_ART (NroDespacho, NARTEXT, IESPNCE) values (@Pendiente, 'A1', 'X'), (@Pendiente, '3', '8471.30.12.000')", new { Pendiente });
+                db.Execute("insert into Rensatix_CPL (NroDespacho, NART, CCPL, MCPL) values (@Pendiente, 'A1', 'MARCA', 'X'), (@Pendiente, '0000', 'NRO.REF.INTERNA', 'PED-5')", new { Pendiente });
+                db.Execute("insert into Rensatix_LIT (NroDespacho, CLITTAX, CLITTYP, MLIT) values "
+                    + string.Join(",", Enumerable.Range(0, 1000).Select(n => "('99001IC04" + n.ToString("000000") + "Z', '010', 'P', '1')")));
+                db.Execute("insert into Rensatix_LIT (NroDespacho, CLITTAX, CLITTYP, MLIT) values (@Pendiente, '011', 'P', '120')", new { Pendiente });
             }
             using (var moa = new SqlConnection(servidor.CadenaConexion("PrivenexMOAServer")))
             {
                 moa.Execute("insert into Rensatix_ART (IDDT, NARTEXT, IESPNCE) values (@Oficializado, '2', '8471.30.19.000')", new { Oficializado });
+                moa.Execute("insert into Rensatix_ART (IDDT, NARTEXT, IESPNCE) values (@Pendiente, 'A2', 'X'), (@Pendiente, '4', '8471.30.19.000')", new { Pendiente });
             }
 
             string declaracion = "<Data>"
@@ -121,6 +131,11 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Tests
                 Assert.Equal("A-0001-00001234", db.ExecuteScalar<string>("select Referencia from Despacho_Documentos where NroDespacho = @Oficializado and Codigo = 'FACTURACOMERCIAL'", new { Oficializado }));
                 Assert.Equal(new[] { "010", "011" }, db.Query<string>("select CodigoConcepto from Despacho_Liquidacion where NroDespacho = @Oficializado order by NroLinea", new { Oficializado }));
                 Assert.Equal("2", db.ExecuteScalar<string>("select NroLinea from Item_Liquidacion where NroDespacho = @Oficializado and CodigoConcepto = '010'", new { Oficializado }));
+
+                Assert.Equal(new[] { "3", "4" }, db.Query<string>("select NroItem from Item where NroDespacho = @Pendiente order by NroItem", new { Pendiente }));
+                Assert.Equal(0, db.ExecuteScalar<int>("select count(*) from Rensatix_ART where FechaTransferido is null"));
+                Assert.Equal("PED-5", db.ExecuteScalar<string>("select Valor from Despacho_InformacionComplementaria where NroDespacho = @Pendiente and Codigo = 'NRO.REF.INTERNA'", new { Pendiente }));
+                Assert.Equal("011", db.ExecuteScalar<string>("select CodigoConcepto from Despacho_Liquidacion where NroDespacho = @Pendiente", new { Pendiente }));
             }
         }
 

@@ -11,12 +11,13 @@ using Privenex.Despachos.Modelo.Model.Despacho;
 using Privenex.Tests.Shared;
 using Xunit;
 
-namespace Privenex.Despachos.ServicioActualizadorRensatix.Tests
+namespace Privenex.Despachos.Datos.Tests
 {
     /// <summary>
     /// 007's batch jobs that pass pending blocks and item documents on to the carátula, the block summary and the item,
     /// and a refund's blocks, against the SQL Server stand-in with Despachos.sql. The jobs run in one AppDomain whose config
-    /// is the service's (Mono 6.8 aborts when EF builds its model in more domains of one process); each test uses its own
+    /// is the service's (Mono 6.8 aborts when EF builds its model in more domains of one process, so these jobs have a test
+    /// project, a process, of their own, apart from the service's cycle); each test uses its own
     /// dispatch numbers.
     /// </summary>
     public class BloqueosYDocumentosTests : IClassFixture<BloqueosYDocumentosTests.BaseDespachos>
