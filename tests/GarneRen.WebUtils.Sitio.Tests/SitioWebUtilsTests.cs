@@ -120,6 +120,10 @@ namespace GarneRen.WebUtils.Sitio.Tests
             // Each search registers its list in WebUtilsLista (created by the first one), the table the list shows.
             sitio.Post("WebUtilsLista/SeleccionarStoredProcedure", "ID=ListaWebUtilsListas&Pagina=1&Primero=true", cookies);
             Assert.Contains("id=\"WebUtilsListaCelda_1_Nombre_ListaWebUtilsListas\"", sitio.Post("WebUtilsLista/SeleccionarStoredProcedure", "ID=ListaWebUtilsListas&Pagina=1&Primero=true", cookies));
+            // A cell shows the stored text as text (_Lista_Filas_Celda).
+            using (var db = sitio.Conexion())
+                db.Execute("INSERT INTO WebUtilsLista (Nombre, StoredProcedure, Soporte) VALUES ('Clientes <Norte>', 'ListaClientesNorte', 0)");
+            Assert.Contains("Clientes &lt;Norte&gt;", sitio.Post("WebUtilsLista/SeleccionarStoredProcedure", "ID=ListaWebUtilsListas&Pagina=1&Primero=true", cookies));
             Assert.Contains("No hay plantillas guardadas", sitio.Post("WebUtilsLista/ObtenerPlantillas", "NombreLista=ListaWebUtilsListas", cookies));
             using (var db = sitio.Conexion())
                 db.Execute("INSERT INTO WebUtilsListaPlantilla (ListaID, Nombre, UserId) SELECT ID, 'Solo soporte', 1 FROM WebUtilsLista WHERE Nombre = 'ListaWebUtilsListas'");
