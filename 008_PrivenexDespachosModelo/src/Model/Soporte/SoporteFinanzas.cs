@@ -10,18 +10,10 @@ namespace Privenex.Despachos.Modelo.Model.Soporte
 
     public class SoporteFinanzas : BaseTablaSoporte
     {
-        /// <summary>
-        /// These members hide the base members and store their values in them, so reads through
-        /// BaseTablaSoporte or ITablaSoporte see them.
-        /// </summary>
-        public new string Tabla { get { return base.Tabla; } set { base.Tabla = value; } }
-        public new IDictionary<string, object> FlagDefaultValue { get { return base.FlagDefaultValue; } set { base.FlagDefaultValue = value; } }
-        public new int CountPendientes { get { return base.CountPendientes; } set { base.CountPendientes = value; } }
-        public new IPseudoEnum FlagsGrupo { get { return base.FlagsGrupo; } set { base.FlagsGrupo = value; } }
-
         public SoporteFinanzas()
         {
-            // This sets FlagsGrupo, which is stored in the base property.
+            // FlagsGrupo, Tabla, FlagDefaultValue and CountPendientes are the base members, so reads
+            // through BaseTablaSoporte or ITablaSoporte see them.
             FlagsGrupo = new FlagsFinanzasEnum();
         }
     }

@@ -11,18 +11,10 @@ namespace Privenex.Despachos.Modelo.Model.Soporte
 
     public class SoporteRensatix : BaseTablaSoporte
     {
-        /// <summary>
-        /// Tabla, FlagDefaultValue, CountPendientes and FlagsGrupo store their values in the base
-        /// members, so reads through BaseTablaSoporte or ITablaSoporte see them.
-        /// </summary>
-        public new string Tabla { get { return base.Tabla; } set { base.Tabla = value; } }
-        public new IDictionary<string, object> FlagDefaultValue { get { return base.FlagDefaultValue; } set { base.FlagDefaultValue = value; } }
-        public new int CountPendientes { get { return base.CountPendientes; } set { base.CountPendientes = value; } }
-        public new IPseudoEnum FlagsGrupo { get { return base.FlagsGrupo; } set { base.FlagsGrupo = value; } }
-
         public SoporteRensatix()
         {
-            // This sets FlagsGrupo, which is stored in the base property.
+            // FlagsGrupo, Tabla, FlagDefaultValue and CountPendientes are the base members, so reads
+            // through BaseTablaSoporte or ITablaSoporte see them.
             FlagsGrupo = new FlagsRensatixEnum();
         }
     }
