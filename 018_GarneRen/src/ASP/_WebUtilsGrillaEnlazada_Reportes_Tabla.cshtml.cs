@@ -193,7 +193,11 @@ WriteLiteral(">\r\n                    \r\n");
 
             
             #line 89 "..\..\Views\Shared\GrillaEnlazada\_WebUtilsGrillaEnlazada_Reportes_Tabla.cshtml"
+WriteLiteral("<td id=\"");
+                                               Write(celda.ID);
+WriteLiteral("\" class=\"Celda\" style=\"text-align:center\">");
                                                Write(DatosGenericosUtils_Estaticos.ObtenerAduanaPorCodigo(celda.Valor));
+WriteLiteral("</td>\r\n");
 
             
             #line default
@@ -225,7 +229,7 @@ WriteLiteral(" class=\"Celda\"");
 
 WriteLiteral(" style=\"text-align:center\"");
 
-WriteLiteral(">\r\n                                                        Si\r\n                                                    <td>\r\n                                                ");
+WriteLiteral(">\r\n                                                        Si\r\n                                                    </td>\r\n                                                ");
 
 WriteLiteral("                                                                                \r\n");
 
@@ -252,7 +256,7 @@ WriteLiteral(" class=\"Celda\"");
 
 WriteLiteral(" style=\"text-align:center\"");
 
-WriteLiteral(">\r\n                                                        No\r\n                                                    <td>\r\n                                                ");
+WriteLiteral(">\r\n                                                        No\r\n                                                    </td>\r\n                                                ");
 
 WriteLiteral("\r\n");
 
@@ -291,7 +295,7 @@ WriteLiteral("                                                        ");
             
             #line default
             #line hidden
-WriteLiteral("\r\n                                                    <td>\r\n\r\n                                                ");
+WriteLiteral("\r\n                                                    </td>\r\n\r\n                                                ");
 
 WriteLiteral("\r\n");
 
@@ -299,6 +303,12 @@ WriteLiteral("\r\n");
             
             #line 109 "..\..\Views\Shared\GrillaEnlazada\_WebUtilsGrillaEnlazada_Reportes_Tabla.cshtml"
                                         }
+                                    }
+                                    else
+                                    {
+WriteLiteral("<td id=\"");
+                                        Write(celda.ID);
+WriteLiteral("\" class=\"Celda\" style=\"text-align:center\"></td>\r\n");
                                     }
 
                                 }
@@ -342,7 +352,7 @@ WriteLiteral("                                                ");
             
             #line default
             #line hidden
-WriteLiteral("\r\n                                            <td>                                                                                                                \r\n\r\n                                        ");
+WriteLiteral("\r\n                                            </td>                                                                                                                \r\n\r\n                                        ");
 
 WriteLiteral("\r\n");
 
@@ -381,7 +391,7 @@ WriteLiteral("                                                ");
             
             #line default
             #line hidden
-WriteLiteral("\r\n                                            <td>\r\n\r\n                                        ");
+WriteLiteral("\r\n                                            </td>\r\n\r\n                                        ");
 
 WriteLiteral("\r\n");
 
@@ -420,7 +430,7 @@ WriteLiteral("                                                ");
             
             #line default
             #line hidden
-WriteLiteral("\r\n                                            <td>\r\n\r\n                                        ");
+WriteLiteral("\r\n                                            </td>\r\n\r\n                                        ");
 
 WriteLiteral("\r\n");
 
@@ -459,7 +469,7 @@ WriteLiteral("                                                ");
             
             #line default
             #line hidden
-WriteLiteral("\r\n                                            <td>\r\n\r\n                                        ");
+WriteLiteral("\r\n                                            </td>\r\n\r\n                                        ");
 
 WriteLiteral("\r\n");
 
@@ -498,7 +508,7 @@ WriteLiteral("                                                ");
             
             #line default
             #line hidden
-WriteLiteral("\r\n                                            <td>\r\n\r\n                                        ");
+WriteLiteral("\r\n                                            </td>\r\n\r\n                                        ");
 
 WriteLiteral("\r\n");
 
@@ -562,7 +572,7 @@ WriteLiteral("                                                ");
             
             #line default
             #line hidden
-WriteLiteral("\r\n                                            <td>\r\n\r\n                                        ");
+WriteLiteral("\r\n                                            </td>\r\n\r\n                                        ");
 
 WriteLiteral("\r\n");
 
@@ -601,7 +611,7 @@ WriteLiteral("                                                ");
             
             #line default
             #line hidden
-WriteLiteral("\r\n                                            <td>\r\n\r\n                                        ");
+WriteLiteral("\r\n                                            </td>\r\n\r\n                                        ");
 
 WriteLiteral("\r\n");
 
@@ -638,7 +648,7 @@ WriteLiteral("                                                ");
             
             #line default
             #line hidden
-WriteLiteral("\r\n                                            <td>\r\n\r\n                                        ");
+WriteLiteral("\r\n                                            </td>\r\n\r\n                                        ");
 
 WriteLiteral("\r\n");
 
@@ -678,7 +688,7 @@ WriteLiteral("                                                ");
             
             #line default
             #line hidden
-WriteLiteral("\r\n                                            <td>\r\n\r\n                                        ");
+WriteLiteral("\r\n                                            </td>\r\n\r\n                                        ");
 
 WriteLiteral("\r\n");
 
