@@ -240,11 +240,12 @@ namespace GarneRen.WebUtils.Controllers
         {
             try
             {
-                if (UltimaActividadID != null)
+                int? ActividadID = (int?)Session[WebUtilsSession.ObtenerSessionUltimaActividadID()];
+                if (ActividadID != null)
                 {
                     WebUtilsActividad Actividad = new WebUtilsActividad()
                     {
-                        ID = (int)UltimaActividadID
+                        ID = (int)ActividadID
                     };
 
                     FiltroWhere Filtro1 = new FiltroWhere()
@@ -385,9 +386,8 @@ namespace GarneRen.WebUtils.Controllers
                 bool? USerNavegacionPorBoton = (bool?)Session[WebUtilsSession.ObtenerSessionNavegacionPorBoton()];
                 if (USerNavegacionPorBoton == null || USerNavegacionPorBoton == false)
                 {
-                    // Only the first application's first role is searched for menu buttons, and a
-                    // user with no applications or roles throws here.
-                    foreach (UtilidadesBotonNivel1Aplicacion BotonNivel1 in UsuarioActual.Aplicaciones.First().Roles.First().Botones)
+                    // Every role of the user's application of this project is searched for menu buttons.
+                    foreach (UtilidadesBotonNivel1Aplicacion BotonNivel1 in UsuarioActual.Aplicaciones.Where(A => A.Proyecto == Proyecto).SelectMany(A => A.Roles).SelectMany(R => R.Botones))
                     {
                         // URLs are compared as "Controller/Action" with no leading slash and exact
                         // case; when several entries match, the last one wins.
@@ -539,9 +539,9 @@ namespace GarneRen.WebUtils.Controllers
             // including for requests whose start was skipped.
             if (ConfiguracionUtils.RegistrarActividad && ConfiguracionUtils.ConnectionString != null && ConfiguracionUtils.ConnectionString.Trim() != "")
             {
-                // This reads the shared static id, so the end time may be written to a record
-                // started by another request if two requests overlap.
-                if (UltimaActividadID != null)
+                // This reads the id stored in this session, so the end time goes to the record
+                // this session started.
+                if (Session[WebUtilsSession.ObtenerSessionUltimaActividadID()] != null)
                 {
                     RegistrarFinActividad();
                 }
