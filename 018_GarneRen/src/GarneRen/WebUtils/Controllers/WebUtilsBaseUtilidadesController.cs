@@ -80,7 +80,7 @@ namespace GarneRen.WebUtils.Controllers
 
         private bool Habilitado(string Controlador, string Accion)
         {
-            return true;
+            return Session["WebUtilsUsuario"] != null || Controlador == "WebUtilsLogin" || Controlador == "WebUtilsAsincronico" || Accion == "Login";
         }       
 
         #endregion
