@@ -17,7 +17,7 @@ namespace GarneRen.WebUtils.Controllers
             WebUtilsDescarga wuDescarga = new WebUtilsDescarga();
 
             string rutaArchivoMapeada = Server.MapPath("~/" + RutaArchivo);
-            if (System.IO.File.Exists(rutaArchivoMapeada))
+            if (EsRutaPermitida(rutaArchivoMapeada) && System.IO.File.Exists(rutaArchivoMapeada))
             {
                 byte[] archivo = System.IO.File.ReadAllBytes(rutaArchivoMapeada);
                 String encodedFile = Convert.ToBase64String(archivo);
@@ -30,6 +30,26 @@ namespace GarneRen.WebUtils.Controllers
             }
 
             return new JsonResult { Data = wuDescarga, MaxJsonLength = int.MaxValue, JsonRequestBehavior = JsonRequestBehavior.AllowGet };
+        }
+
+        private bool EsRutaPermitida(string rutaMapeada)
+        {
+            string raiz = Path.GetFullPath(Server.MapPath("~/")).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            string ruta = Path.GetFullPath(rutaMapeada);
+            if (!ruta.StartsWith(raiz, StringComparison.OrdinalIgnoreCase))
+                return false;
+            if (string.Equals(Path.GetExtension(ruta), ".config", StringComparison.OrdinalIgnoreCase))
+                return false;
+            string[] reservadas = { "bin", "App_Code", "App_Data", "App_GlobalResources", "App_LocalResources", "App_WebReferences", "App_Browsers" };
+            foreach (string segmento in ruta.Substring(raiz.Length).Split(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar))
+            {
+                foreach (string reservada in reservadas)
+                {
+                    if (string.Equals(segmento, reservada, StringComparison.OrdinalIgnoreCase))
+                        return false;
+                }
+            }
+            return true;
         }
     }
 }
