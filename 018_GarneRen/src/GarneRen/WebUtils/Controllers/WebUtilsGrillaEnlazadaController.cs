@@ -197,7 +197,7 @@ namespace GarneRen.WebUtils.Controllers
                                 {
                                     CeldaView CeldaView = new CeldaView();
                                     CeldaView.Valor = dr[i].ToString();
-                                    CeldaView.ID = Tabla.Columnas[i].NombrePropiedad;
+                                    CeldaView.ID = ds.Tables[0].Columns[i].ColumnName;
                                     string[] COL = ds.Tables[0].Columns[i].ToString().Split('-');
                                     string NombreTabla = COL[0];
                                     string NombreColumna = "";
@@ -226,7 +226,7 @@ namespace GarneRen.WebUtils.Controllers
                                                                 CeldaView Celda = new CeldaView();
                                                                 Celda.Valor = CalcularFormula(ColumnaCalculada.Formula, ds, Reporte, dr);
                                                                 Celda.TipoColumnaID = 2;
-                                                                Celda.ID = ColumnaBD.Nombre;
+                                                                Celda.ID = ColumnaCalculada.Nombre;
                                                                 Fila.Celdas.Add(Celda);
                                                             }
                                                         }
@@ -491,10 +491,11 @@ namespace GarneRen.WebUtils.Controllers
                 Consulta += "Select distinct " + ObtenerColumnas(Busqueda) + " ";
             }
             Consulta += "from " + ObtenerTablas(Busqueda) + " ";
-            Consulta += ObtenerCamposBusqueda(Busqueda.CamposBusqueda, Busqueda.GrillaNombre);
+            string Where = ObtenerCamposBusqueda(Busqueda.CamposBusqueda, Busqueda.GrillaNombre);
+            Consulta += Where;
             if (Bank)
             {
-                if (Busqueda.CamposBusqueda != null && Busqueda.CamposBusqueda.Count > 0)
+                if (Where.Trim() != "")
                 {
                     Consulta += " and ";
                 }
@@ -997,7 +998,7 @@ namespace GarneRen.WebUtils.Controllers
                     if (Tabla != null)
                     {
                         UtilidadesColumnaTablaAplicacion Columna = Tabla.Columnas.Where(C => C.Nombre == ColumnaOrder.Columna).FirstOrDefault();
-                        if (Columna == null)
+                        if (Columna == null && Grilla.Tablas.Any(T => T.Nombre == ColumnaOrder.Tabla && T.Columnas.Any(C => C.Nombre == ColumnaOrder.Columna)))
                         {
                             UtilidadesColumnaTablaAplicacion NuevaColumna = new UtilidadesColumnaTablaAplicacion();
                             NuevaColumna.Nombre = ColumnaOrder.Columna;
@@ -1005,7 +1006,7 @@ namespace GarneRen.WebUtils.Controllers
                             Tabla.Columnas.Add(NuevaColumna);
                         }
                     }
-                    else
+                    else if (Grilla.Tablas.Any(T => T.Nombre == ColumnaOrder.Tabla && T.Columnas.Any(C => C.Nombre == ColumnaOrder.Columna)))
                     {
                         UtilidadesTablaAplicacion NuevaTabla = new UtilidadesTablaAplicacion();
                         NuevaTabla.Nombre = ColumnaOrder.Tabla;
@@ -1104,13 +1105,15 @@ namespace GarneRen.WebUtils.Controllers
                             {
                                 Columnas += ",";
                             }
+                            UtilidadesColumnaTablaAplicacion ColumnaOrd = Tablaa.Columnas.Where(C => C.Nombre == ColumnaOrder.Columna).FirstOrDefault();
+                            string NombreOrden = "[" + Tablaa.Nombre + "-" + ColumnaOrd.Nombre + "]";
                             if (Excel)
                             {
-                                Columnas += ColumnaOrder.ColumnaOrderByExcel;
+                                Columnas += NombreOrden;
                             }
                             else
                             {
-                                Columnas += ColumnaOrder.ColumnaOrderBy;
+                                Columnas += ColumnaOrd.TipoColumnaID == 3 ? "cast(" + NombreOrden + " as date)" : NombreOrden;
                             }
                             if (Busqueda.OrdenDescendente)
                             {
@@ -1352,6 +1355,10 @@ namespace GarneRen.WebUtils.Controllers
                             if (Tablaa != null)
                             {
                                 Tabla = Tablaa.Nombre + ".";
+                            }
+                            if (!Grilla.Tablas.Any(T => T.Columnas.Any(C => string.Equals(C.Nombre, Campo, StringComparison.OrdinalIgnoreCase))))
+                            {
+                                continue;
                             }
                             if (PrimeraVez)
                             {
