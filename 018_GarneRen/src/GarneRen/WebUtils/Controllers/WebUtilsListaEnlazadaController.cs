@@ -22,6 +22,7 @@ namespace GarneRen.WebUtils.Controllers
             {
                 if(CantidadPorPagina != null && CantidadPorPagina != 0)
                 {
+                    Parametros = Parametros ?? new List<WebUtilsParametroStoredProcedure>();
                     Parametros.Add(new WebUtilsParametroStoredProcedure() {Nombre = "CantidadPorPagina", Valor = CantidadPorPagina });
                     Parametros.Add(new WebUtilsParametroStoredProcedure() { Nombre = "Pagina", Valor = Pagina });
                 }
@@ -78,6 +79,7 @@ namespace GarneRen.WebUtils.Controllers
 
                 if (CantidadPorPagina != 0)
                 {
+                    Parametros = Parametros ?? new List<WebUtilsParametroStoredProcedure>();
                     //modifico la paginacion para obtener todos los resultados
                     Parametros.Add(new WebUtilsParametroStoredProcedure() { Nombre = "CantidadPorPagina", Valor = CantidadPorPagina });
                     Parametros.Add(new WebUtilsParametroStoredProcedure() { Nombre = "Pagina", Valor = 1 });
