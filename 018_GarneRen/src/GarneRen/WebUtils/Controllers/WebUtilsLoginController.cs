@@ -63,7 +63,8 @@ namespace GarneRen.WebUtils.Controllers
         {
             try
             {
-                LoginUtils.CambiarContraseña(CambioPassword.UserId, CambioPassword.Password, CambioPassword.Bank);
+                UtilidadesUsuario UsuarioSesion = (UtilidadesUsuario)Session["WebUtilsUsuario"];
+                LoginUtils.CambiarContraseña(UsuarioSesion.UserId, CambioPassword.Password, CambioPassword.Bank);
 
                 return Json(null, JsonRequestBehavior.AllowGet);
             }
@@ -675,7 +676,7 @@ namespace GarneRen.WebUtils.Controllers
                             (U.Persona.Nombre != null && U.Persona.Nombre.Trim().ToUpper().Contains(TerminoBusqueda.Trim().ToUpper())) ||
                             (U.Persona.Apellido != null && U.Persona.Apellido.Trim().ToUpper().Contains(TerminoBusqueda.Trim().ToUpper())) ||
                             (U.Persona.Nombre != null && U.Persona.Apellido != null && (U.Persona.Nombre.Trim().ToUpper() + " " + U.Persona.Apellido.Trim().ToUpper()).Contains(TerminoBusqueda.Trim().ToUpper())) ||
-                            U.Persona.Organizaciones.Any(O => O.NumerosLegajo.Any(N => N.ToString() == TerminoBusqueda.Trim().ToUpper())))))
+                            (U.Persona.Organizaciones != null && U.Persona.Organizaciones.Any(O => O.NumerosLegajo.Any(N => N.ToString() == TerminoBusqueda.Trim().ToUpper()))))))
                         {
                             return true;
                         }
@@ -723,7 +724,7 @@ namespace GarneRen.WebUtils.Controllers
                 (U.Persona.Nombre != null && U.Persona.Nombre.Trim().ToUpper().Contains(TerminoBusqueda.Trim().ToUpper())) ||
                 (U.Persona.Apellido != null && U.Persona.Apellido.Trim().ToUpper().Contains(TerminoBusqueda.Trim().ToUpper())) ||
                 (U.Persona.Nombre != null && U.Persona.Apellido != null && (U.Persona.Nombre.Trim().ToUpper() + " " + U.Persona.Apellido.Trim().ToUpper()).Contains(TerminoBusqueda.Trim().ToUpper())) ||
-                U.Persona.Organizaciones.Any(O => O.NumerosLegajo.Any(N => N.ToString() == TerminoBusqueda.Trim().ToUpper()))))))
+                (U.Persona.Organizaciones != null && U.Persona.Organizaciones.Any(O => O.NumerosLegajo.Any(N => N.ToString() == TerminoBusqueda.Trim().ToUpper())))))))
                     return true;
                 else
                     return false;
@@ -864,6 +865,10 @@ namespace GarneRen.WebUtils.Controllers
                     if(AplicacionID == 9)
                     {
                         Notificacion.CuerpoMail = "Estimado/a, ha sido registrado para utilizar la aplicación Privenex Drive. <br/><br/> Su nombre de usuario para ingresar es:" + Usuario.UserName + "<br/>Para establecer su contraseña haga click " + body;
+                    }
+                    else
+                    {
+                        Notificacion.CuerpoMail = "Estimado/a, ha sido registrado para utilizar la aplicación. <br/><br/> Su nombre de usuario para ingresar es:" + Usuario.UserName + "<br/>Para establecer su contraseña haga click " + body;
                     }
                     NotificacionUtils.Crear(Notificacion);
                 }
@@ -1274,9 +1279,9 @@ namespace GarneRen.WebUtils.Controllers
                             } 
                         }
 
-                        foreach (UtilidadesOrganizacionPersona OrganizacionPersona in Usuarioo.Persona.Organizaciones)
+                        foreach (UtilidadesOrganizacionPersona OrganizacionPersona in Usuarioo.Persona.Organizaciones ?? Enumerable.Empty<UtilidadesOrganizacionPersona>())
                         {
-                            if(UsuarioSesion.Organizaciones.Any(OP => OP.CUIT == OrganizacionPersona.CUIT))
+                            if(UsuarioSesion.Organizaciones != null && UsuarioSesion.Organizaciones.Any(OP => OP.CUIT == OrganizacionPersona.CUIT))
                             {
                                 drCountries[5] = string.Format("{0:dd-MM-yyyy}", OrganizacionPersona.FechaIngreso);
                                 drCountries[6] = string.Format("{0:dd-MM-yyyy}", OrganizacionPersona.FechaEgreso);
