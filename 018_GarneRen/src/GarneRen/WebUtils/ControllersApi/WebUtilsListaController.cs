@@ -57,6 +57,7 @@ namespace GarneRen.WebUtils.ControllersApi
                 catch (Exception ex)
                 {
                     LogsUtils.Loguear(null, TipoLogEnum.Error, null, null, null, null, ex, null);
+                    return WebApiUtils.ObtenerHttpResponseMessage("Se ha producido un error al obtener la lista", HttpStatusCode.InternalServerError, null);
                 }
 
                 var Result = new WebUtilsResultadoLista();
