@@ -107,8 +107,8 @@ namespace Privenex.Afip.Upload.Sydelia
             // ContentLength is fixed before writing, so it must equal the bytes actually sent. Any
             // part added, removed or re-encoded must change this sum too. Each "+ 2" counts the
             // CRLF that follows a file's data.
-            long length = sbHeader.Length + System.Text.Encoding.UTF8.GetByteCount(sbHeader2.ToString()) + sbHeader3.Length + System.Text.Encoding.UTF8.GetByteCount(sbHeader4.ToString()) +
-                         (fileData == null ? 2 : fileData.Length + 2) +
+            long length = System.Text.Encoding.UTF8.GetByteCount(sbHeader.ToString()) + System.Text.Encoding.UTF8.GetByteCount(sbHeader2.ToString()) + System.Text.Encoding.UTF8.GetByteCount(sbHeader3.ToString()) + System.Text.Encoding.UTF8.GetByteCount(sbHeader4.ToString()) +
+                         (fileData == null ? 0 : fileData.Length + 2) +
                          (fileData2 == null ? 2 : fileData2.Length + 2) +
                          boundarybytes.Length;
             req.ContentLength = length;
@@ -117,7 +117,7 @@ namespace Privenex.Afip.Upload.Sydelia
             // The anexoPdf1 part header is appended here so the whole prefix goes out in one
             // write.
             sbHeader.AppendFormat("{0}", sbHeader3.ToString());
-            byte[] header = System.Text.Encoding.ASCII.GetBytes(sbHeader.ToString());
+            byte[] header = System.Text.Encoding.UTF8.GetBytes(sbHeader.ToString());
             postStream = req.GetRequestStream();
 
             postStream.Write(header, 0, header.Length);
