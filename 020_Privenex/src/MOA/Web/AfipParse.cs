@@ -116,9 +116,9 @@ namespace Privenex.MOA.Web
               bandImage = true;
             }
             
-            // Every input tag overwrites these fields. The values kept are those of the last input
-            // read before all three flags become true.
-            if (tag.Name == "input" )
+            // Only the "__VIEWSTATE" input fills these fields, so other inputs do not overwrite
+            // the view state.
+            if (tag.Name == "input" && tag["name"].Value == "__VIEWSTATE")
             {
               parseRespuestaCaptcha.hiddenviewstate.Name = tag["name"].Value;
               parseRespuestaCaptcha.hiddenviewstate.Value = tag["value"].Value;
