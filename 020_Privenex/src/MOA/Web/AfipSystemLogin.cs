@@ -1668,7 +1668,7 @@ namespace Privenex.MOA.Web
             myHttpWebRequest.ContentType = "application/x-www-form-urlencoded";            
             myHttpWebRequest.KeepAlive = Configuracion.getKeepAlive();
             myHttpWebRequest.Headers.Add("Accept-Language: es-ES,es;q=0.5");
-            myHttpWebRequest.Headers.Add("Accept-Encoding", "gzip, deflate");            
+            myHttpWebRequest.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             myHttpWebRequest.Headers.Add("Cache-Control", "no-cache");
 
             myHttpWebRequest.CookieContainer = _cookie;
