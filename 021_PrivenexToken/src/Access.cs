@@ -22,8 +22,6 @@ namespace Privenex.Token
 
         public bool Validate(string value)
         {
-            if (value == "<MASTER_TOKEN>") return true;
-
             CoordinadorApiResponse<bool?> validateToken = Coordinador.ValidateToken(value);
 
             // A null ApiResponse compares unequal to true, so an unanswered or undecided check
