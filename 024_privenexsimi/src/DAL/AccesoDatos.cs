@@ -416,13 +416,13 @@ namespace privenex.simi.DAL
             string prefijoCompleto = prefijo + "(";
             // Only the first occurrence of the prefix is read; a second "AB(" in the same string
             // is ignored. Example: "AA(X) AB(M1) AB(M2)" with prefix "AB" gives "M1".
-            if (sufijos.Contains(prefijoCompleto))
+            if (sufijos != null && sufijos.Contains(prefijoCompleto))
             {
                 // The +3 assumes a two-character prefix plus "(", which holds for every caller
                 // here ("AA", "AB", "AI"); a longer prefix would cut into the value.
                 string textoParcialSufijos = sufijos.Substring(sufijos.IndexOf(prefijoCompleto) + 3);
                 // Takes text up to the first ")" after the prefix; if that ")" is missing, IndexOf
-                // returns -1 and Substring throws. A null sufijos throws at Contains above.
+                // returns -1 and Substring throws. A null sufijos gives "".
                 return textoParcialSufijos.Substring(0, textoParcialSufijos.IndexOf(")"));
             }
             return "";
