@@ -82,14 +82,15 @@ namespace Privenex.LibProcesoSelderix
             {
                 var caratulasSelderix = selderixDA.SeleccionarCaratulasSelderixConOficializacionEnFecha(desde, hasta, TipoOperacion.Exportacion);
                 Logs.logger.Debug("Consulte var caratulasSelderix = selderixDA.SeleccionarCaratulasSelderixConOficializacionEnFecha(desde, hasta, TipoOperacion.Exportacion) trajo "+caratulasSelderix.Count);
-                // Any failure while matching, such as a folder with no Selderix header making
-                // First() throw, is logged only. The rows built up to that point are still
-                // returned.
+                // A folder with no Selderix header has no invoices and is skipped. Any other
+                // failure while matching is logged and rethrown, so no partial report is returned.
                 try
                 {
                     foreach (var item in reportePorCarpeta)
                     {
-                        var caratulaSelderix = caratulasSelderix.First(c => c.Interno == item.Carpeta);
+                        var caratulaSelderix = caratulasSelderix.FirstOrDefault(c => c.Interno == item.Carpeta);
+                        if (caratulaSelderix == null)
+                            continue;
                         // Invoice data is taken from the first article of each invoice group, so
                         // the articles in one invoice are expected to agree on these fields.
                         var gruposNroFactura = caratulaSelderix.Articulos.GroupBy(a => a.NroFactura).ToList();
@@ -112,6 +113,7 @@ namespace Privenex.LibProcesoSelderix
                 catch (Exception ex)
                 {
                     Logs.logger.Error("Error al vincular las caratulas de selderix con las filas del reporte diario expo", ex);
+                    throw;
                 }
                 // Rows are sorted by invoice number, and rows with the same number keep their
                 // folder order.
@@ -694,7 +696,7 @@ namespace Privenex.LibProcesoSelderix
                             if (subitemsDelItem.Count() == 1)
                             {
                                 filaItem.CantidadDeclarada = Math.Round(itemDelArticulo.CANTIDAD_DECLARADA * cantidadPorcentaje, 2);
-                                filaItem.PrecioUnitario = Math.Round(itemDelArticulo.PRECIO_UNITARIO * cantidadPorcentaje, 2);
+                                filaItem.PrecioUnitario = Math.Round(itemDelArticulo.PRECIO_UNITARIO, 2);
                                 filaItem.UnidadDeclarada = itemDelArticulo.DescUnidadDeclarada;
                                 filaItem.MontoFobDiv = Math.Round(itemDelArticulo.MONTO_FOB_DIV * cantidadPorcentaje, 2);
 
