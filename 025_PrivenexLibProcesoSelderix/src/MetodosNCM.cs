@@ -169,6 +169,10 @@ namespace Privenex.LibProcesoSelderix
 						}
 					}
 					// Every piece must have at least two characters or Substring throws.
+					if (sufijosEnViews[i].Length < 2)
+					{
+						return false;
+					}
 					sufijosEnViews[i] = sufijosEnViews[i].Substring(0, 2);
 				}
 
