@@ -345,12 +345,11 @@ namespace Privenex.LibProcesoSelderix
                 foreach (var c in caratulas)
                 {
                     // FechaMovEstado values of '-' become NULL and fall back to Fecha. Rows are
-                    // numbered within each identical effective date, and only the first row of
-                    // each group is kept. QueryFirstOrDefault then takes whichever row comes
-                    // first, with no ORDER BY on the outer query.
+                    // numbered by effective date across the declaration, and only the row with
+                    // the earliest effective date is kept.
                     var canales = con.QueryFirstOrDefault(@"SELECT Canal,Fecha FROM (SELECT ROW_NUMBER() OVER 
-                        (PARTITION BY isnull(cast(replace(FechaMovEstado,'-',null) as Datetime),Fecha) 
-                        ORDER BY (isnull(cast(replace(FechaMovEstado,'-',null) as Datetime),Fecha))) AS Fila,Canal,Fecha 
+                        (PARTITION BY IDN_DESPACHO 
+                        ORDER BY (isnull(cast(nullif(FechaMovEstado,'-') as Datetime),Fecha))) AS Fila,Canal,Fecha 
                         FROM Movimientos_Estados_Despachos WHERE IDN_DESPACHO=@Despacho) AS x WHERE Fila=1", new { Despacho = c.DESPACHO });
 
                     // A declaration with no status movements keeps whatever Canal and FechaCanal
