@@ -38,8 +38,7 @@ namespace Privenex.LibWebServiceEvritra
 
         /// <summary>
         /// Keeps at most one error row per file name: an existing one is overwritten instead of a
-        /// new row being added. Activo is not copied, so an inactive row stays inactive when
-        /// updated.
+        /// new row being added. An updated row is made active again.
         /// </summary>
         public void AgregarErrorXml(ErrorXML error)
         {
@@ -53,6 +52,7 @@ namespace Privenex.LibWebServiceEvritra
             ErrorExistente.StackTrace = error.StackTrace;
             ErrorExistente.Mensaje = error.Mensaje;
             ErrorExistente.FechaAlta = error.FechaAlta;
+            ErrorExistente.Activo = true;
             this.contexto.Entry<ErrorXML>(ErrorExistente).State = EntityState.Modified;
         }
 
