@@ -106,9 +106,9 @@ namespace Privenex.ProcesoSelderix
 				{
 					var renglon = new DataGridViewRow();
 
-					// Cells are added from FirstCellNum, so a row starting past column 0 shifts
-					// left in the preview against the combo row.
-					for (int j = fila.FirstCellNum; j < fila.LastCellNum; j++)
+					// Cells are added from column 0, so each value stays under its combo column
+					// even when the row starts past column 0.
+					for (int j = 0; j < fila.LastCellNum; j++)
 					{
 						var celda = new DataGridViewTextBoxCell();
 						celda.Value = formatter.FormatCellValue(fila.GetCell(j), evaluator);
