@@ -149,10 +149,10 @@ namespace Privenex.ProcesoSelderix
             if (tabControl.SelectedTab == tabPageLibros || tabControl.SelectedTab == tabPageIntervenciones)
             {
 
-                // The books and interventions tabs both export the delivered-books grid, so the
-                // interventions tab exports whatever that grid last loaded.
+                // The books and interventions tabs each export their own grid with the same
+                // template.
                 List<SimiLibros> listSimiLibros =
-                (gridEntregado.DataSource as List<SimiLibros>);
+                ((tabControl.SelectedTab == tabPageIntervenciones ? gridIntervencion : gridEntregado).DataSource as List<SimiLibros>);
 
 
                 if (listSimiLibros == null || listSimiLibros.Count == 0)
@@ -351,9 +351,10 @@ namespace Privenex.ProcesoSelderix
         /// </summary>
         private async void tabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Waiting mode starts before the load and ends after it. An exception thrown while
-            // loading skips the end call, so waiting mode stays on.
+            // Waiting mode starts before the load and ends after it, even when loading throws.
             Pantallas.Instancia.IrAModoEspera();
+            try
+            {
             // pestaña ImportacionPorCarpeta
             if (tabControl.SelectedTab == tabImportacionPorCarpeta)
             {
@@ -382,8 +383,11 @@ namespace Privenex.ProcesoSelderix
             {
                 await this.CargarGrillaMasivo();
             }
-
+            }
+            finally
+            {
             Pantallas.Instancia.SacarModoEspera();
+            }
         }
 
         private void gridDiarioExpo_KeyDown(object sender, KeyEventArgs e)
