@@ -313,6 +313,7 @@ namespace Privenex.ProcesoSelderix
             // the UI thread while the loading work runs on the pool thread; closing it is also
             // posted back through BeginInvoke because the form can only be touched from the UI
             // thread.
+            string remitente = cmbRemitente.SelectedItem.ToString();
             await TaskEx.Run(() =>
             {
                 this.BeginInvoke(
@@ -367,10 +368,10 @@ namespace Privenex.ProcesoSelderix
                         }
                         //Cargo los datos del reporte correspondiente
                         procesoSelderixDA.SeleccionarReporteReqFondos(dateFechaDesde.Value, dateFechaHasta.Value);
-                        procesoSelderixDA.SeleccionarReporteEntregado(dateFechaDesde.Value, dateFechaHasta.Value, cmbRemitente.SelectedItem.ToString());
-                        procesoSelderixDA.SeleccionarReporteLIBEGA(dateFechaDesde.Value, dateFechaHasta.Value, cmbRemitente.SelectedItem.ToString());
-                        procesoSelderixDA.SeleccionarReporteOFLIB(dateFechaDesde.Value, dateFechaHasta.Value, cmbRemitente.SelectedItem.ToString());
-                        procesoSelderixDA.SeleccionarReporteExpoItem(dateFechaDesde.Value, dateFechaHasta.Value, cmbRemitente.SelectedItem.ToString());
+                        procesoSelderixDA.SeleccionarReporteEntregado(dateFechaDesde.Value, dateFechaHasta.Value, remitente);
+                        procesoSelderixDA.SeleccionarReporteLIBEGA(dateFechaDesde.Value, dateFechaHasta.Value, remitente);
+                        procesoSelderixDA.SeleccionarReporteOFLIB(dateFechaDesde.Value, dateFechaHasta.Value, remitente);
+                        procesoSelderixDA.SeleccionarReporteExpoItem(dateFechaDesde.Value, dateFechaHasta.Value, remitente);
                         procesoSelderixDA.SeleccionarReporteExpoVisibleInvertido(dateFechaDesde.Value, dateFechaHasta.Value);
                         // SubmitChanges is called once per table, but each call goes through the
                         // Context of the table it is called on; any pending deletes or inserts
