@@ -974,8 +974,8 @@ namespace Privenex.ProcesoSelderix
                     impostDosp.AgregarElemento("base_calculo", 0M, 6);
                     impostDosp.AgregarElemento("aliquota", 10M, 2);
                     impostDosp.AgregarElemento("valor", 10M, 2);
-                    impostDosp.AgregarElemento("taxa_moeda", "USD");
-                    impostDosp.AgregarElemento("moeda", caratulaRensatix.COTIZACION_PAGOS, 2);
+                    impostDosp.AgregarElemento("taxa_moeda", caratulaRensatix.COTIZACION_PAGOS, 2);
+                    impostDosp.AgregarElemento("moeda", "USD");
                     aduanaReturn.Add(impostDosp);
 
                     Program.log.Debug("Buscando ids linea");
@@ -1110,7 +1110,7 @@ namespace Privenex.ProcesoSelderix
                             customsDocument.AgregarElemento("oficialization_number", despacho);
                             customsDocument.AgregarElemento("oficialization_date", caratulaRensatix.FECHA_OFICIALIZACION);
                             customsDocument.AgregarElemento("currency_code", caratulaRensatix.DIVISA_FOB);
-                            customsDocument.AgregarElemento("currency_rate", caratulaRensatix.MONTO_FOB, 2);
+                            customsDocument.AgregarElemento("currency_rate", caratulaRensatix.COTIZACION_PAGOS, 2);
                             customsDocument.AgregarElemento("destination", caratulaRensatix.DESTINACION);
                             customsDocument.AgregarElemento("sales_condition", caratulaRensatix.CONDICION_VENTA);
                             customsDocument.AgregarElemento("customs_doc_status", caratulaRensatix.ESTADO_DECLARACION);
