@@ -105,6 +105,7 @@ namespace privenex.simi.cliente
         {
             datos.Anexo = this.anexo;
             datos.Denominacion_tecnicaycomercial = this.CampoDenominacion.TextoTextBox;
+            datos.Compo_merca = this.CampoCompoMerca.TextoTextBox;
             datos.Norma = this.CampoNorma.TextoTextBox;
             datos.Organismo = this.CampoOrganismo.TextoTextBox;
             datos.Certificado = this.CampoCertificado.TextoTextBox;
