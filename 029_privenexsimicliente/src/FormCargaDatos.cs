@@ -740,9 +740,9 @@ namespace privenex.simi.cliente
                             // datosOperacion is non-null here because Guardar succeeded, and it
                             // creates the operation when none exists.
                             datosOperacion.PathPdf = path;
-                            // Only an operation in Procesando moves to FinalizadoLocalmente. Other
-                            // states keep their value, and only the PDF path is updated.
-                            if (datosOperacion.Estado == DA.EstadoOperacion.Procesando)
+                            // Only an operation in Guardado or Procesando moves to FinalizadoLocalmente.
+                            // Other states keep their value, and only the PDF path is updated.
+                            if (datosOperacion.Estado == DA.EstadoOperacion.Guardado || datosOperacion.Estado == DA.EstadoOperacion.Procesando)
                             {
                                 datosOperacion.Estado = DA.EstadoOperacion.FinalizadoLocalmente;
                             }
@@ -806,7 +806,16 @@ namespace privenex.simi.cliente
                     if (!string.IsNullOrWhiteSpace(this.txtArchivoAdicional.Text))
                     {
                         // The extra file is read in full and sent inside the JSON as Base64.
-                        pedido.ArchivoAdicional = Convert.ToBase64String(System.IO.File.ReadAllBytes(this.txtArchivoAdicional.Text));
+                        try
+                        {
+                            pedido.ArchivoAdicional = Convert.ToBase64String(System.IO.File.ReadAllBytes(this.txtArchivoAdicional.Text));
+                        }
+                        catch (Exception ex)
+                        {
+                            Privenex.Util.Log.Logger.Error("Error al leer archivo adicional", ex);
+                            MessageBox.Show("Hubo un error al leer el archivo adicional: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
                     }
 
                     string json = JsonConvert.SerializeObject(pedido);
