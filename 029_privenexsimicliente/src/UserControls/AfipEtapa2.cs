@@ -41,7 +41,7 @@ namespace privenex.simi.cliente.UserControls
             campoCuitRepLegal.TextoTextBox = formContacto.cuitRepresentanteLegal.Value;
             campoDNIRepLegal.TextoTextBox = formContacto.dniRepresentanteLegal.Value;
             campoApellidoApod.TextoTextBox = formContacto.apellidoApoderado.Value;
-            campoNombreApod.TextoTextBox = formContacto.nombreContacto.Value;
+            campoNombreApod.TextoTextBox = formContacto.nombreApoderado.Value;
             campoCuitApod.TextoTextBox = formContacto.cuitApoderado.Value;
             campoDNIApod.TextoTextBox = formContacto.dniApoderado.Value;
         }
