@@ -277,8 +277,7 @@ namespace Privenex.Operaciones.Apps {
             gridView1.Columns.Clear(); gridView1.RefreshData(); gridView1.Tag = null;
             gridView1.OptionsView.AllowCellMerge = false;
             
-            // The button is disabled while the query runs; only the failure branch turns it back
-            // on, so after a successful load it stays disabled.
+            // The button is disabled while the query runs and turned back on once it returns.
             bbiConsultar.Enabled=false;
             List<ReporteFechas> _listReporteFechas = SqlFactory.getReporteFechasDA().selectAll();
             if (_listReporteFechas == null) {
@@ -288,6 +287,7 @@ namespace Privenex.Operaciones.Apps {
                 MessageBox.Show("Time Out en llegarGrillaFechas()- Pruebe en 5 minutos y si el error persiste comuniquese con soporte tecnico.");
             
             } else {
+                bbiConsultar.Enabled = true;
                 this.gridControl1.DataSource = _listReporteFechas;
                 gridView1.GridControl = gridControl1;
                 gridControl1.Refresh();
@@ -310,23 +310,23 @@ namespace Privenex.Operaciones.Apps {
 
             gridView1.OptionsView.AllowCellMerge = false;
 
-            // The dates are formatted as dd/MM/yyyy and parsed back, which drops the time of day,
-            // but the parse uses the current culture, so on a machine whose short date order is
-            // month first, a day of 12 or less swaps day and month, and a day above 12 throws.
+            // The dates are read straight from the editors and the time of day is dropped; an
+            // empty field gives DateTime.MinValue.
             string _sFechaI = string.Format("{0:dd/MM/yyyy}", bEiFechaDesde.EditValue);
             string _sFechaF = string.Format("{0:dd/MM/yyyy}", bEiFechaHasta.EditValue);
             // The two parsed dates are not used further in this method; selectAll takes no range,
             // so the grid shows every row whatever the chosen dates.
-            DateTime _dFechaI = Convert.ToDateTime(_sFechaI);
-            DateTime _dFechaF = Convert.ToDateTime(_sFechaF);
+            DateTime _dFechaI = Convert.ToDateTime(bEiFechaDesde.EditValue).Date;
+            DateTime _dFechaF = Convert.ToDateTime(bEiFechaHasta.EditValue).Date;
           
-            // As in llegarGrillaFechas, only the failure branch turns the button back on.
+            // As in llegarGrillaFechas, the button is turned back on once the query returns.
             bbiConsultar.Enabled = false;
              List<ReporteFechas> _listReporteFechas = SqlFactory.getReporteFechasDA().selectAll();
             if (_listReporteFechas == null) {
                 bbiConsultar.Enabled = true;
                 MessageBox.Show("Error: no retorno valores SqlFactory.getReporteFechasDA().selectAll(); ");
             } else {
+                bbiConsultar.Enabled = true;
                 this.gridControl1.DataSource = _listReporteFechas;
                 gridView1.GridControl = gridControl1;
                 gridControl1.Refresh();
