@@ -723,11 +723,13 @@ namespace Privenex.ProcesoEvritra {
 
         private void CargarPantallaCaratula(CaratulaLN caratulaActual, ProgressDialog dialogo) {
             procesoCorriendo = true;
-            // This runs on a worker thread but writes control properties directly. Only the screen
-            // switch is marshalled.
-            pantallaCaratula1.Texto = caratulaActual.InternoNro;
-            pantallaCaratula1.nroInterno = caratulaActual.InternoNro;
-            HabilitarBotonesCaratula(caratulaActual.InternoNro);
+            // This runs on a worker thread, so the control updates are marshalled to the UI
+            // thread.
+            this.Invoke(new Action(() => {
+                pantallaCaratula1.Texto = caratulaActual.InternoNro;
+                pantallaCaratula1.nroInterno = caratulaActual.InternoNro;
+                HabilitarBotonesCaratula(caratulaActual.InternoNro);
+            }));
 
             if (dialogo.InvokeRequired) {
                 dialogo.BeginInvoke(new Action(() => dialogo.Close()));
