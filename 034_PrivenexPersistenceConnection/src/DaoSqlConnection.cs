@@ -128,10 +128,10 @@ namespace Privenex.Persistence.Connection
                 try
                 {
                     Logger.Debug("End Transaccion");
-                    // If no command asked for the transaction, _transaction is null; the
-                    // NullReferenceException is caught, the connection is closed, and a
-                    // DAOException is thrown.
-                    _transaction.Commit();
+                    // If no command asked for the transaction, _transaction is null and there
+                    // is nothing to commit.
+                    if (_transaction != null)
+                        _transaction.Commit();
                 }
                 catch (Exception e)
                 {
@@ -173,9 +173,10 @@ namespace Privenex.Persistence.Connection
                 try
                 {
                     Logger.Debug("Rollback Transaction");
-                    // Same as commit: if no transaction was started, this ends up as a
-                    // DAOException.
-                    _transaction.Rollback();
+                    // Same as commit: if no transaction was started, there is nothing to roll
+                    // back.
+                    if (_transaction != null)
+                        _transaction.Rollback();
                 }
                 catch (Exception e)
                 {
