@@ -1107,6 +1107,14 @@ namespace Privenex.Zaltano4.DA
                     x.CantidadEstadistica
                 }).Select(grupo => new Privenex.Zaltano4.Entidades.CancelacionItem
                 {
+                    NroItem = grupo.Key.NroItem,
+                    NroSubitem = grupo.Key.NroSubitem,
+                    IdArticulo = grupo.Key.IdArticulo,
+                    IdCatalogo = grupo.Key.IdCatalogo,
+                    NroClientePrivenex = grupo.Key.NroClientePrivenex,
+                    CodigoUnidadEstadistica = grupo.Key.CodigoUnidadEstadistica,
+                    CantidadEstadistica = grupo.Key.CantidadEstadistica,
+                    CantidadCancelada = grupo.Sum(x => x.CantidadCancelada)
                 }).ToList();
 #else
                 var resultadoCancelaciones = new List<Privenex.Zaltano4.Entidades.CancelacionItem>();
