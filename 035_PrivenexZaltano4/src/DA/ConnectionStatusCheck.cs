@@ -108,9 +108,16 @@ namespace Privenex.Zaltano4.DA
             catch(Exception)
             {
                 // Failures multiply the score by 0.01, so one error outweighs many fast pings.
-                await semaphore.WaitAsync();
-                score *= 0.01;
-                semaphore.Release();
+                try
+                {
+                    await semaphore.WaitAsync();
+                    score *= 0.01;
+                    semaphore.Release();
+                }
+                catch (ObjectDisposedException)
+                {
+                    // The checker was disposed while the ping was pending; nothing left to update.
+                }
             }
         }
 
