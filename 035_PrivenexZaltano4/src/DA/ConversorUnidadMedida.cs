@@ -25,13 +25,13 @@ namespace Privenex.Zaltano4.DA
         /// </summary>
         private static readonly Dictionary<string, decimal> escalasMasa = new Dictionary<string, decimal>
         {
-            { "29",  1000 }, // Miligramos
+            { "29",  1_000_000 }, // Miligramos
             { "01",  1 }, // Kilogramo
-            { "14",  0 }, // Gramos
-            { "41",  0 }, // Microgramos
-            { "33",  0 }, // Toneladas
-            { "34",  0 }, // Quintales
-            { "35",  0 }, // Libra
+            { "14",  1000 }, // Gramos
+            { "41",  1_000_000_000 }, // Microgramos
+            { "33",  0.001m }, // Toneladas
+            { "34",  0.01m }, // Quintales
+            { "35",  1 / 0.45359237m }, // Libra
         };
 
         /// <summary>
@@ -41,8 +41,8 @@ namespace Privenex.Zaltano4.DA
         {
             { "17", 1000 }, // Milimetros
             { "02", 1 }, // Metros
-            { "20", 0 }, // Centimetros
-            { "15", 0 }, // Decimetros
+            { "20", 100 }, // Centimetros
+            { "15", 10 }, // Decimetros
         };
 
         /// <summary>
@@ -62,8 +62,8 @@ namespace Privenex.Zaltano4.DA
             { "31", 1_000_000 }, // Mililitros
             { "30", 1_000 }, // Centimetros (c3)
             { "04", 1 }, // Metros cubicos
-            { "18", 0 }, // Decimetros
-            { "05", 0 }, // Litros
+            { "18", 1_000 }, // Decimetros
+            { "05", 1_000 }, // Litros
             { "27", 0 }, // Kiloncalorias
             { "47", 0 }, // TEP
             { "16", 0 }, // Cientos de estereos
@@ -155,8 +155,8 @@ namespace Privenex.Zaltano4.DA
             if (escalasUnidad.TryGetValue(codigoDesde, out decimal origen) &&
                 escalasUnidad.TryGetValue(codigoHasta, out decimal destino))
             {
-                // For example, from 08 to 07 gives 1/2 = 0.5.
-                return destino / origen;
+                // For example, from 08 to 07 gives 2/1 = 2.
+                return origen / destino;
             }
 
             if (escalasMasa.TryGetValue(codigoDesde, out origen) &&
