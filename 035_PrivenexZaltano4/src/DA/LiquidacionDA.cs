@@ -181,7 +181,7 @@ namespace Privenex.Zaltano4.DA
             var (conceptos, conceptosSubregimen) = await GetConceptos(subregimen.Codigo);
             var importador = await GetImportador(armadoItemsCompleto.Caratula.CuitImportador, armadoItemsCompleto.Caratula.NroClientePrivenex);
 
-            List<ValorCriterio> valoresCriterio = null;
+            List<ValorCriterio> valoresCriterio = await GetValoresCriterio();
             List<NcmPase3> ncmsPase3 = null;
             // Pase3 positions matter only for exports. For other types the list stays null and is
             // never read.
@@ -820,7 +820,7 @@ namespace Privenex.Zaltano4.DA
                         valorEnDivisa = valorCriterio.Valor * item.CantidadDeclarada;
                     }
                     
-                    var baseImponibleCriterio = valorEnDivisa + item.Flete_DOL ?? 0 + item.Seguro_DOL ?? 0 + item.AjusteIncluir_DOL ?? 0 - item.AjusteDeducir_DOL ?? 0;
+                    var baseImponibleCriterio = valorEnDivisa + (item.Flete_DOL ?? 0) + (item.Seguro_DOL ?? 0) + (item.AjusteIncluir_DOL ?? 0) - (item.AjusteDeducir_DOL ?? 0);
                     decimal porcentajeDifValCriterio = 0;
                     var calculadoraDif = new CalculadoraLiquidacion(baseImponibleCriterio, item.Lista, item.CodigoPaisOrigen,
                         armadoItemsCompleto.Caratula.OpcionesGanancias, armadoItemsCompleto.Caratula.MotivoDestSuspensiva, subregimen, validado,
