@@ -135,7 +135,7 @@ namespace Privenex.Zaltano4.DA
 
         if (param is DynamicParameters parameters)
         {
-          foreach (var parameterName in parameters.ParameterNames)
+          foreach (var parameterName in parameters.ParameterNames.ToList())
           {
             var value = parameters.Get<Object>(parameterName);
             if (value is DateTime)
