@@ -93,6 +93,7 @@ namespace Privenex.Zaltano4.DA
                         {
                             (Datos as List<Subregimen>).RemoveAll((s) => s.FechaVencimiento <= DateTime.Now);
                         }
+                        return new List<T>(Datos);
                     }
                     finally
                     {
@@ -111,6 +112,7 @@ namespace Privenex.Zaltano4.DA
                     try
                     {
                         (Datos as List<Subregimen>).RemoveAll((s) => s.FechaVencimiento <= DateTime.Now);
+                        return new List<T>(Datos);
                     }
                     finally
                     {
