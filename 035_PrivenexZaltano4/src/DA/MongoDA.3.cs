@@ -438,8 +438,11 @@ namespace Privenex.Zaltano4.DA
                 return (true, null);
             }
 
-            // Any other outcome returns false with every error description. When Errores is null
-            // the second element is null, not an empty sequence.
+            // A result with no errors is a successful upload and reports (true, null).
+            if (result.Errores == null || !result.Errores.Any())
+                return (true, null);
+
+            // Any other outcome returns false with every error description.
             return (false, result.Errores?.Select(e => e.Descripcion));
         }
 
