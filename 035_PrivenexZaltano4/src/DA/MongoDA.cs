@@ -104,12 +104,12 @@ namespace Privenex.Zaltano4.DA
                 httpResponseMessage.EnsureSuccessStatusCode();
 
                 var resultado = await httpResponseMessage.Content.ReadAsAsync<ResultadoObtenerLock>(cts.Token);
-                Logger.Debug($"Lock empresa {empresaActual} tipo {Tipo} nombre {Nombre} nombre2 {Nombre2} resultado {resultado.Exito}");
+                Logger?.Debug($"Lock empresa {empresaActual} tipo {Tipo} nombre {Nombre} nombre2 {Nombre2} resultado {resultado.Exito}");
                 return resultado.Exito;
             }
             catch (System.Exception ex) when (!(ex is SesionPerdidaException))
             {
-                Logger.Error($"Error al obtener lock empresa {empresaActual} tipo {Tipo} nombre {Nombre} nombre2 {Nombre2}", ex);
+                Logger?.Error($"Error al obtener lock empresa {empresaActual} tipo {Tipo} nombre {Nombre} nombre2 {Nombre2}", ex);
                 return false;
             }
         }
