@@ -77,7 +77,8 @@ namespace Privenex.Zaltano4.DA
                     {
                         // Every "AR(...)" occurrence in the current value is rewritten with the
                         // newly entered text.
-                        return (false, Regex.Replace(valorSufijoActual, "AR\\(([^)]+)\\)", "AR(" + valorSufijoAR_Modificado + ")"));
+                        var valorSufijoARLimpio = ReemplazarCaracteresInvalidosSufijos(valorSufijoAR_Modificado);
+                        return (false, Regex.Replace(valorSufijoActual, "AR\\(([^)]+)\\)", m => "AR(" + valorSufijoARLimpio + ")"));
                     }
 
                     // Cancelling the AR prompt asks the caller to void the record.
