@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Queries;
@@ -16,7 +17,9 @@ namespace Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.ClauseBuilders
         /// <returns>GroupByQuery Object Instance</returns>
         public static IRunnableQuery GroupBy(this IRunnableQuery Builder, string Column = null)
         {
-            Column = string.IsNullOrWhiteSpace(Column) ? "*" : $"[{Column}]";
+            if (string.IsNullOrWhiteSpace(Column))
+                throw new ArgumentException("A column is required to group by.", nameof(Column));
+            Column = $"[{Column}]";
             Builder.Query.QueryString += $" GROUP BY {Column}";
             Builder.Query.Columns = new List<string>() { Column};
 
