@@ -63,12 +63,12 @@ namespace Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.ClauseBuilders
             ColumnsHelper.NormalizeColumns(Columns);
 
 
-            var ColumnsString = ColumnsHelper.Concat(Columns);
+            var ColumnsString = ColumnsHelper.Concat(Columns.Select(Column => Column + " " + SortingOrder.ToString()).ToArray());
 
 
-            // The single direction goes after the whole list, so in SQL it applies only to the
-            // last column; earlier columns keep the default order.
-            Builder.Query.QueryString += " ORDER BY " + ColumnsString + " " + SortingOrder.ToString();
+            // The direction is written after each column, so in SQL it applies to every column
+            // in the list.
+            Builder.Query.QueryString += " ORDER BY " + ColumnsString;
             Builder.Query.Columns = Columns.ToList();
 
             return new OrderyByQuery() { Query = Builder.Query };
