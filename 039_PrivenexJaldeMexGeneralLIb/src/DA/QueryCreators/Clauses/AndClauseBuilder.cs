@@ -1,6 +1,7 @@
 using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Helpers;
 using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Queries;
 using Privenex.JaldeMex.GeneralLIb.Util;
+using System;
 using System.Data.SqlClient;
 
 namespace Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Clauses
@@ -36,8 +37,8 @@ namespace Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Clauses
             // Text and parameter are added together and the count raised last, so the name in the
             // text always matches the parameter just added.
             Query.Query.QueryString +=" AND " + condition;
-            // Unlike Where, a null value here is not turned into DBNull.Value.
-            Query.Parameters.Add(new SqlParameter() { ParameterName = ConditionalParam, Value = ConditionValue });
+            // As in Where, a null value here is turned into DBNull.Value.
+            Query.Parameters.Add(new SqlParameter() { ParameterName = ConditionalParam, Value = ConditionValue ?? DBNull.Value });
             Query.ConditionCount++;
 
             return Query;
@@ -55,7 +56,7 @@ namespace Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Clauses
                 string.Format("[{0}] " + comparer.ToDescriptionString() + " @{1}", 
                 QuoteName(ConditionColumn), ConditionalParam));
             Query.Query.QueryString += " AND "+ condition;
-            Query.Parameters.Add(new SqlParameter() { ParameterName = ConditionalParam, Value = ConditionValue });
+            Query.Parameters.Add(new SqlParameter() { ParameterName = ConditionalParam, Value = ConditionValue ?? DBNull.Value });
             Query.ConditionCount++;
 
             return Query;
