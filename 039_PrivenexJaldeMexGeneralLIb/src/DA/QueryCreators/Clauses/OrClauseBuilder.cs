@@ -1,6 +1,7 @@
 using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Helpers;
 using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Queries;
 using Privenex.JaldeMex.GeneralLIb.Util;
+using System;
 using System.Data.SqlClient;
 
 namespace Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Clauses
@@ -35,8 +36,8 @@ namespace Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Clauses
             // Brackets come only from the parentheses argument; without them SQL gives AND
             // priority over OR.
             Query.Query.QueryString += " OR " + condition;
-            // A null value is passed as it is, not turned into DBNull.Value.
-            Query.Parameters.Add(new SqlParameter() { ParameterName = ConditionalParam, Value = ConditionValue });
+            // A null value is turned into DBNull.Value so the parameter is still sent.
+            Query.Parameters.Add(new SqlParameter() { ParameterName = ConditionalParam, Value = ConditionValue ?? DBNull.Value });
             // Raised after the parameter is added so the next condition gets a new name.
             Query.ConditionCount++;
             
@@ -53,7 +54,7 @@ namespace Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Clauses
                 string.Format("[{0}] " + comparer.ToDescriptionString() + " @{1}",
                 QuoteName(ConditionColumn), ConditionalParam));
             Query.Query.QueryString += " OR " +condition;
-            Query.Parameters.Add(new SqlParameter() { ParameterName = ConditionalParam, Value = ConditionValue });
+            Query.Parameters.Add(new SqlParameter() { ParameterName = ConditionalParam, Value = ConditionValue ?? DBNull.Value });
             Query.ConditionCount++;
 
             return Query;
