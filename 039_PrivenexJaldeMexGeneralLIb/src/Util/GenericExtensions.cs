@@ -72,16 +72,16 @@ namespace Privenex.JaldeMex.GeneralLIb.Util
         {
             using (var memoryStream = new MemoryStream())
             {
-                using (TextWriter streamWriter = new StreamWriter(memoryStream))
+                using (TextWriter streamWriter = new StreamWriter(memoryStream, encoding ?? new UTF8Encoding(false)))
                 {
                     // T, not the runtime type of obj, chooses the serializer, so obj must be
                     // assignable to T.
                     var xmlSerializer = new XmlSerializer(typeof(T));
                     xmlSerializer.Serialize(streamWriter, obj);
-                    // The encoding only decodes the buffer. The writer itself keeps the
-                    // StreamWriter default of UTF-8.
-                    var XmlData = encoding?.GetString(memoryStream.ToArray()) ??
-                                           Encoding.UTF8.GetString(memoryStream.ToArray());
+                    // The same encoding writes and decodes the buffer. Without one, UTF-8 is
+                    // used for both.
+                    var XmlData = new StreamReader(new MemoryStream(memoryStream.ToArray()),
+                                           encoding ?? Encoding.UTF8).ReadToEnd();
 
                     return XElement.Parse(XmlData);
                 }
