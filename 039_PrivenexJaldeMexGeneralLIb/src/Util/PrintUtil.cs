@@ -16,7 +16,8 @@ namespace Privenex.JaldeMex.GeneralLIb.Util
                 // print it.
                 pProcess.StartInfo.FileName = PathFactura;
                 pProcess.StartInfo.Verb = "Print";
-                pProcess.Start();
+                if (!pProcess.Start())
+                    return;
                 pID = pProcess.Id;
                 // Espera a que se genere el archivo impreso
                 Thread.Sleep(3000);
