@@ -134,11 +134,11 @@ namespace Privenex.Zaltano4
                     radiobuttonState = RadioButtonState.UncheckedDisabled;
                 }
             }
-            // The text area loses the glyph width. Example: a clip 100 wide with a 13-wide glyph
+            // The text area loses the glyph width. Example: a client area 100 wide with a 13-wide glyph
             // leaves 87 for text.
             var size = RadioButtonRenderer.GetGlyphSize(pevent.Graphics, radiobuttonState);
 
-            var bounds = pevent.ClipRectangle;
+            var bounds = ClientRectangle;
             bounds.Width -= size.Width;
 
             Point radioButtonLocation;
