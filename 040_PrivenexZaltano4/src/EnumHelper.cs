@@ -20,6 +20,10 @@ namespace Privenex.Zaltano4
             // Only a single named member maps to a field. A combined flags value or an undefined
             // number produces a name that no field matches.
             FieldInfo fieldInfo = value.GetType().GetField(description);
+            if (fieldInfo == null)
+            {
+                return description;
+            }
 
             DescriptionAttribute[] attributesD =
                 (DescriptionAttribute[])fieldInfo.GetCustomAttributes(typeof(DescriptionAttribute), false);
