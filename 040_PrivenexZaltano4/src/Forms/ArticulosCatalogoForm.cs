@@ -204,7 +204,7 @@ namespace Privenex.Zaltano4.Forms {
                         ModificarArticulo(articuloResultado);
                     }
                 });
-            } else if (keyData == Keys.Delete) {
+            } else if (keyData == Keys.Delete && !(ActiveControl is TextBoxBase)) {
                 Util.Try(() => {
                     // Deletion acts on ticked rows only, not on the focused row. A null array
                     // means nothing has been loaded yet.
