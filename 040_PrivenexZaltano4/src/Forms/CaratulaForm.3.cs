@@ -25,7 +25,7 @@ namespace Privenex.Zaltano4.Forms
                     // A subregimen field is looked up by control name. A name absent from the
                     // dictionary counts as false.
                     var subregimenSinImportes = camposSubregimenActual.Campos.TryGetValue(txtMontoFlete.Name, out var subregimenSinFlete) ? subregimenSinFlete : false;
-                    var subregimenSinSeguro = camposSubregimenActual.Campos.TryGetValue(txtMontoFlete.Name, out var subregimenSinSeg) ? subregimenSinSeg : false;
+                    var subregimenSinSeguro = camposSubregimenActual.Campos.TryGetValue(txtMontoSeguro.Name, out var subregimenSinSeg) ? subregimenSinSeg : false;
 
                     // Text codes are trimmed and upper-cased. Freight and insurance are clamped to
                     // at least zero and rounded to two decimals, so -5 saves as 0 and 12.345 saves
