@@ -561,10 +561,10 @@ namespace Privenex.Zaltano4.Forms
 					// A currency missing from the quotes leaves its rate and dollar fields
 					// untouched. Unlike the insurance Leave handler, there is no fallback to
 					// stored rates here.
-					if(cotizacion != null && cotizacion.Venta != null)
+					if(cotizacion != null && cotizacion.TipoPaseVenta != null)
 					{
-						// The guard checks Venta, but the value read is TipoPaseVenta, so an entry
-						// with Venta set and TipoPaseVenta null throws here.
+						// The guard checks TipoPaseVenta, the value read here, so an entry
+						// without a transfer rate is skipped.
 						var cotizacionAux = cotizacion.TipoPaseVenta.Value;
 						txtPaseFob.Text = Math.Round(cotizacionAux, 5).ToString("00.00000");
 
@@ -584,7 +584,7 @@ namespace Privenex.Zaltano4.Forms
 
 					var cotizacion = cotizaciones.FirstOrDefault(c => c.CodigoSIM == codigoSim);
 
-					if (cotizacion != null && cotizacion.Venta != null)
+					if (cotizacion != null && cotizacion.TipoPaseVenta != null)
 					{
 						var cotizacionAux = cotizacion.TipoPaseVenta.Value;
 						txtPaseFlete.Text = Math.Round(cotizacionAux, 5).ToString("00.00000");
@@ -602,7 +602,7 @@ namespace Privenex.Zaltano4.Forms
 
 					var cotizacion = cotizaciones.FirstOrDefault(c => c.CodigoSIM == codigoSim);
 
-					if (cotizacion != null && cotizacion.Venta != null)
+					if (cotizacion != null && cotizacion.TipoPaseVenta != null)
 					{
 						var cotizacionAux = cotizacion.TipoPaseVenta.Value;
 						txtPaseSeguro.Text = Math.Round(cotizacionAux, 5).ToString("00.00000");
