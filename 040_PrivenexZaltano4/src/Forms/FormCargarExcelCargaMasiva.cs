@@ -259,6 +259,12 @@ namespace Privenex.Zaltano4.Forms
 				return;
 			}
 
+			if (!int.TryParse(txtPrimeraFila.Text, out _))
+			{
+				MessageBox.Show("Debe ingresar un número válido para la primera fila", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+
 			if (!CargarCamposSeleccionados())
 				return;
 
@@ -328,9 +334,14 @@ namespace Privenex.Zaltano4.Forms
 					{
 						var (insertOk, msje, insertado) = await this.EjecutarConProgressDialog("Insertando catalogo...", async () =>
 						{
-							var resultado = await Program.GetMongoDA().InsertCatalogo(catalogo);
-							await Program.GetMongoDA().EliminarLock(TipoLock.CatalogoProductos, catalogo.Codigo);
-							return resultado;
+							try
+							{
+								return await Program.GetMongoDA().InsertCatalogo(catalogo);
+							}
+							finally
+							{
+								await Program.GetMongoDA().EliminarLock(TipoLock.CatalogoProductos, catalogo.Codigo);
+							}
 						});
 						// The list is reloaded so that the new catalogue can be selected by its
 						// code.
