@@ -153,11 +153,17 @@ namespace Privenex.Zaltano4.Forms
                 var columna = columnas[propiedad];
                 if (columna.FuncFormato != null)
                 {
-                    // propertyInfos holds only top-level public readable properties of T, so a
-                    // dotted path accepted when the column was added has no entry here and the
-                    // lookup throws KeyNotFoundException.
-                    var pi = propertyInfos[propiedad];
-                    var valor = pi.GetValue(lista[e.ListSourceRowIndex]);
+                    // Each dot-separated segment is resolved on its declared type, as when the
+                    // column was added; a null along the path gives a null value.
+                    object valor = lista[e.ListSourceRowIndex];
+                    var tipo = typeof(T);
+                    foreach (var parte in propiedad.Split('.'))
+                    {
+                        var pi = (PropertyInfo)System.Linq.Expressions.Expression.Property(
+                            System.Linq.Expressions.Expression.Parameter(tipo), parte).Member;
+                        tipo = pi.PropertyType;
+                        valor = valor == null ? null : pi.GetValue(valor);
+                    }
                     // A null property value leaves the cell empty instead of calling the format
                     // function, so the function never receives null.
                     if (valor != null)
