@@ -284,11 +284,11 @@ namespace Privenex.Zaltano4.Forms
 				// create mode.
 				cboTipoResponable.SelectedValue = importador?.CodigoTipoResponsable ?? "1";
 				dateFechaInicioActividad.Text = importador?.InicioActividad?.ToShortDateString();
-				// The lifted comparison gives false for a null record or a null percentage, so the
-				// checkbox is ticked only for a stored reduction above 0. A stored 0 therefore
-				// loads as "no reduction".
-				bool tieneReduccionIVA = importador?.PorcentajeReduccionIva > 0;
-				bool tieneReduccionGanancias = importador?.PorcentajeReduccionGanancias > 0;
+				// The lifted comparisons give false for a null record or null values, so the
+				// checkbox is ticked when a main or temporary reduction above 0, or an expiry
+				// date, is stored. A stored 0 with nothing else therefore loads as "no reduction".
+				bool tieneReduccionIVA = importador?.PorcentajeReduccionIva > 0 || importador?.PorcentajeReduccionIvaTemporal > 0 || importador?.FechaVencimientoReduccionIva != null;
+				bool tieneReduccionGanancias = importador?.PorcentajeReduccionGanancias > 0 || importador?.PorcentajeReduccionGananciasTemporal > 0 || importador?.FechaVencimientoReduccionGanancias != null;
 				checkTieneReduccionIVA.Checked = tieneReduccionIVA;
 				checkTieneReduccionGanancias.Checked = tieneReduccionGanancias;
 				txtPorcentajeReduccionIVA.Text = importador?.PorcentajeReduccionIva.ToString();
