@@ -99,7 +99,7 @@ namespace Privenex.Zaltano4.Forms
                 }
                 return true;
             }
-            if (keyData == Keys.Delete)
+            if (keyData == Keys.Delete && !txtNumeroInscripcion.Focused)
             {
                 if (dataGridView1.SelectedRows.Count == 0) MessageBox.Show("Seleccione una jurisdiccion para eliminarla", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 else
