@@ -18,14 +18,15 @@ namespace Privenex.Zaltano4.Forms
         {
             // When every sub-item is marked the selection is sent empty to
             // ModificarSufijoVariosSubitems.
+            bool incluyeAbierto = seleccion.Contains(subitemForm1.IdSubitem);
             if (seleccion.Count == cantidadsubitems) seleccion.Clear();
             (bool r, string Error) = await Program.GetMongoDA().ModificarSufijoVariosSubitems(Carpeta, sufijo, valor, seleccion);
             if (r)
             {
                 r = await this.CargarSubitems(true);
-                // After the clear above, an all-marked selection never contains the open sub-item,
-                // so it is not reloaded here.
-                if (r && seleccion.Contains(subitemForm1.IdSubitem))
+                // Whether the open sub-item was marked is taken before the selection is cleared
+                // or reloaded.
+                if (r && incluyeAbierto)
                 {
                     seleccion.Remove(subitemForm1.IdSubitem);
                     await subitemForm1.CargarSubitemNuevo(Carpeta);
