@@ -99,7 +99,7 @@ namespace Privenex.Zaltano4 {
                 propiedadesDocumento["Cuit empresa"].Value = caratula.CuitImportador;
                 propiedadesDocumento["Domicilio empresa"].Value = importador.Domicilio + " " + importador.Localidad;
                 propiedadesDocumento["Telefono empresa"].Value = importador.Telefono;
-                propiedadesDocumento["Valor total"].Value = subitems.Sum(s => s.PrecioUnitario).ToString("f2");
+                propiedadesDocumento["Valor total"].Value = subitems.Sum(s => s.TotalFob).ToString("f2");
                 propiedadesDocumento["Condicion venta"].Value = caratula.CondicionVenta;
                 propiedadesDocumento["Moneda"].Value = monedasZaltano.FirstOrDefault(m => m.Codigo == caratula.CodigoDivisaFob)?.Descripcion ?? caratula.CodigoDivisaFob;
                 // Refreshes the document's fields so any that display these custom properties show
