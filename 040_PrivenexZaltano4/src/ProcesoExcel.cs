@@ -339,8 +339,8 @@ namespace Privenex.Zaltano4
 								}
 								else
 								{
-									throw new InvalidOperationException("La celda " + GetExcelColumnName(celda.ColumnIndex) +
-									                                    (celda.RowIndex + 1) +
+									throw new InvalidOperationException("La celda " + GetExcelColumnName(campo.Value) +
+									                                    (i + 1) +
 									                                    " no tiene un valor valido. Para el certificado de origen" +
 									                                    " el valor de la celda debe ser SI o NO");
 								}
