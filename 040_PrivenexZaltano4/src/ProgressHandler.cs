@@ -61,7 +61,7 @@ namespace Privenex.Zaltano4
 		{
 			currentProgress = value;
 
-			foreach (IObserver<int> observer in observers)
+			foreach (IObserver<int> observer in observers.ToArray())
 			{
 				observer.OnNext(currentProgress);
 			}
