@@ -249,7 +249,7 @@ namespace Privenex.GenerarTxtRensatix
                                 // "=" becomes a space because it separates key and value; quotes
                                 // and degree-like signs are removed and superscripts turned into
                                 // digits.
-                                valorString = valor.ToString().SacarTildes().Replace("²", "2").Replace("³", "3").Replace("º", "").Replace("°", "").Replace("±", "").Replace("'", "").Replace("`", "").Replace("=", " ").Trim();
+                                valorString = valor.ToString().SacarTildes().Replace("²", "2").Replace("³", "3").Replace("º", "").Replace("°", "").Replace("±", "").Replace("'", "").Replace("`", "").Replace("=", " ").Replace("\r\n", " ").Replace("\r", " ").Replace("\n", " ").Trim();
                                 // A string that is empty after cleaning is omitted like a null.
                                 if (valorString == "")
                                 {
