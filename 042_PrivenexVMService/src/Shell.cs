@@ -61,7 +61,7 @@ namespace Privenex.VMService
         {
             bool success = false;
             int intentos = 3;
-            while (!success || intentos <= 0)
+            while (!success && intentos > 0)
             {
                 // Waits 20 seconds before each state query so the stop request has time to take
                 // effect on the host.
@@ -98,7 +98,7 @@ namespace Privenex.VMService
                         }
                         return false;
                     }
-                    return true;
+                    if (success) return true;
                 }
             }
             if (success) return true;
