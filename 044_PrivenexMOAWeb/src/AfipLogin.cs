@@ -332,6 +332,7 @@ namespace Privenex.MOA.Web
                 // The result is null both when parsing fails and when an exception occurs, so
                 // callers must check for null before using it.
                 ss = ParseHtmlAfipResp.parseSelectSystem(result);
+                _selectSystem = ss;
 
                 if (ss == null)
                 {
@@ -363,8 +364,8 @@ namespace Privenex.MOA.Web
             // This request is built and its body written outside the try block. Any exception
             // there, including a missing _selectSystem, goes to the caller instead of returning
             // false.
-            string postData = string.Format("token={0}&sign={1}", System.Web.HttpUtility.UrlEncode(_selectSystem.hiddenSign.Value)
-                , System.Web.HttpUtility.UrlEncode(_selectSystem.hiddenToken.Value));
+            string postData = string.Format("token={0}&sign={1}", System.Web.HttpUtility.UrlEncode(_selectSystem.hiddenToken.Value)
+                , System.Web.HttpUtility.UrlEncode(_selectSystem.hiddenSign.Value));
 
 
             // The target is the form action parsed from the system selection page, not a fixed
@@ -669,10 +670,10 @@ namespace Privenex.MOA.Web
             Util.Log.MyLog.getLog().Debug("AfipGarantias.sendCaptchaResolucion() INI");
             try
             {
-                // Only the ViewState and the CaptchaControl1 answer are posted, and neither is
-                // URL-encoded, so the answer must be plain ASCII with no '&' or '='.
+                // Only the ViewState and the CaptchaControl1 answer are posted. The answer is not
+                // URL-encoded, so it must be plain ASCII with no '&' or '='.
                 string postData = string.Format("{0}={1}&{2}={3}", captcha.hiddenviewstate.Name,
-                    captcha.hiddenviewstate.Value,
+                    System.Web.HttpUtility.UrlEncode(captcha.hiddenviewstate.Value),
                     "CaptchaControl1", captchavalue);
 
                 string requestUriString = captcha.myForm.Action;
@@ -785,7 +786,7 @@ namespace Privenex.MOA.Web
             {
                 // Each cookie is logged as one multi-line entry.
                 s = string.Format("Cookie:");
-                s = s + "\n\r" + string.Format("{0} = {1}", cookie.Name, cookie.Value);
+                s = s + "\n\r" + string.Format("{0} = {1}", cookie.Name, "***");
                 s = s + "\n\r" + string.Format("Domain: {0}", cookie.Domain);
                 s = s + "\n\r" + string.Format("Path: {0}", cookie.Path);
                 s = s + "\n\r" + string.Format("Port: {0}", cookie.Port);
@@ -800,8 +801,8 @@ namespace Privenex.MOA.Web
                 // 2965.
                 s = s + "\n\r" + string.Format("Version: RFC {0}",
                  cookie.Version == 1 ? "2109" : "2965");
-                /* Show the string representation of the cookie.   */
-                s = s + "\n\r" + string.Format("String: {0}", cookie.ToString());
+                /* Show the cookie name with its value hidden.   */
+                s = s + "\n\r" + string.Format("String: {0}", cookie.Name + "=***");
                 Util.Log.MyLog.getLog().Info(s);
             }
             Util.Log.MyLog.getLog().Info("-- Leer Cookies --");
