@@ -567,7 +567,13 @@ namespace Privenex.MOA.Web
 
                 WebResponse wrss = myFileDownLoadRequest.GetResponse();
                 Stream st = wrss.GetResponseStream();
-                _image = Image.FromStream(st);
+                MemoryStream ms = new MemoryStream();
+                byte[] buffer = new byte[4096];
+                int read;
+                while ((read = st.Read(buffer, 0, buffer.Length)) > 0)
+                    ms.Write(buffer, 0, read);
+                ms.Position = 0;
+                _image = Image.FromStream(ms);
                 wrss.Close();
                 return _image;
             }
@@ -924,7 +930,7 @@ namespace Privenex.MOA.Web
                 String urlGetAlerta = "https://servicios1.afip.gov.ar/dia/cons/moa.webapp.gen/reportes/rmoaIntervenciones3OrgXML.aspx?idreporte=rmoaintervenciones3org&" +
                     "reportpath=https://servicios1.afip.gov.ar/dia/cons/moa.webapp.gen/&" +
                     "xml_cuitimex=" + cuitImpoExpo + "&" +
-                    "xml_cuitdsp=" + this.m_cuitdespachante + "&" +
+                    "xml_cuitdsp=" + cuitdespachante + "&" +
                     "xml_declaracion=&" +
                     "xml_fdesde=" + fechaDesde + "&" +
                     "xml_fhasta=" + fechaHasta + "&" +
