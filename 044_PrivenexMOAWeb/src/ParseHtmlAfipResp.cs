@@ -184,12 +184,14 @@ namespace Privenex.MOA.Web
                         
                         if (tagAttrList.Name == "input")
                         {
-                              // Every input overwrites hiddenviewstate, whatever its name. The
-                              // value returned is the last input seen when form, img and input
-                              // have all appeared.
-                              myRespuesta.hiddenviewstate.Name = tagAttrList["name"].Value;
-                              myRespuesta.hiddenviewstate.Value = tagAttrList["value"].Value;
-                              encontroHiddenviewstate = true;
+                              // Only the __VIEWSTATE input is kept, so other inputs cannot
+                              // overwrite it.
+                              if (tagAttrList["name"].Value == "__VIEWSTATE")
+                              {
+                                  myRespuesta.hiddenviewstate.Name = tagAttrList["name"].Value;
+                                  myRespuesta.hiddenviewstate.Value = tagAttrList["value"].Value;
+                                  encontroHiddenviewstate = true;
+                              }
                         }
 
                         if ((encontroForm && encontroMyimage!= false) && encontroHiddenviewstate)
@@ -257,7 +259,7 @@ namespace Privenex.MOA.Web
 
                         if (tagAttrList.Name == "input")
                         {
-                            // Unlike parseRespuestaCaptcha, only the __VIEWSTATE input is kept, so
+                            // As in parseRespuestaCaptcha, only the __VIEWSTATE input is kept, so
                             // other inputs cannot overwrite it.
                             if (tagAttrList["name"].Value == "__VIEWSTATE")
                             {
