@@ -230,7 +230,7 @@ namespace Privenex.MOA.WebScraping.Apps
                 case Keys.Insert:
                     // The Insert and Delete keys act only in the matching mode. In any other mode
                     // the key passes on to the control.
-                    if (_paramMode == CRUD.Insert) { frmEnter(); Close(); e.Handled = true; }
+                    if (_paramMode == CRUD.Insert) { frmEnter(); e.Handled = true; }
                     break;
                 case Keys.Delete:
                     if (_paramMode == CRUD.Delete) { frmEnter(); Close(); e.Handled = true; }
@@ -547,7 +547,7 @@ namespace Privenex.MOA.WebScraping.Apps
         #endregion
         #region Methods
         /// <summary>
-        /// Returns 1 after a save and -1 on a validation failure or a duplicate. The finally block
+        /// Returns 1 after a save and -1 on a validation failure, a duplicate or an exception. The finally block
         /// sets the parent's cancel flag to false on every path.
         /// </summary>
         public int frmUpdate()
@@ -596,7 +596,7 @@ namespace Privenex.MOA.WebScraping.Apps
             {
                 MyLog.getLog().Error("frmMOA_CuitImportadores->frmUpdate() error:" + e.Message);
                 MessageBox.Show(e.Message, "frmMOA_CuitImportadores->frmUpdate()");
-                return 1;
+                return -1;
             }
             finally { if (_parent != null) { _parent.cancel(false); } }
         }
