@@ -256,8 +256,8 @@ namespace Privenex.MOA.WebScraping.DAL.DA
 			{
 				cmd =  getSqlCommandSP("sp_MOA_CuitEmpresaConsultaLoadDynamically");
 				cmd.Parameters.AddWithValue("@Id", id);
-				cmd.Parameters.AddWithValue("@Cuit", cuit);
-				cmd.Parameters.AddWithValue("@Nombre", nombre);
+				cmd.Parameters.AddWithValue("@Cuit", (object)cuit ?? DBNull.Value);
+				cmd.Parameters.AddWithValue("@Nombre", (object)nombre ?? DBNull.Value);
 				dr = cmd.ExecuteReader();
 				while (dr.Read())
 				{
