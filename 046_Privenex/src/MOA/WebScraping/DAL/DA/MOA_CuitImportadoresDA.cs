@@ -78,9 +78,9 @@ namespace Privenex.MOA.WebScraping.DAL.DA
             {
                 cmd = getSqlCommandSP("sp_MOA_CuitImportadoresUpdate");
                 cmd.Parameters.AddWithValue("@Id", moa_cuitimportadores.Id);
-                cmd.Parameters.AddWithValue("@CuitImportador", moa_cuitimportadores.CuitImportador);
-                cmd.Parameters.AddWithValue("@NombreImportador", moa_cuitimportadores.NombreImportador);
-                cmd.Parameters.AddWithValue("@CuitConsulta", moa_cuitimportadores.CuitConsulta);
+                cmd.Parameters.AddWithValue("@CuitImportador", (object)moa_cuitimportadores.CuitImportador ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@NombreImportador", (object)moa_cuitimportadores.NombreImportador ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@CuitConsulta", (object)moa_cuitimportadores.CuitConsulta ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@Seleccionado", moa_cuitimportadores.Seleccionado);
                 // The row is matched by Id, and every other column is overwritten with the
                 // entity's current values, including nulls.
