@@ -275,12 +275,16 @@ namespace Privenex.Privenex.SetiUploader
                     // state 2. From then on it is found again by getIdF3101ByListado.
                     command.CommandText = "UPDATE F3101 SET Listado =  " + idF3101.ToString() + ", "+
                        "       NameComputer = @nameComputer, " +
-                       "       Estado = 2 WHERE Id = " + LastId.ToString() + " ";
+                       "       Estado = 2 WHERE Id = " + LastId.ToString() + " " +
+                       "       AND ((Estado IN (8, 5, 0)) OR ((Estado = 2) AND (NameComputer = @nameComputerPrevio))) ";
                     // The SELECT's parameter is removed so that the UPDATE binds only its own
-                    // @nameComputer.
+                    // parameters.
                     command.Parameters.Clear();
                     command.Parameters.Add(Base.getParameter("@nameComputer", NameComputer + " "));
+                    command.Parameters.Add(Base.getParameter("@nameComputerPrevio", NameComputer));
                     int filasAfetadas = command.ExecuteNonQuery();
+                    if (filasAfetadas == 0)
+                        return -1;
 
                     // This loop spins with no delay and no limit until a F3101 row carrying the
                     // new Listado number becomes visible. The method does not return before that
@@ -560,9 +564,9 @@ namespace Privenex.Privenex.SetiUploader
                           " + '_' + "+
                           "replace(replace(@dbName,':','_'),'','_')"+
                           "+ '.bak'"+
-                              " BACKUP DATABASE [F3101_Test] TO DISK = @DBFileName ";
-                // The connection's database name only shapes the file name. The database that gets
-                // backed up is the one named inside the statement.
+                              " BACKUP DATABASE @dbName TO DISK = @DBFileName ";
+                // The connection's database name shapes the file name and names the database that
+                // gets backed up.
                 command.Parameters.Add(Base.getParameter("@dbName", valorTexto(conn.Database)));
 
                 int filasAfe = command.ExecuteNonQuery();
@@ -875,8 +879,8 @@ namespace Privenex.Privenex.SetiUploader
                 sql = "SELECT FamiliasXF3101.Estado " +
                   "FROM F3101 INNER JOIN " +
                   "       FamiliasXF3101 ON F3101.Id = FamiliasXF3101.IdF3101 " +
-                  "WHERE IdF3101 = " + f.IdF3101.ToString() +
-                  " AND    Id = " + f.Id.ToString();
+                  "WHERE FamiliasXF3101.IdF3101 = " + f.IdF3101.ToString() +
+                  " AND    FamiliasXF3101.Id = " + f.Id.ToString();
                 DbCommand comando = Base.getCommand(sql, conn);
                 reader = comando.ExecuteReader();
                 if (reader.Read() == true)
@@ -920,8 +924,8 @@ namespace Privenex.Privenex.SetiUploader
                 sql = "SELECT FamiliasXF3101.Estado " +
                   "FROM F3101 INNER JOIN " +
                   "       FamiliasXF3101 ON F3101.Id = FamiliasXF3101.IdF3101 " +
-                  "WHERE IdF3101 = " + f.IdF3101.ToString() +
-                  " AND    Id = " + f.Id.ToString();
+                  "WHERE FamiliasXF3101.IdF3101 = " + f.IdF3101.ToString() +
+                  " AND    FamiliasXF3101.Id = " + f.Id.ToString();
                 DbCommand comando = Base.getCommand(sql, conn);
                 reader = comando.ExecuteReader();
                 if (reader.Read() == true)
@@ -1002,7 +1006,7 @@ namespace Privenex.Privenex.SetiUploader
         }
 
         /// <summary>
-        /// Promotes the operation to 15 when the first state group read sums to zero. The string Id
+        /// Promotes the operation to 15 when every state group read sums to zero. The string Id
         /// must parse as an int, or Convert throws before the query runs.
         /// </summary>
         public static void updateOperacionOkById(String IdOperacion)
@@ -1018,8 +1022,8 @@ namespace Privenex.Privenex.SetiUploader
             // The query groups by Estado, so it returns one row per distinct state. For a group
             // the value is SUM(Estado) - COUNT(Estado) * 15, which is 0 only when that group's
             // state is 15. Example: three families all at 15 give a single row, 45 - 3*15 = 0.
-            // Families at 15 and 10 give two rows, 0 and -5. Only the first row read here decides
-            // whether the operation is promoted to 15.
+            // Families at 15 and 10 give two rows, 0 and -5. The operation is promoted to 15 only
+            // when every row read here is 0.
             command.CommandText = "SELECT SUM(FamiliasXF3101.Estado) - COUNT(FamiliasXF3101.Estado) * 15 AS IsAllProcesado " +
                 "FROM F3101 INNER JOIN " +
                 "       FamiliasXF3101 ON F3101.Id = FamiliasXF3101.IdF3101 " +
@@ -1035,7 +1039,13 @@ namespace Privenex.Privenex.SetiUploader
                 // unchanged.
                 if (reader.Read() == true)
                 {
-                    if (Convert.ToInt32(reader["IsAllProcesado"]) == 0)
+                    bool isAll = true;
+                    do
+                    {
+                        if (Convert.ToInt32(reader["IsAllProcesado"]) != 0)
+                            isAll = false;
+                    } while (reader.Read());
+                    if (isAll)
                     {
                         // This opens a second connection while this method's reader is still open
                         // on the first one.
@@ -1067,7 +1077,7 @@ namespace Privenex.Privenex.SetiUploader
             command.CommandType = CommandType.Text;
             DbDataReader reader = null;
             // Same per-state grouping as updateOperacionOkById. The value is zero only for the
-            // group of families in state 15, and only the first returned row is read.
+            // group of families in state 15, and every returned row must be zero.
             string commandText = "SELECT SUM(FamiliasXF3101.Estado) - COUNT(FamiliasXF3101.Estado) * 15 AS IsAllProcesado " +
                 "FROM F3101 INNER JOIN " +
                 "       FamiliasXF3101 ON F3101.Id = FamiliasXF3101.IdF3101 " +
@@ -1080,7 +1090,13 @@ namespace Privenex.Privenex.SetiUploader
                 reader = command.ExecuteReader();
                 if (reader.Read() == true)
                 {
-                    if (Convert.ToInt32(reader["IsAllProcesado"]) == 0)
+                    bool isAll = true;
+                    do
+                    {
+                        if (Convert.ToInt32(reader["IsAllProcesado"]) != 0)
+                            isAll = false;
+                    } while (reader.Read());
+                    if (isAll)
                     {
                         UpdateOperacionTo(operacion.IdOperacion);
                     }
