@@ -517,7 +517,8 @@ namespace Privenex.Privenex.SetiUploader {
         }
 
         /// <summary>
-        /// Returns true as soon as any row exists with F3101.Estado in 0, 7, 8 or 9.
+        /// Returns true when the operation with this Id has F3101.Estado in 0, 7, 8 or 9. The callers
+        /// pass the operation Id (F3101.Id), whatever the parameter's name says.
         /// </summary>
         public static bool esCerrableOperacion(int idFamilia) {
             string sql;
@@ -527,10 +528,10 @@ namespace Privenex.Privenex.SetiUploader {
             try{                
                 cnn.Open();
 
-                // The filter is on F3101.Estado only. The idFamilia argument does not appear in
-                // this statement.
-                sql = "SELECT F3101.Id, F3101.Estado FROM F3101 WHERE (F3101.Estado in (0, 7, 8, 9)) ";
+                // The filter is on the operation's Id and on its F3101.Estado.
+                sql = "SELECT F3101.Id, F3101.Estado FROM F3101 WHERE (F3101.Id = @idOperacion) AND (F3101.Estado in (0, 7, 8, 9)) ";
                 DbCommand cmd = Base.getCommand(sql, cnn);
+                cmd.Parameters.Add(Base.getParameter("@idOperacion", idFamilia));
                 reader = cmd.ExecuteReader();
                 if (reader.Read())
                     return true;
