@@ -1550,7 +1550,7 @@ namespace Privenex.Privenex.SetiUploader
             {
                 conn.Open();
 
-                sql = "SELECT F3101.Id AS IdF3101, F3101.NroOperacion, FamiliasXF3101.Id as FamiliasXF3101Id  , FamiliasXF3101.Path, " +
+                sql = "SELECT F3101.Id AS IdF3101, F3101.NroOperacion, F3101.Raiz, FamiliasXF3101.Id as FamiliasXF3101Id  , FamiliasXF3101.Path, " +
                         "       FamiliasXF3101.Estado, FamiliasXF3101.EsFinal, " +
                         "       FamiliasXF3101.Id AS IdFamilias, FamiliasXF3101.Familia " +
                         "FROM F3101 INNER JOIN " +
@@ -1567,6 +1567,7 @@ namespace Privenex.Privenex.SetiUploader
                     f.Id = Convert.ToInt32(reader["FamiliasXF3101Id"]);
                     f.IdF3101 = Convert.ToInt32(reader["IdF3101"]);
                     f.NroOperacion = reader["NroOperacion"].ToString();
+                    f.Raiz = reader["Raiz"].ToString();
                     f.FullPath = reader["Path"].ToString();
                     f.Estado = Convert.ToInt32(reader["Estado"]);
                     f.EsFinal = Convert.ToInt32(reader["EsFinal"]);
@@ -1608,7 +1609,7 @@ namespace Privenex.Privenex.SetiUploader
             {
                 conn.Open();
 
-                sql = "SELECT F3101.Id AS IdF3101, F3101.NroOperacion, FamiliasXF3101.Id as FamiliasXF3101Id  , FamiliasXF3101.Path, " +
+                sql = "SELECT F3101.Id AS IdF3101, F3101.NroOperacion, F3101.Raiz, FamiliasXF3101.Id as FamiliasXF3101Id  , FamiliasXF3101.Path, " +
                         "       FamiliasXF3101.Estado, FamiliasXF3101.EsFinal, " +
                         "       FamiliasXF3101.Id AS IdFamilias, FamiliasXF3101.Familia " +
                         "FROM F3101 INNER JOIN " +
@@ -1624,6 +1625,7 @@ namespace Privenex.Privenex.SetiUploader
                     f.Id = Convert.ToInt32(reader["FamiliasXF3101Id"]);
                     f.IdF3101 = Convert.ToInt32(reader["IdF3101"]);
                     f.NroOperacion = reader["NroOperacion"].ToString();
+                    f.Raiz = reader["Raiz"].ToString();
                     f.FullPath = reader["Path"].ToString();
                     f.Estado = Convert.ToInt32(reader["Estado"]);
                     f.EsFinal = Convert.ToInt32(reader["EsFinal"]);
@@ -1916,7 +1918,7 @@ namespace Privenex.Privenex.SetiUploader
 
                 conn.Open();
 
-                sql = "SELECT F3101.Id AS IdF3101, F3101.NroOperacion, F3101.TipoDocumentacion, F3101.NroTicketEntregaAdicional, " +
+                sql = "SELECT F3101.Id AS IdF3101, F3101.NroOperacion, F3101.Raiz, F3101.TipoDocumentacion, F3101.NroTicketEntregaAdicional, " +
                         "       FamiliasXF3101.Id as FamiliasXF3101Id  , FamiliasXF3101.Path, " +
                         "       FamiliasXF3101.Estado, FamiliasXF3101.EsFinal, " +
                         "       FamiliasXF3101.Id AS IdFamilias, FamiliasXF3101.Familia " +
@@ -1932,6 +1934,7 @@ namespace Privenex.Privenex.SetiUploader
                     f.Id = Convert.ToInt32(reader["FamiliasXF3101Id"]);
                     f.IdF3101 = Convert.ToInt32(reader["IdF3101"]);
                     f.NroOperacion = reader["NroOperacion"].ToString();
+                    f.Raiz = reader["Raiz"].ToString();
 
                     f.FullPath = reader["Path"].ToString();
                     f.Estado = Convert.ToInt32(reader["Estado"]);

@@ -21,6 +21,8 @@ namespace Privenex.Privenex.SetiUploader
         private int cellColumnIndex = -1;
         private int cellRowIndex = -1;
         private int selectedIndex = -1;
+        private DataGridView selectedGrid = null;
+        private bool _salir = false;
         private string nroOficColorGrid = "";
         int cont = 0;
         private SetiUpload setiUpload = null;
@@ -76,8 +78,11 @@ namespace Privenex.Privenex.SetiUploader
         /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
-            e.Cancel = true;            
-            MinimizeInTray();
+            if (!_salir)
+            {
+                e.Cancel = true;
+                MinimizeInTray();
+            }
             base.OnClosing(e);
         }
         #endregion
@@ -941,6 +946,7 @@ namespace Privenex.Privenex.SetiUploader
             else
             {
                 MessageBox.Show("No se puede establer la conexión con el servidor sql.", "Privenex Seti");
+                _salir = true;
                 Application.Exit();
             }
 
@@ -978,19 +984,19 @@ namespace Privenex.Privenex.SetiUploader
 
             if (!Configuracion.MostrarOperacionesInconsistentes)
             {
-                Tab.TabPages.Remove(Tab.TabPages[3]);
+                Tab.TabPages.Remove(tabPageInconsistentes);
                 mnuContexItemInconsitenteRepro.Visible = false;
             }
 
             if (!Configuracion.MostrarOperacionesInconsistentes)
             {
-                Tab.TabPages.Remove(Tab.TabPages[3]);
+                Tab.TabPages.Remove(tabPageInconsistentes);
                 mnuContexItemInconsitenteRepro.Visible = false;
             }
 
             if (!Configuracion.MostrarOperacionesInconsistentes)
             {
-                Tab.TabPages.Remove(Tab.TabPages[3]);
+                Tab.TabPages.Remove(tabPageInconsistentes);
                 mnuContexItemInconsitenteRepro.Visible = false;
             }
 
@@ -1106,6 +1112,7 @@ namespace Privenex.Privenex.SetiUploader
         #region Open y Closed de la barra de herramientas
         private void mnuAdminSalir_Click(object sender, EventArgs e)
         {
+            _salir = true;
             Application.Exit();
         }
         #endregion
@@ -1303,8 +1310,9 @@ namespace Privenex.Privenex.SetiUploader
                 }
 
                 // selectedIndex is the row position within the clicked grid.
-                // mnuContextOpenFolder_Click reads it against gvF3101 only.
+                // mnuContextOpenFolder_Click reads it against the same grid.
                 selectedIndex = e.RowIndex;
+                selectedGrid = dgv;
                 // _rowindex keeps the family Id, not a row index. The context-menu actions pass it
                 // to OperacionDA as the family Id.
                 _rowindex = Convert.ToInt32(((F3101) dgv.Rows[e.RowIndex].Tag).Id);
@@ -1813,7 +1821,7 @@ namespace Privenex.Privenex.SetiUploader
             // The root path stored on the row has doubled backslashes collapsed, so a value like
             // C:\\ops becomes C:\ops. The path is copied to the clipboard whether or not the
             // folder exists.
-            rutaFisica = ((F3101)gvF3101.Rows[selectedIndex].Tag).Raiz.
+            rutaFisica = ((F3101)selectedGrid.Rows[selectedIndex].Tag).Raiz.
                             Replace(@"\\", @"\");
             if (Directory.Exists(rutaFisica))
             {
