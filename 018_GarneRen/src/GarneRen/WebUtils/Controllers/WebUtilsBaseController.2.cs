@@ -164,8 +164,8 @@ namespace GarneRen.WebUtils.Controllers
                 // process; the per-session copy stored next is the one that belongs to this
                 // session, and concurrent requests can overwrite the static value between start
                 // and end.
-                UltimaActividadID = SqlUtils.Insertar(Actividad, ConfiguracionUtils.ConnectionString);
-                Session[WebUtilsSession.ObtenerSessionUltimaActividadID()] = UltimaActividadID;
+                int? ActividadID = UltimaActividadID = SqlUtils.Insertar(Actividad, ConfiguracionUtils.ConnectionString);
+                Session[WebUtilsSession.ObtenerSessionUltimaActividadID()] = ActividadID;
                 // When IP capture is on and this request carried no IP, the new activity id is
                 // queued in the session so the IP can be filled in later.
                 if (ConfiguracionUtils.ObtenerIP)
@@ -176,9 +176,9 @@ namespace GarneRen.WebUtils.Controllers
                         {
                             Session[WebUtilsSession.ObtenerSessionActividadesIdPendienteIP()] = new List<int>();
                         }
-                        if (UltimaActividadID != null)
+                        if (ActividadID != null)
                         {
-                            ((List<int>)Session[WebUtilsSession.ObtenerSessionActividadesIdPendienteIP()]).Add((int)UltimaActividadID);
+                            ((List<int>)Session[WebUtilsSession.ObtenerSessionActividadesIdPendienteIP()]).Add((int)ActividadID);
                         }
                     }
                 }
@@ -196,9 +196,9 @@ namespace GarneRen.WebUtils.Controllers
                             {
                                 Session[WebUtilsSession.ObtenerSessionActividadesIdPendienteGeoLocalizacion()] = new List<int>();
                             }
-                            if (UltimaActividadID != null)
+                            if (ActividadID != null)
                             {
-                                ((List<int>)Session[WebUtilsSession.ObtenerSessionActividadesIdPendienteGeoLocalizacion()]).Add((int)UltimaActividadID);
+                                ((List<int>)Session[WebUtilsSession.ObtenerSessionActividadesIdPendienteGeoLocalizacion()]).Add((int)ActividadID);
                             }
                         }
                     }
@@ -217,9 +217,9 @@ namespace GarneRen.WebUtils.Controllers
                         {
                             Session[WebUtilsSession.ObtenerSessionActividadesIdPendienteNavegador()] = new List<int>();
                         }
-                        if (UltimaActividadID != null)
+                        if (ActividadID != null)
                         {
-                            ((List<int>)Session[WebUtilsSession.ObtenerSessionActividadesIdPendienteNavegador()]).Add((int)UltimaActividadID);
+                            ((List<int>)Session[WebUtilsSession.ObtenerSessionActividadesIdPendienteNavegador()]).Add((int)ActividadID);
                         }
                     }
                 }
