@@ -362,7 +362,7 @@ WriteLiteral(">\r\n");
             {
                 if (BotonNivel1 != null && BotonNivel1.Trim() != "")
                 {
-                    BotonNivel1Aplicacion = Usuario.Aplicaciones.First().Roles.First().Botones.Where(B => B.Nombre == BotonNivel1).First();
+                    BotonNivel1Aplicacion = Usuario.Aplicaciones.Where(A => A.Proyecto == Model.Proyecto).SelectMany(A => A.Roles).SelectMany(R => R.Botones).Where(B => B.Nombre == BotonNivel1).First();
 
                     if (BotonNivel2 != null && BotonNivel2.Trim() != "")
                     {
