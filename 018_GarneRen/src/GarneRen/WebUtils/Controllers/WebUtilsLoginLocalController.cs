@@ -47,7 +47,7 @@ namespace GarneRen.WebUtils.Controllers
         {
             try
             {
-                LoginUtils.CambiarContraseña(CambioPassword.UserId, CambioPassword.Password, CambioPassword.Bank);
+                LoginUtils.CambiarContraseña(((WebUtilsUsuarioLoginLocal)base.Session["WebUtilsUsuario"]).ID, CambioPassword.Password, CambioPassword.Bank);
 
                 return base.Json(null, JsonRequestBehavior.AllowGet);
             }
