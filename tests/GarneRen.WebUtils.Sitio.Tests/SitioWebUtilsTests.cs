@@ -89,6 +89,8 @@ namespace GarneRen.WebUtils.Sitio.Tests
             var (estado, _) = sitio.Web.Get("WebUtilsLogin/CerrarSesion", cookies);
             Assert.Equal(HttpStatusCode.Redirect, estado);
             Assert.Equal("\"WebUtilsSinLogin\"", sitio.Get("WebUtilsAsincronico/EnviarConexion", cookies));
+            // Without a session user the site's pages send the browser to the login.
+            Assert.Equal(HttpStatusCode.Redirect, sitio.Web.Get("WebUtilsSoporte/Soporte", cookies).Estado);
             Assert.Contains("Login.Proyecto = 'GarneRen.WebUtils';", sitio.Get("Account/Login", cookies));
         }
 
@@ -237,6 +239,10 @@ namespace GarneRen.WebUtils.Sitio.Tests
             // The API's search is recorded with the caller's origin (2, Windows).
             using (var db = sitio.Conexion())
                 Assert.Equal(1, db.QuerySingle<int>("SELECT count(*) FROM WebUtilsListaBusqueda WHERE NombreLista = 'ListaWebUtilsListasOrigenesBusquedas' AND OrigenID = 2"));
+            // A list whose rows can't be loaded is an error, not an empty list.
+            using (var db = sitio.Conexion())
+                db.Execute("DROP PROCEDURE ListaOrigenesBusqueda");
+            Assert.Equal(HttpStatusCode.InternalServerError, ObtenerLista("admin@privenex.example:Admin.2024").Estado);
         }
 
         (HttpStatusCode Estado, string Cuerpo) ObtenerLista(string credenciales)
