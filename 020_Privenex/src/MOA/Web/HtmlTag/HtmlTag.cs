@@ -25,8 +25,7 @@ namespace Privenex.MOA.Web.HtmlTag
         public HtmlForm myForm = new HtmlForm();
         public ImageTag myimage = new ImageTag();
         /// <summary>
-        /// parsePedidoCaptcha fills this only from __VIEWSTATE, but parseRespuestaCaptcha fills it
-        /// from whichever input it met last.
+        /// parsePedidoCaptcha and parseRespuestaCaptcha fill this only from __VIEWSTATE.
         /// </summary>
         public InputHidden hiddenviewstate = new InputHidden();
     }
