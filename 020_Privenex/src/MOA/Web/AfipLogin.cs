@@ -127,7 +127,7 @@ namespace Privenex.MOA.Web
             Request.UserAgent = this.UserAgent;
             Request.Referer = "https://auth.afip.gob.ar/contribuyente_/loginClave.xhtml";
             Request.Headers.Add("Accept-Language: es-ES,es;q=0.5");
-            Request.Headers.Add("Accept-Encoding", "gzip, deflate");
+            Request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             Request.ContentType = "application/x-www-form-urlencoded";
             Request.Headers.Add("Cache-Control", "no-cache");
             Request.KeepAlive = true;
@@ -446,7 +446,7 @@ namespace Privenex.MOA.Web
                 Request.ContentType = "application/x-www-form-urlencoded";
                 Request.KeepAlive = Configuracion.getKeepAlive();
                 Request.Headers.Add("Accept-Language: es-ES,es;q=0.5");
-                Request.Headers.Add("Accept-Encoding", "gzip, deflate");
+                Request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
                 Request.Headers.Add("Cache-Control", "no-cache");
                 Request.Method = "POST";
                 Request.ContentLength = PostData.Length;
