@@ -649,7 +649,7 @@ namespace Privenex.SetiUploader.Http
 
             req.Referer = "https://auth.afip.gob.ar/contribuyente_/loginClave.xhtml";
             req.Headers.Add("Accept-Language: es-ES,es;q=0.5");
-            req.Headers.Add("Accept-Encoding", "gzip, deflate");
+            req.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             req.ContentType = "application/x-www-form-urlencoded";
             req.Headers.Add("Cache-Control", "no-cache");
             req.KeepAlive = true;
@@ -1018,7 +1018,7 @@ namespace Privenex.SetiUploader.Http
             req.KeepAlive = Configuracion.getKeepAlive();
 
             req.Headers.Add("Accept-Language: es-ES,es;q=0.5");
-            req.Headers.Add("Accept-Encoding", "gzip, deflate");
+            req.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             req.Headers.Add("Cache-Control", "no-cache");
             req.CookieContainer = _cookie;
             req.ContentLength = postData.Length;
@@ -1084,7 +1084,7 @@ namespace Privenex.SetiUploader.Http
             req.KeepAlive = Configuracion.getKeepAlive();
 
             req.Headers.Add("Accept-Language: es-ES,es;q=0.5");
-            req.Headers.Add("Accept-Encoding", "gzip, deflate");
+            req.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             req.Headers.Add("Cache-Control", "no-cache");
             req.CookieContainer = _cookie;
             req.ContentLength = postData.Length;
