@@ -621,6 +621,7 @@ namespace Privenex.MOA.Web
                 Reader.Close();
                 MyLog.getLog().Info(source);
                 SelectSystem system = ParseHtmlAfipResp.parseSelectSystem(source);
+                _selectSystem = system;
                 if (system == null)
                 {
                     MyLog.getLog()
@@ -643,7 +644,7 @@ namespace Privenex.MOA.Web
         /// <summary>
         /// Posts the token and sign to the target system's form action. This hands the login over
         /// to that system and sets its cookies in the shared container. It depends on
-        /// _selectSystem, which nothing shown assigns. When that field is null, the exception is
+        /// _selectSystem, which SelectSystemMisOperaciones assigns. When that field is null, the exception is
         /// raised before the try block.
         /// </summary>
         public bool doSystem()
