@@ -905,7 +905,7 @@ namespace Privenex.MOA.Web
             try
             {
                 string PostData =
-                    string.Format("{0}={1}&{2}={3}", captcha.hiddenviewstate.Name, captcha.hiddenviewstate.Value,
+                    string.Format("{0}={1}&{2}={3}", captcha.hiddenviewstate.Name, HttpUtility.UrlEncode(captcha.hiddenviewstate.Value),
                         "CaptchaControl1", captchavalue);
                 string requestUriString = captcha.myForm.Action;
 
