@@ -2171,8 +2171,7 @@ namespace Privenex.MOA.Web
 
         /// <summary>
         /// The estado value is sent as the declaration state filter, and an empty string leaves it
-        /// unfiltered. The cuitdespachante argument is not used; the stored broker CUIT goes in the
-        /// query instead.
+        /// unfiltered. The cuitdespachante argument is the broker CUIT sent in the query.
         /// </summary>
         public string getReporte3rosOrganismos(string cuitImpoExpo, string cuitdespachante, string fechaDesde, string fechaHasta, string estado)
         {
@@ -2181,7 +2180,7 @@ namespace Privenex.MOA.Web
                 MyLog.getLog().Debug("AfipSystemLogin.getReporte3rosOrganismos() INI");
 
                 string getData = "https://servicios1.afip.gov.ar/dia/cons/moa.webapp.gen/reportes/rmoaIntervenciones3OrgXML.aspx?idreporte=rmoaintervenciones3org&reportpath=https://servicios1.afip.gov.ar/dia/cons/moa.webapp.gen/&xml_cuitimex=" +
-                                cuitImpoExpo + "&xml_cuitdsp=" + m_cuitdespachante + "&xml_declaracion=&xml_fdesde=" + fechaDesde + "&xml_fhasta=" + fechaHasta +
+                                cuitImpoExpo + "&xml_cuitdsp=" + cuitdespachante + "&xml_declaracion=&xml_fdesde=" + fechaDesde + "&xml_fhasta=" + fechaHasta +
                                 "&xml_perfil=desp&xml_estado_declaracion=" + estado + "&xml_estado_intervencion=";
 
                 MyLog.getLog().Debug("Get: " + getData);
