@@ -644,7 +644,10 @@ namespace Privenex.MOA.Web
                 httpWReq.Timeout = 20000;
                 WebResponse wr = httpWReq.GetResponse();
                 Stream stream = wr.GetResponseStream();
-                image = System.Drawing.Image.FromStream(stream);
+                MemoryStream ms = new MemoryStream();
+                stream.CopyTo(ms);
+                ms.Position = 0;
+                image = System.Drawing.Image.FromStream(ms);
 
                 wr.Close();
 

@@ -1455,8 +1455,11 @@ namespace Privenex.SetiUploader.Http
                 req.Timeout = 20000;
                     WebResponse response = req.GetResponse();
                     Stream stream = response.GetResponseStream();
+                    MemoryStream ms = new MemoryStream();
+                    stream.CopyTo(ms);
+                    ms.Position = 0;
 
-                    imageResult = Image.FromStream(stream);
+                    imageResult = Image.FromStream(ms);
 
                 response.Close();
                 // MsgResponse must already exist, because only its fields are set here.

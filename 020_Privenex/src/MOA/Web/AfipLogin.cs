@@ -876,8 +876,11 @@ namespace Privenex.MOA.Web
                 // default timeout.
                 webRequest.Timeout = 20000;
                 System.Net.WebResponse response = webRequest.GetResponse();
+                MemoryStream ms = new MemoryStream();
+                response.GetResponseStream().CopyTo(ms);
+                ms.Position = 0;
                 System.Drawing.Image img =
-                    System.Drawing.Image.FromStream(response.GetResponseStream());
+                    System.Drawing.Image.FromStream(ms);
                 response.Close();
                 return img;
             }
