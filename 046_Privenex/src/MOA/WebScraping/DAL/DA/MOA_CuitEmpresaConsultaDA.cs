@@ -32,8 +32,8 @@ namespace Privenex.MOA.WebScraping.DAL.DA
 				cmd =  getSqlCommandSP("sp_MOA_CuitEmpresaConsultaInsert");
 				SqlParameter sqlparamPri = cmd.Parameters.Add("@Id", SqlDbType.Int);
 				sqlparamPri.Direction = ParameterDirection.Output;
-				cmd.Parameters.AddWithValue("@Cuit", moa_cuitempresaconsulta.Cuit);
-				cmd.Parameters.AddWithValue("@Nombre", moa_cuitempresaconsulta.Nombre);
+				cmd.Parameters.AddWithValue("@Cuit", (object)moa_cuitempresaconsulta.Cuit ?? DBNull.Value);
+				cmd.Parameters.AddWithValue("@Nombre", (object)moa_cuitempresaconsulta.Nombre ?? DBNull.Value);
 				SqlParameter sqlparamRe = cmd.Parameters.Add("@Return", SqlDbType.Int);
 				sqlparamRe.Direction = ParameterDirection.ReturnValue;
 				cmd.ExecuteNonQuery();
@@ -81,8 +81,8 @@ namespace Privenex.MOA.WebScraping.DAL.DA
             {
                 cmd = getSqlCommandSP("sp_MOA_CuitEmpresaConsultaUpdate");
                 cmd.Parameters.AddWithValue("@Id", moa_cuitempresaconsulta.Id);
-                cmd.Parameters.AddWithValue("@Cuit", moa_cuitempresaconsulta.Cuit);
-                cmd.Parameters.AddWithValue("@Nombre", moa_cuitempresaconsulta.Nombre);
+                cmd.Parameters.AddWithValue("@Cuit", (object)moa_cuitempresaconsulta.Cuit ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@Nombre", (object)moa_cuitempresaconsulta.Nombre ?? DBNull.Value);
                 // Returns the rows affected as ExecuteNonQuery reports them, so zero means no row
                 // had this Id.
                 return cmd.ExecuteNonQuery();

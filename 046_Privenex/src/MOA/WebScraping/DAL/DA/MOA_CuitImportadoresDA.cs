@@ -31,9 +31,9 @@ namespace Privenex.MOA.WebScraping.DAL.DA
 				cmd =  getSqlCommandSP("sp_MOA_CuitImportadoresInsert");
 				SqlParameter sqlparamPri = cmd.Parameters.Add("@Id", SqlDbType.Int);
 				sqlparamPri.Direction = ParameterDirection.Output;
-				cmd.Parameters.AddWithValue("@CuitImportador", moa_cuitimportadores.CuitImportador);
-				cmd.Parameters.AddWithValue("@NombreImportador", moa_cuitimportadores.NombreImportador);
-				cmd.Parameters.AddWithValue("@CuitConsulta", moa_cuitimportadores.CuitConsulta);
+				cmd.Parameters.AddWithValue("@CuitImportador", (object)moa_cuitimportadores.CuitImportador ?? DBNull.Value);
+				cmd.Parameters.AddWithValue("@NombreImportador", (object)moa_cuitimportadores.NombreImportador ?? DBNull.Value);
+				cmd.Parameters.AddWithValue("@CuitConsulta", (object)moa_cuitimportadores.CuitConsulta ?? DBNull.Value);
 				cmd.Parameters.AddWithValue("@Seleccionado", moa_cuitimportadores.Seleccionado);
 				SqlParameter sqlparamRe = cmd.Parameters.Add("@Return", SqlDbType.Int);
 				sqlparamRe.Direction = ParameterDirection.ReturnValue;
@@ -227,9 +227,9 @@ namespace Privenex.MOA.WebScraping.DAL.DA
 			{
 				cmd =  getSqlCommandSP("sp_MOA_CuitImportadoresLoadDynamically");
 				cmd.Parameters.AddWithValue("@Id", id);
-				cmd.Parameters.AddWithValue("@CuitImportador", cuitimportador);
-				cmd.Parameters.AddWithValue("@NombreImportador", nombreimportador);
-				cmd.Parameters.AddWithValue("@CuitConsulta", cuitconsulta);
+				cmd.Parameters.AddWithValue("@CuitImportador", (object)cuitimportador ?? DBNull.Value);
+				cmd.Parameters.AddWithValue("@NombreImportador", (object)nombreimportador ?? DBNull.Value);
+				cmd.Parameters.AddWithValue("@CuitConsulta", (object)cuitconsulta ?? DBNull.Value);
 				cmd.Parameters.AddWithValue("@Seleccionado", seleccionado);
 				dr = cmd.ExecuteReader();
 				while (dr.Read())
