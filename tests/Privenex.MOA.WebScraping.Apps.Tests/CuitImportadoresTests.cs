@@ -26,6 +26,7 @@ namespace Privenex.MOA.WebScraping.Apps.Tests
                     Assert.True(SqlFactoryDA.getMOA_CuitEmpresaConsultaDA().insert(new MOA_CuitEmpresaConsulta { Cuit = "20111111112", Nombre = "PEREZ JUAN" }) > 0, servidor.Salida);
 
                     string errorCuit = null;
+                    bool cerradoConInsert = false;
                     Exception fallo = null;
                     var mensajes = new System.Collections.Generic.List<string>();
                     using (var lista = new frmListMOA_CuitImportadores())
@@ -56,6 +57,9 @@ namespace Privenex.MOA.WebScraping.Apps.Tests
                                 ((ComboBox)C("cboCuitsConsultas")).SelectedIndex = 0;
                                 frm.frmEnter();
                                 errorCuit = error.GetError(C("txtCuitImportador"));
+                                // The Insert key with the same invalid CUIT must keep the form open for correction.
+                                frm.FormClosing += (o, a) => cerradoConInsert |= C("txtCuitImportador").Text == "20111111113";
+                                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { new KeyEventArgs(Keys.Insert) });
                                 C("txtCuitImportador").Text = "30700000008";
                                 frm.frmEnter();
                             }
@@ -73,6 +77,7 @@ namespace Privenex.MOA.WebScraping.Apps.Tests
                     Assert.Null(fallo);
                     Assert.Empty(mensajes);
                     Assert.Equal("Debe ingresar los datos resaltados.", errorCuit);
+                    Assert.False(cerradoConInsert);
                     var guardado = SqlFactoryDA.getMOA_CuitImportadoresDA().selectAll().Single();
                     Assert.Equal(new[] { "30700000008", "COMERCIAL NORTE SA", "20111111112" }, new[] { guardado.CuitImportador, guardado.NombreImportador, guardado.CuitConsulta });
                 }
