@@ -51,11 +51,13 @@ namespace Privenex.MOA.Web.Tests
 
                 string pdf = Path.Combine(sitio.Carpeta, "anexo.pdf");
                 File.WriteAllText(pdf, "%PDF-1.4\n1 0 obj<<>>endobj\ntrailer<<>>\n%%EOF\n");
-                var validacion = engine.postFileValidarSydelia(pdf, "", "24001DJAI000202C", "Anexo SYDELIA", "30712345671", "1");
+                var validacion = engine.postFileValidarSydelia(pdf, "", "24001DJAI000202C", "Anexo de importación", "30712345671", "1");
                 Assert.True(validacion.Code == 0, validacion.Message);
 
                 Assert.Equal("1", engine.postGabarAudiencia("30712345671", "1"));
-                Assert.Contains("djai=24001DJAI000202C", File.ReadAllText(Path.Combine(sitio.CarpetaGuardado, "mecon", "1", "solicitud.txt")));
+                string solicitud = File.ReadAllText(Path.Combine(sitio.CarpetaGuardado, "mecon", "1", "solicitud.txt"));
+                Assert.Contains("djai=24001DJAI000202C", solicitud);
+                Assert.Contains("observacionesSYDELIA=Anexo de importación", solicitud);
             }
         }
     }
