@@ -744,7 +744,7 @@ namespace Privenex.LibProcesoSelderix
                                     var valorCalculoIvaEImpInternos = subitemRensatix.MONTO_FOB / itemDelArticulo.MONTO_FOB_DIV;
 
                                     filaItem.CantidadDeclarada = Math.Round(subitemRensatix.CANTIDAD_DECLARADA * cantidadPorcentaje, 2);
-                                    filaItem.PrecioUnitario = Math.Round(subitemRensatix.PRECIO_UNITARIO * cantidadPorcentaje, 2);
+                                    filaItem.PrecioUnitario = Math.Round(subitemRensatix.PRECIO_UNITARIO, 2);
                                     filaItem.UnidadDeclarada = itemDelArticulo.DescUnidadDeclarada;
                                     filaItem.MontoFobDiv = Math.Round(subitemRensatix.MONTO_FOB * cantidadPorcentaje, 2);
 
