@@ -41,10 +41,21 @@ namespace Privenex.ProcesoSelderix.Tests
                     Interno = "S-2003", FechaCreacion = desde, FechaRecepcionDeSelderix = desde.AddDays(1), TipoOperacion = TipoOperacion.Importacion, EnviadoAInterlog = true,
                     Articulos = new List<ArticuloSelderix> { new ArticuloSelderix { Interno = "S-2003", LineaNro = 1, ArticuloNro = "A-1", Cantidad = 2, PrecioUnitario = 125, NroItemInterlog = "0001", NroSubitemInterlog = "0001" } }
                 });
+                // Export folder S-2005: two articles of invoice F-77 that Interlog put together in item 1 (half its value each).
+                db.CaratulasSelderix.Add(new CaratulaSelderix
+                {
+                    Interno = "S-2005", FechaCreacion = desde, FechaRecepcionDeSelderix = desde, TipoOperacion = TipoOperacion.Exportacion, EnviadoAInterlog = true,
+                    Articulos = new[] { 1, 2 }.Select(n => new ArticuloSelderix { Interno = "S-2005", LineaNro = n, ArticuloNro = "E-" + n, Cantidad = 5, PrecioUnitario = 36, NroFactura = "F-77", NroItemInterlog = "0001", NroSubitemInterlog = "0001" }).ToList()
+                });
                 db.SaveChanges();
             }
             using (var con = new SqlConnection(standIns.ProcesoXml))
             {
+                // The period's exports: one of another client's folder, then S-2005's.
+                con.Execute("INSERT INTO CARATULA_CARATULA (DESPACHO, TIPO_IMPO_EXPO, IDENTIFICADOR_PROPIO, FECHA_OFICIALIZACION) VALUES ('24001EC01000044W', 'E', 'X-9001', @Fecha)", new { Fecha = desde.AddDays(4) });
+                con.Execute("INSERT INTO CARATULA_CARATULA (DESPACHO, TIPO_IMPO_EXPO, IDENTIFICADOR_PROPIO, FECHA_OFICIALIZACION, CUIT_IMPO_EXPO) VALUES ('24001EC01000055X', 'E', 'S-2005', @Fecha, '30516984674')", new { Fecha = desde.AddDays(4) });
+                con.Execute("INSERT INTO ITEMS_ARTICULOS (IDN_DESPACHO, NRO_ITEM, CANTIDAD_DECLARADA, PRECIO_UNITARIO, MONTO_FOB_DIV) VALUES ('24001EC01000055X', '0001', '10', 36, 360)");
+                con.Execute("INSERT INTO ITEMS_SUBITEMS (IDN_DESPACHO, IDN_ITEM, NRO_SUBITEM, CANTIDAD_DECLARADA) VALUES ('24001EC01000055X', '0001', '0001', '10')");
                 con.Execute("INSERT INTO CARATULA_CARATULA (DESPACHO, TIPO_IMPO_EXPO, IDENTIFICADOR_PROPIO, FECHA_OFICIALIZACION) VALUES ('24001SIMI000123A', 'I', 'S-2003', @Fecha)", new { Fecha = desde });
                 con.Execute("INSERT INTO CARATULA_CARATULA (DESPACHO, TIPO_IMPO_EXPO, FECHA_OFICIALIZACION, COD_ADUANA, DIVISA_FOB, MONTO_FOB) VALUES ('24001IC04000123B', 'I', @Fecha, '001', 'DOL', 250)", new { Fecha = desde.AddDays(3) });
                 con.Execute("INSERT INTO ITEMS_ARTICULOS (IDN_DESPACHO, NRO_ITEM, DECLARACION_A_CANCELAR, NRO_ITEM_A_CANCELAR, PAIS_PROCEDENCIA, POSICION_ARANCELARIA, CANTIDAD_DECLARADA) VALUES ('24001IC04000123B', '0001', '24001SIMI000123A', '0001', '310', '8471.30.12.100A', '2')");
@@ -97,6 +108,9 @@ namespace Privenex.ProcesoSelderix.Tests
                 // The sheets the stored procedures fill for the folders received in the period.
                 Assert.Contains("24001SIMI000123A", Textos(libro, "StatusSIMI"));
                 Assert.Contains("S-2003", Textos(libro, "ATA-OF"));
+                // The export folder's invoice, and each article's share of item 1 at the item's unit price.
+                Assert.Contains("F-77", Textos(libro, "DiarioExpo"));
+                Assert.Equal(2, Textos(libro, "ExpoPorItem").Count(t => t == "36"));
             }
             File.Delete(path);
         }
