@@ -105,7 +105,7 @@ namespace Privenex.ProcesoSelderix.Tests
             // The SIMI made official (with its RET files), and Interlog's Excel that puts the article in item 1, subitem 1.
             using (var con = new SqlConnection(standIns.ProcesoXml))
             {
-                con.Execute("INSERT INTO CARATULA_CARATULA (DESPACHO, TIPO_IMPO_EXPO, FECHA_OFICIALIZACION, COD_ADUANA) VALUES (@despacho, 'I', @Fecha, '001')", new { despacho, Fecha = DateTime.Today });
+                con.Execute("INSERT INTO CARATULA_CARATULA (DESPACHO, TIPO_IMPO_EXPO, FECHA_OFICIALIZACION, COD_ADUANA, COTIZACION_PAGOS) VALUES (@despacho, 'I', @Fecha, '001', 870.5)", new { despacho, Fecha = DateTime.Today });
                 con.Execute("INSERT INTO ITEMS_ARTICULOS (IDN_DESPACHO, NRO_ITEM, POSICION_ARANCELARIA, CANTIDAD_DECLARADA) VALUES (@despacho, '0001', '8504.40.90.900Z', '20')", new { despacho });
                 con.Execute("INSERT INTO ITEMS_SUBITEMS (IDN_DESPACHO, IDN_ITEM, NRO_SUBITEM, CANTIDAD_DECLARADA) VALUES (@despacho, '0001', '0001', '20')", new { despacho });
             }
@@ -139,6 +139,7 @@ namespace Privenex.ProcesoSelderix.Tests
                 .Single(r => (string)r.Element("aduana")?.Element("nr_registro") == despacho);
             Assert.Equal("601", (string)devolucion.Element("request_id"));
             Assert.Equal(new[] { "1 8504.40.90.900Z" }, devolucion.Element("aduana").Elements("lineas_documento").Select(l => l.Element("id_linha").Value + " " + l.Element("arancel_position").Value));
+            Assert.Equal("870.50 USD", (string)devolucion.Element("aduana").Element("imposto_desp").Element("taxa_moeda") + " " + (string)devolucion.Element("aduana").Element("imposto_desp").Element("moeda"));
             Assert.Equal(despacho, (string)devolucion.Element("full_oficial_content").Element("cabecera").Element("CABECERA").Element("DESPACHO"));
             Assert.Single(Directory.GetFiles(carpetaDevoluciones));
         }
