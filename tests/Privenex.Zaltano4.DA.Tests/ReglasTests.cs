@@ -19,8 +19,9 @@ namespace Privenex.Zaltano4.DA.Tests
         [Fact]
         public void ConversorUnidadMedida_convierte_solo_dentro_de_una_familia()
         {
-            Assert.Equal(0.5m, ConversorUnidadMedida.ObtenerEscala("08", "07"));     // docenas a unidades: de a pares
+            Assert.Equal(2m, ConversorUnidadMedida.ObtenerEscala("08", "07"));       // docenas a unidades: de a pares
             Assert.Equal(1000m, ConversorUnidadMedida.ObtenerEscala("04", "30"));    // m3 a cm3
+            Assert.Equal(0.001m, ConversorUnidadMedida.ObtenerEscala("14", "01"));    // gramos a kilogramos
             Assert.True(ConversorUnidadMedida.SePuedeConvertir("29", "01"));
             Assert.False(ConversorUnidadMedida.SePuedeConvertir("01", "02"));        // masa a longitud
             Assert.Throws<Exception>(() => ConversorUnidadMedida.ObtenerEscala("01", "02"));
