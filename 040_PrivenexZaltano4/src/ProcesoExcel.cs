@@ -857,7 +857,7 @@ namespace Privenex.Zaltano4
 						{
 							articulo.KgNeto =
 								articulo.CantidadDeclarada *
-								ConversorUnidadMedida.ObtenerEscala("01", articulo.CodigoUnidadDeclarada);
+								ConversorUnidadMedida.ObtenerEscala(articulo.CodigoUnidadDeclarada, "01");
 						}
 					}
 					
