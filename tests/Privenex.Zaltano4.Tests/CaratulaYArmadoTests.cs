@@ -388,6 +388,9 @@ namespace Privenex.Zaltano4.Tests
             var (_, pantalla) = AbrirCarpetaNueva(carpeta);
             CaratulaCompleta(pantalla);
             Subitems(carpeta);
+            // Valor criterio de la remera: 20 la unidad, 160 por sus 8 en lugar de su FOB de 100.
+            new MongoClient(api.CadenaMongo).GetDatabase("Zaltano").GetCollection<BsonDocument>("ValorCriterio").InsertOne(new BsonDocument
+                { { "Norma", "RG 1" }, { "Valor", "20" }, { "Unidad", "07" }, { "Paises", new BsonArray { "310" } }, { "Posiciones", new BsonArray { "6109.10.00.000K" } } });
             Task.Run(() => da.SolicitarArmadoItems(carpeta, OrdenItems.Carga, false, false, false, false, false, null, false, false, null)).Wait();
             EsperarArmado(carpeta, EstadoCaratula.Presupuestada);
 
@@ -398,6 +401,9 @@ namespace Privenex.Zaltano4.Tests
             Assert.Equal(new[] { ("011", 1073.32m, 3m, 32.20m), ("415", 1105.52m, 10.5m, 116.08m), ("422", 1105.52m, 10m, 110.55m), ("424", 1105.52m, 6m, 66.33m),
                 ("900", 1105.52m, 2.5m, 27.64m) }, liquidacion.Where(l => l.NroItem == 1).OrderBy(l => l.Codigo).Select(l => (l.Codigo, l.BaseImponible, l.Porcentaje, l.Total)));
             Assert.Equal(10m, liquidacion.Single(l => l.Codigo == "500").Total);
+            // La remera (item 3) con su valor criterio, 160 más flete y seguro (167,34): la diferencia de tasa, derecho, IVA e IVA
+            // adicional (1,80 + 21 + 4,79 + 4,56).
+            Assert.Equal((3, 32.15m), liquidacion.Where(l => l.Codigo == "788" && l.NroItem != 0).Select(l => (l.NroItem, l.Total)).Single());
 
             var actualizada = Ui(() => ((PantallaPrincipalCaratulaControl)pantalla).SetInterno(carpeta, true));
             Esperar(() => actualizada.IsCompleted ? "" : null, "el estado de la carpeta");
