@@ -150,7 +150,7 @@ namespace Privenex.ZaltanoMongo.DA
                     // act as pattern syntax. The lazy group stops at the first closing
                     // parenthesis, so "AB(X)" becomes "AB(NEW)"; every occurrence of that suffix
                     // is replaced, and a subitem without it keeps its Sufijos unchanged.
-                    subitem.Sufijos = Regex.Replace(subitem.Sufijos, $@"{Sufijo}\((.*?)\)", $"{Sufijo}({nuevoValor})");
+                    subitem.Sufijos = Regex.Replace(subitem.Sufijos, $@"{Sufijo}\((.*?)\)", m => $"{Sufijo}({nuevoValor})");
                     var actualizar = update.Set("Sufijos", subitem.Sufijos);
                     // The filter repeats EmpresaId and Carpeta alongside the id, so a write can
                     // only touch a subitem of the locked folder.
