@@ -66,6 +66,12 @@ namespace Privenex.LibWebServiceEvritra.Tests
             using (var da = new XmlDA(Conexion))
             {
                 Assert.False(da.HayErroresXml());
+                da.AgregarErrorXml(new ErrorXML { FechaAlta = DateTime.Now, NombreArchivo = "F-0002.xml", Mensaje = "Falta el remito", Activo = true });
+                da.GuardarCambios();
+            }
+            using (var da = new XmlDA(Conexion))
+            {
+                Assert.Equal("Falta el remito", da.ObtenerPaginaErroresXml(1).ElementosEnPagina.Single().Mensaje);
             }
         }
     }
