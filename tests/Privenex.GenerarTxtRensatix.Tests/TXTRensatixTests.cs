@@ -19,7 +19,7 @@ public class TXTRensatixTests
 			new Subitem { NroItem = "0001", NroSubitem = "0001", MontoFOB = 10m, PrecioUnitario = 2.5m },
 			new Subitem { NroItem = "0002", NroSubitem = "0001", MontoFOB = 100m },
 		};
-		await TXTRensatix.GenerarTxt(path, new DeclaracionDetallada { CuitImportador = "20123456786", MontoFob = 110m }, null,
+		await TXTRensatix.GenerarTxt(path, new DeclaracionDetallada { CuitImportador = "20123456786", MontoFob = 110m, MarcaBultos = "SIN MARCA\r\nCAJA 1/3" }, null,
 			null, items, subitems, null, null, null, new[] { new Ventaja { Codigo = "X1", NroItem = "0002" } }, null, null);
 
 		var lineas = File.ReadAllLines(path);
@@ -32,6 +32,7 @@ public class TXTRensatixTests
 		Assert.Contains("CARTSBITEM=S", lineas);
 		Assert.Contains("CARTSBITEM=N", lineas);
 		Assert.Contains("IESPNCE=Caneria 1", lineas);
+		Assert.Contains("CDDTMRQNUM=SIN MARCA CAJA 1/3", lineas);
 		Assert.Contains("MSBTUNITAR=2.50000", lineas);
 		Assert.DoesNotContain(lineas, l => l.StartsWith("MARTFOB=0"));
 	}
