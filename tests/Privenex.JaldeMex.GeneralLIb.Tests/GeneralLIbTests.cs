@@ -28,6 +28,9 @@ public class GeneralLIbTests
 			+ " WHERE [Activo] = @ConditionValue AND ([Nombre] LIKE @ConditionValue1)", consulta.Query.QueryString);
 		Assert.Equal(new[] { "ConditionValue", "ConditionValue1" }, consulta.Parameters.Select(p => p.ParameterName));
 		Assert.Equal("ana", consulta.Parameters[1].Value);
+
+		var sinBaja = new QueryBuilder(Conexion).Select().From("Usuario").Where("Activo", SqlComparision.Equal, true).And("FechaBaja", null);
+		Assert.Equal(System.DBNull.Value, sinBaja.Parameters[1].Value);
 	}
 
 	[Fact]
@@ -38,6 +41,9 @@ public class GeneralLIbTests
 
 		var orden = new QueryBuilder(Conexion).Select().From("Sesion").OrderBy(OrderByDirection.DESC, "Id");
 		Assert.Equal("SELECT * FROM [Coordinador].[dbo].[Sesion] ORDER BY [Id] DESC", orden.Query.QueryString);
+
+		var ordenVarias = new QueryBuilder(Conexion).Select().From("Sesion").OrderBy(OrderByDirection.DESC, "Inicio", "Id");
+		Assert.Equal("SELECT * FROM [Coordinador].[dbo].[Sesion] ORDER BY [Inicio] DESC, [Id] DESC", ordenVarias.Query.QueryString);
 	}
 
 	[Fact]
