@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Privenex.DamNet;
 using Privenex.Persistence.Connection;
+using Privenex.Tests.Shared;
 using Xunit;
 
 public class DataSourceDamTests
@@ -31,6 +32,23 @@ public class DataSourceDamTests
 		Assert.Equal(Tipos.NET, dc.Tipo);
 		Assert.Contains("Initial Catalog=ProcesoXML", dc.ConnectionStringNet);
 		Assert.Null(new DamNetMain().getDatosConexion("NCM"));
+	}
+
+	[Fact]
+	public void CommitYRollbackSinComandosNoFallan()
+	{
+		using (var sql = SqlServerStandIn.Iniciar(null))
+		{
+			var ds = new DataSourceDam();
+			ds.setConnectionString(sql.CadenaConexion("master"));
+			var conexion = new DaoSqlConnection();
+			conexion.setDataSource(ds);
+			conexion.beginTran();
+			conexion.commitTran();
+			conexion.beginTran();
+			conexion.rollBackTran();
+			Assert.False(conexion.isInTransaction());
+		}
 	}
 
 	[Fact]
