@@ -92,6 +92,31 @@ namespace privenex.simi.cliente.Tests
                     Assert.Equal(pdf, rd["PathPdf"]);
                 }
                 Assert.True(Directory.Exists(Path.Combine(afip.CarpetaGuardado, "mecon", ticket)), todo);
+                // El apoderado del formulario de contacto del sitio (vacio) viaja como vino, no el nombre del contacto.
+                Assert.Contains("nombreApoderado=", File.ReadAllLines(Path.Combine(afip.CarpetaGuardado, "mecon", ticket, "solicitud.txt")));
+            }
+        }
+
+        /// <summary>
+        /// Formato de descripcion 4 (marca, modelo, unidad, cantidad, NCM y sufijos): un subitem sin sufijos de valor
+        /// da marca y modelo vacios.
+        /// </summary>
+        [Fact]
+        public void Descripcion_con_marca_y_modelo_de_un_subitem_sin_sufijos()
+        {
+            using (var sql = IniciarSql())
+            {
+                using (var cn = new SqlConnection(sql.CadenaConexion("PROCESOXML")))
+                {
+                    cn.Open();
+                    var cmd = new SqlCommand("INSERT INTO unidades (id, Descripcion) VALUES ('07', 'PARES');" +
+                        "INSERT INTO ITEMS_SUBITEMS (IDN_DESPACHO, IDN_ITEM, NRO_SUBITEM, CANTIDAD_DECLARADA) VALUES (@d, '0001', '0001', '10')", cn);
+                    cmd.Parameters.AddWithValue("@d", Despacho);
+                    cmd.ExecuteNonQuery();
+                }
+                var config = new Dictionary<string, string> { { "HISTORIAL", sql.CadenaConexion("PROCESOXML") }, { "NCM", sql.CadenaConexion("NCM") } };
+                string[] descripcion = EnDominio(config, p => p.Descripcion(Despacho, 4));
+                Assert.Equal("Mar: Mod: Unid:PARES Cant:10 NCM:6403.99.90 Suf:" + Environment.NewLine, descripcion[0]);
             }
         }
 
@@ -193,6 +218,13 @@ namespace privenex.simi.cliente.Tests
             typeof(Form1).Assembly.GetType("privenex.simi.cliente.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             timer.Dispose();
             return vistos.ToArray();
+        }
+
+        /// <summary>Los datos del despacho como los importa FormCargaDatos: la descripcion del primer anexo.</summary>
+        public string[] Descripcion(string despacho, int formato)
+        {
+            DAL.AccesoDatos.Inicializar(false);
+            return new[] { importDatos.ImportadorDatosAnexos.Importar(despacho, formato)[0].Descripcion };
         }
 
         private void Atender(string despacho, bool enviarAAfip)
