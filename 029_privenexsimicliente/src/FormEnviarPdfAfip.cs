@@ -203,7 +203,7 @@ namespace privenex.simi.cliente
                         !String.IsNullOrWhiteSpace(formContacto.cuitRepresentanteLegal.Value) ||
                         !String.IsNullOrWhiteSpace(formContacto.dniRepresentanteLegal.Value) ||
                         !String.IsNullOrWhiteSpace(formContacto.apellidoApoderado.Value) ||
-                        !String.IsNullOrWhiteSpace(formContacto.nombreContacto.Value) ||
+                        !String.IsNullOrWhiteSpace(formContacto.nombreApoderado.Value) ||
                         !String.IsNullOrWhiteSpace(formContacto.cuitApoderado.Value) ||
                         !String.IsNullOrWhiteSpace(formContacto.dniApoderado.Value))
                         {
