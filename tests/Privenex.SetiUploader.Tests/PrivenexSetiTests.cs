@@ -80,6 +80,29 @@ namespace Privenex.SetiUploader.Tests
         }
 
         /// <summary>
+        /// frmMain sin la solapa de inconsistencias (MostrarOperacionesInconsistentes=0) y sin login:
+        /// quedan las otras solapas; "Copiar ruta" desde la grilla de pendientes copia la carpeta de esa
+        /// fila; "Salir" cierra el formulario.
+        /// </summary>
+        [Fact]
+        public void FrmMain_sin_inconsistencias_copia_la_ruta_de_la_grilla_y_Salir_cierra()
+        {
+            using (var sql = SqlServerStandIn.Iniciar(new[] { "F3101_Test=sql/F3101.sql" }))
+            {
+                string cadena = sql.CadenaConexion("F3101_Test");
+                using (var cn = new SqlConnection(cadena))
+                {
+                    cn.Open();
+                    new SqlCommand("INSERT INTO F3101 (NroOperacion, Raiz, Estado) VALUES ('24001IC04000101A', '/no-existe/A', 0), ('24001IC04000102B', '/no-existe/B', 5); " +
+                                   "INSERT INTO FamiliasXF3101 (IdF3101, Familia, Path, Estado) SELECT Id, 'fam1', 'fam1.pdf', Estado FROM F3101 ORDER BY Id", cn).ExecuteNonQuery();
+                }
+                var config = new Dictionary<string, string> { { "SQLconnectionString", cadena }, { "MostrarOperacionesInconsistentes", "0" } };
+                string[] r = EnDominio(config, p => p.CopiarRutaYSalir());
+                Assert.Equal(new[] { "solapas=7", "Privenex Seti|No se encuentra la carpeta: /no-existe/A", "cerrado=True" }, r);
+            }
+        }
+
+        /// <summary>
         /// Corre el programa en un AppDomain propio, con el App.config de los tests y los appSettings
         /// dados (Configuracion los guarda en estaticos y Application.Exit cierra todo el dominio).
         /// </summary>
@@ -157,6 +180,35 @@ namespace Privenex.SetiUploader.Tests
                 resultado.Add(Filas(main));
                 ((ToolStripMenuItem)Campo(main, "mnuAdminUpload")).PerformClick();
                 resultado.Add(Filas(main));
+            }
+            finally
+            {
+                dialogos.Dispose();
+                main.Dispose();
+            }
+            return resultado.ToArray();
+        }
+
+        /// <summary>
+        /// Muestra frmMain cerrando el login, anota las solapas, copia la ruta de la primera fila de
+        /// pendientes (clic derecho y menu contextual) y elige "Salir".
+        /// </summary>
+        public string[] CopiarRutaYSalir()
+        {
+            var resultado = new List<string>();
+            var dialogos = new Dialogos(f => { if (!(f is frmLogin)) resultado.Add(f.Text + "|" + Dialogos.TextoMessageBox(f)); f.Close(); });
+            var main = new frmMain();
+            main.ShowInTaskbar = false;
+            try
+            {
+                main.Show();
+                resultado.Add("solapas=" + ((TabControl)Campo(main, "Tab")).TabPages.Count);
+                var pendientes = (DataGridView)Campo(main, "gvF3101Pendientes");
+                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pendientes,
+                    new object[] { new DataGridViewCellMouseEventArgs(1, 0, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)) });
+                ((ToolStripMenuItem)Campo(main, "mnuContextOpenFolder")).PerformClick();
+                ((ToolStripMenuItem)Campo(main, "mnuAdminSalir")).PerformClick();
+                resultado.Add("cerrado=" + main.IsDisposed);
             }
             finally
             {
