@@ -129,8 +129,12 @@ namespace Privenex.ProcesoSelderix
 			}
 			str = value.ToString();
 			// value must be a single named member; for a combined or undefined value GetField
-			// returns null and the next line throws.
+			// returns null and the name is returned as is.
 			FieldInfo field = value.GetType().GetField(str);
+			if (field == null)
+			{
+				return str;
+			}
 			DescriptionAttribute[] customAttributes = (DescriptionAttribute[])field.GetCustomAttributes(typeof(DescriptionAttribute), false);
 			if ((customAttributes == null ? false : customAttributes.Length > 0))
 			{

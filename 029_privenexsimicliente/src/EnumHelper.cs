@@ -18,8 +18,12 @@ namespace privenex.simi.cliente
 
             string description = value.ToString();
             // For values that are not a single defined member (combined flags or undefined
-            // numbers) no field is found, and the next line throws.
+            // numbers) no field is found, and the name is returned as is.
             var fieldInfo = value.GetType().GetField(description);
+            if (fieldInfo == null)
+            {
+                return description;
+            }
             var attributes = (DescriptionAttribute[])fieldInfo.GetCustomAttributes(typeof(DescriptionAttribute), false);
 
             if (attributes != null && attributes.Length > 0)
