@@ -134,8 +134,8 @@ namespace Privenex.Zaltano4.Tests
             new MongoClient(api.CadenaMongo).GetDatabase("Zaltano").GetCollection<BsonDocument>("Subregimen")
                 .InsertOne(new BsonDocument { { "Codigo", "IC04" }, { "Descripcion", "Importación a consumo" }, { "FechaVencimiento", new DateTime(2100, 1, 1) } });
             Cache<Subregimen>(null);
-            // Los campos del subrégimen van directo a la caché del cliente.
-            Cache(new List<CamposSubregimen> { new CamposSubregimen { Subregimen = "IC04", Campos = new Dictionary<string, bool> { ["txtDepAlmacenamiento"] = true } } });
+            // Los campos del subrégimen van directo a la caché del cliente: sin flete, con seguro.
+            Cache(new List<CamposSubregimen> { new CamposSubregimen { Subregimen = "IC04", Campos = new Dictionary<string, bool> { ["txtDepAlmacenamiento"] = true, ["txtMontoFlete"] = true } } });
             var da = Ingresar("30712345670");
             const string carpeta = "24001IC04000200A";
             var (_, pantalla) = AbrirCarpetaNueva(da, carpeta);
@@ -150,6 +150,8 @@ namespace Privenex.Zaltano4.Tests
                 Buscar(caratula, "txtMonedaFob").Text = "DOL";
                 Buscar(caratula, "txtPaseFob").Text = 2m.ToString(CultureInfo.CurrentCulture);
                 Buscar(caratula, "txtMontoFob").Text = 1500.5m.ToString(CultureInfo.CurrentCulture);
+                Buscar(caratula, "txtMonedaSeguro").Text = "DOL";
+                Buscar(caratula, "txtMontoSeguro").Text = "15";
             });
             // El monto en dólares sigue al monto y al tipo de pase.
             Assert.Equal(3001m.ToString("00.00"), Ui(() => Buscar(caratula, "txtDolaresFob").Text));
@@ -158,6 +160,7 @@ namespace Privenex.Zaltano4.Tests
             Esperar(() => caratula.Visible ? null : "", "el cierre de la carátula guardada");
             var guardada = Task.Run(() => da.SelectCaratula(carpeta)).Result;
             Assert.Equal(("IC04", 1500.5m, "DOL", 2m), (guardada.CodigoSubregimen, guardada.TotalFob, guardada.CodigoDivisaFob, guardada.TipoCambioFob));
+            Assert.Equal((15m, "DOL"), (guardada.Seguro, guardada.CodigoDivisaSeguro));
         }
 
         [Fact]
