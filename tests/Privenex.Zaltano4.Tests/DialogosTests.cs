@@ -116,6 +116,20 @@ namespace Privenex.Zaltano4.Tests
             Ui(form.Close);
         }
 
+        [Fact]
+        public void ImportadorForm_al_modificar_conserva_la_reduccion_de_IVA_temporal_guardada()
+        {
+            // Reducción principal 0 con una temporal y su vencimiento, como ImportadorForm deja guardar.
+            var vence = DateTime.Today.AddYears(1);
+            ImportadorMongo guardado = null;
+            host.BeginInvoke(new Action(() => guardado = ImportadorForm.MostrarModificar(new ImportadorMongo { CUIT = "30999999995", Nombre = "ACME SA",
+                IvaInscriptoRensatix = "S", PorcentajeReduccionIva = 0, PorcentajeReduccionIvaTemporal = 5, FechaVencimientoReduccionIva = vence }).Importador));
+            var form = Dialogo("ImportadorForm");
+            host.BeginInvoke(new Action(((Button)Invoke(() => Control(form, "btnGuardar"))).PerformClick));
+            Esperar(() => guardado, "el importador guardado");
+            Assert.Equal(((decimal?)0, (decimal?)5, (DateTime?)vence), (guardado.PorcentajeReduccionIva, guardado.PorcentajeReduccionIvaTemporal, guardado.FechaVencimientoReduccionIva));
+        }
+
         public void Dispose() => api.Dispose();
     }
 }
