@@ -174,6 +174,14 @@ namespace Privenex.Zaltano4.Tests
                     celda.Value = ((IList<KeyValuePair<Enum, string>>)celda.DataSource).First(c => c.Key.Equals(campos[i])).Value;
                 }
             });
+            // Sin una primera fila numérica avisa y el diálogo sigue abierto.
+            var primeraFila = Buscar(carga, "txtPrimeraFila");
+            var valorPrimeraFila = Ui(() => primeraFila.Text);
+            Ui(() => primeraFila.Text = "");
+            Clic(carga, "btnCargarDatos");
+            Ui(Dialogo("MessageBoxForm").Close);
+            Assert.True(Ui(() => carga.Visible));
+            Ui(() => primeraFila.Text = valorPrimeraFila);
             Clic(carga, "btnCargarDatos");
 
             // Un código que no es numérico deja el pedido abierto con su mensaje; uno válido sigue la carga.
