@@ -649,7 +649,7 @@ namespace Privenex.SetiUploader.Http
 
             req.Referer = "https://auth.afip.gob.ar/contribuyente_/loginClave.xhtml";
             req.Headers.Add("Accept-Language: es-ES,es;q=0.5");
-            req.Headers.Add("Accept-Encoding", "gzip, deflate");
+            req.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             req.ContentType = "application/x-www-form-urlencoded";
             req.Headers.Add("Cache-Control", "no-cache");
             req.KeepAlive = true;
@@ -1018,7 +1018,7 @@ namespace Privenex.SetiUploader.Http
             req.KeepAlive = Configuracion.getKeepAlive();
 
             req.Headers.Add("Accept-Language: es-ES,es;q=0.5");
-            req.Headers.Add("Accept-Encoding", "gzip, deflate");
+            req.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             req.Headers.Add("Cache-Control", "no-cache");
             req.CookieContainer = _cookie;
             req.ContentLength = postData.Length;
@@ -1084,7 +1084,7 @@ namespace Privenex.SetiUploader.Http
             req.KeepAlive = Configuracion.getKeepAlive();
 
             req.Headers.Add("Accept-Language: es-ES,es;q=0.5");
-            req.Headers.Add("Accept-Encoding", "gzip, deflate");
+            req.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             req.Headers.Add("Cache-Control", "no-cache");
             req.CookieContainer = _cookie;
             req.ContentLength = postData.Length;
@@ -1455,8 +1455,11 @@ namespace Privenex.SetiUploader.Http
                 req.Timeout = 20000;
                     WebResponse response = req.GetResponse();
                     Stream stream = response.GetResponseStream();
+                    MemoryStream ms = new MemoryStream();
+                    stream.CopyTo(ms);
+                    ms.Position = 0;
 
-                    imageResult = Image.FromStream(stream);
+                    imageResult = Image.FromStream(ms);
 
                 response.Close();
                 // MsgResponse must already exist, because only its fields are set here.

@@ -127,7 +127,7 @@ namespace Privenex.MOA.Web
             Request.UserAgent = this.UserAgent;
             Request.Referer = "https://auth.afip.gob.ar/contribuyente_/loginClave.xhtml";
             Request.Headers.Add("Accept-Language: es-ES,es;q=0.5");
-            Request.Headers.Add("Accept-Encoding", "gzip, deflate");
+            Request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             Request.ContentType = "application/x-www-form-urlencoded";
             Request.Headers.Add("Cache-Control", "no-cache");
             Request.KeepAlive = true;
@@ -446,7 +446,7 @@ namespace Privenex.MOA.Web
                 Request.ContentType = "application/x-www-form-urlencoded";
                 Request.KeepAlive = Configuracion.getKeepAlive();
                 Request.Headers.Add("Accept-Language: es-ES,es;q=0.5");
-                Request.Headers.Add("Accept-Encoding", "gzip, deflate");
+                Request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
                 Request.Headers.Add("Cache-Control", "no-cache");
                 Request.Method = "POST";
                 Request.ContentLength = PostData.Length;
@@ -621,6 +621,7 @@ namespace Privenex.MOA.Web
                 Reader.Close();
                 MyLog.getLog().Info(source);
                 SelectSystem system = ParseHtmlAfipResp.parseSelectSystem(source);
+                _selectSystem = system;
                 if (system == null)
                 {
                     MyLog.getLog()
@@ -643,7 +644,7 @@ namespace Privenex.MOA.Web
         /// <summary>
         /// Posts the token and sign to the target system's form action. This hands the login over
         /// to that system and sets its cookies in the shared container. It depends on
-        /// _selectSystem, which nothing shown assigns. When that field is null, the exception is
+        /// _selectSystem, which SelectSystemMisOperaciones assigns. When that field is null, the exception is
         /// raised before the try block.
         /// </summary>
         public bool doSystem()
@@ -875,8 +876,11 @@ namespace Privenex.MOA.Web
                 // default timeout.
                 webRequest.Timeout = 20000;
                 System.Net.WebResponse response = webRequest.GetResponse();
+                MemoryStream ms = new MemoryStream();
+                response.GetResponseStream().CopyTo(ms);
+                ms.Position = 0;
                 System.Drawing.Image img =
-                    System.Drawing.Image.FromStream(response.GetResponseStream());
+                    System.Drawing.Image.FromStream(ms);
                 response.Close();
                 return img;
             }
@@ -904,7 +908,7 @@ namespace Privenex.MOA.Web
             try
             {
                 string PostData =
-                    string.Format("{0}={1}&{2}={3}", captcha.hiddenviewstate.Name, captcha.hiddenviewstate.Value,
+                    string.Format("{0}={1}&{2}={3}", captcha.hiddenviewstate.Name, HttpUtility.UrlEncode(captcha.hiddenviewstate.Value),
                         "CaptchaControl1", captchavalue);
                 string requestUriString = captcha.myForm.Action;
 
