@@ -22,7 +22,6 @@ namespace Privenex.Zaltano4.Forms
     {
         readonly List<T> lista;
         readonly Dictionary<string, Columna> columnas;
-        readonly Dictionary<string, PropertyInfo> propertyInfos;
 
         public GrillaForm(string titulo, IEnumerable<T> lista):this(titulo, null,lista)
         {
@@ -39,10 +38,6 @@ namespace Privenex.Zaltano4.Forms
             // here rather than at load.
             this.lista = (lista?.ToList())?? throw new ArgumentNullException(nameof(lista));
             columnas = new Dictionary<string, Columna>();
-
-            propertyInfos = typeof(T).GetProperties(BindingFlags.Instance | BindingFlags.Public)
-                .Where(p => p.CanRead)
-                .ToDictionary(p => p.Name, p => p);
         }
 
         public void AgregarColumna(string Propiedad)
@@ -91,11 +86,12 @@ namespace Privenex.Zaltano4.Forms
                 var parametroExpresion = System.Linq.Expressions.Expression.Parameter(typeof(T), "x");
                 // Each dot-separated segment becomes a nested property access on T; an unknown
                 // segment throws, which is rewrapped below with the same message as a type
-                // mismatch.
+                // mismatch. The path's properties are kept to read the cells' values.
+                var ruta = new List<PropertyInfo>();
                 var propertyInfo = (PropertyInfo)
                     ((System.Linq.Expressions.MemberExpression)
                     Propiedad.Split('.').Aggregate((System.Linq.Expressions.Expression)parametroExpresion, 
-                        (c,m)=> System.Linq.Expressions.Expression.Property(c, m))
+                        (c,m)=> { var acceso = System.Linq.Expressions.Expression.Property(c, m); ruta.Add((PropertyInfo)acceso.Member); return acceso; })
                     ).Member;
 
                 // Nullable properties are compared by their underlying type, so a Func<int,
@@ -105,7 +101,7 @@ namespace Privenex.Zaltano4.Forms
                     throw new Exception($"El tipo del parametro de la funcion es {typeof(TProp)} no corresponde al tipo de la propiedad de la columa que es {tipo}");
                 // The cast to TProp only runs on non-null values, matching the null check in the
                 // unbound data handler.
-                columnas.Add(Propiedad, new Columna { Propiedad = Propiedad, Nombre = Nombre, FuncFormato = (obj) => Funcion((TProp)obj) });
+                columnas.Add(Propiedad, new Columna { Propiedad = Propiedad, Nombre = Nombre, Ruta = ruta, FuncFormato = (obj) => Funcion((TProp)obj) });
             }
             catch (Exception e)
             {
@@ -153,17 +149,11 @@ namespace Privenex.Zaltano4.Forms
                 var columna = columnas[propiedad];
                 if (columna.FuncFormato != null)
                 {
-                    // Each dot-separated segment is resolved on its declared type, as when the
-                    // column was added; a null along the path gives a null value.
+                    // The path's properties were resolved when the column was added; a null along
+                    // the path gives a null value.
                     object valor = lista[e.ListSourceRowIndex];
-                    var tipo = typeof(T);
-                    foreach (var parte in propiedad.Split('.'))
-                    {
-                        var pi = (PropertyInfo)System.Linq.Expressions.Expression.Property(
-                            System.Linq.Expressions.Expression.Parameter(tipo), parte).Member;
-                        tipo = pi.PropertyType;
+                    foreach (var pi in columna.Ruta)
                         valor = valor == null ? null : pi.GetValue(valor);
-                    }
                     // A null property value leaves the cell empty instead of calling the format
                     // function, so the function never receives null.
                     if (valor != null)
@@ -215,6 +205,7 @@ namespace Privenex.Zaltano4.Forms
             public string Propiedad { get; set; }
             public string Nombre { get; set; }
             public string FormatoExcel { get; set; }
+            public List<PropertyInfo> Ruta { get; set; }
             public Func<object, string> FuncFormato { get; set; }
         }
     }
