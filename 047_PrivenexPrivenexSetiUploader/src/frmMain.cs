@@ -982,24 +982,6 @@ namespace Privenex.Privenex.SetiUploader
                 mnuContexItemInconsitenteRepro.Visible = false;
             }
 
-            if (!Configuracion.MostrarOperacionesInconsistentes)
-            {
-                Tab.TabPages.Remove(tabPageInconsistentes);
-                mnuContexItemInconsitenteRepro.Visible = false;
-            }
-
-            if (!Configuracion.MostrarOperacionesInconsistentes)
-            {
-                Tab.TabPages.Remove(tabPageInconsistentes);
-                mnuContexItemInconsitenteRepro.Visible = false;
-            }
-
-            if (!Configuracion.MostrarOperacionesInconsistentes)
-            {
-                Tab.TabPages.Remove(tabPageInconsistentes);
-                mnuContexItemInconsitenteRepro.Visible = false;
-            }
-
 
             // checkLogin refills the grids, so the database must be reachable before it runs.
             // Form1_Load_1 checks this before calling loadApp.
