@@ -568,10 +568,7 @@ namespace Privenex.MOA.Web
                 WebResponse wrss = myFileDownLoadRequest.GetResponse();
                 Stream st = wrss.GetResponseStream();
                 MemoryStream ms = new MemoryStream();
-                byte[] buffer = new byte[4096];
-                int read;
-                while ((read = st.Read(buffer, 0, buffer.Length)) > 0)
-                    ms.Write(buffer, 0, read);
+                st.CopyTo(ms);
                 ms.Position = 0;
                 _image = Image.FromStream(ms);
                 wrss.Close();
