@@ -995,10 +995,11 @@ namespace GarneRen.WebUtils.Controllers
                 foreach (WebUtilsColumnaOrder ColumnaOrder in Busqueda.ColumnasOrder)
                 {
                     UtilidadesTablaAplicacion Tabla = Reporte.Tablas.Where(T => T.Nombre == ColumnaOrder.Tabla).FirstOrDefault();
+                    bool ColumnaDeLaGrilla = Grilla.Tablas.Any(T => T.Nombre == ColumnaOrder.Tabla && T.Columnas.Any(C => C.Nombre == ColumnaOrder.Columna));
                     if (Tabla != null)
                     {
                         UtilidadesColumnaTablaAplicacion Columna = Tabla.Columnas.Where(C => C.Nombre == ColumnaOrder.Columna).FirstOrDefault();
-                        if (Columna == null && Grilla.Tablas.Any(T => T.Nombre == ColumnaOrder.Tabla && T.Columnas.Any(C => C.Nombre == ColumnaOrder.Columna)))
+                        if (Columna == null && ColumnaDeLaGrilla)
                         {
                             UtilidadesColumnaTablaAplicacion NuevaColumna = new UtilidadesColumnaTablaAplicacion();
                             NuevaColumna.Nombre = ColumnaOrder.Columna;
@@ -1006,7 +1007,7 @@ namespace GarneRen.WebUtils.Controllers
                             Tabla.Columnas.Add(NuevaColumna);
                         }
                     }
-                    else if (Grilla.Tablas.Any(T => T.Nombre == ColumnaOrder.Tabla && T.Columnas.Any(C => C.Nombre == ColumnaOrder.Columna)))
+                    else if (ColumnaDeLaGrilla)
                     {
                         UtilidadesTablaAplicacion NuevaTabla = new UtilidadesTablaAplicacion();
                         NuevaTabla.Nombre = ColumnaOrder.Tabla;
