@@ -1,4 +1,3 @@
-using System;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -28,9 +27,6 @@ namespace Privenex.Zaltano4.Tests
                         ui.Start();
                         creado.Wait(60000);
                         host = principal;
-                        // xunit unloads the test domain at the end, and Mono then aborts a thread still in the message
-                        // loop, which can crash the test host: the loop ends first.
-                        AppDomain.CurrentDomain.DomainUnload += (s, e) => { principal.Invoke(new Action(Application.ExitThread)); ui.Join(10000); };
                     }
                     return host;
                 }

@@ -49,7 +49,7 @@ namespace Privenex.Tests
 
         private static string BuscarExe()
         {
-            for (var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
+            for (var dir = new DirectoryInfo(ProcesoStandIn.CarpetaPruebas); dir != null; dir = dir.Parent)
                 foreach (var config in new[] { "Debug", "Release" })
                 {
                     string exe = Path.Combine(dir.FullName, "stubs", "AfipSite", "bin", config, "AfipSite.exe");

@@ -43,6 +43,10 @@ namespace Privenex.Tests.Shared
         /// <summary>True once the stand-in printed its line within the time given; false if it ended first or the time ran out.</summary>
         public bool Esperar(int segundos) => listo.Wait(TimeSpan.FromSeconds(segundos)) && !proceso.HasExited;
 
+        /// <summary>The test output folder, where the stand-ins' exes are copied. Not the AppDomain's base: where xunit runs
+        /// a project's tests without an AppDomain of their own (Zaltano4's), that is the test host's folder.</summary>
+        public static string CarpetaPruebas => Path.GetDirectoryName(new Uri(typeof(ProcesoStandIn).Assembly.CodeBase).LocalPath);
+
         public static int PuertoLibre()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);

@@ -27,13 +27,13 @@ namespace Privenex.Tests.Shared
             Puerto = ProcesoStandIn.PuertoLibre();
             CarpetaDatos = Path.Combine(Path.GetTempPath(), "sqlserver-standin-" + Guid.NewGuid().ToString("N"));
             string exe = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_EXE");
-            if (string.IsNullOrEmpty(exe)) { exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlServer.exe"); }
+            if (string.IsNullOrEmpty(exe)) { exe = Path.Combine(ProcesoStandIn.CarpetaPruebas, "SqlServer.exe"); }
             var args = new StringBuilder();
             args.Append("--port ").Append(Puerto).Append(" --data \"").Append(CarpetaDatos).Append('"');
             foreach (var s in scripts)
             {
                 int k = s.IndexOf('=');
-                string ruta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, s.Substring(k + 1));
+                string ruta = Path.Combine(ProcesoStandIn.CarpetaPruebas, s.Substring(k + 1));
                 args.Append(" --script \"").Append(s.Substring(0, k)).Append('=').Append(ruta).Append('"');
             }
             foreach (var v in vinculados) { args.Append(" --linked \"").Append(v).Append('"'); }

@@ -54,7 +54,7 @@ namespace Privenex.Tests.Shared
         static string Exe(string variable, string nombre)
         {
             string exe = Environment.GetEnvironmentVariable(variable);
-            return string.IsNullOrEmpty(exe) ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, nombre) : exe;
+            return string.IsNullOrEmpty(exe) ? Path.Combine(ProcesoStandIn.CarpetaPruebas, nombre) : exe;
         }
 
         public void Dispose()
