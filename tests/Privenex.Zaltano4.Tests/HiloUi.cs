@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -27,6 +28,9 @@ namespace Privenex.Zaltano4.Tests
                         ui.Start();
                         creado.Wait(60000);
                         host = principal;
+                        // The test host's exit would abort a thread still in the message loop, which under Mono can crash
+                        // or hang the process: the loop ends first.
+                        AppDomain.CurrentDomain.ProcessExit += (s, e) => { if (ui.IsAlive) principal.BeginInvoke(new Action(Application.ExitThread)); ui.Join(10000); };
                     }
                     return host;
                 }
