@@ -25,7 +25,7 @@ namespace GarneRen.WebUtils.Sitio.Tests
             {
                 var ajustes = LoginApiStandIn.ClavesUrl.ToDictionary(k => k, k => Login.Url);
                 ajustes["UrlPlantillasEmail"] = "{Url}Recursos/Plantillas/";
-                Web = AspNetHostStandIn.Iniciar("018_GarneRen", new Dictionary<string, string> { ["WebUtils"] = Sql.CadenaConexion("WebUtils") }, ajustes);
+                Web = AspNetHostStandIn.Iniciar("GarneRen.WebUtils", new Dictionary<string, string> { ["WebUtils"] = Sql.CadenaConexion("WebUtils") }, ajustes);
             }
 
             /// <summary>A browser session logged in as the admin user through the site's login form.</summary>

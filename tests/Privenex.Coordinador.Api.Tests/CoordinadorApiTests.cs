@@ -24,7 +24,7 @@ namespace Privenex.Coordinador.Api.Tests
             public Sitio()
             {
                 string cadena = Sql.CadenaConexion("Coordinador");
-                Api = AspNetHostStandIn.Iniciar("003_PrivenexCoordinadorApi", new Dictionary<string, string> { ["Server"] = cadena, ["ServerProduccion"] = cadena });
+                Api = AspNetHostStandIn.Iniciar("Privenex.Coordinador.Api", new Dictionary<string, string> { ["Server"] = cadena, ["ServerProduccion"] = cadena });
                 File.WriteAllText(Path.Combine(Api.Carpeta, "hyperv-estado.txt"), "127.0.0.1\tVM2\tOff\n");
                 using (var db = Conexion())
                 {

@@ -31,10 +31,10 @@ namespace Privenex.Coordinador.WebApp.Tests
             {
                 string cadena = Sql.CadenaConexion("Coordinador");
                 var conexiones = new Dictionary<string, string> { ["Server"] = cadena, ["ServerProduccion"] = cadena };
-                Api = AspNetHostStandIn.Iniciar("003_PrivenexCoordinadorApi", conexiones);
+                Api = AspNetHostStandIn.Iniciar("Privenex.Coordinador.Api", conexiones);
                 var ajustes = LoginApiStandIn.ClavesUrl.ToDictionary(k => k, k => Login.Url);
                 ajustes["CoordinadorApi"] = Api.Url + "api/";
-                Web = AspNetHostStandIn.Iniciar("005_PrivenexCoordinadorWebAppControl", conexiones, ajustes, "/WebApp");
+                Web = AspNetHostStandIn.Iniciar("Privenex.Coordinador.WebApp", conexiones, ajustes, "/WebApp");
                 File.WriteAllLines(Path.Combine(Api.Carpeta, "hyperv-estado.txt"), new[] { "127.0.0.1\tVM1\tOff", "127.0.0.1\tVM2\tOff", "127.0.0.1\tVM3\tOff" });
                 using (var db = Conexion())
                 {

@@ -21,7 +21,7 @@ namespace Privenex.Zaltano4.Tests
 {
     /// <summary>
     /// La carpeta de punta a punta contra los stand-ins con los datos genéricos que carga el inicio (subregímenes, aduanas,
-    /// monedas, NCM y sufijos de 012_PrivenexZaltanoMongoDA/datos): la carátula, los subitems con su NCM y sufijos, el
+    /// monedas, NCM y sufijos de Privenex.ZaltanoMongo.DA/datos): la carátula, los subitems con su NCM y sufijos, el
     /// estado, el armado (en la base SQL de 035 sobre el stand-in de SQL Server), el reporte de gravámenes y el TXT del
     /// Rensatix.
     /// </summary>

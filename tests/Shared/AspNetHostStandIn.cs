@@ -27,7 +27,7 @@ namespace Privenex.Tests.Shared
         /// <summary>What the host printed: the application's log lines and its errors.</summary>
         public string Salida => proceso.Salida;
 
-        /// <param name="parte">The site's folder under the repository root, e.g. "003_PrivenexCoordinadorApi".</param>
+        /// <param name="parte">The site's folder under the repository root, e.g. "Privenex.Coordinador.Api".</param>
         /// <param name="conexiones">connectionStrings to set (name, connection string).</param>
         /// <param name="ajustes">appSettings to set (key, value); "{Url}" in a value becomes the site's own URL.</param>
         /// <param name="rutaVirtual">The site's virtual path, e.g. "/WebApp".</param>

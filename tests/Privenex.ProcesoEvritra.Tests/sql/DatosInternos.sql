@@ -1,4 +1,4 @@
--- Test data for INTERNOS (schema: 025_PrivenexLibProcesoSelderix/sql/Internos.sql): tariff positions with their
+-- Test data for INTERNOS (schema: Privenex.LibProcesoSelderix/sql/Internos.sql): tariff positions with their
 -- suffixes, units, countries and a small catalogue.
 INSERT INTO ncm ([001], [002], [003], [004], [012], [029], POSICION_ARANCELARIA) VALUES ('8413.70.10', '000', 'A', 'BOMBAS CENTRIFUGAS', '07', NULL, '8413.70.10.000A');
 INSERT INTO ncm ([001], [002], [003], [004], [012], [029], POSICION_ARANCELARIA) VALUES ('8481.80.99', '000', 'W', 'VALVULAS', '01', '07', '8481.80.99.000W');
