@@ -5,13 +5,13 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix
     static class Program
     {
         /// <summary>
-        /// Service1's constructor sets up logging and starts the timer.
+        /// ServicioActualizador's constructor sets up logging and starts the timer.
         /// </summary>
         static void Main()
         {
             ServiceBase[] servicesToRun = new ServiceBase[]
             {
-                new Service1()
+                new ServicioActualizador()
             };
             ServiceBase.Run(servicesToRun);
         }

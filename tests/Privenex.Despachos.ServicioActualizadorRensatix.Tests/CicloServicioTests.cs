@@ -14,7 +14,7 @@ using Xunit;
 namespace Privenex.Despachos.ServicioActualizadorRensatix.Tests
 {
     /// <summary>
-    /// Two cycles of the service (Service1's timer handler: MoverArchivosError, the three loaders, ProcesarDatosRensatix) on
+    /// Two cycles of the service (ServicioActualizador's timer handler: MoverArchivosError, the three loaders, ProcesarDatosRensatix) on
     /// folders of Rensatix files, the files of the first cycle's Error folders mended before the second (ProcesarConError=1), against the SQL Server stand-in with 007's Despachos.sql and the linked PrivenexMOAServer.
     /// The Login API is not running (UrlApiLogin points at a closed port): the cycle goes on with empty lists. The cycle runs
     /// in the culture of the service's machines, es-AR (the README starts it with LANG=es_AR.UTF-8).
@@ -186,23 +186,23 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix.Tests
         }
     }
 
-    /// <summary>Runs one cycle of Service1 (its timer handler) in the AppDomain it is created in, under es-AR.</summary>
+    /// <summary>Runs one cycle of ServicioActualizador (its timer handler) in the AppDomain it is created in, under es-AR.</summary>
     public class EjecutorCiclo : MarshalByRefObject
     {
-        Service1 servicio;
+        ServicioActualizador servicio;
 
         public void EjecutarCiclo()
         {
             var cultura = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("es-AR");
-            if (servicio == null) { servicio = new Service1(); }
+            if (servicio == null) { servicio = new ServicioActualizador(); }
             try
             {
-                typeof(Service1).GetMethod("mytimer_Elapsed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(servicio, new object[] { null, null });
+                typeof(ServicioActualizador).GetMethod("mytimer_Elapsed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(servicio, new object[] { null, null });
             }
             finally
             {
-                ((System.Timers.Timer)typeof(Service1).GetField("mytimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(servicio)).Enabled = false;
+                ((System.Timers.Timer)typeof(ServicioActualizador).GetField("mytimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(servicio)).Enabled = false;
                 Thread.CurrentThread.CurrentCulture = cultura;
             }
         }

@@ -10,9 +10,9 @@ using System.Timers;
 
 namespace Privenex.Despachos.ServicioActualizadorRensatix
 {
-    public partial class Service1 : ServiceBase
+    public partial class ServicioActualizador : ServiceBase
     {
-        public Service1()
+        public ServicioActualizador()
         {
             InitializeComponent();
 

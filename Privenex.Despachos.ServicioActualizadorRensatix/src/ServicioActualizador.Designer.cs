@@ -1,6 +1,6 @@
 namespace Privenex.Despachos.ServicioActualizadorRensatix
 {
-    partial class Service1
+    partial class ServicioActualizador
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -25,7 +25,7 @@ namespace Privenex.Despachos.ServicioActualizadorRensatix
             // mytimer
             // 
             // 
-            // Service1
+            // ServicioActualizador
             // 
             ((System.ComponentModel.ISupportInitialize)(this.mytimer)).EndInit();
 
