@@ -22,13 +22,11 @@ namespace Privenex.Despachos.Datos.DA
 
                 // SqlQuery maps result columns to FilaReporteDespachosFacturacion properties by
                 // name, so renaming a column breaks the mapping.
-                var lds = db.Database.SqlQuery<FilaReporteDespachosFacturacion>("sp_rep_DatosDespachosFacturacion @CuitImportadorExportador,@FechaDigitalizacionDesde,@FechaDigitalizacionHasta",
+                return db.Database.SqlQuery<FilaReporteDespachosFacturacion>("sp_rep_DatosDespachosFacturacion @CuitImportadorExportador,@FechaDigitalizacionDesde,@FechaDigitalizacionHasta",
 new SqlParameter("@CuitImportadorExportador", Cuit),
                        new SqlParameter("@FechaDigitalizacionDesde", FechaDesde),
                        new SqlParameter("@FechaDigitalizacionHasta", FechaHasta)
 ).ToList();
-
-                return lds;
 
             }
         }

@@ -22,8 +22,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
         public static List<CancelacionesDespachoTotalizadasView> ObtenerCancelacionesDespachoTotalizadas(string NroDespacho)
         {
             using var connection = new SqlConnection(ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString);
-            List<CancelacionesDespachoTotalizadasView> ItemsCancelacionesDespachoTotalizadas = connection.Query<CancelacionesDespachoTotalizadasView>("SeleccioarCancelacionesDespachoTotalizadas", new { NroDespacho = NroDespacho }, commandType: CommandType.StoredProcedure).ToList();
-            return ItemsCancelacionesDespachoTotalizadas;
+            return connection.Query<CancelacionesDespachoTotalizadasView>("SeleccioarCancelacionesDespachoTotalizadas", new { NroDespacho = NroDespacho }, commandType: CommandType.StoredProcedure).ToList();
         }
 
         /// <summary>
@@ -32,8 +31,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
         public static List<Item_Cancelaciones> Seleccionar(string NroDespacho, string NroItem)
         {
             using var connection = new SqlConnection(ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString);
-            List<Item_Cancelaciones> itemCancelaciones = connection.Query<Item_Cancelaciones>("SeleccionarItemCancelaciones", new { NroDespacho = NroDespacho, NroItem = NroItem }, commandType: CommandType.StoredProcedure).ToList();
-            return itemCancelaciones;
+            return connection.Query<Item_Cancelaciones>("SeleccionarItemCancelaciones", new { NroDespacho = NroDespacho, NroItem = NroItem }, commandType: CommandType.StoredProcedure).ToList();
         }
 
         /// <summary>
@@ -44,8 +42,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
         public static List<Item_Cancelaciones> SeleccionarPorImportacion(string DeclaracionCancelada, string ItemCancelado, string SubItemCancelado)
         {
             using var connection = new SqlConnection(ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString);
-            List<Item_Cancelaciones> itemCancelaciones = connection.Query<Item_Cancelaciones>("select * from Item_Cancelaciones where DeclaracionCancelada = @DeclaracionCancelada and ItemCancelado = @ItemCancelado and SubItemCancelado = @SubItemCancelado and Cantidad is null", new { DeclaracionCancelada = DeclaracionCancelada, ItemCancelado = ItemCancelado, SubItemCancelado = SubItemCancelado }, commandType: CommandType.Text, commandTimeout: 240).ToList();
-            return itemCancelaciones;
+            return connection.Query<Item_Cancelaciones>("select * from Item_Cancelaciones where DeclaracionCancelada = @DeclaracionCancelada and ItemCancelado = @ItemCancelado and SubItemCancelado = @SubItemCancelado and Cantidad is null", new { DeclaracionCancelada = DeclaracionCancelada, ItemCancelado = ItemCancelado, SubItemCancelado = SubItemCancelado }, commandType: CommandType.Text, commandTimeout: 240).ToList();
         }
 
         /// <summary>
@@ -55,8 +52,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
         public static List<Item_Cancelaciones> SeleccionarImportacionesSinCantidadCancelada()
         {
             using var connection = new SqlConnection(ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString);
-            List<Item_Cancelaciones> itemCancelaciones = connection.Query<Item_Cancelaciones>("SP_GetDirs_Sin_CantidadCancelada_Selrozo", null, commandType: CommandType.StoredProcedure, commandTimeout: 240).ToList();
-            return itemCancelaciones;
+            return connection.Query<Item_Cancelaciones>("SP_GetDirs_Sin_CantidadCancelada_Selrozo", null, commandType: CommandType.StoredProcedure, commandTimeout: 240).ToList();
         }
 
         /// <summary>

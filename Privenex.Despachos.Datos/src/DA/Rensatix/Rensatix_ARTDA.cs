@@ -333,8 +333,7 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
         public static List<Rensatix_ART> GetItemsByNroDespachoRensatix_ART_186(string NroDespacho)
         {
             using var connection = new SqlConnection(ConnectionString.Despachos());
-            var items = connection.Query<Rensatix_ART>("select * from [192.168.2.186].PrivenexMOAServer.dbo.Rensatix_ART where IDDT = @NroDespacho", new { NroDespacho = NroDespacho }).ToList();
-            return items;
+            return connection.Query<Rensatix_ART>("select * from [192.168.2.186].PrivenexMOAServer.dbo.Rensatix_ART where IDDT = @NroDespacho", new { NroDespacho = NroDespacho }).ToList();
         }
 
         /// <summary>
@@ -344,8 +343,7 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
         public static List<DespachanteDeclaracionCancelar> GetDespachantesRensatix_RETHabilitada()
         {
             using var connection = new SqlConnection(ConnectionString.Despachos());
-            List<DespachanteDeclaracionCancelar> DespachantesAutomatizados = connection.Query<DespachanteDeclaracionCancelar>("sp_GetDespachantesConDescargaRensatix_RET_Habilitada", null, commandType: CommandType.StoredProcedure).ToList();
-            return DespachantesAutomatizados;
+            return connection.Query<DespachanteDeclaracionCancelar>("sp_GetDespachantesConDescargaRensatix_RET_Habilitada", null, commandType: CommandType.StoredProcedure).ToList();
         }
 
     
