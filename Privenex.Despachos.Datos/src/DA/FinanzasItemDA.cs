@@ -79,14 +79,14 @@ namespace Privenex.Despachos.Datos.DA
 				
 				else if (Liquidacion.CodigoConcepto == "020" && Liquidacion.TipoObligacion == "V")
 				{
-					// The amount is cast to float and rounded to 2 decimals. For example,
+					// The amount is rounded to 2 decimals. For example,
 					// 1234.5678 becomes 1234.57. MontoConcepto must have a value or .Value throws.
 					db.Query("update Finanzas_Item set [V_020_DERECHOS_EXPORTACION] = @Valor, [V_020_DERECHOS_EXPORTACION_PORCENTAJE] = @Porcentaje where NroDespacho = @NroDespacho and NroItem = @NroItem",
 						new
 						{
 							NroDespacho = Liquidacion.NroDespacho,
 							NroItem = Liquidacion.NroItem,
-							Valor = Math.Round((float)Liquidacion.MontoConcepto.Value, 2),
+							Valor = Math.Round(Liquidacion.MontoConcepto.Value, 2),
 							Porcentaje = Liquidacion.Coeficiente
 						});
 				}

@@ -191,7 +191,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
                             // have null quantities keeps the default Cantidad.
                             if (Subitem.CantidadDeclarada.HasValue)
                             {
-                                Suf.Cantidad = (double)Subitem.CantidadDeclarada.Value;
+                                Suf.Cantidad = Subitem.CantidadDeclarada.Value;
                             }
                             Sufijos.Add(Suf);
                         }
@@ -199,7 +199,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
                         {
                             if (Subitem.CantidadDeclarada.HasValue)
                             {
-                                Suf.Cantidad += (double)Subitem.CantidadDeclarada.Value;
+                                Suf.Cantidad += Subitem.CantidadDeclarada.Value;
                             }
 
 

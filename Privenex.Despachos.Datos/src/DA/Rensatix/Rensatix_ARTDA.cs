@@ -87,42 +87,42 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
                 catch (Exception) { }
                 try
                 {
-                    i.BaseImponibleDiv = (float)float.Parse(item.MARTBASDIV);
+                    i.BaseImponibleDiv = float.Parse(item.MARTBASDIV);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.BaseImponibleDol = (float)float.Parse(item.MARTBASIMP);
+                    i.BaseImponibleDol = float.Parse(item.MARTBASIMP);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.CoeficienteDerechoInc = (float)float.Parse(item.MARTCOEFIC);
+                    i.CoeficienteDerechoInc = float.Parse(item.MARTCOEFIC);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.MontoFlete = (float)float.Parse(item.MARTFLE);
+                    i.MontoFlete = float.Parse(item.MARTFLE);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.MontoFobDiv = (float)float.Parse(item.MARTFOB);
+                    i.MontoFobDiv = float.Parse(item.MARTFOB);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.MontoFobDol = (float)float.Parse(item.MARTFOBDOL);
+                    i.MontoFobDol = float.Parse(item.MARTFOBDOL);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.InsumosImportadosConsumo = (float)float.Parse(item.MARTINSCON);
+                    i.InsumosImportadosConsumo = float.Parse(item.MARTINSCON);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.InsumosImportadosTemporarios = (float)float.Parse(item.MARTINSTMP);
+                    i.InsumosImportadosTemporarios = float.Parse(item.MARTINSTMP);
                 }
                 catch (Exception) { }
                 try
@@ -235,42 +235,42 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
                 catch (Exception) { }
                 try
                 {
-                    i.BaseImponibleDiv = (float)float.Parse(item.MARTBASDIV);
+                    i.BaseImponibleDiv = float.Parse(item.MARTBASDIV);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.BaseImponibleDol = (float)float.Parse(item.MARTBASIMP);
+                    i.BaseImponibleDol = float.Parse(item.MARTBASIMP);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.CoeficienteDerechoInc = (float)float.Parse(item.MARTCOEFIC);
+                    i.CoeficienteDerechoInc = float.Parse(item.MARTCOEFIC);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.MontoFlete = (float)float.Parse(item.MARTFLE);
+                    i.MontoFlete = float.Parse(item.MARTFLE);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.MontoFobDiv = (float)float.Parse(item.MARTFOB);
+                    i.MontoFobDiv = float.Parse(item.MARTFOB);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.MontoFobDol = (float)float.Parse(item.MARTFOBDOL);
+                    i.MontoFobDol = float.Parse(item.MARTFOBDOL);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.InsumosImportadosConsumo = (float)float.Parse(item.MARTINSCON);
+                    i.InsumosImportadosConsumo = float.Parse(item.MARTINSCON);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.InsumosImportadosTemporarios = (float)float.Parse(item.MARTINSTMP);
+                    i.InsumosImportadosTemporarios = float.Parse(item.MARTINSTMP);
                 }
                 catch (Exception) { }
                 try
