@@ -132,7 +132,7 @@ namespace Privenex.Despachos.Modelo.Enums
     /// A non-generic overload for TipoPendienteWSEnum. It looks up the Description attribute the
     /// same way as EnumExtensions.
     /// </summary>
-    public static class MyEnumExtensions
+    public static class TipoPendienteWSEnumExtensions
     {
         public static string ToDescriptionString(this TipoPendienteWSEnum val)
         {
