@@ -94,11 +94,11 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
             // within the same entry. Grouping is by NroDespacho and code. For example, two pending
             // PRES rows of the same entry dated March 1 and March 5 leave only the March 5 row.
             // Rows that tie on the latest date are all kept.
-            var Bloqueos2 = Bloqueos.Where(B => Bloqueos.Count(x => x.NroDespacho == B.NroDespacho && x.CodigoBloqueo == B.CodigoBloqueo) == 1 || B.FechaBloqueo == Bloqueos.Where(x => x.NroDespacho == B.NroDespacho && x.CodigoBloqueo == B.CodigoBloqueo).OrderByDescending(B3 => B3.FechaBloqueo).First().FechaBloqueo).ToList();
+            var BloqueosMasRecientes = Bloqueos.Where(B => Bloqueos.Count(x => x.NroDespacho == B.NroDespacho && x.CodigoBloqueo == B.CodigoBloqueo) == 1 || B.FechaBloqueo == Bloqueos.Where(x => x.NroDespacho == B.NroDespacho && x.CodigoBloqueo == B.CodigoBloqueo).OrderByDescending(B3 => B3.FechaBloqueo).First().FechaBloqueo).ToList();
 
             // Takes one representative block per NroDespacho, so each clearance header is loaded
             // only once. The representative's other fields are not used beyond its NroDespacho.
-            foreach (var B in Bloqueos2.GroupBy(p => new { p.NroDespacho }).Select(mygroup => mygroup.FirstOrDefault()).ToList())
+            foreach (var B in BloqueosMasRecientes.GroupBy(p => new { p.NroDespacho }).Select(grupo => grupo.FirstOrDefault()).ToList())
             {
                 Despacho CaratulaDespacho = DespachoDA.Seleccionar(B.NroDespacho);
                 // A missing header leaves the blocks unmarked, so they will be returned again on
@@ -108,7 +108,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
                     // Applies every kept block of this entry in list order against the same header
                     // snapshot. If two kept rows share a code, both updates run and the later one
                     // is what remains on the header.
-                    foreach (var item in Bloqueos2.Where(x => x.NroDespacho == CaratulaDespacho.NroDespacho).ToList())
+                    foreach (var item in BloqueosMasRecientes.Where(x => x.NroDespacho == CaratulaDespacho.NroDespacho).ToList())
                     {
                         ActualizarInformacionBloqueoIndividual(item, CaratulaDespacho);
                     }
