@@ -46,7 +46,7 @@ namespace Privenex.Despachos.Datos.DA
             BaseDatosUtils.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
             // The returned data set is not used; callers rely only on the procedure's side
             // effects.
-            var data = BaseDatosUtils.EjecutarStoredProcedure("ActualizarCuits", parametros, true);
+            BaseDatosUtils.EjecutarStoredProcedure("ActualizarCuits", parametros, true);
         }
         public static void ActualizarEstados(string NroDespacho, string Estado, string Canal,string Fecha,string Time)
         {
@@ -59,7 +59,7 @@ namespace Privenex.Despachos.Datos.DA
             parametros.Add(new SqlParameter() { ParameterName = "Fecha", Value = Fecha, Direction = System.Data.ParameterDirection.Input });
             parametros.Add(new SqlParameter() { ParameterName = "Time", Value = Time, Direction = System.Data.ParameterDirection.Input });
             BaseDatosUtils.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-            var data = BaseDatosUtils.EjecutarStoredProcedure("ActualizarEstado", parametros, true);
+            BaseDatosUtils.EjecutarStoredProcedure("ActualizarEstado", parametros, true);
         }
         public static void ActualizarReady(string NroDespacho, string FechaReady, string Time)
         {
@@ -68,7 +68,7 @@ namespace Privenex.Despachos.Datos.DA
             parametros.Add(new SqlParameter() { ParameterName = "FechaReady", Value = FechaReady, Direction = System.Data.ParameterDirection.Input });
             parametros.Add(new SqlParameter() { ParameterName = "Time", Value = Time, Direction = System.Data.ParameterDirection.Input });
             BaseDatosUtils.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-            var data = BaseDatosUtils.EjecutarStoredProcedure("ActualizarReady", parametros, true);
+            BaseDatosUtils.EjecutarStoredProcedure("ActualizarReady", parametros, true);
         }
         public static void InsertarArchivoEstados(string NombreArchivo,string NroDespacho, string Estado, string Canal, string Fecha1,string MANI, string CUITEmpresa, string CUITDespachante, string Fecha2)
         {
@@ -83,7 +83,7 @@ namespace Privenex.Despachos.Datos.DA
             parametros.Add(new SqlParameter() { ParameterName = "CUITDespachante", Value = CUITDespachante, Direction = System.Data.ParameterDirection.Input });
             parametros.Add(new SqlParameter() { ParameterName = "Fecha2", Value = Fecha2, Direction = System.Data.ParameterDirection.Input });
             BaseDatosUtils.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-            var data = BaseDatosUtils.EjecutarStoredProcedure("InsertarArchivoEstados", parametros, true);
+            BaseDatosUtils.EjecutarStoredProcedure("InsertarArchivoEstados", parametros, true);
         }
         /// <summary>
         /// Removes by file name the rows that InsertarArchivoEstados stored under it.
@@ -93,7 +93,7 @@ namespace Privenex.Despachos.Datos.DA
             List<SqlParameter> parametros = new List<SqlParameter>();
             parametros.Add(new SqlParameter() { ParameterName = "NombreArchivo", Value = NombreArchivo, Direction = System.Data.ParameterDirection.Input }); 
             BaseDatosUtils.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-            var data = BaseDatosUtils.EjecutarStoredProcedure("EliminarArchivoEstados", parametros, true);
+            BaseDatosUtils.EjecutarStoredProcedure("EliminarArchivoEstados", parametros, true);
         }
         public static void ActualizarUsuario(string NroDespacho, string Usuario)
         {
@@ -101,7 +101,7 @@ namespace Privenex.Despachos.Datos.DA
             parametros.Add(new SqlParameter() { ParameterName = "NroDespacho", Value = NroDespacho, Direction = System.Data.ParameterDirection.Input });
             parametros.Add(new SqlParameter() { ParameterName = "Usuario", Value = Usuario, Direction = System.Data.ParameterDirection.Input });
             BaseDatosUtils.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-            var data = BaseDatosUtils.EjecutarStoredProcedure("ActualizarUsuario", parametros, true);
+            BaseDatosUtils.EjecutarStoredProcedure("ActualizarUsuario", parametros, true);
         }
         /// <summary>
         /// Has no body, so calling it changes nothing.

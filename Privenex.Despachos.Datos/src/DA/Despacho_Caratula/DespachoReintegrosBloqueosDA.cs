@@ -233,7 +233,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
                 }
 
                 //Actualizo la transferencia
-                var lResult = db.Query("update Despacho_ReintegrosBloqueos set TransferidoDespacho = GetDate() where ID = @ID", new
+                db.Query("update Despacho_ReintegrosBloqueos set TransferidoDespacho = GetDate() where ID = @ID", new
                 {
                     ID = ReintegroBloqueos.ID
                 });

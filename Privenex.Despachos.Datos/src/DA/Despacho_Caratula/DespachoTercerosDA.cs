@@ -36,7 +36,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
             using (IDbConnection cn = new SqlConnection(ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString))
             {
                 // Query is used to run the insert; any rows it returns are ignored.
-                var result = cn.Query("InsertarDespachoTerceros",
+                cn.Query("InsertarDespachoTerceros",
                 new
                 {
                     @nrodespacho = DespachoTerceros.NroDespacho,

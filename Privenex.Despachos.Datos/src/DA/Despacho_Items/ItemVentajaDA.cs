@@ -49,7 +49,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
         {
             using (IDbConnection db = new SqlConnection(ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString))
             {
-                var lResult = db.Query("EliminarItemVentajas", new { NroDespacho, NroItem }, commandType: CommandType.StoredProcedure);
+                db.Query("EliminarItemVentajas", new { NroDespacho, NroItem }, commandType: CommandType.StoredProcedure);
             }
         }
 
@@ -57,7 +57,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
         {
             using (IDbConnection db = new SqlConnection(ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString))
             {
-                var lResult = db.Query("InsertarItemVentajas", new { ItemVentaja.NroDespacho, ItemVentaja.NroItem, ItemVentaja.NroLinea, ItemVentaja.Codigo }, commandType: CommandType.StoredProcedure);
+                db.Query("InsertarItemVentajas", new { ItemVentaja.NroDespacho, ItemVentaja.NroItem, ItemVentaja.NroLinea, ItemVentaja.Codigo }, commandType: CommandType.StoredProcedure);
             }
         }
 
@@ -108,7 +108,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
                         string NroVentaja = "" + ItemVentaja.Codigo + " | ";
                         // COALESCE lets the first code be appended when Ventajas is still NULL in
                         // the database.
-                        var resultItem = db.Query("Update Item set Ventajas = COALESCE(Ventajas, '') + @Ventaja where NroDespacho = @NroDespacho and NroItem = @NroItem", new
+                        db.Query("Update Item set Ventajas = COALESCE(Ventajas, '') + @Ventaja where NroDespacho = @NroDespacho and NroItem = @NroItem", new
                         {
                             Ventaja = NroVentaja,
                             NroDespacho = ItemVentaja.NroDespacho,
@@ -118,7 +118,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Items
                 }
 
                 //Actualizo la transferencia
-                var result = db.Query("Update Item_Ventajas set TransferidoItem = getdate() where NroDespacho = @NroDespacho and NroItem = @NroItem", new
+                db.Query("Update Item_Ventajas set TransferidoItem = getdate() where NroDespacho = @NroDespacho and NroItem = @NroItem", new
                 {
                     NroDespacho = ItemVentaja.NroDespacho,
                     NroItem = ItemVentaja.NroItem
