@@ -89,11 +89,11 @@ namespace Privenex.Despachos.Datos.BankDA
                 {
                     // The insert happens only when no row exists for the dispatch, so a repeated
                     // call keeps the first reference number.
-                    var result1 = cn.Query<int>("select count(*) from DespachosNroReferenciaInterna where NroDespacho = @NroDespacho", new { @NroDespacho = NroDespacho }).FirstOrDefault();
+                    var cantidadReferencias = cn.Query<int>("select count(*) from DespachosNroReferenciaInterna where NroDespacho = @NroDespacho", new { @NroDespacho = NroDespacho }).FirstOrDefault();
 
-                    if (result1 == 0)
+                    if (cantidadReferencias == 0)
                     { 
-                        var result = cn.Query("Insert into DespachosNroReferenciaInterna(NroDespacho,NroReferenciaInterna)values(@NroDespacho,@NroReferenciaInterna)",
+                        cn.Query("Insert into DespachosNroReferenciaInterna(NroDespacho,NroReferenciaInterna)values(@NroDespacho,@NroReferenciaInterna)",
                             new { @NroDespacho = NroDespacho, @NroReferenciaInterna = NroReferenciaInterna });
                     }
                 }
@@ -104,7 +104,7 @@ namespace Privenex.Despachos.Datos.BankDA
                 }
                 // This runs only when the check and insert succeeded, so a failed dispatch stays
                 // untransferred and is picked up again later.
-                var result2 = cn.Query("Update Despachos set WebDespachos_ReferenciaTransferida = getdate(), WebDespachos_ConsultaNroReferencia = getdate()  where NumeroDespacho = @NroDespacho",
+                cn.Query("Update Despachos set WebDespachos_ReferenciaTransferida = getdate(), WebDespachos_ConsultaNroReferencia = getdate()  where NumeroDespacho = @NroDespacho",
                             new { @NroDespacho = NroDespacho});
 
 
@@ -121,7 +121,7 @@ namespace Privenex.Despachos.Datos.BankDA
             using (IDbConnection cn = new SqlConnection(ConfigurationManager.ConnectionStrings["Bank"].ConnectionString))
             {
 
-                var result = cn.Query("Update Despachos set WebDespachos_ConsultaNroReferencia = getdate() where NumeroDespacho = @NroDespacho", new { @NroDespacho = NroDespacho});
+                cn.Query("Update Despachos set WebDespachos_ConsultaNroReferencia = getdate() where NumeroDespacho = @NroDespacho", new { @NroDespacho = NroDespacho});
             }
         }
         #endregion
