@@ -170,7 +170,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
             // The connection string is set on a shared static before each call, so the utility
             // runs against this database.
             GarneRen.General.BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-            DataSet ds = GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("EliminarDespachoReintegros", parms, true);
+            GarneRen.General.BaseDatosUtils.EjecutarStoredProcedure("EliminarDespachoReintegros", parms, true);
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace Privenex.Despachos.Datos.DA.Despacho_Caratula
             parms.Add(param);
 
             BaseDatosUtils.ConnectionString = ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString;
-            DataSet ds = BaseDatosUtils.EjecutarStoredProcedure("EliminarDespachoTerceros", parms, true);
+            BaseDatosUtils.EjecutarStoredProcedure("EliminarDespachoTerceros", parms, true);
         }
 
         public static void Insertar(Despacho_Terceros DespachoTerceros)
