@@ -87,42 +87,42 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
                 catch (Exception) { }
                 try
                 {
-                    i.BaseImponibleDiv = (float)float.Parse(item.MARTBASDIV);
+                    i.BaseImponibleDiv = float.Parse(item.MARTBASDIV);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.BaseImponibleDol = (float)float.Parse(item.MARTBASIMP);
+                    i.BaseImponibleDol = float.Parse(item.MARTBASIMP);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.CoeficienteDerechoInc = (float)float.Parse(item.MARTCOEFIC);
+                    i.CoeficienteDerechoInc = float.Parse(item.MARTCOEFIC);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.MontoFlete = (float)float.Parse(item.MARTFLE);
+                    i.MontoFlete = float.Parse(item.MARTFLE);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.MontoFobDiv = (float)float.Parse(item.MARTFOB);
+                    i.MontoFobDiv = float.Parse(item.MARTFOB);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.MontoFobDol = (float)float.Parse(item.MARTFOBDOL);
+                    i.MontoFobDol = float.Parse(item.MARTFOBDOL);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.InsumosImportadosConsumo = (float)float.Parse(item.MARTINSCON);
+                    i.InsumosImportadosConsumo = float.Parse(item.MARTINSCON);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.InsumosImportadosTemporarios = (float)float.Parse(item.MARTINSTMP);
+                    i.InsumosImportadosTemporarios = float.Parse(item.MARTINSTMP);
                 }
                 catch (Exception) { }
                 try
@@ -235,42 +235,42 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
                 catch (Exception) { }
                 try
                 {
-                    i.BaseImponibleDiv = (float)float.Parse(item.MARTBASDIV);
+                    i.BaseImponibleDiv = float.Parse(item.MARTBASDIV);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.BaseImponibleDol = (float)float.Parse(item.MARTBASIMP);
+                    i.BaseImponibleDol = float.Parse(item.MARTBASIMP);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.CoeficienteDerechoInc = (float)float.Parse(item.MARTCOEFIC);
+                    i.CoeficienteDerechoInc = float.Parse(item.MARTCOEFIC);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.MontoFlete = (float)float.Parse(item.MARTFLE);
+                    i.MontoFlete = float.Parse(item.MARTFLE);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.MontoFobDiv = (float)float.Parse(item.MARTFOB);
+                    i.MontoFobDiv = float.Parse(item.MARTFOB);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.MontoFobDol = (float)float.Parse(item.MARTFOBDOL);
+                    i.MontoFobDol = float.Parse(item.MARTFOBDOL);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.InsumosImportadosConsumo = (float)float.Parse(item.MARTINSCON);
+                    i.InsumosImportadosConsumo = float.Parse(item.MARTINSCON);
                 }
                 catch (Exception) { }
                 try
                 {
-                    i.InsumosImportadosTemporarios = (float)float.Parse(item.MARTINSTMP);
+                    i.InsumosImportadosTemporarios = float.Parse(item.MARTINSTMP);
                 }
                 catch (Exception) { }
                 try
@@ -333,8 +333,7 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
         public static List<Rensatix_ART> GetItemsByNroDespachoRensatix_ART_186(string NroDespacho)
         {
             using var connection = new SqlConnection(ConnectionString.Despachos());
-            var items = connection.Query<Rensatix_ART>("select * from [192.168.2.186].PrivenexMOAServer.dbo.Rensatix_ART where IDDT = @NroDespacho", new { NroDespacho = NroDespacho }).ToList();
-            return items;
+            return connection.Query<Rensatix_ART>("select * from [192.168.2.186].PrivenexMOAServer.dbo.Rensatix_ART where IDDT = @NroDespacho", new { NroDespacho = NroDespacho }).ToList();
         }
 
         /// <summary>
@@ -344,8 +343,7 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
         public static List<DespachanteDeclaracionCancelar> GetDespachantesRensatix_RETHabilitada()
         {
             using var connection = new SqlConnection(ConnectionString.Despachos());
-            List<DespachanteDeclaracionCancelar> DespachantesAutomatizados = connection.Query<DespachanteDeclaracionCancelar>("sp_GetDespachantesConDescargaRensatix_RET_Habilitada", null, commandType: CommandType.StoredProcedure).ToList();
-            return DespachantesAutomatizados;
+            return connection.Query<DespachanteDeclaracionCancelar>("sp_GetDespachantesConDescargaRensatix_RET_Habilitada", null, commandType: CommandType.StoredProcedure).ToList();
         }
 
     
