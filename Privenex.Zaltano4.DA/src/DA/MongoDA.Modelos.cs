@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace Privenex.Zaltano4.DA
 {
     /// <summary>
-    /// Modelos de request/respuesta de MongoDA que faltaban en MongoDA.10 y .11 (campos tomados de
-    /// quienes los usan).
+    /// Modelos de request/respuesta de MongoDA que faltaban en MongoDA.CacheGoogleDriveYModelos y
+    /// MongoDA.ModelosSolicitud (campos tomados de quienes los usan).
     /// </summary>
     public partial class MongoDA
     {
