@@ -2,7 +2,7 @@
 -- --script ArmadoItems=Privenex.Zaltano4.DA/sql/ArmadoItems.sql). Armar trabaja en tablas propias de cada carátula,
 -- [Caratulas-<id>], [Subitems-<id>], [SubitemsAgrupados-<id>], [Items-<id>], [IdRel-<id>] y las del catálogo, que crea
 -- CrearTablasTemporales y borra BorrarTablasTemporales; [Caratulas-<id>] es además el lock del armado (Armar mira su
--- OBJECT_ID antes de empezar). Los stored procedures están escritos desde sus llamadas en ArmadoItemsDA.2.cs:
+-- OBJECT_ID antes de empezar). Los stored procedures están escritos desde sus llamadas en ArmadoItemsDA.Armar.cs:
 -- - los prorrateos reparten los importes y los kilos de la carátula entre los subitems en proporción a su FOB,
 --   redondeando a 2 decimales (Armar lleva después la diferencia de redondeo al item de mayor valor);
 -- - AgruparSubitems junta los subitems iguales en todo lo que los declara (posición, sufijos, unidades, países, estado,
