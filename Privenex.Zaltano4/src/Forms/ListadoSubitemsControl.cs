@@ -292,7 +292,7 @@ public partial class ListadoSubitemsControl : UserControl
         beiPagina.EditValue = pagina.ToString();
     }
 
-#if VERSION_SIN_PAGINADO // other-version unpaged load (BusquedaSubitemsDeCaratula paged by row, GetCantidadSubitemsCaratula): replaced by the paged CargarSubitems in ListadoSubitemsControl.4.cs
+#if VERSION_SIN_PAGINADO // other-version unpaged load (BusquedaSubitemsDeCaratula paged by row, GetCantidadSubitemsCaratula): replaced by the paged CargarSubitems in ListadoSubitemsControl.CargaPaginada.cs
     /// <summary>
     /// Every step runs inside Util.Try, and the method returns true only when the load finishes.
     /// Callers use the result to decide whether to reset the entry panel. The grid source is
