@@ -96,8 +96,7 @@ namespace Privenex.Zaltano4.DA
             var response = await httpClient.GetAsync(url);
             response.EnsureSuccessStatusCode();
 
-            var ret = await response.Content.ReadAsAsync<CamposSubregimen>();
-            return ret;
+            return await response.Content.ReadAsAsync<CamposSubregimen>();
         }
 
         private async Task<Subregimen> GetSubregimen(string Codigo)
@@ -107,8 +106,7 @@ namespace Privenex.Zaltano4.DA
             var response = await httpClient.GetAsync(url);
             response.EnsureSuccessStatusCode();
 
-            var ret = await response.Content.ReadAsAsync<Subregimen>();
-            return ret;
+            return await response.Content.ReadAsAsync<Subregimen>();
         }
 
         private async Task<List<ValorCriterio>> GetValoresCriterio()
@@ -118,8 +116,7 @@ namespace Privenex.Zaltano4.DA
             var response = await httpClient.GetAsync(url);
             response.EnsureSuccessStatusCode();
 
-            var ret = await response.Content.ReadAsAsync<List<ValorCriterio>>();
-            return ret;
+            return await response.Content.ReadAsAsync<List<ValorCriterio>>();
         }
 
         public async Task<List<Unidad>> GetUnidades()
@@ -129,8 +126,7 @@ namespace Privenex.Zaltano4.DA
             var response = await httpClient.GetAsync(url);
             response.EnsureSuccessStatusCode();
 
-            var ret = await response.Content.ReadAsAsync<List<Unidad>>();
-            return ret;
+            return await response.Content.ReadAsAsync<List<Unidad>>();
         }
 
         public async Task<ImportadorMongo> GetImportador(string Cuit)
@@ -140,8 +136,7 @@ namespace Privenex.Zaltano4.DA
             var response = await httpClient.GetAsync(url);
             response.EnsureSuccessStatusCode();
 
-            var ret = await response.Content.ReadAsAsync<ImportadorMongo>();
-            return ret;
+            return await response.Content.ReadAsAsync<ImportadorMongo>();
         }
 
         private async Task<HashSet<ErrorArmadoItem>> ValidarValoresCriterio(Caratula caratula, List<Subitem> subitems)

@@ -49,8 +49,7 @@ namespace Privenex.Zaltano4.DA
                 throw new Exception("Subregimen " + Codigo + " no existe");
             }
             response.EnsureSuccessStatusCode();
-            var z = await response.Content.ReadAsAsync<Subregimen>();
-            return z;
+            return await response.Content.ReadAsAsync<Subregimen>();
         }
 
         /// <summary>
@@ -100,8 +99,7 @@ namespace Privenex.Zaltano4.DA
                 throw new Exception($"No se encuentra importador {Cuit} del cliente privenex {NroClientePrivenex}");
             }
             response.EnsureSuccessStatusCode();
-            var importador = await response.Content.ReadAsAsync<ImportadorMongo>();
-            return importador;
+            return await response.Content.ReadAsAsync<ImportadorMongo>();
         }
         private async Task<List<ValorCriterio>> GetValoresCriterio()
         {
@@ -109,8 +107,7 @@ namespace Privenex.Zaltano4.DA
 
             var response = await httpClient.GetAsync(url, TimeSpan.FromMinutes(5));
             response.EnsureSuccessStatusCode();
-            var importador = await response.Content.ReadAsAsync<List<ValorCriterio>>();
-            return importador;
+            return await response.Content.ReadAsAsync<List<ValorCriterio>>();
         }
 
         private async Task<List<NcmPase3>> GetNcmPase3()
@@ -119,8 +116,7 @@ namespace Privenex.Zaltano4.DA
 
             var response = await httpClient.GetAsync(url, TimeSpan.FromMinutes(5));
             response.EnsureSuccessStatusCode();
-            var importador = await response.Content.ReadAsAsync<List<NcmPase3>>();
-            return importador;
+            return await response.Content.ReadAsAsync<List<NcmPase3>>();
         }
 
         private async Task<List<JurisdiccionCooperante>> GetJurisdiccionesCooperantes()
@@ -129,8 +125,7 @@ namespace Privenex.Zaltano4.DA
 
             var response = await httpClient.GetAsync(url, TimeSpan.FromMinutes(5));
             response.EnsureSuccessStatusCode();
-            var importador = await response.Content.ReadAsAsync<List<JurisdiccionCooperante>>();
-            return importador;
+            return await response.Content.ReadAsAsync<List<JurisdiccionCooperante>>();
         }
 
         /// <summary>

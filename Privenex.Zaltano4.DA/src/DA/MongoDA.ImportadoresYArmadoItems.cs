@@ -41,8 +41,7 @@ namespace Privenex.Zaltano4.DA
             var response = await httpClient.GetAsync(url, cts.Token);
             response.EnsureSuccessStatusCode();
 
-            var despachantes = await response.Content.ReadAsAsync<List<DespachanteMongo>>(cts.Token);
-            return despachantes;
+            return await response.Content.ReadAsAsync<List<DespachanteMongo>>(cts.Token);
         }
         /// <summary>
         /// Returns (true, null) on success and (false, server text) on a 400. The company is always
@@ -90,8 +89,7 @@ namespace Privenex.Zaltano4.DA
 
             response.EnsureSuccessStatusCode();
 
-            var importador = await response.Content.ReadAsAsync<ImportadorMongo>(cts.Token);
-            return importador;
+            return await response.Content.ReadAsAsync<ImportadorMongo>(cts.Token);
         }
         public async Task<List<ImportadorMongo>> SelectImportadores()
         {
@@ -101,8 +99,7 @@ namespace Privenex.Zaltano4.DA
             var response = await httpClient.GetAsync(url, cts.Token);
             response.EnsureSuccessStatusCode();
 
-            var importadores = await response.Content.ReadAsAsync<List<ImportadorMongo>>(cts.Token);
-            return importadores;
+            return await response.Content.ReadAsAsync<List<ImportadorMongo>>(cts.Token);
         }
         public async Task<PlantillaCalculoImportador> SelectPlantillaImportador(string Id)
         {
@@ -117,8 +114,7 @@ namespace Privenex.Zaltano4.DA
 
             response.EnsureSuccessStatusCode();
 
-            var plantilla = await response.Content.ReadAsAsync<PlantillaCalculoImportador>(cts.Token);
-            return plantilla;
+            return await response.Content.ReadAsAsync<PlantillaCalculoImportador>(cts.Token);
         }
         public async Task<List<PlantillaCalculoImportador>> SelectPlantillasImportador(string CuitImportador)
         {
@@ -131,8 +127,7 @@ namespace Privenex.Zaltano4.DA
             var response = await httpClient.GetAsync(url, cts.Token);
             response.EnsureSuccessStatusCode();
 
-            var plantillas = await response.Content.ReadAsAsync<List<PlantillaCalculoImportador>>(cts.Token);
-            return plantillas;
+            return await response.Content.ReadAsAsync<List<PlantillaCalculoImportador>>(cts.Token);
         }
         public async Task<List<VentajaImportador>> SelectVentajasImportador(string CuitImportador)
         {
@@ -145,8 +140,7 @@ namespace Privenex.Zaltano4.DA
             var response = await httpClient.GetAsync(url, cts.Token);
             response.EnsureSuccessStatusCode();
 
-            var ventajas = await response.Content.ReadAsAsync<List<VentajaImportador>>(cts.Token);
-            return ventajas;
+            return await response.Content.ReadAsAsync<List<VentajaImportador>>(cts.Token);
         }
         /// <summary>
         /// Same contract as InsertDespachante: 400 becomes (false, body), other failures throw.
@@ -208,8 +202,7 @@ namespace Privenex.Zaltano4.DA
             var response = await httpClient.GetAsync(url, cts.Token);
             response.EnsureSuccessStatusCode();
 
-            var caratula = await response.Content.ReadAsAsync<CaratulaCompleta>(cts.Token);
-            return caratula;
+            return await response.Content.ReadAsAsync<CaratulaCompleta>(cts.Token);
         }
         /// <summary>
         /// Delegates to ncmDA and does no logging or HTTP call of its own.
@@ -288,8 +281,7 @@ namespace Privenex.Zaltano4.DA
             var response = await httpClient.GetAsync(url, cts.Token);
             response.EnsureSuccessStatusCode();
 
-            var avisos = await response.Content.ReadAsAsync<IEnumerable<AvisoSubitem>>(cts.Token);
-            return avisos;
+            return await response.Content.ReadAsAsync<IEnumerable<AvisoSubitem>>(cts.Token);
         }
 
         public async Task<IEnumerable<CertificacionSubitem>> GetCertificacionesArmadoItems(string Carpeta)
@@ -302,8 +294,7 @@ namespace Privenex.Zaltano4.DA
             var response = await httpClient.GetAsync(url, cts.Token);
             response.EnsureSuccessStatusCode();
 
-            var certificaciones = await response.Content.ReadAsAsync<IEnumerable<CertificacionSubitem>>(cts.Token);
-            return certificaciones;
+            return await response.Content.ReadAsAsync<IEnumerable<CertificacionSubitem>>(cts.Token);
         }
 
         public async Task<ResultadoArmadoItems> GetArmadoItems(string Carpeta)
@@ -323,8 +314,7 @@ namespace Privenex.Zaltano4.DA
             }
             response.EnsureSuccessStatusCode();
 
-            var resultado = await response.Content.ReadAsAsync<ResultadoArmadoItems>(cts.Token);
-            return resultado;
+            return await response.Content.ReadAsAsync<ResultadoArmadoItems>(cts.Token);
         }
         #endregion Armado Items
         public async Task<(CaratulaZaltano Caratula, IEnumerable<Item> Items, IEnumerable<LiquidacionItem> Liquidacion)>
@@ -464,8 +454,7 @@ namespace Privenex.Zaltano4.DA
             var response = await httpClient.GetAsync(url, cts.Token);
             response.EnsureSuccessStatusCode();
 
-            var cancelaciones = await response.Content.ReadAsAsync<List<CancelacionSubitem>>(cts.Token);
-            return cancelaciones;
+            return await response.Content.ReadAsAsync<List<CancelacionSubitem>>(cts.Token);
         }
         public async Task<CancelacionSubitem> InsertCancelacionSubitem(CancelacionSubitem cancelacionSubitem)
         {
@@ -479,8 +468,7 @@ namespace Privenex.Zaltano4.DA
             var response = await httpClient.PostAsJsonAsync(url, cancelacionSubitem, cts.Token);
             response.EnsureSuccessStatusCode();
 
-            var result = await response.Content.ReadAsAsync<CancelacionSubitem>(cts.Token);
-            return result;
+            return await response.Content.ReadAsAsync<CancelacionSubitem>(cts.Token);
         }
         /// <summary>
         /// Single-id convenience overload. It sends a one-element list through the same request as
@@ -515,8 +503,7 @@ namespace Privenex.Zaltano4.DA
 
             response.EnsureSuccessStatusCode();
 
-            var caratula = await response.Content.ReadAsAsync<ResultadoSelectCaratulaProcesoExcel>(cts.Token);
-            return caratula;
+            return await response.Content.ReadAsAsync<ResultadoSelectCaratulaProcesoExcel>(cts.Token);
         }
 
         public async Task<List<string>> SelectModeloProcesoExcelDisponibles()
@@ -527,8 +514,7 @@ namespace Privenex.Zaltano4.DA
             var response = await httpClient.GetAsync(url, cts.Token);
             response.EnsureSuccessStatusCode();
 
-            var modelos = await response.Content.ReadAsAsync<List<string>>(cts.Token);
-            return modelos;
+            return await response.Content.ReadAsAsync<List<string>>(cts.Token);
         }
         public async Task InsertModeloProcesoExcel(ModeloProcesoExcel modelo)
         {

@@ -467,8 +467,7 @@ namespace Privenex.Zaltano4.DA
             var response = await httpClient.GetAsync(url, cts.Token);
             response.EnsureSuccessStatusCode();
 
-            List<Intervencion> intervenciones = await response.Content.ReadAsAsync<List<Intervencion>>(cts.Token);
-            return intervenciones;
+            return await response.Content.ReadAsAsync<List<Intervencion>>(cts.Token);
         }
         public async Task<(bool, string, Intervencion)> InsertIntervencion(Intervencion intervencion)
         {

@@ -68,8 +68,7 @@ namespace Privenex.Zaltano4.DA
             respuesta.EnsureSuccessStatusCode();
 
 
-            var resultado = await respuesta.Content.ReadAsAsync<List<MapeoPaisCargaMasiva>>(cts.Token);
-			return resultado;
+            return await respuesta.Content.ReadAsAsync<List<MapeoPaisCargaMasiva>>(cts.Token);
         }
         public async Task<List<MapeoUnidadCargaMasiva>> SelectMapeosUnidad(string Valor = "")
         {
@@ -81,8 +80,7 @@ namespace Privenex.Zaltano4.DA
             var respuesta = await httpClient.GetAsync(url, cts.Token);
             respuesta.EnsureSuccessStatusCode();
 
-            var resultado = await respuesta.Content.ReadAsAsync<List<MapeoUnidadCargaMasiva>>(cts.Token);
-            return resultado;
+            return await respuesta.Content.ReadAsAsync<List<MapeoUnidadCargaMasiva>>(cts.Token);
         }
         public async Task<List<MapeoEstadoMercaderiaCargaMasiva>> SelectMapeosEstadoMercaderia(string Valor = "")
         {
@@ -94,8 +92,7 @@ namespace Privenex.Zaltano4.DA
             var respuesta = await httpClient.GetAsync(url, cts.Token);
             respuesta.EnsureSuccessStatusCode();
 
-            var resultado = await respuesta.Content.ReadAsAsync<List<MapeoEstadoMercaderiaCargaMasiva>>(cts.Token);
-            return resultado;
+            return await respuesta.Content.ReadAsAsync<List<MapeoEstadoMercaderiaCargaMasiva>>(cts.Token);
         }
         /// <summary>
         /// Tariff code detail is delegated unchanged to ncmDA.

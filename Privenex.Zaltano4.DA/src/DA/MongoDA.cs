@@ -301,8 +301,7 @@ namespace Privenex.Zaltano4.DA
             var httpResponseMessage = await httpClient.GetAsync(url, cts.Token);
             httpResponseMessage.EnsureSuccessStatusCode();
 
-            var r = await httpResponseMessage.Content.ReadAsAsync<ResultadoEstadoCaratula>(cts.Token);
-            return r;
+            return await httpResponseMessage.Content.ReadAsAsync<ResultadoEstadoCaratula>(cts.Token);
         }
 
         public async Task<string> GetCatalogoSubitems(string Carpeta)
@@ -316,8 +315,7 @@ namespace Privenex.Zaltano4.DA
             var httpResponseMessage = await httpClient.GetAsync(url, cts.Token);
             httpResponseMessage.EnsureSuccessStatusCode();
 
-            var c = await httpResponseMessage.Content.ReadAsStringAsync();
-            return c;
+            return await httpResponseMessage.Content.ReadAsStringAsync();
         }
 
         /// <summary>
@@ -348,8 +346,7 @@ namespace Privenex.Zaltano4.DA
             }
             httpResponseMessage.EnsureSuccessStatusCode();
 
-            var r = await httpResponseMessage.Content.ReadAsAsync<CaratulaZaltano>(cts.Token);
-            return r;
+            return await httpResponseMessage.Content.ReadAsAsync<CaratulaZaltano>(cts.Token);
         }
 
         /// <summary>
@@ -450,8 +447,7 @@ namespace Privenex.Zaltano4.DA
             var httpResponseMessage = await httpClient.GetAsync(url, cts.Token);
             httpResponseMessage.EnsureSuccessStatusCode();
 
-            var r = await httpResponseMessage.Content.ReadAsAsync<List<ResultadoReporteSubitems>>(cts.Token);
-            return r;
+            return await httpResponseMessage.Content.ReadAsAsync<List<ResultadoReporteSubitems>>(cts.Token);
         }
         public async Task<List<ResultadoReporteParaCancelaciones>> SelectReporteParaCancelaciones(string Carpeta)
         {
@@ -463,8 +459,7 @@ namespace Privenex.Zaltano4.DA
             var httpResponseMessage = await httpClient.GetAsync(url, cts.Token);
             httpResponseMessage.EnsureSuccessStatusCode();
 
-            var r = await httpResponseMessage.Content.ReadAsAsync<List<ResultadoReporteParaCancelaciones>>(cts.Token);
-            return r;
+            return await httpResponseMessage.Content.ReadAsAsync<List<ResultadoReporteParaCancelaciones>>(cts.Token);
         }
 
         public async Task<List<ResultadoReporteGravamenesSubitem>> SelectReporteGravamenesSubitemsDeCaratula(string Carpeta)
@@ -477,8 +472,7 @@ namespace Privenex.Zaltano4.DA
             var httpResponseMessage = await httpClient.GetAsync(url, cts.Token);
             httpResponseMessage.EnsureSuccessStatusCode();
 
-            var r = await httpResponseMessage.Content.ReadAsAsync<List<ResultadoReporteGravamenesSubitem>>(cts.Token);
-            return r;
+            return await httpResponseMessage.Content.ReadAsAsync<List<ResultadoReporteGravamenesSubitem>>(cts.Token);
         }
 
         public async Task<List<ResultadoReporteSubitemIntervenciones>> SelectReporteSubitemsCaratulaConIntervenciones(string Carpeta)
@@ -491,8 +485,7 @@ namespace Privenex.Zaltano4.DA
             var httpResponseMessage = await httpClient.GetAsync(url, cts.Token);
             httpResponseMessage.EnsureSuccessStatusCode();
 
-            var r = await httpResponseMessage.Content.ReadAsAsync<List<ResultadoReporteSubitemIntervenciones>>(cts.Token);
-            return r;
+            return await httpResponseMessage.Content.ReadAsAsync<List<ResultadoReporteSubitemIntervenciones>>(cts.Token);
         }
 
         public async Task<List<ResultadoReporteSubitemValorCriterio>> SelectReporteSubitemsCaratulaConValorCriterio(string Carpeta)
@@ -505,8 +498,7 @@ namespace Privenex.Zaltano4.DA
             var httpResponseMessage = await httpClient.GetAsync(url, cts.Token);
             httpResponseMessage.EnsureSuccessStatusCode();
 
-            var r = await httpResponseMessage.Content.ReadAsAsync<List<ResultadoReporteSubitemValorCriterio>>(cts.Token);
-            return r;
+            return await httpResponseMessage.Content.ReadAsAsync<List<ResultadoReporteSubitemValorCriterio>>(cts.Token);
         }
 
         /// <summary>
@@ -522,8 +514,7 @@ namespace Privenex.Zaltano4.DA
             var httpResponseMessage = await httpClient.GetAsync(url, cts.Token);
             httpResponseMessage.EnsureSuccessStatusCode();
 
-            var r = await httpResponseMessage.Content.ReadAsAsync<List<Subitem>>(cts.Token);
-            return r;
+            return await httpResponseMessage.Content.ReadAsAsync<List<Subitem>>(cts.Token);
         }
 
         /// <summary>
@@ -573,8 +564,7 @@ namespace Privenex.Zaltano4.DA
             var httpResponseMessage = await httpClient.GetAsync(url, cts.Token);
             httpResponseMessage.EnsureSuccessStatusCode();
 
-            var r = await httpResponseMessage.Content.ReadAsAsync<List<ResultadoBusquedaSubitem>>();
-            return r;
+            return await httpResponseMessage.Content.ReadAsAsync<List<ResultadoBusquedaSubitem>>();
         }
 
         /// <summary>
@@ -620,8 +610,7 @@ namespace Privenex.Zaltano4.DA
             var httpResponseMessage = await httpClient.GetAsync(url, cts.Token);
             httpResponseMessage.EnsureSuccessStatusCode();
 
-            var r = await httpResponseMessage.Content.ReadAsAsync<Subitem>(cts.Token);
-            return r;
+            return await httpResponseMessage.Content.ReadAsAsync<Subitem>(cts.Token);
         }
 
         /// <summary>
