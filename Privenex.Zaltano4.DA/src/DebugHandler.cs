@@ -29,7 +29,7 @@ namespace Privenex.Zaltano4
             var response = await base.SendAsync(request, cancellationToken);
             // The body is read after the inner handler returns, so the caller receives the same
             // response object.
-            var lol = await response.Content.ReadAsStringAsync();
+            var contenidoRespuesta = await response.Content.ReadAsStringAsync();
             return response;
         }
     }

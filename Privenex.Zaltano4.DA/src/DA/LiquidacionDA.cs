@@ -141,13 +141,13 @@ namespace Privenex.Zaltano4.DA
             if (monedaDOL == "DOL") tipoCambio = 1;
             // Max over an empty subitem list throws, so every item reaching here needs at least
             // one subitem.
-            var z = subitemsLista.Max(item => item.PrecioUnitario * tipoCambio);
+            var precioUnitarioMaximo = subitemsLista.Max(item => item.PrecioUnitario * tipoCambio);
             switch (CodOBS)
             {
-                case 1: if (z >= 050) aplicaImpuestoPaisTabla = "APLICA"; break;
-                case 2: if (z >= 500) aplicaImpuestoPaisTabla = "APLICA"; break;
-                case 3: if (z >= 25000) aplicaImpuestoPaisTabla = "APLICA"; break;
-                case 5: if (z >= 06000) aplicaImpuestoPaisTabla = "APLICA"; break;
+                case 1: if (precioUnitarioMaximo >= 050) aplicaImpuestoPaisTabla = "APLICA"; break;
+                case 2: if (precioUnitarioMaximo >= 500) aplicaImpuestoPaisTabla = "APLICA"; break;
+                case 3: if (precioUnitarioMaximo >= 25000) aplicaImpuestoPaisTabla = "APLICA"; break;
+                case 5: if (precioUnitarioMaximo >= 06000) aplicaImpuestoPaisTabla = "APLICA"; break;
                 default: break;
             }
             return aplicaImpuestoPaisTabla;

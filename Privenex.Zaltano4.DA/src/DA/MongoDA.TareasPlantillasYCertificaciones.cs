@@ -150,8 +150,8 @@ namespace Privenex.Zaltano4.DA
                 NroClientePrivenex = nroClientePrivenex,
                 Id = Id,
             };
-            var soRe = await httpClient.PostAsJsonAsync(url, modeloDelete, cts.Token);
-            soRe.EnsureSuccessStatusCode();
+            var response = await httpClient.PostAsJsonAsync(url, modeloDelete, cts.Token);
+            response.EnsureSuccessStatusCode();
         }
         #endregion
 
@@ -197,9 +197,9 @@ namespace Privenex.Zaltano4.DA
             }
 
             response.EnsureSuccessStatusCode();
-            var tarea2 = await response.Content.ReadAsAsync<Tarea>();
+            var tareaInsertada = await response.Content.ReadAsAsync<Tarea>();
 
-            return (true, null, tarea2);
+            return (true, null, tareaInsertada);
         }
 
         public async Task DeleteTarea(string Id)
@@ -211,8 +211,8 @@ namespace Privenex.Zaltano4.DA
             {
                 Id = Id,
             };
-            var soRe = await httpClient.PostAsJsonAsync(url, modeloDelete, cts.Token);
-            soRe.EnsureSuccessStatusCode();
+            var response = await httpClient.PostAsJsonAsync(url, modeloDelete, cts.Token);
+            response.EnsureSuccessStatusCode();
         }
         #endregion
 
@@ -259,9 +259,9 @@ namespace Privenex.Zaltano4.DA
             }
 
             response.EnsureSuccessStatusCode();
-            var tarea2 = await response.Content.ReadAsAsync<TareaCaratula>();
+            var tareaInsertada = await response.Content.ReadAsAsync<TareaCaratula>();
 
-            return (true, null, tarea2);
+            return (true, null, tareaInsertada);
         }
 
         public async Task DeleteTareaCaratula(string Id)
@@ -273,8 +273,8 @@ namespace Privenex.Zaltano4.DA
             {
                 Id = Id,
             };
-            var soRe = await httpClient.PostAsJsonAsync(url, modeloDelete, cts.Token);
-            soRe.EnsureSuccessStatusCode();
+            var response = await httpClient.PostAsJsonAsync(url, modeloDelete, cts.Token);
+            response.EnsureSuccessStatusCode();
         }
 
         /// <summary>
@@ -362,8 +362,8 @@ namespace Privenex.Zaltano4.DA
                 EmpresaId = empresaActual,
                 Nombre = Nombre,
             };
-            var soRe = await httpClient.PostAsJsonAsync(url, ModeloPlantillaCaratula, cts.Token);
-            soRe.EnsureSuccessStatusCode();
+            var response = await httpClient.PostAsJsonAsync(url, ModeloPlantillaCaratula, cts.Token);
+            response.EnsureSuccessStatusCode();
         }
 
         /// <summary>
@@ -465,8 +465,8 @@ namespace Privenex.Zaltano4.DA
             {
                 Id = Id,
             };
-            var soRe = await httpClient.PostAsJsonAsync(url, modeloDelete, cts.Token);
-            soRe.EnsureSuccessStatusCode();
+            var response = await httpClient.PostAsJsonAsync(url, modeloDelete, cts.Token);
+            response.EnsureSuccessStatusCode();
         }
         #endregion
 
@@ -523,8 +523,8 @@ namespace Privenex.Zaltano4.DA
             {
                 Id = Id,
             };
-            var soRe = await httpClient.PostAsJsonAsync(url, modeloDelete, cts.Token);
-            soRe.EnsureSuccessStatusCode();
+            var response = await httpClient.PostAsJsonAsync(url, modeloDelete, cts.Token);
+            response.EnsureSuccessStatusCode();
         }
         #endregion
 
@@ -634,8 +634,8 @@ namespace Privenex.Zaltano4.DA
                 Carpeta = Carpeta,
                 GoogleDriveId = Id,
             };
-            var soRe = await httpClient.PostAsJsonAsync(url, archivoAdjuntoCaratula, cts.Token);
-            soRe.EnsureSuccessStatusCode();
+            var response = await httpClient.PostAsJsonAsync(url, archivoAdjuntoCaratula, cts.Token);
+            response.EnsureSuccessStatusCode();
         }
         #endregion
 
@@ -683,8 +683,8 @@ namespace Privenex.Zaltano4.DA
             {
                 Id = Id,
             };
-            var soRe = await httpClient.PostAsJsonAsync(url, modeloDelete, cts.Token);
-            soRe.EnsureSuccessStatusCode();
+            var response = await httpClient.PostAsJsonAsync(url, modeloDelete, cts.Token);
+            response.EnsureSuccessStatusCode();
         }
         #endregion
     }
