@@ -184,8 +184,8 @@ namespace Privenex.Zaltano4.DA
 
             httpRespMsg.EnsureSuccessStatusCode();
 
-            var ca = await httpRespMsg.Content.ReadAsAsync<CaratulaZaltano>(cts.Token);
-            return (true, null, ca);
+            var caratula = await httpRespMsg.Content.ReadAsAsync<CaratulaZaltano>(cts.Token);
+            return (true, null, caratula);
         }
 
         /// <summary>
@@ -210,8 +210,8 @@ namespace Privenex.Zaltano4.DA
 
             httpRespMsg.EnsureSuccessStatusCode();
 
-            var ca = await httpRespMsg.Content.ReadAsAsync<CaratulaZaltano>(cts.Token);
-            return (true, null, ca);
+            var caratula = await httpRespMsg.Content.ReadAsAsync<CaratulaZaltano>(cts.Token);
+            return (true, null, caratula);
         }
 
         /// <summary>
