@@ -443,11 +443,11 @@ namespace Privenex.Zaltano4.Forms
         {
             // Only the item "S" enables the invoice grid and its buttons; any other choice, or no
             // selection, disables them.
-            var ps = cboPresenciaFacturas.SelectedItem?.ToString() == "S";
-            gridControlFacturas.Enabled = ps;
-            btnAgregarFactura.Enabled = ps;
-            btnModificarFactura.Enabled = ps;
-            btnEliminarFactura.Enabled = ps;
+            var presenciaFacturas = cboPresenciaFacturas.SelectedItem?.ToString() == "S";
+            gridControlFacturas.Enabled = presenciaFacturas;
+            btnAgregarFactura.Enabled = presenciaFacturas;
+            btnModificarFactura.Enabled = presenciaFacturas;
+            btnEliminarFactura.Enabled = presenciaFacturas;
 
             // Any change of this combo marks the form dirty, including changes made while the form
             // is being loaded.

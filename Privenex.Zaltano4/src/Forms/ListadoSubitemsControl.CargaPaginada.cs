@@ -136,13 +136,13 @@ namespace Privenex.Zaltano4.Forms
 		{
 			// The delete runs only when the edit lock for this file is obtained; otherwise the
 			// user is told another user holds it.
-			var v = await FindForm().EjecutarConProgressDialog("Obteniendo acceso...", Program.GetMongoDA().ObtenerLock(TipoLock.SeEditaSubitem, subitem.Carpeta));
+			var lockeado = await FindForm().EjecutarConProgressDialog("Obteniendo acceso...", Program.GetMongoDA().ObtenerLock(TipoLock.SeEditaSubitem, subitem.Carpeta));
 
-			if (v)
+			if (lockeado)
 			{
-				var r = await FindForm().EjecutarConProgressDialog("Eliminando subitem...", Program.GetMongoDA().DeleteSubitem(Carpeta, subitem.Id));
+				var resultado = await FindForm().EjecutarConProgressDialog("Eliminando subitem...", Program.GetMongoDA().DeleteSubitem(Carpeta, subitem.Id));
 
-				if (r.Item1)
+				if (resultado.Item1)
 				{
 					// If the deleted item was open in the detail form, the form is reset to a
 					// blank new item.
@@ -159,7 +159,7 @@ namespace Privenex.Zaltano4.Forms
 				}
 				else
 				{
-					MessageBox.Show(r.Item2, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(resultado.Item2, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 			}
 			else
