@@ -31,7 +31,7 @@ namespace Privenex.Zaltano4
             checkSobreescribir = new System.Windows.Forms.CheckBox();
             botonCancelar = new System.Windows.Forms.Button();
             botonOK = new System.Windows.Forms.Button();
-            textBox1 = new System.Windows.Forms.TextBox();
+            txtValor = new System.Windows.Forms.TextBox();
             messageText = new System.Windows.Forms.Label();
             errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
             panel1.SuspendLayout();
@@ -43,7 +43,7 @@ namespace Privenex.Zaltano4
             panel1.Controls.Add(checkSobreescribir);
             panel1.Controls.Add(botonCancelar);
             panel1.Controls.Add(botonOK);
-            panel1.Controls.Add(textBox1);
+            panel1.Controls.Add(txtValor);
             panel1.Controls.Add(messageText);
             panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             panel1.Location = new System.Drawing.Point(0, 0);
@@ -86,14 +86,14 @@ namespace Privenex.Zaltano4
             botonOK.UseVisualStyleBackColor = true;
             botonOK.Click += new System.EventHandler(botonOK_Click);
             // 
-            // textBox1
+            // txtValor
             // 
-            textBox1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            textBox1.Location = new System.Drawing.Point(31, 24);
-            textBox1.MaxLength = 50;
-            textBox1.Name = "textBox1";
-            textBox1.Size = new System.Drawing.Size(332, 20);
-            textBox1.TabIndex = 1;
+            txtValor.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            txtValor.Location = new System.Drawing.Point(31, 24);
+            txtValor.MaxLength = 50;
+            txtValor.Name = "txtValor";
+            txtValor.Size = new System.Drawing.Size(332, 20);
+            txtValor.TabIndex = 1;
             // 
             // messageText
             // 
@@ -135,7 +135,7 @@ namespace Privenex.Zaltano4
         #endregion
 
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.TextBox txtValor;
         private System.Windows.Forms.Button botonOK;
         private System.Windows.Forms.Panel panel1;
         private Button botonCancelar;
@@ -148,7 +148,7 @@ namespace Privenex.Zaltano4
             InitializeComponent();
             Text = titulo;
             messageText.Text = textoMensaje;
-            textBox1.Validating += ValidacionTextBox;
+            txtValor.Validating += ValidacionTextBox;
             botonOK.Click += botonOK_Click;
             this.soloDigitos = soloDigitos;
 
@@ -160,8 +160,8 @@ namespace Privenex.Zaltano4
                 valorDefecto = valorDefecto?.Substring(0, 20);
             }
 
-            textBox1.Text = valorDefecto;
-            textBox1.MaxLength = 20;
+            txtValor.Text = valorDefecto;
+            txtValor.MaxLength = 20;
             checkSobreescribir.Visible = habilitarSobreescribir;
         }
 
@@ -179,7 +179,7 @@ namespace Privenex.Zaltano4
 
                 // Set even on Cancel, so callers must check the result. Digits-only input is
                 // left-padded to six: "42" gives "000042", and an empty box gives "000000".
-                cadenaIngresada = soloDigitos ? inputBox.textBox1.Text.Trim().PadLeft(6, '0') : inputBox.textBox1.Text.Trim();
+                cadenaIngresada = soloDigitos ? inputBox.txtValor.Text.Trim().PadLeft(6, '0') : inputBox.txtValor.Text.Trim();
                 return res;
             }
 
@@ -192,7 +192,7 @@ namespace Privenex.Zaltano4
                 var res = inputBox.ShowDialog(formPadre);
                 inputBox.ParentForm?.Activate();
 
-                cadenaIngresada = soloDigitos ? inputBox.textBox1.Text.Trim().PadLeft(6, '0') : inputBox.textBox1.Text.Trim();
+                cadenaIngresada = soloDigitos ? inputBox.txtValor.Text.Trim().PadLeft(6, '0') : inputBox.txtValor.Text.Trim();
 
                 // Reported whatever the dialog result.
                 sobreescribir = inputBox.checkSobreescribir.Checked;
@@ -207,27 +207,27 @@ namespace Privenex.Zaltano4
         /// </summary>
         private void ValidacionTextBox(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (textBox1.Text.Contains('(') || textBox1.Text.Contains(')') || textBox1.Text.Contains('-'))
+            if (txtValor.Text.Contains('(') || txtValor.Text.Contains(')') || txtValor.Text.Contains('-'))
             {
-                errorProvider1.SetError(textBox1, "No se pueden ingresar parentesis o guiones");
+                errorProvider1.SetError(txtValor, "No se pueden ingresar parentesis o guiones");
                 e.Cancel = true;
                 return;
             }
-            if (soloDigitos && !textBox1.Text.All(char.IsDigit))
+            if (soloDigitos && !txtValor.Text.All(char.IsDigit))
             {
-                errorProvider1.SetError(textBox1, "Sólo se permiten ingresar números enteros");
+                errorProvider1.SetError(txtValor, "Sólo se permiten ingresar números enteros");
                 e.Cancel = true;
                 return;
             }
-            if (string.IsNullOrWhiteSpace(textBox1.Text))
+            if (string.IsNullOrWhiteSpace(txtValor.Text))
             {
-                errorProvider1.SetError(textBox1, "Debe ingresar un valor");
+                errorProvider1.SetError(txtValor, "Debe ingresar un valor");
                 e.Cancel = true;
                 return;
             }
-            if (textBox1.Text.Trim().Length > 20)
+            if (txtValor.Text.Trim().Length > 20)
             {
-                errorProvider1.SetError(textBox1, "No se pueden ingresar más de 20 caracteres");
+                errorProvider1.SetError(txtValor, "No se pueden ingresar más de 20 caracteres");
                 e.Cancel = true;
                 return;
             }

@@ -17,7 +17,7 @@ namespace Privenex.Zaltano4
 		{
 			this.components = new System.ComponentModel.Container();
 			this.progressBar1 = new System.Windows.Forms.ProgressBar();
-			this.label1 = new System.Windows.Forms.Label();
+			this.lblTexto = new System.Windows.Forms.Label();
 			this.btnCancelar = new System.Windows.Forms.Button();
 			this.lblCantidadProcesados = new System.Windows.Forms.Label();
 			this.lblTiempoTotal = new System.Windows.Forms.Label();
@@ -33,15 +33,15 @@ namespace Privenex.Zaltano4
 			this.progressBar1.Size = new System.Drawing.Size(268, 23);
 			this.progressBar1.TabIndex = 0;
 			// 
-			// label1
+			// lblTexto
 			// 
-			this.label1.AutoSize = true;
-			this.label1.Location = new System.Drawing.Point(13, 13);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(49, 13);
-			this.label1.TabIndex = 1;
-			this.label1.Text = "Espere...";
-			this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblTexto.AutoSize = true;
+			this.lblTexto.Location = new System.Drawing.Point(13, 13);
+			this.lblTexto.Name = "lblTexto";
+			this.lblTexto.Size = new System.Drawing.Size(49, 13);
+			this.lblTexto.TabIndex = 1;
+			this.lblTexto.Text = "Espere...";
+			this.lblTexto.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// btnCancelar
 			// 
@@ -86,7 +86,7 @@ namespace Privenex.Zaltano4
 			this.Controls.Add(this.lblTiempoTotal);
 			this.Controls.Add(this.lblCantidadProcesados);
 			this.Controls.Add(this.btnCancelar);
-			this.Controls.Add(this.label1);
+			this.Controls.Add(this.lblTexto);
 			this.Controls.Add(this.progressBar1);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
@@ -101,7 +101,7 @@ namespace Privenex.Zaltano4
 		}
 
 		private System.Windows.Forms.ProgressBar progressBar1;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label lblTexto;
 		private System.Windows.Forms.Button btnCancelar;
 		private System.Windows.Forms.Label lblCantidadProcesados;
 		private System.Windows.Forms.Label lblTiempoTotal;

@@ -10,7 +10,7 @@ namespace Privenex.Zaltano4
 		public ProgressDialogCargaMasiva()
 		{
 			InitializeComponent();
-			label1.Text = "Espere...";
+			lblTexto.Text = "Espere...";
 			lblTiempoTotal.Text = tiempo.ToString("g");
 		}
 		/// <summary>
@@ -20,7 +20,7 @@ namespace Privenex.Zaltano4
 		public ProgressDialogCargaMasiva(string texto, FormStartPosition posicion = FormStartPosition.CenterScreen)
 		{
 			InitializeComponent();
-			label1.Text = texto;
+			lblTexto.Text = texto;
 			StartPosition = posicion;
 			lblTiempoTotal.Text = tiempo.ToString("g");
 		}
@@ -28,10 +28,10 @@ namespace Privenex.Zaltano4
 
 		public void SetTexto(string texto)
 		{
-			if (label1.InvokeRequired)
-				label1.BeginInvoke((Action)(() => { label1.Text = texto; }));
+			if (lblTexto.InvokeRequired)
+				lblTexto.BeginInvoke((Action)(() => { lblTexto.Text = texto; }));
 			else
-				label1.Text = texto;
+				lblTexto.Text = texto;
 		}
 		/// <summary>
 		/// These methods can be called from any thread; work on another thread is queued to the UI

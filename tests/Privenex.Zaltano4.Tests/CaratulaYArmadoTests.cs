@@ -241,12 +241,12 @@ namespace Privenex.Zaltano4.Tests
             Escribir(subitemForm, ("txtNcm", "84713012000"));
             guardado = Ui(() => subitemForm.GuardarSubitem(false));
             var marca = Ventana("InputBoxSufijos");
-            Ui(() => { marca.Controls.Find("textBox1", true).Single().Text = "LENOVO"; ((Button)marca.AcceptButton).PerformClick(); });
+            Ui(() => { marca.Controls.Find("txtValor", true).Single().Text = "LENOVO"; ((Button)marca.AcceptButton).PerformClick(); });
             var modelo = Esperar(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is InputBoxSufijos && f != marca && f.Visible), "el sufijo AB");
             Assert.Equal("AB: MODELO", Ui(() => modelo.Controls.Find("messageText", true).Single().Text));
             // Vacío se rechaza y el pedido sigue abierto con su valor.
-            var valorModelo = Ui(() => { var texto = modelo.Controls.Find("textBox1", true).Single(); var valor = texto.Text; texto.Text = ""; ((Button)modelo.AcceptButton).PerformClick(); return valor; });
-            Ui(() => modelo.Controls.Find("textBox1", true).Single().Text = valorModelo);
+            var valorModelo = Ui(() => { var texto = modelo.Controls.Find("txtValor", true).Single(); var valor = texto.Text; texto.Text = ""; ((Button)modelo.AcceptButton).PerformClick(); return valor; });
+            Ui(() => modelo.Controls.Find("txtValor", true).Single().Text = valorModelo);
             Ui(() => ((Button)modelo.AcceptButton).PerformClick());
             var lista = Ventana("ListBoxSufijos");
             Ui(() => { lista.Controls.OfType<ListBox>().Single().SelectedIndex = 1; ((Button)lista.AcceptButton).PerformClick(); });
