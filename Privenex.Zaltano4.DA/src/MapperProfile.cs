@@ -24,12 +24,12 @@ namespace Privenex.Zaltano4
     }
 
     // Profile para mapear objetos de armado items a entidades
-    internal class MapperProfile2 : Profile
+    internal class MapperProfileAEntidades : Profile
     {
         /// <summary>
         /// Maps grouping results back to entities, the reverse direction of MapperProfile.
         /// </summary>
-        public MapperProfile2()
+        public MapperProfileAEntidades()
         {
             CreateMap<ArmadoItems.Item, Entidades.Item>();
             CreateMap<ArmadoItems.SubitemAgrupado, Entidades.SubitemAgrupado>();

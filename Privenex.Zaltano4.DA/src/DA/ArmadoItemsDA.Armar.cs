@@ -1120,7 +1120,7 @@ namespace Privenex.Zaltano4.DA
                 var resultadoCancelaciones = new List<Privenex.Zaltano4.Entidades.CancelacionItem>();
 #endif
 
-                var itemsDA0 = mapper2.Map<List<Privenex.Zaltano4.Entidades.Item>>(resultadoItems);
+                var itemsDA0 = mapperAEntidades.Map<List<Privenex.Zaltano4.Entidades.Item>>(resultadoItems);
                 // Item 0 carries the caratula-level values: the standard and royalty flags, the
                 // adjustments, and the forced origin country and goods state. It is numbered 0 so
                 // it never clashes with real items.
@@ -1242,7 +1242,7 @@ namespace Privenex.Zaltano4.DA
 
                 var valoresCriterio = await GetValoresCriterio();
 
-                List<Privenex.Zaltano4.Entidades.SubitemAgrupado> subitemsAgrupadosDA = mapper2.Map<List<Privenex.Zaltano4.Entidades.SubitemAgrupado>>(resultadoMapeos);
+                List<Privenex.Zaltano4.Entidades.SubitemAgrupado> subitemsAgrupadosDA = mapperAEntidades.Map<List<Privenex.Zaltano4.Entidades.SubitemAgrupado>>(resultadoMapeos);
                 foreach (var subitemAgrupado in subitemsAgrupadosDA)
                 {
                     subitemAgrupado.CaratulaId = caratulaCompleta.Caratula.Id;

@@ -49,7 +49,7 @@ namespace Privenex.Zaltano4.DA
         /// Mappers are built once per type from their profiles and shared by all instances.
         /// </summary>
         private static readonly IMapper mapper = new MapperConfiguration(cfg => cfg.AddProfile<MapperProfile>()).CreateMapper();
-        private static readonly IMapper mapper2 = new MapperConfiguration(cfg => cfg.AddProfile<MapperProfile2>()).CreateMapper();
+        private static readonly IMapper mapperAEntidades = new MapperConfiguration(cfg => cfg.AddProfile<MapperProfileAEntidades>()).CreateMapper();
 
         /// <summary>
         /// Points |DataDirectory| in connection strings at the entry assembly's folder.
