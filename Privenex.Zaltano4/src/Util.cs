@@ -25,7 +25,7 @@ namespace Privenex.Zaltano4
             }
 
             int i = 0;
-            decimal dValue = (decimal)value;
+            decimal dValue = value;
             while (Math.Round(dValue, decimalPlaces) >= 1024)
             {
                 dValue /= 1024;

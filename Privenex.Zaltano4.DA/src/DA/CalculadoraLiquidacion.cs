@@ -180,7 +180,7 @@ namespace Privenex.Zaltano4.DA
                 var pctReduccionGanancias = subregimen.Temporal ? importador.PorcentajeReduccionGananciasTemporal : importador.PorcentajeReduccionGanancias;
                 // The rate depends on the subregime code prefix: IC/IG uses the income-tax option
                 // (6% by default), TR uses 11%, and anything else uses 0.
-                var porcentaje = (decimal)(subregimen.Codigo.StartsWith("IC") || subregimen.Codigo.StartsWith("IG") ?
+                var porcentaje = (subregimen.Codigo.StartsWith("IC") || subregimen.Codigo.StartsWith("IG") ?
                         (opcionesGanancias == "COMERC" ? 6m :
                          opcionesGanancias == "USOPAR" ? 11m :
                          opcionesGanancias == "BDEUSO" ? 0m :
