@@ -62,9 +62,9 @@ namespace Privenex.Zaltano4.DA
             }
 
             response.EnsureSuccessStatusCode();
-            var plan = await response.Content.ReadAsAsync<EstadoArticuloCatalogo>();
+            var estadoInsertado = await response.Content.ReadAsAsync<EstadoArticuloCatalogo>();
 
-            return (true, null, plan);
+            return (true, null, estadoInsertado);
         }
 
         /// <summary>
@@ -131,9 +131,9 @@ namespace Privenex.Zaltano4.DA
             }
 
             response.EnsureSuccessStatusCode();
-            var plan = await response.Content.ReadAsAsync<TipoReferenciaCaratula>();
+            var tipoInsertado = await response.Content.ReadAsAsync<TipoReferenciaCaratula>();
 
-            return (true, null, plan);
+            return (true, null, tipoInsertado);
         }
 
         /// <summary>
@@ -507,9 +507,9 @@ namespace Privenex.Zaltano4.DA
             }
 
             response.EnsureSuccessStatusCode();
-            var plan = await response.Content.ReadAsAsync<Certificacion>();
+            var certificacionInsertada = await response.Content.ReadAsAsync<Certificacion>();
 
-            return (true, null, plan);
+            return (true, null, certificacionInsertada);
 
 
         }
