@@ -49,8 +49,7 @@ namespace Privenex.Zaltano4.DA
                 throw new Exception("Subregimen " + Codigo + " no existe");
             }
             response.EnsureSuccessStatusCode();
-            var z = await response.Content.ReadAsAsync<Subregimen>();
-            return z;
+            return await response.Content.ReadAsAsync<Subregimen>();
         }
 
         /// <summary>
@@ -100,8 +99,7 @@ namespace Privenex.Zaltano4.DA
                 throw new Exception($"No se encuentra importador {Cuit} del cliente privenex {NroClientePrivenex}");
             }
             response.EnsureSuccessStatusCode();
-            var importador = await response.Content.ReadAsAsync<ImportadorMongo>();
-            return importador;
+            return await response.Content.ReadAsAsync<ImportadorMongo>();
         }
         private async Task<List<ValorCriterio>> GetValoresCriterio()
         {
@@ -109,8 +107,7 @@ namespace Privenex.Zaltano4.DA
 
             var response = await httpClient.GetAsync(url, TimeSpan.FromMinutes(5));
             response.EnsureSuccessStatusCode();
-            var importador = await response.Content.ReadAsAsync<List<ValorCriterio>>();
-            return importador;
+            return await response.Content.ReadAsAsync<List<ValorCriterio>>();
         }
 
         private async Task<List<NcmPase3>> GetNcmPase3()
@@ -119,8 +116,7 @@ namespace Privenex.Zaltano4.DA
 
             var response = await httpClient.GetAsync(url, TimeSpan.FromMinutes(5));
             response.EnsureSuccessStatusCode();
-            var importador = await response.Content.ReadAsAsync<List<NcmPase3>>();
-            return importador;
+            return await response.Content.ReadAsAsync<List<NcmPase3>>();
         }
 
         private async Task<List<JurisdiccionCooperante>> GetJurisdiccionesCooperantes()
@@ -129,8 +125,7 @@ namespace Privenex.Zaltano4.DA
 
             var response = await httpClient.GetAsync(url, TimeSpan.FromMinutes(5));
             response.EnsureSuccessStatusCode();
-            var importador = await response.Content.ReadAsAsync<List<JurisdiccionCooperante>>();
-            return importador;
+            return await response.Content.ReadAsAsync<List<JurisdiccionCooperante>>();
         }
 
         /// <summary>
@@ -146,13 +141,13 @@ namespace Privenex.Zaltano4.DA
             if (monedaDOL == "DOL") tipoCambio = 1;
             // Max over an empty subitem list throws, so every item reaching here needs at least
             // one subitem.
-            var z = subitemsLista.Max(item => item.PrecioUnitario * tipoCambio);
+            var precioUnitarioMaximo = subitemsLista.Max(item => item.PrecioUnitario * tipoCambio);
             switch (CodOBS)
             {
-                case 1: if (z >= 050) aplicaImpuestoPaisTabla = "APLICA"; break;
-                case 2: if (z >= 500) aplicaImpuestoPaisTabla = "APLICA"; break;
-                case 3: if (z >= 25000) aplicaImpuestoPaisTabla = "APLICA"; break;
-                case 5: if (z >= 06000) aplicaImpuestoPaisTabla = "APLICA"; break;
+                case 1: if (precioUnitarioMaximo >= 050) aplicaImpuestoPaisTabla = "APLICA"; break;
+                case 2: if (precioUnitarioMaximo >= 500) aplicaImpuestoPaisTabla = "APLICA"; break;
+                case 3: if (precioUnitarioMaximo >= 25000) aplicaImpuestoPaisTabla = "APLICA"; break;
+                case 5: if (precioUnitarioMaximo >= 06000) aplicaImpuestoPaisTabla = "APLICA"; break;
                 default: break;
             }
             return aplicaImpuestoPaisTabla;
