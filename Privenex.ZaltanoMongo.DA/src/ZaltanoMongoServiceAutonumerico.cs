@@ -1,5 +1,5 @@
 // Parte de ZaltanoMongoService que faltaba en el primer commit: el contador de packing list que usa
-// GenerarNumeroPackingList (ZaltanoMongoService.20.cs).
+// GenerarNumeroPackingList (ZaltanoMongoService.ContadoresAutonumericos.cs).
 using Privenex.ZaltanoMongo.DA.Models;
 using MongoDB.Driver;
 using System.Threading;
