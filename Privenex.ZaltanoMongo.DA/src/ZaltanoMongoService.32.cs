@@ -1,6 +1,0 @@
-namespace Privenex.ZaltanoMongo.DA
-{
-    public partial class ZaltanoMongoService
-    {
-    }
-}
