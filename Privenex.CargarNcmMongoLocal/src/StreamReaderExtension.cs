@@ -1,4 +1,4 @@
-// Extension que faltaba en el primer commit: lectura de campos de ancho fijo que usa ArchivoTarifar
+// Extension: lectura de campos de ancho fijo que usa ArchivoTarifar
 // (tarifario de NCM y archivo de sufijos).
 using System.IO;
 using System.Threading.Tasks;

@@ -1,4 +1,4 @@
-// Mapeo de AutoMapper que faltaba en el primer commit: ZaltanoMongoService.UpdateCaratula copia el pedido
+// Mapeo de AutoMapper: ZaltanoMongoService.UpdateCaratula copia el pedido
 // sobre la caratula guardada con IMapper.Map<UpdateCaratulaModel, CaratulaZaltano>(modelo, caratula).
 // El host registra este perfil al crear el IMapper que recibe ZaltanoMongoService.
 using AutoMapper;

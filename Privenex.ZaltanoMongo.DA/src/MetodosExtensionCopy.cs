@@ -1,4 +1,4 @@
-// Parte de MetodosExtension que faltaba en el primer commit: la copia profunda que usan los servicios
+// Parte de MetodosExtension: la copia profunda que usan los servicios
 // (CopiarCaratula, CopiarNcm, copias de articulos, subitems, cancelaciones y sufijos).
 using MongoDB.Bson;
 using MongoDB.Bson.Serialization;

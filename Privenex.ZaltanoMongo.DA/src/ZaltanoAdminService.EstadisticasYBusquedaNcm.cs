@@ -99,7 +99,7 @@ namespace Privenex.ZaltanoMongo.DA
         /// <param name="Año"></param>
         /// <param name="Mes"></param>
         /// <returns></returns>
-        async Task RegenerarEstadisticasMes(int Año, int Mes) // ElaborarStockMetricas: estadisticas del mes (estaba cortado en ZaltanoAdminService.8.cs)
+        async Task RegenerarEstadisticasMes(int Año, int Mes) // ElaborarStockMetricas: estadisticas del mes
         {
             EstadisticasInforme estadisticas = new EstadisticasInforme();
             estadisticas.Año = Año;

@@ -246,7 +246,7 @@ namespace Privenex.ZaltanoMongo.DA
 
                     await deleteAllOfNewDocuments();
 #endif
-                    // Cuerpo de la migracion (estaba cortado en ZaltanoAdminService.6.cs): escribe cada coleccion en esta sesion y hace commit.
+                    // Cuerpo de la migracion: escribe cada coleccion en esta sesion y hace commit.
         async Task MigrarCaratulas(IClientSessionHandle session)
         {
             if (caratulas?.Any() == true)

@@ -1,4 +1,4 @@
-// Parte de ZaltanoMongoService que faltaba en el primer commit: el contador de packing list que usa
+// Parte de ZaltanoMongoService: el contador de packing list que usa
 // GenerarNumeroPackingList (ZaltanoMongoService.ContadoresAutonumericos.cs).
 using Privenex.ZaltanoMongo.DA.Models;
 using MongoDB.Driver;

@@ -1,4 +1,4 @@
-// Parte de ZaltanoMongoService que faltaba en el primer commit: validacion de posiciones NCM que
+// Parte de ZaltanoMongoService: validacion de posiciones NCM que
 // usan las altas de subitems, los reemplazos de NCM, los reportes y ZaltanoAdminService.CopiarNcm.
 using Privenex.ZaltanoMongo.DA.Models;
 using MongoDB.Driver;
