@@ -325,7 +325,7 @@ namespace Privenex.ZaltanoMongo.DA
 
                     // Looks up an existing statistics record for the same year and month. When
                     // none exists, FirstOrDefaultAsync yields null.
-                    var ee =  await estadisticasDb.Find(x=>x.Año==Año && x.Mes==Mes).FirstOrDefaultAsync();
+                    var estadisticasExistentes =  await estadisticasDb.Find(x=>x.Año==Año && x.Mes==Mes).FirstOrDefaultAsync();
                 }
             }
 

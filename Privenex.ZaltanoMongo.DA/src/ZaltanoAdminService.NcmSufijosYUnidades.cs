@@ -231,9 +231,7 @@ namespace Privenex.ZaltanoMongo.DA
                     if (ncm.Substring(0, 14).Replace(".", "").Any(c => !Char.IsDigit(c)))
                         return (false, null);
 
-                    string ncmCompleto15 = ncm;
-
-                    var detalle15 = await GetDetalleNcm(ncmCompleto15, cancellation);
+                    var detalle15 = await GetDetalleNcm(ncm, cancellation);
 
                     if (detalle15 == null)
                         return (false, null);

@@ -34,11 +34,11 @@ namespace Privenex.ZaltanoMongo.DA
 
 				// The current list is copied before it is deleted; if it is empty, the prior list
 				// stays empty.
-				var temp = await lnas.Find(session, f => true).ToListAsync(cancellationToken: cancellation);
-				if (temp.Any ()) {
+				var lnasActuales = await lnas.Find(session, f => true).ToListAsync(cancellationToken: cancellation);
+				if (lnasActuales.Any ()) {
 					// This insert passes the session, so it runs inside the transaction
 					// and is undone if a later step fails.
-					await lnasAnteriores.InsertManyAsync (session, temp, cancellationToken: cancellation);
+					await lnasAnteriores.InsertManyAsync (session, lnasActuales, cancellationToken: cancellation);
 				}
 
 				resultado = await lnas.DeleteManyAsync (session, _ => true, cancellationToken: cancellation);

@@ -126,8 +126,8 @@ namespace Privenex.ZaltanoMongo.DA
                 var caratula = await caratulas.Find(session, c => c.EmpresaId == opcionesArmadoItems.EmpresaId && c.Carpeta == opcionesArmadoItems.Carpeta).FirstOrDefaultAsync(CancelToken);
                 if (caratula == null) { return (false, "La caratula no existe"); }
 
-                var suball = await db.GetCollectionClientePrivenex<Subitem>(NroClientePrivenex);
-                var subitems = await suball.Find(session, s => s.EmpresaId == opcionesArmadoItems.EmpresaId && s.Carpeta == opcionesArmadoItems.Carpeta).ToListAsync(CancelToken);
+                var subitemsDb = await db.GetCollectionClientePrivenex<Subitem>(NroClientePrivenex);
+                var subitems = await subitemsDb.Find(session, s => s.EmpresaId == opcionesArmadoItems.EmpresaId && s.Carpeta == opcionesArmadoItems.Carpeta).ToListAsync(CancelToken);
                 var sumaFobSubitems = subitems.Sum(s => s.TotalFob);
                 if (caratula.TotalFob != sumaFobSubitems)
                 {
@@ -164,19 +164,19 @@ namespace Privenex.ZaltanoMongo.DA
 
         public async Task<IEnumerable<AvisoSubitem>> SelectAvisosArmadoItems(string EmpresaId, string Carpeta, CancellationToken CancelToken)
         {
-            var cc = await db.GetCollectionClientePrivenex<CaratulaZaltano>(NroClientePrivenex);
-            var caratula = await cc.Find(c => c.EmpresaId == EmpresaId && c.Carpeta == Carpeta).FirstOrDefaultAsync(CancelToken);
+            var caratulasDb = await db.GetCollectionClientePrivenex<CaratulaZaltano>(NroClientePrivenex);
+            var caratula = await caratulasDb.Find(c => c.EmpresaId == EmpresaId && c.Carpeta == Carpeta).FirstOrDefaultAsync(CancelToken);
             if (caratula == null) { return Enumerable.Empty<AvisoSubitem>(); }
 
 #if ZALTANO_OTRA_VERSION
-            var ii = await db.GetCollectionClientePrivenex<Item>(NroClientePrivenex);
-            var items = await ii.Find(c => c.CaratulaId == caratula.Id).ToListAsync(CancelToken);
+            var itemsDb = await db.GetCollectionClientePrivenex<Item>(NroClientePrivenex);
+            var items = await itemsDb.Find(c => c.CaratulaId == caratula.Id).ToListAsync(CancelToken);
 
-            var su = await db.GetCollectionClientePrivenex<Subitem>(NroClientePrivenex);
-            var subitems = await su.Find(s => s.EmpresaId == caratula.EmpresaId && s.Carpeta == caratula.Carpeta).ToListAsync(CancelToken);
+            var subitemsDb = await db.GetCollectionClientePrivenex<Subitem>(NroClientePrivenex);
+            var subitems = await subitemsDb.Find(s => s.EmpresaId == caratula.EmpresaId && s.Carpeta == caratula.Carpeta).ToListAsync(CancelToken);
 
-            var aa = await db.GetCollectionClientePrivenex<Aviso>(NroClientePrivenex);
-            var avisos = await aa.Find(a => a.EmpresaId == caratula.EmpresaId && (a.CodigoSubregimen == null || a.CodigoSubregimen == "" || a.CodigoSubregimen == caratula.CodigoSubregimen)).ToListAsync(CancelToken);
+            var avisosDb = await db.GetCollectionClientePrivenex<Aviso>(NroClientePrivenex);
+            var avisos = await avisosDb.Find(a => a.EmpresaId == caratula.EmpresaId && (a.CodigoSubregimen == null || a.CodigoSubregimen == "" || a.CodigoSubregimen == caratula.CodigoSubregimen)).ToListAsync(CancelToken);
 
             var join = from s in subitems
                        join i in items
@@ -209,11 +209,11 @@ namespace Privenex.ZaltanoMongo.DA
             }
             return listado;
 #else
-            var su = await db.GetCollectionClientePrivenex<Subitem>(NroClientePrivenex);
-            var subitems = await su.Find(s => s.EmpresaId == caratula.EmpresaId && s.Carpeta == caratula.Carpeta && s.NroItemRensatix != null).ToListAsync(CancelToken);
+            var subitemsDb = await db.GetCollectionClientePrivenex<Subitem>(NroClientePrivenex);
+            var subitems = await subitemsDb.Find(s => s.EmpresaId == caratula.EmpresaId && s.Carpeta == caratula.Carpeta && s.NroItemRensatix != null).ToListAsync(CancelToken);
 
-            var aa = await db.GetCollectionClientePrivenex<Aviso>(NroClientePrivenex);
-            var avisos = await aa.Find(a => a.EmpresaId == caratula.EmpresaId && (a.CodigoSubregimen == null || a.CodigoSubregimen == "" || a.CodigoSubregimen == caratula.CodigoSubregimen)).ToListAsync(CancelToken);
+            var avisosDb = await db.GetCollectionClientePrivenex<Aviso>(NroClientePrivenex);
+            var avisos = await avisosDb.Find(a => a.EmpresaId == caratula.EmpresaId && (a.CodigoSubregimen == null || a.CodigoSubregimen == "" || a.CodigoSubregimen == caratula.CodigoSubregimen)).ToListAsync(CancelToken);
 
             // Un aviso aplica a un item cuando cada dato que tiene cargado (catalogo, articulo, ncm,
             // pais de origen) coincide con el de alguno de sus subitems; un dato vacio no restringe.
@@ -240,8 +240,8 @@ namespace Privenex.ZaltanoMongo.DA
 
         public async Task<(CaratulaZaltano caratula,IEnumerable<Item> items,IEnumerable<LiquidacionItem> liquidaciones)> SelectCaratulaPresupuesto(string EmpresaId, string Carpeta, CancellationToken CancelToken)
         {
-            var cc = await db.GetCollectionClientePrivenex<CaratulaZaltano>(NroClientePrivenex);
-            var caratula = await cc.Find(c => c.EmpresaId == EmpresaId && c.Carpeta == Carpeta).FirstOrDefaultAsync(CancelToken);
+            var caratulasDb = await db.GetCollectionClientePrivenex<CaratulaZaltano>(NroClientePrivenex);
+            var caratula = await caratulasDb.Find(c => c.EmpresaId == EmpresaId && c.Carpeta == Carpeta).FirstOrDefaultAsync(CancelToken);
             if(caratula == null) { return (null,null,null); }
             var items = await (await db.GetCollectionClientePrivenex<Item>(NroClientePrivenex)).Find(c => c.CaratulaId == caratula.Id).ToListAsync(CancelToken);
             var liquidaciones = await (await db.GetCollectionClientePrivenex<LiquidacionItem>(NroClientePrivenex)).Find(l => l.EmpresaId == EmpresaId && l.Carpeta == Carpeta).ToListAsync(CancelToken);

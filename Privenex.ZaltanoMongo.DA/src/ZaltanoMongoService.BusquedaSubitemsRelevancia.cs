@@ -75,12 +75,12 @@ namespace Privenex.ZaltanoMongo.DA
 
             FilterDefinition<Subitem> filter = subitems.MongoBdFiltros<Subitem>(ValorBusqueda, TipoBusqueda.ToDescription(), ncmsABuscar, false);
 
-            var SubitemsResultado2 = (await subitems.MongoBdGetAsync(CancelToken, ColumnaOrden.ToDescription(), Orden, filter))?.AsQueryable();
+            var SubitemsResultado = (await subitems.MongoBdGetAsync(CancelToken, ColumnaOrden.ToDescription(), Orden, filter))?.AsQueryable();
 
             // Search result
-            var resultados3 = SubitemsResultado2.MapearResultados(TipoBusqueda);
+            var resultados = SubitemsResultado.MapearResultados(TipoBusqueda);
 
-            return (resultados3, resultados3.Count());
+            return (resultados, resultados.Count());
 
 
         }
@@ -99,21 +99,21 @@ namespace Privenex.ZaltanoMongo.DA
             //LISTA
             if (ValorBusqueda.Contains("#"))
             {
-                var Es1 = ValorBusqueda.ExpresionALista();
+                var codigosInternos = ValorBusqueda.ExpresionALista();
 
                 var filter = subitems.MongoBdFiltros<Subitem>("102_Exactas", Relevancia.Exacta.ToDescription());
 
-                filter = filter & Builders<Subitem>.Filter.In("CodigoInterno", Es1);
+                filter = filter & Builders<Subitem>.Filter.In("CodigoInterno", codigosInternos);
 
                 // At most 1000 rows are kept. The cap is applied after the whole result has been
                 // read into memory.
-                var SubitemsResultado0 = (await subitems.MongoBdGetAsync(filter: filter))?.ToList()
+                var subitemsExactos = (await subitems.MongoBdGetAsync(filter: filter))?.ToList()
                 .Skip(0).Take(1000).AsQueryable();
 
                 // Search result
-                var resultados0 = SubitemsResultado0.MapearResultados(Relevancia.Exacta);
+                var resultadosExactos = subitemsExactos.MapearResultados(Relevancia.Exacta);
 
-                return resultados0;
+                return resultadosExactos;
             }
 
 
@@ -135,19 +135,19 @@ namespace Privenex.ZaltanoMongo.DA
 
 
 
-            var resultados8 = new List<ResultadoBusquedaSubitem>();
+            var resultadosClasificacion = new List<ResultadoBusquedaSubitem>();
 
             #region 2era) Busqueda por clasificacion 
             var FiltroClasificacion = subitems.MongoBdFiltros<Subitem>(ValorBusqueda, Relevancia.Clasificacion.ToDescription());
-            var SubitemsResultado8 = (await subitems.MongoBdGetAsync(filter: FiltroClasificacion))?.ToList();
+            var subitemsClasificacion = (await subitems.MongoBdGetAsync(filter: FiltroClasificacion))?.ToList();
 
-            SubitemsResultado8 = SubitemsResultado8.Skip(0).Take(1000).ToList();
+            subitemsClasificacion = subitemsClasificacion.Skip(0).Take(1000).ToList();
 
-            resultados8 = SubitemsResultado8.MapearResultados(Relevancia.Clasificacion);
+            resultadosClasificacion = subitemsClasificacion.MapearResultados(Relevancia.Clasificacion);
 
             // Classification matches take priority, and when there are any no later tier is tried.
-            if (resultados8.Count() > 0)
-                return resultados8;
+            if (resultadosClasificacion.Count() > 0)
+                return resultadosClasificacion;
             #endregion
 
 

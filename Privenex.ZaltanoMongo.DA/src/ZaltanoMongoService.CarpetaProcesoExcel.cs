@@ -292,8 +292,8 @@ namespace Privenex.ZaltanoMongo.DA
                     if (!string.IsNullOrWhiteSpace(CodigoTipoOperacion))
                     {
                         var tiposOperacionCol = await db.GetCollectionClientePrivenex<TipoOperacion>(NroClientePrivenex);
-                        var tps = tiposOperacionCol.Find(session, t => t.EmpresaId == EmpresaId && t.Codigo == CodigoTipoOperacion);
-                        tipoOperacion = await tps.FirstOrDefaultAsync(CancelToken);
+                        var busquedaTipoOperacion = tiposOperacionCol.Find(session, t => t.EmpresaId == EmpresaId && t.Codigo == CodigoTipoOperacion);
+                        tipoOperacion = await busquedaTipoOperacion.FirstOrDefaultAsync(CancelToken);
                     }
 
                     // Building a new header replaces the stored one entirely when upserted,

@@ -99,14 +99,14 @@ namespace Privenex.ZaltanoMongo.DA
       var intervencionesPrivenex =await (await db.GetCollectionClientePrivenex<Intervencion>(NroClientePrivenex)).Find(_ => true).ToListAsync(CancelToken);
       // Each distinct catalogue and article pair is looked up once.
       var catArtList = listaResponse.Select(s => (s.Catalogo, s.Articulo)).Distinct();
-      var catalogoscatArticulo = await SelectArticulosCatalogo(catArtList,CancelToken);
+      var articulosCatalogo = await SelectArticulosCatalogo(catArtList,CancelToken);
       
       foreach (var grupo in listaResponse
                .Where(s => !string.IsNullOrWhiteSpace(s.Catalogo) 
                         && !string.IsNullOrWhiteSpace(s.Articulo))
                .GroupBy(s => new { s.Catalogo, s.Articulo }))
       {
-            var articuloCatalogo = catalogoscatArticulo
+            var articuloCatalogo = articulosCatalogo
                 .FirstOrDefault(a =>
                     a.CodigoCatalogo == grupo.Key.Catalogo &&
                     a.CodigoArticulo == grupo.Key.Articulo);

@@ -147,15 +147,14 @@ namespace Privenex.ZaltanoMongo.DA
             {
                 // A row is addressed by company, folder and line number. Each field gets its own
                 // update, so one row can receive up to four.
-                var blahh = new UpdateOneModel<ArticuloProcesoExcel>(
+                operaciones.Add(new UpdateOneModel<ArticuloProcesoExcel>(
                         Builders<ArticuloProcesoExcel>.Filter.Where(a =>
                             a.EmpresaId == tupla.articulo.EmpresaId
                             && a.Carpeta == tupla.articulo.Carpeta
                             && a.LineaNro == tupla.articulo.LineaNro
                         ),
                         Builders<ArticuloProcesoExcel>.Update.Set(a => a.CodigoPaisOrigen, tupla.mapeo.CodigoPais)
-                    );
-                operaciones.Add(blahh);
+                    ));
 
             }
 
