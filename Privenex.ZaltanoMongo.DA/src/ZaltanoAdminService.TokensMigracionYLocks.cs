@@ -228,7 +228,7 @@ namespace Privenex.ZaltanoMongo.DA
 #if ZALTANO_OTRA_VERSION
                     // All nine upserts share one session and run one after another; if any
                     // fails, the exception propagates and the commit below never runs.
-                    async Task deleteAllOfNewDocuments()
+                    async Task upsertAllOfNewDocuments()
                     {
                         await caratulasDb.UpsertAllAsync(session, caratulas, CancelToken);
                         await subitemsDb.UpsertAllAsync(session, subitems, CancelToken);
@@ -244,7 +244,7 @@ namespace Privenex.ZaltanoMongo.DA
 
                     };
 
-                    await deleteAllOfNewDocuments();
+                    await upsertAllOfNewDocuments();
 #endif
                     // Cuerpo de la migracion: escribe cada coleccion en esta sesion y hace commit.
         async Task MigrarCaratulas(IClientSessionHandle session)
