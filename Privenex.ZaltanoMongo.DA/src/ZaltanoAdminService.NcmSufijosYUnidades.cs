@@ -70,16 +70,14 @@ namespace Privenex.ZaltanoMongo.DA
             var mask2 = ncm.Substring(0, 4) + ".  .  .";
             var mask3 = ncm.Substring(0, 7) + ".  .";
             var mask4 = ncm.Substring(0, 14);
-            var sufijos = await (collection.Find(s => s.SIM.Contains(mask1) || s.SIM.Contains(mask2) || s.SIM.Contains(mask3) || s.SIM.Contains(mask4)).SortBy(s => s.Codigo)).ToListAsync(CancelToken);
-            return sufijos;
+            return await (collection.Find(s => s.SIM.Contains(mask1) || s.SIM.Contains(mask2) || s.SIM.Contains(mask3) || s.SIM.Contains(mask4)).SortBy(s => s.Codigo)).ToListAsync(CancelToken);
         }
 
 
         public async Task<List<Models.Sufijo>> GetTodosLosSufijos(CancellationToken cancellationToken)
         {
             var collection = await db.GetCollectionFromType<Models.Sufijo>();
-            var sufijos = await (collection.Find(_ => true)).ToListAsync(cancellationToken);
-            return sufijos;
+            return await (collection.Find(_ => true)).ToListAsync(cancellationToken);
         }
 
         public async Task<List<ResultadoSufijosArmadoItems>> GetSufijosArmadoItems(IEnumerable<string> ncms, CancellationToken CancelToken)

@@ -15,9 +15,7 @@ namespace Privenex.ZaltanoMongo.DA
         {
             var importadores = await db.GetCollectionClientePrivenex<Importador>(NroClientePrivenex);
 
-            var Resultado = await importadores.Find(_ => true).ToListAsync(CancelToken);
-
-            return Resultado;
+            return await importadores.Find(_ => true).ToListAsync(CancelToken);
         }
 
         /// <summary>
@@ -51,18 +49,14 @@ namespace Privenex.ZaltanoMongo.DA
         {
             var importadores = await db.GetCollectionClientePrivenex<Importador>(NroClientePrivenex);
 
-            var Resultado = await importadores.Find(i => i.CUIT == Cuit).FirstOrDefaultAsync(CancelToken);
-
-            return Resultado;
+            return await importadores.Find(i => i.CUIT == Cuit).FirstOrDefaultAsync(CancelToken);
         }
 
         public async Task<Importador> SelectImportadorPorId(string Id, CancellationToken CancelToken)
         {
             var importadores = await db.GetCollectionClientePrivenex<Importador>(NroClientePrivenex);
 
-            var Resultado = await importadores.Find(i => i.Id == Id).FirstOrDefaultAsync(CancelToken);
-
-            return Resultado;
+            return await importadores.Find(i => i.Id == Id).FirstOrDefaultAsync(CancelToken);
         }
        
         /// <summary>

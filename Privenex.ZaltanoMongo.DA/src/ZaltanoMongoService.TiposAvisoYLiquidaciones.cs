@@ -304,9 +304,7 @@ namespace Privenex.ZaltanoMongo.DA
         {
             var collectionConfiguracion = await this.db.GetCollectionClientePrivenex<ConfiguracionZaltanoAdmin>(this.NroClientePrivenex);
 
-            ConfiguracionZaltanoAdmin configuracion = await collectionConfiguracion.Find(_ => true).FirstOrDefaultAsync(cancellationToken) ?? ConfiguracionZaltanoAdmin.ConfiguracionPorDefecto;
-
-            return configuracion;
+            return await collectionConfiguracion.Find(_ => true).FirstOrDefaultAsync(cancellationToken) ?? ConfiguracionZaltanoAdmin.ConfiguracionPorDefecto;
         }
     }
 }
