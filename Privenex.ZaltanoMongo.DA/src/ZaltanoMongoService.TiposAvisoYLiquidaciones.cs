@@ -107,9 +107,9 @@ namespace Privenex.ZaltanoMongo.DA
 
                 // Avisos keep a copy of their type name, so renaming a type rewrites NombreTipo on
                 // every aviso of that type in the same transaction.
-                var update2 = await collectionAviso.UpdateManyAsync(session, a => a.TipoAvisoId == tipoAviso.Id,
+                var updateResult = await collectionAviso.UpdateManyAsync(session, a => a.TipoAvisoId == tipoAviso.Id,
                     Builders<Aviso>.Update.Set(a => a.NombreTipo, tipoAviso.Nombre), cancellationToken: CancelToken);
-                if (!update2.IsAcknowledged)
+                if (!updateResult.IsAcknowledged)
                 {
                     throw new Exception($"Error al insertar tipo aviso con id {tipoAviso.Id} de cliente privenex {tipoAviso.NroClientePrivenex}");
                 }
