@@ -70,16 +70,14 @@ namespace Privenex.ZaltanoMongo.DA
             var mask2 = ncm.Substring(0, 4) + ".  .  .";
             var mask3 = ncm.Substring(0, 7) + ".  .";
             var mask4 = ncm.Substring(0, 14);
-            var sufijos = await (collection.Find(s => s.SIM.Contains(mask1) || s.SIM.Contains(mask2) || s.SIM.Contains(mask3) || s.SIM.Contains(mask4)).SortBy(s => s.Codigo)).ToListAsync(CancelToken);
-            return sufijos;
+            return await (collection.Find(s => s.SIM.Contains(mask1) || s.SIM.Contains(mask2) || s.SIM.Contains(mask3) || s.SIM.Contains(mask4)).SortBy(s => s.Codigo)).ToListAsync(CancelToken);
         }
 
 
         public async Task<List<Models.Sufijo>> GetTodosLosSufijos(CancellationToken cancellationToken)
         {
             var collection = await db.GetCollectionFromType<Models.Sufijo>();
-            var sufijos = await (collection.Find(_ => true)).ToListAsync(cancellationToken);
-            return sufijos;
+            return await (collection.Find(_ => true)).ToListAsync(cancellationToken);
         }
 
         public async Task<List<ResultadoSufijosArmadoItems>> GetSufijosArmadoItems(IEnumerable<string> ncms, CancellationToken CancelToken)
@@ -231,9 +229,7 @@ namespace Privenex.ZaltanoMongo.DA
                     if (ncm.Substring(0, 14).Replace(".", "").Any(c => !Char.IsDigit(c)))
                         return (false, null);
 
-                    string ncmCompleto15 = ncm;
-
-                    var detalle15 = await GetDetalleNcm(ncmCompleto15, cancellation);
+                    var detalle15 = await GetDetalleNcm(ncm, cancellation);
 
                     if (detalle15 == null)
                         return (false, null);
