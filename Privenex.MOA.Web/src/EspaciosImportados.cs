@@ -1,4 +1,4 @@
-// Espacio de nombres que 044 importa (AfipHttpEngine.cs) sin usar nada de el.
+// Espacio de nombres que 044 importa (MOA/Web/AfipHttpEngine.LoginYConsultaGlobal.cs) sin usar nada de el.
 namespace Privenex.Util.NetHelpers
 {
 }
