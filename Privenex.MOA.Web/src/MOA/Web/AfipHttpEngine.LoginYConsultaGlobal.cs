@@ -17,7 +17,7 @@ namespace Privenex.MOA.Web
     /// </summary>
     public partial class AfipHttpEngine
     {
-#if MOA_WEB_044_REPETIDO
+#if MOA_WEB_REPETIDO
          /// <summary>
          /// Both helpers hold the session between calls, so one engine instance must drive the
          /// whole sequence in order.
@@ -94,7 +94,7 @@ namespace Privenex.MOA.Web
                 
         }
 
-#if MOA_WEB_044_REPETIDO
+#if MOA_WEB_REPETIDO
         /// <summary>
         /// Returns null when the external user page cannot be loaded; the cause is then in
         /// respuesta.
@@ -195,7 +195,7 @@ namespace Privenex.MOA.Web
             return null;
         }
 
-#if MOA_WEB_044_REPETIDO
+#if MOA_WEB_REPETIDO
         /// <summary>
         /// Leaves respuesta unchanged, unlike sendCaptcha.
         /// </summary>

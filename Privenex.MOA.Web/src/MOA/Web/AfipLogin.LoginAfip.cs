@@ -17,7 +17,7 @@ namespace Privenex.MOA.Web
     /// </summary>
     public partial class AfipLogin
     {
-#if MOA_WEB_044_REPETIDO
+#if MOA_WEB_REPETIDO
 
 
         #region "Private Attributes"
@@ -83,7 +83,7 @@ namespace Privenex.MOA.Web
 
 #endif
         #region "Miembros Publicos"
-#if MOA_WEB_044_REPETIDO
+#if MOA_WEB_REPETIDO
 
         /* 
          * Obtiene la pagina default
@@ -201,7 +201,7 @@ namespace Privenex.MOA.Web
             }
 
         }
-#if MOA_WEB_044_REPETIDO
+#if MOA_WEB_REPETIDO
 
         /*
          * Hace el login por el usuario=CUIT, y password 

@@ -16,7 +16,7 @@ namespace Privenex.MOA.Web
 {
     public partial class AfipSystemLogin
     {
-#if MOA_WEB_044_REPETIDO
+#if MOA_WEB_REPETIDO
         private CookieContainer _cookie;
         public Respuesta fResponse = new Respuesta();
         private string UserAgent = "Mozilla/4.0 (compatible; MSIE 8.0; Windows NT 5.1; Trident/4.0; .NET CLR 1.1.4322; .NET CLR 2.0.50727; .NET CLR 3.0.4506.2152; .NET CLR 3.5.30729)";
@@ -587,7 +587,7 @@ namespace Privenex.MOA.Web
             }
         }
 
-#if MOA_WEB_044_REPETIDO
+#if MOA_WEB_REPETIDO
         /// <summary>
         /// Envía el viewstate y la resolución del captcha para certificar que puedo consultar un reporte
         /// </summary>
