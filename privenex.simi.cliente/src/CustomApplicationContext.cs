@@ -5,7 +5,7 @@ using Privenex.Util.Log;
 namespace privenex.simi.cliente
 {
     /// <summary>
-    /// Runs a progress dialog as the first main form and replaces it with Form1 once the database
+    /// Runs a progress dialog as the first main form and replaces it with FormPrincipal once the database
     /// is initialised.
     /// </summary>
     public class CustomApplicationContext : ApplicationContext
@@ -33,7 +33,7 @@ namespace privenex.simi.cliente
                 catch (Exception exc)
                 {
                     // Marks failure so closing the dialog ends the application instead of opening
-                    // Form1.
+                    // FormPrincipal.
                     error = true;
                     Logger.Fatal("Error al conectarse con base de datos", exc);
                     MessageBox.Show("Error al conectarse con la base de datos de la aplicacion: " + exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -51,11 +51,11 @@ namespace privenex.simi.cliente
 
         protected override void OnMainFormClosed(object sender, EventArgs e)
         {
-            // Closing the dialog swaps in Form1 as the new main form; any other close, or a failed
+            // Closing the dialog swaps in FormPrincipal as the new main form; any other close, or a failed
             // start, exits the message loop.
             if (!error && sender == dialog)
             {
-                MainForm = new Form1();
+                MainForm = new FormPrincipal();
                 MainForm.Show();
             }
             else

@@ -20,7 +20,7 @@ namespace privenex.simi.cliente.Tests
         private const string Despacho = "24001SIMI000101X";
 
         /// <summary>
-        /// Program.Main: ProgressDialog mientras se abre AplicacionEnviarPDFLNA, Form1 lista los despachos SIMI del
+        /// Program.Main: ProgressDialog mientras se abre AplicacionEnviarPDFLNA, FormPrincipal lista los despachos SIMI del
         /// stand-in de SQL Server; "Cargar datos" abre FormCargaDatos con el anexo II y "Guardar, Generar y Enviar PDF"
         /// manda el pedido al web service SIMI (IniciarProcesoPdf), deja la operacion en Procesando y muestra el PDF;
         /// abierto otra vez, el despacho figura como enviado (el servicio ya hizo el PDF).
@@ -58,7 +58,7 @@ namespace privenex.simi.cliente.Tests
 
         /// <summary>
         /// Modo local: "Generar PDF" lo pide al servicio SIMI (DescargarLocal) y lo guarda en
-        /// PathCarpetaPdfLocal/despacho; "Enviar PDF a Afip" de Form1 lo sube por la solicitud de contacto de mecon
+        /// PathCarpetaPdfLocal/despacho; "Enviar PDF a Afip" de FormPrincipal lo sube por la solicitud de contacto de mecon
         /// (stand-in de AFIP) y la operacion queda ViajandoAAfip con el numero de ticket.
         /// </summary>
         [Fact]
@@ -215,7 +215,7 @@ namespace privenex.simi.cliente.Tests
                 if (paso == 10) timer.Stop();
             };
             timer.Start();
-            typeof(Form1).Assembly.GetType("privenex.simi.cliente.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            typeof(FormPrincipal).Assembly.GetType("privenex.simi.cliente.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             timer.Dispose();
             return vistos.ToArray();
         }
@@ -242,19 +242,19 @@ namespace privenex.simi.cliente.Tests
                 }));
                 return;
             }
-            var form1 = abiertos.OfType<Form1>().FirstOrDefault();
+            var formPrincipal = abiertos.OfType<FormPrincipal>().FirstOrDefault();
             var carga = abiertos.OfType<FormCargaDatos>().FirstOrDefault(f => f.Visible);
             var vista = abiertos.OfType<VistaPrevia>().FirstOrDefault(f => f.Visible);
             var envio = abiertos.OfType<FormEnviarPdfAfip>().FirstOrDefault(f => f.Visible);
             switch (paso)
             {
                 case 0:
-                    var grilla = form1 == null ? null : (DataGridView)Control(form1, "dataGridView1");
+                    var grilla = formPrincipal == null ? null : (DataGridView)Control(formPrincipal, "gridDespachos");
                     if (grilla == null || grilla.Rows.Count == 0) return;
                     vistos.Add("despachos: " + string.Join(",", grilla.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DESPACHO"].Value)));
                     var fila = grilla.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["DESPACHO"].Value == despacho);
                     grilla.CurrentCell = fila.Cells["DESPACHO"];
-                    Click(form1, "btnCargarDatos");
+                    Click(formPrincipal, "btnCargarDatos");
                     paso = 1;
                     break;
                 case 1:
@@ -273,8 +273,8 @@ namespace privenex.simi.cliente.Tests
                     paso = enviarAAfip ? 3 : 7;
                     break;
                 case 3:
-                    if (carga != null || form1 == null) return;
-                    Click(form1, "btnEnviarAfip");
+                    if (carga != null || formPrincipal == null) return;
+                    Click(formPrincipal, "btnEnviarAfip");
                     paso = 4;
                     break;
                 case 4:
@@ -300,10 +300,10 @@ namespace privenex.simi.cliente.Tests
                     paso = 9;
                     break;
                 case 7:
-                    if (carga != null || form1 == null) return;
-                    var despachos = (DataGridView)Control(form1, "dataGridView1");
+                    if (carga != null || formPrincipal == null) return;
+                    var despachos = (DataGridView)Control(formPrincipal, "gridDespachos");
                     despachos.CurrentCell = despachos.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["DESPACHO"].Value == despacho).Cells["DESPACHO"];
-                    Click(form1, "btnCargarDatos");
+                    Click(formPrincipal, "btnCargarDatos");
                     paso = 8;
                     break;
                 case 8:
@@ -313,8 +313,8 @@ namespace privenex.simi.cliente.Tests
                     paso = 9;
                     break;
                 case 9:
-                    if (carga != null || envio != null || form1 == null) return;
-                    form1.Close();
+                    if (carga != null || envio != null || formPrincipal == null) return;
+                    formPrincipal.Close();
                     paso = 10;
                     break;
             }

@@ -13,7 +13,7 @@ namespace privenex.simi.cliente
     /// operacion; desde aqui se cargan los datos SYDELIA, se envia el PDF a AFIP y se saca el reporte
     /// Excel. La grilla se refresca cada SegundosRefrescoGrillaPrincipal segundos.
     /// </summary>
-    public class Form1 : Form
+    public class FormPrincipal : Form
     {
         private DateTimePicker dateDesde;
         private DateTimePicker dateHasta;
@@ -24,12 +24,12 @@ namespace privenex.simi.cliente
         private Button btnCargarDatos;
         private Button btnEnviarAfip;
         private Button btnReporteExcel;
-        private DataGridView dataGridView1;
+        private DataGridView gridDespachos;
         private Label lblEstado;
         private Timer timerRefresco;
         private bool buscando;
 
-        public Form1()
+        public FormPrincipal()
         {
             InitializeComponent();
             this.Text = Program.NombrePrograma;
@@ -39,7 +39,7 @@ namespace privenex.simi.cliente
             timerRefresco.Interval = Math.Max(1, config.SegundosRefrescoGrillaPrincipal) * 1000;
         }
 
-        private async void Form1_Load(object sender, EventArgs e)
+        private async void FormPrincipal_Load(object sender, EventArgs e)
         {
             await BuscarDespachos();
             timerRefresco.Start();
@@ -59,8 +59,8 @@ namespace privenex.simi.cliente
             {
                 DataTable despachos = await Task.Run(() => AccesoDatos.SelectDespachos(desde, hasta, despacho, importador, carpeta, null, null));
                 string seleccionado = DespachoSeleccionado();
-                dataGridView1.DataSource = despachos;
-                foreach (DataGridViewRow fila in dataGridView1.Rows)
+                gridDespachos.DataSource = despachos;
+                foreach (DataGridViewRow fila in gridDespachos.Rows)
                 {
                     fila.Selected = Convert.ToString(fila.Cells["DESPACHO"].Value) == seleccionado;
                 }
@@ -101,7 +101,7 @@ namespace privenex.simi.cliente
 
         private string DespachoSeleccionado()
         {
-            var fila = dataGridView1.CurrentRow;
+            var fila = gridDespachos.CurrentRow;
             return fila == null ? null : Convert.ToString(fila.Cells["DESPACHO"].Value);
         }
 
@@ -169,7 +169,7 @@ namespace privenex.simi.cliente
             this.btnCargarDatos = new Button();
             this.btnEnviarAfip = new Button();
             this.btnReporteExcel = new Button();
-            this.dataGridView1 = new DataGridView();
+            this.gridDespachos = new DataGridView();
             this.lblEstado = new Label();
             this.timerRefresco = new Timer();
             this.SuspendLayout();
@@ -217,22 +217,22 @@ namespace privenex.simi.cliente
             botones.Controls.Add(this.btnEnviarAfip);
             botones.Controls.Add(this.btnReporteExcel);
             botones.Controls.Add(this.lblEstado);
-            this.dataGridView1.Dock = DockStyle.Fill;
-            this.dataGridView1.Name = "dataGridView1";
-            this.dataGridView1.ReadOnly = true;
-            this.dataGridView1.AllowUserToAddRows = false;
-            this.dataGridView1.AllowUserToDeleteRows = false;
-            this.dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridView1.MultiSelect = false;
-            this.dataGridView1.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) btnCargarDatos_Click(s, e); };
+            this.gridDespachos.Dock = DockStyle.Fill;
+            this.gridDespachos.Name = "gridDespachos";
+            this.gridDespachos.ReadOnly = true;
+            this.gridDespachos.AllowUserToAddRows = false;
+            this.gridDespachos.AllowUserToDeleteRows = false;
+            this.gridDespachos.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.gridDespachos.MultiSelect = false;
+            this.gridDespachos.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) btnCargarDatos_Click(s, e); };
             this.timerRefresco.Tick += new EventHandler(this.timerRefresco_Tick);
             this.ClientSize = new Size(1000, 560);
-            this.Controls.Add(this.dataGridView1);
+            this.Controls.Add(this.gridDespachos);
             this.Controls.Add(filtros);
             this.Controls.Add(botones);
-            this.Name = "Form1";
+            this.Name = "FormPrincipal";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Load += new EventHandler(this.Form1_Load);
+            this.Load += new EventHandler(this.FormPrincipal_Load);
             this.ResumeLayout(false);
         }
     }
