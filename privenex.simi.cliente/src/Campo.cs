@@ -13,8 +13,8 @@ namespace privenex.simi.cliente
         private const int AlturaLinea = 23;
         private const int AlturaMultilinea = 60;
 
-        private TextBox textBox1;
-        private Label label1;
+        private TextBox txtCampo;
+        private Label lblCampo;
 
         public event KeyEventHandler EventoEnter;
 
@@ -31,14 +31,14 @@ namespace privenex.simi.cliente
 
         public string TextoLabel
         {
-            get { return label1.Text; }
-            set { label1.Text = value; }
+            get { return lblCampo.Text; }
+            set { lblCampo.Text = value; }
         }
 
         public string TextoTextBox
         {
-            get { return textBox1.Text; }
-            set { textBox1.Text = value; }
+            get { return txtCampo.Text; }
+            set { txtCampo.Text = value; }
         }
 
         /// <summary>
@@ -46,20 +46,20 @@ namespace privenex.simi.cliente
         /// </summary>
         public bool Multilinea
         {
-            get { return textBox1.Multiline; }
+            get { return txtCampo.Multiline; }
             set
             {
-                textBox1.Multiline = value;
-                textBox1.ScrollBars = value ? ScrollBars.Vertical : ScrollBars.None;
-                textBox1.Height = Altura;
+                txtCampo.Multiline = value;
+                txtCampo.ScrollBars = value ? ScrollBars.Vertical : ScrollBars.None;
+                txtCampo.Height = Altura;
                 this.Height = Altura;
             }
         }
 
         public bool SoloLectura
         {
-            get { return textBox1.ReadOnly; }
-            set { textBox1.ReadOnly = value; }
+            get { return txtCampo.ReadOnly; }
+            set { txtCampo.ReadOnly = value; }
         }
 
         /// <summary>
@@ -67,12 +67,12 @@ namespace privenex.simi.cliente
         /// </summary>
         public int Altura
         {
-            get { return textBox1.Multiline ? AlturaMultilinea : AlturaLinea; }
+            get { return txtCampo.Multiline ? AlturaMultilinea : AlturaLinea; }
         }
 
-        private void textBox1_KeyDown(object sender, KeyEventArgs e)
+        private void txtCampo_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return && !textBox1.Multiline && EventoEnter != null)
+            if (e.KeyCode == Keys.Return && !txtCampo.Multiline && EventoEnter != null)
             {
                 e.SuppressKeyPress = true;
                 EventoEnter(this, e);
@@ -82,29 +82,29 @@ namespace privenex.simi.cliente
         protected override void OnEnter(System.EventArgs e)
         {
             base.OnEnter(e);
-            textBox1.Select();
+            txtCampo.Select();
         }
 
         private void InitializeComponent()
         {
-            this.textBox1 = new TextBox();
-            this.label1 = new Label();
+            this.txtCampo = new TextBox();
+            this.lblCampo = new Label();
             this.SuspendLayout();
-            this.label1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
-            this.label1.Location = new System.Drawing.Point(3, 0);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(92, AlturaLinea);
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.textBox1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.textBox1.Location = new System.Drawing.Point(101, 0);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(215, 20);
-            this.textBox1.TabIndex = 0;
-            this.textBox1.KeyDown += new KeyEventHandler(this.textBox1_KeyDown);
+            this.lblCampo.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
+            this.lblCampo.Location = new System.Drawing.Point(3, 0);
+            this.lblCampo.Name = "lblCampo";
+            this.lblCampo.Size = new System.Drawing.Size(92, AlturaLinea);
+            this.lblCampo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.txtCampo.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.txtCampo.Location = new System.Drawing.Point(101, 0);
+            this.txtCampo.Name = "txtCampo";
+            this.txtCampo.Size = new System.Drawing.Size(215, 20);
+            this.txtCampo.TabIndex = 0;
+            this.txtCampo.KeyDown += new KeyEventHandler(this.txtCampo_KeyDown);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.lblCampo);
+            this.Controls.Add(this.txtCampo);
             this.Name = "Campo";
             this.Size = new System.Drawing.Size(317, AlturaLinea);
             this.ResumeLayout(false);

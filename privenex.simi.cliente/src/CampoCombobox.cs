@@ -13,8 +13,8 @@ namespace privenex.simi.cliente
     public class CampoCombobox : UserControl
     {
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.ComboBox comboBox1;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ComboBox cboCampo;
+        private System.Windows.Forms.Label lblCampo;
 
         public CampoCombobox()
         {
@@ -28,8 +28,8 @@ namespace privenex.simi.cliente
         /// </value>
         public string TextoLabel
         {
-            get { return label1.Text; }
-            set { label1.Text = value; }
+            get { return lblCampo.Text; }
+            set { lblCampo.Text = value; }
         }
 
         /// <summary>
@@ -41,15 +41,15 @@ namespace privenex.simi.cliente
             // Replaces any previous list. The first item flagged Selected wins. If none is
             // flagged, the first item is chosen. An empty list leaves nothing selected, and a null
             // list throws.
-            comboBox1.Items.Clear();
-            comboBox1.Items.AddRange(items.ToArray());
+            cboCampo.Items.Clear();
+            cboCampo.Items.AddRange(items.ToArray());
 
             var itemSeleccionado = items.FirstOrDefault(i => i.Selected);
 
             if (itemSeleccionado != null) {
-                comboBox1.SelectedItem = itemSeleccionado;
+                cboCampo.SelectedItem = itemSeleccionado;
             } else if (items.Any()) {
-                comboBox1.SelectedIndex = 0;
+                cboCampo.SelectedIndex = 0;
             }
         }
 
@@ -64,19 +64,19 @@ namespace privenex.simi.cliente
             // Returns an empty string when nothing is selected, for example before any items are
             // loaded or after an empty list.
             get {
-                if (comboBox1.SelectedItem != null) {
-                    return ((ItemOptionSelec)comboBox1.SelectedItem).Value;
+                if (cboCampo.SelectedItem != null) {
+                    return ((ItemOptionSelec)cboCampo.SelectedItem).Value;
                 }
                 return "";
             }
             set {
                 // A value not in the list leaves the current selection unchanged. The cast holds
                 // because only CargarItems fills this list.
-                ItemOptionSelec itemSelec = comboBox1.Items
+                ItemOptionSelec itemSelec = cboCampo.Items
                                                    .Cast<ItemOptionSelec>()
                                                    .FirstOrDefault(i => i.Value == value);
                 if (itemSelec != null) {
-                    comboBox1.SelectedItem = itemSelec;
+                    cboCampo.SelectedItem = itemSelec;
                 }
             }
         }
@@ -84,7 +84,7 @@ namespace privenex.simi.cliente
         public ItemOptionSelec ItemSeleccionado
         {
             // Null when nothing is selected.
-            get { return (ItemOptionSelec)comboBox1.SelectedItem; }
+            get { return (ItemOptionSelec)cboCampo.SelectedItem; }
         }
 
         protected override void Dispose(bool disposing)
@@ -97,38 +97,38 @@ namespace privenex.simi.cliente
 
         private void InitializeComponent()
         {
-            this.comboBox1 = new System.Windows.Forms.ComboBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.cboCampo = new System.Windows.Forms.ComboBox();
+            this.lblCampo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
-            // comboBox1
+            // cboCampo
             // 
-            this.comboBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            this.cboCampo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox1.FormattingEnabled = true;
-            this.comboBox1.Location = new System.Drawing.Point(101, 0);
-            this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(215, 21);
-            this.comboBox1.TabIndex = 3;
+            this.cboCampo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboCampo.FormattingEnabled = true;
+            this.cboCampo.Location = new System.Drawing.Point(101, 0);
+            this.cboCampo.Name = "cboCampo";
+            this.cboCampo.Size = new System.Drawing.Size(215, 21);
+            this.cboCampo.TabIndex = 3;
             // 
-            // label1
+            // lblCampo
             // 
-            this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.lblCampo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)));
-            this.label1.Location = new System.Drawing.Point(3, 0);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(92, 146);
-            this.label1.TabIndex = 5;
-            this.label1.Text = "label2";
+            this.lblCampo.Location = new System.Drawing.Point(3, 0);
+            this.lblCampo.Name = "lblCampo";
+            this.lblCampo.Size = new System.Drawing.Size(92, 146);
+            this.lblCampo.TabIndex = 5;
+            this.lblCampo.Text = "label2";
             // 
             // CampoCombobox
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoSize = true;
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.comboBox1);
+            this.Controls.Add(this.lblCampo);
+            this.Controls.Add(this.cboCampo);
             this.DoubleBuffered = true;
             this.Name = "CampoCombobox";
             this.Size = new System.Drawing.Size(317, 150);

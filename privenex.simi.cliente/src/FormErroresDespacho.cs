@@ -15,7 +15,7 @@ namespace privenex.simi.cliente
             var grilla = new DataGridView
             {
                 Dock = DockStyle.Fill,
-                Name = "dataGridView1",
+                Name = "gridErrores",
                 ReadOnly = true,
                 AllowUserToAddRows = false,
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,

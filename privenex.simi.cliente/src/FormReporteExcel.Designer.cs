@@ -30,37 +30,37 @@ namespace privenex.simi.cliente
         /// </summary>
         private void InitializeComponent()
         {
-            groupBox1 = new GroupBox();
+            grpFechaOficializacion = new GroupBox();
             dateHasta = new DateTimePicker();
-            label2 = new Label();
+            lblHasta = new Label();
             dateDesde = new DateTimePicker();
-            label1 = new Label();
+            lblDesde = new Label();
             btnCargar = new Button();
             btnGenerarReporte = new Button();
-            dataGridView1 = new DataGridView();
+            gridReporte = new DataGridView();
             ColDespacho = new DataGridViewTextBoxColumn();
             ColCuitImpo = new DataGridViewTextBoxColumn();
             ColNombreImpo = new DataGridViewTextBoxColumn();
             ColFechaOfic = new DataGridViewTextBoxColumn();
             ColNroTicket = new DataGridViewTextBoxColumn();
             ColFechaTicket = new DataGridViewTextBoxColumn();
-            saveFileDialog1 = new SaveFileDialog();
-            groupBox1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)dataGridView1).BeginInit();
+            dlgGuardarExcel = new SaveFileDialog();
+            grpFechaOficializacion.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)gridReporte).BeginInit();
             SuspendLayout();
             // 
-            // groupBox1
+            // grpFechaOficializacion
             // 
-            groupBox1.Controls.Add(dateHasta);
-            groupBox1.Controls.Add(label2);
-            groupBox1.Controls.Add(dateDesde);
-            groupBox1.Controls.Add(label1);
-            groupBox1.Location = new System.Drawing.Point(13, 13);
-            groupBox1.Name = "groupBox1";
-            groupBox1.Size = new System.Drawing.Size(363, 55);
-            groupBox1.TabIndex = 0;
-            groupBox1.TabStop = false;
-            groupBox1.Text = "Fecha Oficializacion";
+            grpFechaOficializacion.Controls.Add(dateHasta);
+            grpFechaOficializacion.Controls.Add(lblHasta);
+            grpFechaOficializacion.Controls.Add(dateDesde);
+            grpFechaOficializacion.Controls.Add(lblDesde);
+            grpFechaOficializacion.Location = new System.Drawing.Point(13, 13);
+            grpFechaOficializacion.Name = "grpFechaOficializacion";
+            grpFechaOficializacion.Size = new System.Drawing.Size(363, 55);
+            grpFechaOficializacion.TabIndex = 0;
+            grpFechaOficializacion.TabStop = false;
+            grpFechaOficializacion.Text = "Fecha Oficializacion";
             // 
             // dateHasta
             // 
@@ -70,14 +70,14 @@ namespace privenex.simi.cliente
             dateHasta.Size = new System.Drawing.Size(126, 20);
             dateHasta.TabIndex = 3;
             // 
-            // label2
+            // lblHasta
             // 
-            label2.AutoSize = true;
-            label2.Location = new System.Drawing.Point(181, 23);
-            label2.Name = "label2";
-            label2.Size = new System.Drawing.Size(35, 13);
-            label2.TabIndex = 2;
-            label2.Text = "Hasta";
+            lblHasta.AutoSize = true;
+            lblHasta.Location = new System.Drawing.Point(181, 23);
+            lblHasta.Name = "lblHasta";
+            lblHasta.Size = new System.Drawing.Size(35, 13);
+            lblHasta.TabIndex = 2;
+            lblHasta.Text = "Hasta";
             // 
             // dateDesde
             // 
@@ -87,14 +87,14 @@ namespace privenex.simi.cliente
             dateDesde.Size = new System.Drawing.Size(126, 20);
             dateDesde.TabIndex = 1;
             // 
-            // label1
+            // lblDesde
             // 
-            label1.AutoSize = true;
-            label1.Location = new System.Drawing.Point(7, 23);
-            label1.Name = "label1";
-            label1.Size = new System.Drawing.Size(38, 13);
-            label1.TabIndex = 0;
-            label1.Text = "Desde";
+            lblDesde.AutoSize = true;
+            lblDesde.Location = new System.Drawing.Point(7, 23);
+            lblDesde.Name = "lblDesde";
+            lblDesde.Size = new System.Drawing.Size(38, 13);
+            lblDesde.TabIndex = 0;
+            lblDesde.Text = "Desde";
             // 
             // btnCargar
             // 
@@ -116,20 +116,20 @@ namespace privenex.simi.cliente
             btnGenerarReporte.UseVisualStyleBackColor = true;
             btnGenerarReporte.Click += btnGenerarReporte_Click;
             // 
-            // dataGridView1
+            // gridReporte
             // 
-            dataGridView1.AllowUserToAddRows = false;
-            dataGridView1.AllowUserToDeleteRows = false;
-            dataGridView1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            dataGridView1.Columns.AddRange(new DataGridViewColumn[] { ColDespacho, ColCuitImpo, ColNombreImpo, ColFechaOfic, ColNroTicket, ColFechaTicket });
-            dataGridView1.Location = new System.Drawing.Point(13, 75);
-            dataGridView1.Name = "dataGridView1";
-            dataGridView1.ReadOnly = true;
-            dataGridView1.RowHeadersVisible = false;
-            dataGridView1.Size = new System.Drawing.Size(728, 198);
-            dataGridView1.TabIndex = 3;
+            gridReporte.AllowUserToAddRows = false;
+            gridReporte.AllowUserToDeleteRows = false;
+            gridReporte.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            gridReporte.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            gridReporte.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            gridReporte.Columns.AddRange(new DataGridViewColumn[] { ColDespacho, ColCuitImpo, ColNombreImpo, ColFechaOfic, ColNroTicket, ColFechaTicket });
+            gridReporte.Location = new System.Drawing.Point(13, 75);
+            gridReporte.Name = "gridReporte";
+            gridReporte.ReadOnly = true;
+            gridReporte.RowHeadersVisible = false;
+            gridReporte.Size = new System.Drawing.Size(728, 198);
+            gridReporte.TabIndex = 3;
             // 
             // ColDespacho
             // 
@@ -173,40 +173,40 @@ namespace privenex.simi.cliente
             ColFechaTicket.Name = "ColFechaTicket";
             ColFechaTicket.ReadOnly = true;
             // 
-            // saveFileDialog1
+            // dlgGuardarExcel
             // 
-            saveFileDialog1.DefaultExt = "xls";
-            saveFileDialog1.Filter = "Archivos Excel|*.xls;*.xlsx";
+            dlgGuardarExcel.DefaultExt = "xls";
+            dlgGuardarExcel.Filter = "Archivos Excel|*.xls;*.xlsx";
             // 
             // FormReporteExcel
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(753, 285);
-            Controls.Add(dataGridView1);
+            Controls.Add(gridReporte);
             Controls.Add(btnGenerarReporte);
             Controls.Add(btnCargar);
-            Controls.Add(groupBox1);
+            Controls.Add(grpFechaOficializacion);
             Name = "FormReporteExcel";
             Text = "Vista Previa Reporte Excel";
             Load += FormReporteExcel_Load;
-            groupBox1.ResumeLayout(false);
-            groupBox1.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)dataGridView1).EndInit();
+            grpFechaOficializacion.ResumeLayout(false);
+            grpFechaOficializacion.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)gridReporte).EndInit();
             ResumeLayout(false);
         }
 
         #endregion
 
-        private GroupBox groupBox1;
+        private GroupBox grpFechaOficializacion;
         private DateTimePicker dateHasta;
-        private Label label2;
+        private Label lblHasta;
         private DateTimePicker dateDesde;
-        private Label label1;
+        private Label lblDesde;
         private Button btnCargar;
         private Button btnGenerarReporte;
-        private DataGridView dataGridView1;
-        private SaveFileDialog saveFileDialog1;
+        private DataGridView gridReporte;
+        private SaveFileDialog dlgGuardarExcel;
         private DataGridViewTextBoxColumn ColDespacho;
         private DataGridViewTextBoxColumn ColCuitImpo;
         private DataGridViewTextBoxColumn ColNombreImpo;

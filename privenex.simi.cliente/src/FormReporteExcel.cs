@@ -23,10 +23,10 @@ namespace privenex.simi.cliente
             switch ((FormatoExcel)appconfig.FormatoExcel)
             {
                 case FormatoExcel.XLS:
-                    saveFileDialog1.DefaultExt = ".xls";
+                    dlgGuardarExcel.DefaultExt = ".xls";
                     break;
                 case FormatoExcel.XLSX:
-                    saveFileDialog1.DefaultExt = ".xlsx";
+                    dlgGuardarExcel.DefaultExt = ".xlsx";
                     break;
                 default:
                     break;
@@ -50,7 +50,7 @@ namespace privenex.simi.cliente
 
                     BeginInvoke(new Action(() =>
                     {
-                        dataGridView1.DataSource = datos;
+                        gridReporte.DataSource = datos;
                         pd.Close();
                     }));
                 }
@@ -84,7 +84,7 @@ namespace privenex.simi.cliente
 
         private void btnGenerarReporte_Click(object sender, EventArgs e)
         {
-            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            if (dlgGuardarExcel.ShowDialog() == DialogResult.OK)
             {
                 ProgressDialog pd = new ProgressDialog("Espere mientras se genera el reporte Excel", FormStartPosition.CenterScreen);
                 pd.SetIndeterminado(true);
@@ -110,7 +110,7 @@ namespace privenex.simi.cliente
                         rep1.AgregarColumna("Nro. Ticket", "NroTicket");
                         rep1.AgregarColumna("Fecha Ticket", "FechaTicket");
 
-                        libro.GenerarExcel(saveFileDialog1.FileName);
+                        libro.GenerarExcel(dlgGuardarExcel.FileName);
 
                         this.BeginInvoke(() =>
                         {

@@ -11,7 +11,7 @@ namespace privenex.simi.cliente
     /// </summary>
     public class FormSeleccionarImportador : Form
     {
-        private DataGridView dataGridView1;
+        private DataGridView gridImportadores;
         private Button btnAceptar;
         private Button btnCancelar;
 
@@ -36,7 +36,7 @@ namespace privenex.simi.cliente
         {
             try
             {
-                dataGridView1.DataSource = AccesoDatos.BuscarImportadores();
+                gridImportadores.DataSource = AccesoDatos.BuscarImportadores();
             }
             catch (Exception ex)
             {
@@ -47,29 +47,29 @@ namespace privenex.simi.cliente
 
         private void Aceptar(object sender, EventArgs e)
         {
-            if (dataGridView1.CurrentRow == null)
+            if (gridImportadores.CurrentRow == null)
             {
                 return;
             }
-            ImportadorSeleccionado = (clientes)dataGridView1.CurrentRow.DataBoundItem;
+            ImportadorSeleccionado = (clientes)gridImportadores.CurrentRow.DataBoundItem;
             DialogResult = DialogResult.OK;
         }
 
         private void InitializeComponent()
         {
-            this.dataGridView1 = new DataGridView();
+            this.gridImportadores = new DataGridView();
             this.btnAceptar = new Button();
             this.btnCancelar = new Button();
             this.SuspendLayout();
-            this.dataGridView1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.dataGridView1.Location = new Point(12, 12);
-            this.dataGridView1.Name = "dataGridView1";
-            this.dataGridView1.Size = new Size(660, 300);
-            this.dataGridView1.ReadOnly = true;
-            this.dataGridView1.AllowUserToAddRows = false;
-            this.dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridView1.MultiSelect = false;
-            this.dataGridView1.CellDoubleClick += (s, e) => Aceptar(s, e);
+            this.gridImportadores.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.gridImportadores.Location = new Point(12, 12);
+            this.gridImportadores.Name = "gridImportadores";
+            this.gridImportadores.Size = new Size(660, 300);
+            this.gridImportadores.ReadOnly = true;
+            this.gridImportadores.AllowUserToAddRows = false;
+            this.gridImportadores.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.gridImportadores.MultiSelect = false;
+            this.gridImportadores.CellDoubleClick += (s, e) => Aceptar(s, e);
             this.btnAceptar.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.btnAceptar.Location = new Point(466, 322);
             this.btnAceptar.Name = "btnAceptar";
@@ -84,7 +84,7 @@ namespace privenex.simi.cliente
             this.AcceptButton = this.btnAceptar;
             this.CancelButton = this.btnCancelar;
             this.ClientSize = new Size(684, 361);
-            this.Controls.Add(this.dataGridView1);
+            this.Controls.Add(this.gridImportadores);
             this.Controls.Add(this.btnAceptar);
             this.Controls.Add(this.btnCancelar);
             this.Name = "FormSeleccionarImportador";
