@@ -15,35 +15,35 @@ namespace privenex.simi.cliente
 
         private void InitializeComponent()
         {
-            this.tabControl1 = new System.Windows.Forms.TabControl();
-            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            this.tabAnexos = new System.Windows.Forms.TabControl();
+            this.dlgGuardarPdf = new System.Windows.Forms.SaveFileDialog();
             this.btnGuardarDatosIngresados = new System.Windows.Forms.Button();
             this.lblNroTicket = new System.Windows.Forms.Label();
-            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.grpExportador = new System.Windows.Forms.GroupBox();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.campoDomicilioExpo = new Campo();
             this.campoRazonSocialExpo = new Campo();
             this.campoPaisExpo = new Campo();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.grpImportador = new System.Windows.Forms.GroupBox();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.campoDomicilioImpo = new Campo();
             this.campoCorreoImpo = new Campo();
             this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
             this.txtCodigoTelefonoImpo = new System.Windows.Forms.TextBox();
             this.txtNroTelefonoImpo = new System.Windows.Forms.TextBox();
-            this.label4 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.lblGuionTelefono = new System.Windows.Forms.Label();
+            this.lblTelefono = new System.Windows.Forms.Label();
             this.campoCuitImpo = new Campo();
             this.campoRazonSocialImpo = new Campo();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblTituloDespacho = new System.Windows.Forms.Label();
             this.lblDespacho = new System.Windows.Forms.Label();
             this.cboDatosDescripcion = new System.Windows.Forms.ComboBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lblDatosDescripcion = new System.Windows.Forms.Label();
             this.btnSeleccionarImportador = new System.Windows.Forms.Button();
-            this.label5 = new System.Windows.Forms.Label();
+            this.lblArchivoAdicional = new System.Windows.Forms.Label();
             this.txtArchivoAdicional = new System.Windows.Forms.TextBox();
             this.btnSeleccionarArchivoAdicional = new System.Windows.Forms.Button();
-            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.dlgArchivoAdicional = new System.Windows.Forms.OpenFileDialog();
             this.btnEnviarPDF = new System.Windows.Forms.Button();
             this.btnBorrarArchivoAdicional = new System.Windows.Forms.Button();
             this.btnErroresDespacho = new System.Windows.Forms.Button();
@@ -52,27 +52,27 @@ namespace privenex.simi.cliente
             this.btnCerrar = new System.Windows.Forms.Button();
             this.campoObservaciones = new Campo();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
-            this.groupBox2.SuspendLayout();
+            this.grpExportador.SuspendLayout();
             this.tableLayoutPanel2.SuspendLayout();
-            this.groupBox1.SuspendLayout();
+            this.grpImportador.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
             this.tableLayoutPanel3.SuspendLayout();
             this.panel1.SuspendLayout();
             this.flowLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // tabControl1
+            // tabAnexos
             // 
-            this.tabControl1.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.tabControl1.Location = new System.Drawing.Point(11, 301);
-            this.tabControl1.Name = "tabControl1";
-            this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(694, 273);
-            this.tabControl1.TabIndex = 8;
+            this.tabAnexos.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.tabAnexos.Location = new System.Drawing.Point(11, 301);
+            this.tabAnexos.Name = "tabAnexos";
+            this.tabAnexos.SelectedIndex = 0;
+            this.tabAnexos.Size = new System.Drawing.Size(694, 273);
+            this.tabAnexos.TabIndex = 8;
             // 
-            // saveFileDialog1
+            // dlgGuardarPdf
             // 
-            this.saveFileDialog1.Filter = "Archivos PDF|*.pdf";
+            this.dlgGuardarPdf.Filter = "Archivos PDF|*.pdf";
             // 
             // btnGuardarDatosIngresados
             // 
@@ -96,17 +96,17 @@ namespace privenex.simi.cliente
             this.lblNroTicket.Text = "label1";
             this.lblNroTicket.Visible = false;
             // 
-            // groupBox2
+            // grpExportador
             // 
-            this.groupBox2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.grpExportador.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBox2.Controls.Add(this.tableLayoutPanel2);
-            this.groupBox2.Location = new System.Drawing.Point(10, 220);
-            this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(695, 81);
-            this.groupBox2.TabIndex = 98;
-            this.groupBox2.TabStop = false;
-            this.groupBox2.Text = "Datos Exportador";
+            this.grpExportador.Controls.Add(this.tableLayoutPanel2);
+            this.grpExportador.Location = new System.Drawing.Point(10, 220);
+            this.grpExportador.Name = "grpExportador";
+            this.grpExportador.Size = new System.Drawing.Size(695, 81);
+            this.grpExportador.TabIndex = 98;
+            this.grpExportador.TabStop = false;
+            this.grpExportador.Text = "Datos Exportador";
             // 
             // tableLayoutPanel2
             // 
@@ -167,17 +167,17 @@ namespace privenex.simi.cliente
             this.campoPaisExpo.TextoTextBox = "";
             this.campoPaisExpo.EventoEnter += new System.Windows.Forms.KeyEventHandler(this.EventoEnterCampos);
             // 
-            // groupBox1
+            // grpImportador
             // 
-            this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.grpImportador.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBox1.Controls.Add(this.tableLayoutPanel1);
-            this.groupBox1.Location = new System.Drawing.Point(10, 104);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(695, 113);
-            this.groupBox1.TabIndex = 99;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "Datos Importador";
+            this.grpImportador.Controls.Add(this.tableLayoutPanel1);
+            this.grpImportador.Location = new System.Drawing.Point(10, 104);
+            this.grpImportador.Name = "grpImportador";
+            this.grpImportador.Size = new System.Drawing.Size(695, 113);
+            this.grpImportador.TabIndex = 99;
+            this.grpImportador.TabStop = false;
+            this.grpImportador.Text = "Datos Importador";
             // 
             // tableLayoutPanel1
             // 
@@ -237,8 +237,8 @@ namespace privenex.simi.cliente
             this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 70F));
             this.tableLayoutPanel3.Controls.Add(this.txtCodigoTelefonoImpo, 1, 0);
             this.tableLayoutPanel3.Controls.Add(this.txtNroTelefonoImpo, 3, 0);
-            this.tableLayoutPanel3.Controls.Add(this.label4, 2, 0);
-            this.tableLayoutPanel3.Controls.Add(this.label3, 0, 0);
+            this.tableLayoutPanel3.Controls.Add(this.lblGuionTelefono, 2, 0);
+            this.tableLayoutPanel3.Controls.Add(this.lblTelefono, 0, 0);
             this.tableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel3.Location = new System.Drawing.Point(3, 65);
             this.tableLayoutPanel3.Name = "tableLayoutPanel3";
@@ -269,30 +269,30 @@ namespace privenex.simi.cliente
             this.txtNroTelefonoImpo.TabIndex = 4;
             this.txtNroTelefonoImpo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCodigoTelefonoImpo_KeyDown);
             // 
-            // label4
+            // lblGuionTelefono
             // 
-            this.label4.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.lblGuionTelefono.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(168, 0);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(14, 26);
-            this.label4.TabIndex = 3;
-            this.label4.Text = "-";
-            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblGuionTelefono.AutoSize = true;
+            this.lblGuionTelefono.Location = new System.Drawing.Point(168, 0);
+            this.lblGuionTelefono.Name = "lblGuionTelefono";
+            this.lblGuionTelefono.Size = new System.Drawing.Size(14, 26);
+            this.lblGuionTelefono.TabIndex = 3;
+            this.lblGuionTelefono.Text = "-";
+            this.lblGuionTelefono.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label3
+            // lblTelefono
             // 
-            this.label3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.lblTelefono.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(3, 0);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(49, 26);
-            this.label3.TabIndex = 0;
-            this.label3.Text = "Telefono";
-            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblTelefono.AutoSize = true;
+            this.lblTelefono.Location = new System.Drawing.Point(3, 0);
+            this.lblTelefono.Name = "lblTelefono";
+            this.lblTelefono.Size = new System.Drawing.Size(49, 26);
+            this.lblTelefono.TabIndex = 0;
+            this.lblTelefono.Text = "Telefono";
+            this.lblTelefono.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // campoCuitImpo
             // 
@@ -326,15 +326,15 @@ namespace privenex.simi.cliente
             this.campoRazonSocialImpo.TextoLabel = "Razón Social";
             this.campoRazonSocialImpo.TextoTextBox = "";
             // 
-            // label1
+            // lblTituloDespacho
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(13, 6);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(83, 16);
-            this.label1.TabIndex = 8;
-            this.label1.Text = "Despacho:";
+            this.lblTituloDespacho.AutoSize = true;
+            this.lblTituloDespacho.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTituloDespacho.Location = new System.Drawing.Point(13, 6);
+            this.lblTituloDespacho.Name = "lblTituloDespacho";
+            this.lblTituloDespacho.Size = new System.Drawing.Size(83, 16);
+            this.lblTituloDespacho.TabIndex = 8;
+            this.lblTituloDespacho.Text = "Despacho:";
             // 
             // lblDespacho
             // 
@@ -363,15 +363,15 @@ namespace privenex.simi.cliente
             this.cboDatosDescripcion.TabIndex = 95;
             this.cboDatosDescripcion.TabStop = false;
             // 
-            // label2
+            // lblDatosDescripcion
             // 
-            this.label2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(457, 31);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(232, 13);
-            this.label2.TabIndex = 12;
-            this.label2.Text = "Datos a incluir en la descripción de mercadería:";
+            this.lblDatosDescripcion.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblDatosDescripcion.AutoSize = true;
+            this.lblDatosDescripcion.Location = new System.Drawing.Point(457, 31);
+            this.lblDatosDescripcion.Name = "lblDatosDescripcion";
+            this.lblDatosDescripcion.Size = new System.Drawing.Size(232, 13);
+            this.lblDatosDescripcion.TabIndex = 12;
+            this.lblDatosDescripcion.Text = "Datos a incluir en la descripción de mercadería:";
             // 
             // btnSeleccionarImportador
             // 
@@ -384,14 +384,14 @@ namespace privenex.simi.cliente
             this.btnSeleccionarImportador.UseVisualStyleBackColor = true;
             this.btnSeleccionarImportador.Click += new System.EventHandler(this.btnSeleccionarImportador_Click);
             // 
-            // label5
+            // lblArchivoAdicional
             // 
-            this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(13, 77);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(89, 13);
-            this.label5.TabIndex = 102;
-            this.label5.Text = "Archivo Adicional";
+            this.lblArchivoAdicional.AutoSize = true;
+            this.lblArchivoAdicional.Location = new System.Drawing.Point(13, 77);
+            this.lblArchivoAdicional.Name = "lblArchivoAdicional";
+            this.lblArchivoAdicional.Size = new System.Drawing.Size(89, 13);
+            this.lblArchivoAdicional.TabIndex = 102;
+            this.lblArchivoAdicional.Text = "Archivo Adicional";
             // 
             // txtArchivoAdicional
             // 
@@ -461,22 +461,22 @@ namespace privenex.simi.cliente
             // panel1
             // 
             this.panel1.Controls.Add(this.btnCerrar);
-            this.panel1.Controls.Add(this.label1);
+            this.panel1.Controls.Add(this.lblTituloDespacho);
             this.panel1.Controls.Add(this.btnEnviarPDF);
             this.panel1.Controls.Add(this.lblDespacho);
-            this.panel1.Controls.Add(this.tabControl1);
+            this.panel1.Controls.Add(this.tabAnexos);
             this.panel1.Controls.Add(this.btnErroresDespacho);
             this.panel1.Controls.Add(this.lblNroTicket);
             this.panel1.Controls.Add(this.btnVistaPreviaPdf);
             this.panel1.Controls.Add(this.btnBorrarArchivoAdicional);
             this.panel1.Controls.Add(this.btnGuardarDatosIngresados);
-            this.panel1.Controls.Add(this.groupBox1);
+            this.panel1.Controls.Add(this.grpImportador);
             this.panel1.Controls.Add(this.btnSeleccionarArchivoAdicional);
-            this.panel1.Controls.Add(this.groupBox2);
+            this.panel1.Controls.Add(this.grpExportador);
             this.panel1.Controls.Add(this.txtArchivoAdicional);
             this.panel1.Controls.Add(this.cboDatosDescripcion);
-            this.panel1.Controls.Add(this.label5);
-            this.panel1.Controls.Add(this.label2);
+            this.panel1.Controls.Add(this.lblArchivoAdicional);
+            this.panel1.Controls.Add(this.lblDatosDescripcion);
             this.panel1.Controls.Add(this.campoObservaciones);
             this.panel1.Controls.Add(this.btnSeleccionarImportador);
             this.panel1.Location = new System.Drawing.Point(3, 3);
@@ -532,10 +532,10 @@ namespace privenex.simi.cliente
             this.Text = "Cargar datos";
             this.Load += new System.EventHandler(this.FormCargaDatos_Load);
             this.Resize += new System.EventHandler(this.FormCargaDatos_Resize);
-            this.groupBox2.ResumeLayout(false);
+            this.grpExportador.ResumeLayout(false);
             this.tableLayoutPanel2.ResumeLayout(false);
             this.tableLayoutPanel2.PerformLayout();
-            this.groupBox1.ResumeLayout(false);
+            this.grpImportador.ResumeLayout(false);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tableLayoutPanel1.PerformLayout();
             this.tableLayoutPanel3.ResumeLayout(false);
@@ -547,36 +547,36 @@ namespace privenex.simi.cliente
 
         }
 
-        private System.Windows.Forms.TabControl tabControl1;
-        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+        private System.Windows.Forms.TabControl tabAnexos;
+        private System.Windows.Forms.SaveFileDialog dlgGuardarPdf;
         private System.Windows.Forms.Button btnGuardarDatosIngresados;
         private System.Windows.Forms.Label lblNroTicket;
-        private System.Windows.Forms.GroupBox groupBox2;
+        private System.Windows.Forms.GroupBox grpExportador;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
         protected Campo campoDomicilioExpo;
         protected Campo campoRazonSocialExpo;
         protected Campo campoPaisExpo;
-        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox grpImportador;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         protected Campo campoDomicilioImpo;
         protected Campo campoCorreoImpo;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblTituloDespacho;
         private System.Windows.Forms.Label lblDespacho;
         private System.Windows.Forms.ComboBox cboDatosDescripcion;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lblDatosDescripcion;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label lblTelefono;
         private System.Windows.Forms.TextBox txtCodigoTelefonoImpo;
         private System.Windows.Forms.TextBox txtNroTelefonoImpo;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label lblGuionTelefono;
         private Campo campoCuitImpo;
         private Campo campoRazonSocialImpo;
         private System.Windows.Forms.Button btnSeleccionarImportador;
         private Campo campoObservaciones;
-        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label lblArchivoAdicional;
         private System.Windows.Forms.TextBox txtArchivoAdicional;
         private System.Windows.Forms.Button btnSeleccionarArchivoAdicional;
-        private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private System.Windows.Forms.OpenFileDialog dlgArchivoAdicional;
         private System.Windows.Forms.Button btnEnviarPDF;
         private System.Windows.Forms.Button btnBorrarArchivoAdicional;
         private System.Windows.Forms.Button btnErroresDespacho;

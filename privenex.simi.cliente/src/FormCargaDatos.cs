@@ -126,7 +126,7 @@ namespace privenex.simi.cliente
                 nuevoControl.Dock = DockStyle.Fill;
                 nuevaTab.Controls.Add(nuevoControl);
                 controlesAnexo.Add(nuevoControl);
-                tabControl1.TabPages.Add(nuevaTab);
+                tabAnexos.TabPages.Add(nuevaTab);
             }
 
             lblDespacho.Text = despacho;
@@ -631,9 +631,9 @@ namespace privenex.simi.cliente
 
         private void btnSeleccionarArchivoAdicional_Click(object sender, EventArgs e)
         {
-            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            if (dlgArchivoAdicional.ShowDialog() == DialogResult.OK)
             {
-                txtArchivoAdicional.Text = openFileDialog1.FileName;
+                txtArchivoAdicional.Text = dlgArchivoAdicional.FileName;
             }
         }
 

@@ -259,7 +259,7 @@ namespace privenex.simi.cliente.Tests
                     break;
                 case 1:
                     if (carga == null || !Control(carga, "lblNroTicket").Visible) return;
-                    vistos.Add("anexos: " + string.Join(",", ((TabControl)Control(carga, "tabControl1")).TabPages.Cast<TabPage>().Select(t => t.Text)));
+                    vistos.Add("anexos: " + string.Join(",", ((TabControl)Control(carga, "tabAnexos")).TabPages.Cast<TabPage>().Select(t => t.Text)));
                     vistos.Add("ticket: " + Control(carga, "lblNroTicket").Text);
                     Click(carga, "btnEnviarPDF");
                     paso = 2;
