@@ -22,21 +22,21 @@ namespace Privenex.MOA.FormTest
             this.pcCaptcha = new System.Windows.Forms.PictureBox();
             this.btnEstados = new System.Windows.Forms.Button();
             this.btnEnviarConsulta = new System.Windows.Forms.Button();
-            this.label3 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblHasta = new System.Windows.Forms.Label();
+            this.lblDesde = new System.Windows.Forms.Label();
+            this.lblCuitDespachante = new System.Windows.Forms.Label();
             this.txtCuitImpoExpo = new System.Windows.Forms.TextBox();
             this.cboCuitsDespachantes = new System.Windows.Forms.ComboBox();
             this.cmdTest = new System.Windows.Forms.Button();
             this.dtpFechaDesde = new System.Windows.Forms.DateTimePicker();
             this.dtpFechaHasta = new System.Windows.Forms.DateTimePicker();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnCargarCuitsPrueba = new System.Windows.Forms.Button();
             this.btnGarantias = new System.Windows.Forms.Button();
             this.btnReintegros = new System.Windows.Forms.Button();
             this.btnVencimiento = new System.Windows.Forms.Button();
             this.txtDjai = new System.Windows.Forms.TextBox();
             this.btnEnviarCaptcha = new System.Windows.Forms.Button();
-            this.label4 = new System.Windows.Forms.Label();
+            this.lblCuitImportador = new System.Windows.Forms.Label();
             this.btnProcesar = new System.Windows.Forms.Button();
             this.textBox1 = new System.Windows.Forms.TextBox();
             ((System.ComponentModel.ISupportInitialize)(this.pcCaptcha)).BeginInit();
@@ -106,35 +106,35 @@ namespace Privenex.MOA.FormTest
             this.btnEnviarConsulta.UseVisualStyleBackColor = true;
             this.btnEnviarConsulta.Click += new System.EventHandler(this.btnEnviarConsulta_Click);
             // 
-            // label3
+            // lblHasta
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(39, 256);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(35, 13);
-            this.label3.TabIndex = 151;
-            this.label3.Text = "Hasta";
-            this.label3.Click += new System.EventHandler(this.label3_Click);
+            this.lblHasta.AutoSize = true;
+            this.lblHasta.Location = new System.Drawing.Point(39, 256);
+            this.lblHasta.Name = "lblHasta";
+            this.lblHasta.Size = new System.Drawing.Size(35, 13);
+            this.lblHasta.TabIndex = 151;
+            this.lblHasta.Text = "Hasta";
+            this.lblHasta.Click += new System.EventHandler(this.lblHasta_Click);
             // 
-            // label2
+            // lblDesde
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(39, 225);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(38, 13);
-            this.label2.TabIndex = 150;
-            this.label2.Text = "Desde";
-            this.label2.Click += new System.EventHandler(this.label2_Click);
+            this.lblDesde.AutoSize = true;
+            this.lblDesde.Location = new System.Drawing.Point(39, 225);
+            this.lblDesde.Name = "lblDesde";
+            this.lblDesde.Size = new System.Drawing.Size(38, 13);
+            this.lblDesde.TabIndex = 150;
+            this.lblDesde.Text = "Desde";
+            this.lblDesde.Click += new System.EventHandler(this.lblDesde_Click);
             // 
-            // label1
+            // lblCuitDespachante
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(35, 74);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(92, 13);
-            this.label1.TabIndex = 147;
-            this.label1.Text = "Cuit Despachante";
-            this.label1.Click += new System.EventHandler(this.label1_Click);
+            this.lblCuitDespachante.AutoSize = true;
+            this.lblCuitDespachante.Location = new System.Drawing.Point(35, 74);
+            this.lblCuitDespachante.Name = "lblCuitDespachante";
+            this.lblCuitDespachante.Size = new System.Drawing.Size(92, 13);
+            this.lblCuitDespachante.TabIndex = 147;
+            this.lblCuitDespachante.Text = "Cuit Despachante";
+            this.lblCuitDespachante.Click += new System.EventHandler(this.lblCuitDespachante_Click);
             // 
             // txtCuitImpoExpo
             // 
@@ -163,7 +163,7 @@ namespace Privenex.MOA.FormTest
             this.cmdTest.TabIndex = 154;
             this.cmdTest.Text = "Test Server";
             this.cmdTest.UseVisualStyleBackColor = true;
-            this.cmdTest.Click += new System.EventHandler(this.button1_Click);
+            this.cmdTest.Click += new System.EventHandler(this.cmdTest_Click);
             // 
             // dtpFechaDesde
             // 
@@ -181,15 +181,15 @@ namespace Privenex.MOA.FormTest
             this.dtpFechaHasta.Size = new System.Drawing.Size(137, 20);
             this.dtpFechaHasta.TabIndex = 156;
             // 
-            // button1
+            // btnCargarCuitsPrueba
             // 
-            this.button1.Location = new System.Drawing.Point(649, 82);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(23, 22);
-            this.button1.TabIndex = 157;
-            this.button1.Text = "button1";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.btnCargarCuitsPrueba.Location = new System.Drawing.Point(649, 82);
+            this.btnCargarCuitsPrueba.Name = "btnCargarCuitsPrueba";
+            this.btnCargarCuitsPrueba.Size = new System.Drawing.Size(23, 22);
+            this.btnCargarCuitsPrueba.TabIndex = 157;
+            this.btnCargarCuitsPrueba.Text = "button1";
+            this.btnCargarCuitsPrueba.UseVisualStyleBackColor = true;
+            this.btnCargarCuitsPrueba.Click += new System.EventHandler(this.btnCargarCuitsPrueba_Click);
             // 
             // btnGarantias
             // 
@@ -238,14 +238,14 @@ namespace Privenex.MOA.FormTest
             this.btnEnviarCaptcha.UseVisualStyleBackColor = true;
             this.btnEnviarCaptcha.Click += new System.EventHandler(this.btnEnviarCaptcha_Click);
             // 
-            // label4
+            // lblCuitImportador
             // 
-            this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(257, 213);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(81, 13);
-            this.label4.TabIndex = 163;
-            this.label4.Text = "Cuit Importador:";
+            this.lblCuitImportador.AutoSize = true;
+            this.lblCuitImportador.Location = new System.Drawing.Point(257, 213);
+            this.lblCuitImportador.Name = "lblCuitImportador";
+            this.lblCuitImportador.Size = new System.Drawing.Size(81, 13);
+            this.lblCuitImportador.TabIndex = 163;
+            this.lblCuitImportador.Text = "Cuit Importador:";
             // 
             // btnProcesar
             // 
@@ -273,21 +273,21 @@ namespace Privenex.MOA.FormTest
             this.ClientSize = new System.Drawing.Size(509, 354);
             this.Controls.Add(this.textBox1);
             this.Controls.Add(this.btnProcesar);
-            this.Controls.Add(this.label4);
+            this.Controls.Add(this.lblCuitImportador);
             this.Controls.Add(this.btnEnviarCaptcha);
             this.Controls.Add(this.txtDjai);
             this.Controls.Add(this.btnVencimiento);
             this.Controls.Add(this.btnReintegros);
             this.Controls.Add(this.btnGarantias);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnCargarCuitsPrueba);
             this.Controls.Add(this.dtpFechaHasta);
             this.Controls.Add(this.dtpFechaDesde);
             this.Controls.Add(this.cmdTest);
             this.Controls.Add(this.cboCuitsDespachantes);
             this.Controls.Add(this.btnEnviarConsulta);
-            this.Controls.Add(this.label3);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblHasta);
+            this.Controls.Add(this.lblDesde);
+            this.Controls.Add(this.lblCuitDespachante);
             this.Controls.Add(this.txtCuitImpoExpo);
             this.Controls.Add(this.btnEnviarToken);
             this.Controls.Add(this.txtToken);
@@ -311,21 +311,21 @@ namespace Privenex.MOA.FormTest
         private System.Windows.Forms.PictureBox pcCaptcha;
         private System.Windows.Forms.Button btnEstados;
         private System.Windows.Forms.Button btnEnviarConsulta;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblHasta;
+        private System.Windows.Forms.Label lblDesde;
+        private System.Windows.Forms.Label lblCuitDespachante;
         private System.Windows.Forms.TextBox txtCuitImpoExpo;
         private System.Windows.Forms.ComboBox cboCuitsDespachantes;
         private System.Windows.Forms.Button cmdTest;
         private System.Windows.Forms.DateTimePicker dtpFechaDesde;
         private System.Windows.Forms.DateTimePicker dtpFechaHasta;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnCargarCuitsPrueba;
         private System.Windows.Forms.Button btnGarantias;
         private System.Windows.Forms.Button btnReintegros;
         private System.Windows.Forms.Button btnVencimiento;
         private System.Windows.Forms.TextBox txtDjai;
         private System.Windows.Forms.Button btnEnviarCaptcha;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label lblCuitImportador;
         private System.Windows.Forms.Button btnProcesar;
         private System.Windows.Forms.TextBox textBox1;
     }

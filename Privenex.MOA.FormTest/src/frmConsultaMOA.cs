@@ -342,17 +342,17 @@ namespace Privenex.MOA.FormTest
             btnGarantias.Enabled = true;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void cmdTest_Click(object sender, EventArgs e)
         {
 
         }
 
-        private void label3_Click(object sender, EventArgs e)
+        private void lblHasta_Click(object sender, EventArgs e)
         {
 
         }
 
-        private void label2_Click(object sender, EventArgs e)
+        private void lblDesde_Click(object sender, EventArgs e)
         {
 
         }
@@ -367,7 +367,7 @@ namespace Privenex.MOA.FormTest
 
         }
 
-        private void label1_Click(object sender, EventArgs e)
+        private void lblCuitDespachante_Click(object sender, EventArgs e)
         {
 
         }
@@ -402,7 +402,7 @@ namespace Privenex.MOA.FormTest
 
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void btnCargarCuitsPrueba_Click(object sender, EventArgs e)
         {
             cboCuitsDespachantes.Items.Add(new ItemOptionSelec("20000000001", "20000000001"));
             cboCuitsDespachantes.Items.Add(new ItemOptionSelec("2", "D2"));
