@@ -721,7 +721,7 @@ namespace Privenex.SetiUploader.Http
         /// Throws when the page has no "divError" div, because the node is read without a null
         /// check.
         /// </summary>
-        public static string getsssss(string html)
+        public static string getTextoDivError(string html)
         {
 
             HtmlDocument doc1 = new HtmlDocument();

@@ -278,7 +278,7 @@ namespace Privenex.MOA.Web
         /// Same checks and codes as parseLoginHtml. A "contenidoBlanco" cell means the portal
         /// returned an error message.
         /// </summary>
-        public static Respuesta parsexxx(string html)
+        public static Respuesta parseAgeatHtml(string html)
         {
             HtmlDocument htmlDoc = new HtmlDocument();
             // OptionFixNestedTags lets HtmlAgilityPack repair badly nested tags, so the XPath

@@ -1719,15 +1719,15 @@ namespace Privenex.MOA.Web
                 // Only one person type is sent, and it always goes under the name personaJuridica.
                 // The legal-entity value is used when it is non-empty; otherwise the
                 // natural-person value is used.
-                string personaXXX = "";
+                string persona = "";
 
                 if (contacto.PersonaJuridica != "")
                 {
-                    personaXXX = UrlEncode(contacto.PersonaJuridica);
+                    persona = UrlEncode(contacto.PersonaJuridica);
                 }
                 else
                 {
-                    personaXXX = UrlEncode(contacto.PersonaFisica);
+                    persona = UrlEncode(contacto.PersonaFisica);
                 }
 
                 
@@ -1753,7 +1753,7 @@ namespace Privenex.MOA.Web
                                                 "&tipoEmpresa={19}",
                                                 UrlEncode(contacto.MotivoContacto),
                                                 UrlEncode(contacto.CamaraPerteneceEmpresa),
-                                                personaXXX,
+                                                persona,
                                                 UrlEncode(contacto.Dni),
                                                 UrlEncode(contacto.Direccion),
                                                 UrlEncode(contacto.Localidad),
