@@ -71,10 +71,7 @@ namespace Privenex.MOA.ParseXml
             xDoc.XmlResolver = null;
             xDoc.LoadXml(xml);
 
-            List<string> lstDeclas = doDeclaracionString(xDoc);
-
-
-            return lstDeclas;
+            return doDeclaracionString(xDoc);
         }
 
         /// <summary>

@@ -118,8 +118,7 @@ namespace Privenex.Privenex.SetiUploader
                     comando.Parameters.Add(Base.getParameter("@transaccion", valorTexto(dj.Transaccion)));
                     comando.Parameters.Add(Base.getParameter("@fechaPresentado", valorTexto(dj.FechaPresentado)));
                     conn.Open();
-                    int filasAfe = comando.ExecuteNonQuery();
-                    return filasAfe;
+                    return comando.ExecuteNonQuery();
 
                 }
             }

@@ -19,8 +19,7 @@ namespace Privenex.Privenex.SetiUploader
         public override string ToString()
         {
 
-            string t = "IdOperacion: " + this.IdOperacion.ToString() + " NroOperacion: " + this.NroOperacion + " Raiz: " + this.Raiz + " Estado: " + this.Estado;
-            return t;
+            return "IdOperacion: " + this.IdOperacion.ToString() + " NroOperacion: " + this.NroOperacion + " Raiz: " + this.Raiz + " Estado: " + this.Estado;
         }
 
         /// <summary>

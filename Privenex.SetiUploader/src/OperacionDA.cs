@@ -36,8 +36,7 @@ namespace Privenex.Privenex.SetiUploader {
                     // The "\\" separator is appended by hand. If Path has no directory part,
                     // GetDirectoryName returns an empty string and the result starts with a
                     // backslash.
-                    string r = Path.GetDirectoryName(reader["Path"].ToString()) + "\\" + n + ".ticket.pdf";
-                    return r;
+                    return Path.GetDirectoryName(reader["Path"].ToString()) + "\\" + n + ".ticket.pdf";
                 } else
                     return "";
             } catch(Exception err) {

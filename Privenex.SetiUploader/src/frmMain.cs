@@ -1493,13 +1493,11 @@ namespace Privenex.Privenex.SetiUploader
           try
             {
                 
-                string argumentsP = arguments;
-                string executableP = executable;
                 ProcessStartInfo startInfo = new ProcessStartInfo();
                 startInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 startInfo.UseShellExecute = true;
-                startInfo.FileName = executableP;
-                startInfo.Arguments = argumentsP;
+                startInfo.FileName = executable;
+                startInfo.Arguments = arguments;
                 
                 Process process = Process.Start(startInfo);
                 process.WaitForExit();

@@ -817,8 +817,7 @@ namespace Privenex.SetiUploader.Http
                 MyLog.getLog().Info(data);
                 // Returns the deserialised service entry. Any network or JSON error gives null
                 // instead.
-                JsonPortalMisOper jsonMisOper = JsonConvert.DeserializeObject<JsonPortalMisOper>(data);
-                return jsonMisOper;
+                return JsonConvert.DeserializeObject<JsonPortalMisOper>(data);
 
             }
             catch (Exception ex)
@@ -859,8 +858,7 @@ namespace Privenex.SetiUploader.Http
                 string data = reader.ReadToEnd();
                 reader.Close();
                 MyLog.getLog().Info(data);
-                JsonPortalMisOperCredential jsonCredential = JsonConvert.DeserializeObject<JsonPortalMisOperCredential>(data);
-                return jsonCredential;
+                return JsonConvert.DeserializeObject<JsonPortalMisOperCredential>(data);
 
             }
             catch (Exception ex)

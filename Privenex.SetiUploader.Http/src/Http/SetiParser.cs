@@ -384,8 +384,7 @@ namespace Privenex.SetiUploader.Http
                         {
                             if (tag["name"] != null && tag["name"].Value == "javax.faces.ViewState")
                             {
-                                string viewState = tag["value"].Value;
-                                return viewState;
+                                return tag["value"].Value;
                             }
 
                         }

@@ -1442,8 +1442,7 @@ namespace Privenex.MOA.Web
                     MyLog.getLog().Info(result);
                 }
 
-                Respuesta resp = parseValidaSydelia(result);
-                return resp;
+                return parseValidaSydelia(result);
             }
             catch (Exception exception)
             {

@@ -188,8 +188,7 @@ namespace Privenex.Afip.Upload.Sydelia
             postStream.Write(boundarybytes, 0, boundarybytes.Length);
             try
             {
-                WebResponse response = req.GetResponse();
-                return response;
+                return req.GetResponse();
             }
             catch (Exception ex)
             {

@@ -388,8 +388,7 @@ namespace Privenex.MOA.WebScraping.DAL.DA
 				// on error.
 				if (dr.Read())
 				{
-					MOA_CuitEmpresaConsulta x = loadMOA_CuitEmpresaConsulta(dr);
-					return x;
+					return loadMOA_CuitEmpresaConsulta(dr);
 				}
 			}
             catch (Exception exc) {

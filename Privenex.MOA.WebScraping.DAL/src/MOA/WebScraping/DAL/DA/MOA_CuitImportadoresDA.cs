@@ -356,8 +356,7 @@ namespace Privenex.MOA.WebScraping.DAL.DA
 				dr = cmd.ExecuteReader();
 				if (dr.Read())
 				{
-					MOA_CuitImportadores x = loadMOA_CuitImportadores(dr);
-					return x;
+					return loadMOA_CuitImportadores(dr);
 				}
 			}
             catch (Exception exc) {
