@@ -202,7 +202,7 @@ namespace Privenex.Privenex.SetiUploader
         /// controls above them start 50 pixels lower and are 70 pixels shorter. For example, a
         /// 352-pixel page gives gvF3101 a height of 282.
         /// </summary>
-        private void Form1_Resize(object sender, EventArgs e)
+        private void frmMain_Resize(object sender, EventArgs e)
         {
             // Minimizing hides the form from the taskbar, so it can be brought back only from the
             // tray icon.
@@ -925,7 +925,7 @@ namespace Privenex.Privenex.SetiUploader
             }
         }
 
-        private void Form1_Load_1(object sender, EventArgs e)
+        private void frmMain_Load(object sender, EventArgs e)
         {
             gvF3101.ShowCellToolTips = false;
             toolTip.AutomaticDelay = 0;
@@ -970,9 +970,9 @@ namespace Privenex.Privenex.SetiUploader
             // after a successful login.
             timerSendNop.Interval = Configuracion.getTimerNopValue;
 
-            button1.Visible = Configuracion.isDebugForm;
-            button2.Visible = Configuracion.isDebugForm;
-            button3.Visible = Configuracion.isDebugForm;
+            btnPruebaLoginHtml.Visible = Configuracion.isDebugForm;
+            btnLlenarGrilla.Visible = Configuracion.isDebugForm;
+            btnPruebaUploadHtml.Visible = Configuracion.isDebugForm;
             
             if (!Configuracion.MostrarOperacionesInconsistentes)
             {
@@ -984,7 +984,7 @@ namespace Privenex.Privenex.SetiUploader
 
 
             // checkLogin refills the grids, so the database must be reachable before it runs.
-            // Form1_Load_1 checks this before calling loadApp.
+            // frmMain_Load checks this before calling loadApp.
             checkLogin();
 
 
@@ -1508,7 +1508,7 @@ namespace Privenex.Privenex.SetiUploader
             }
         }
 
-        private void button3_Click_3(object sender, EventArgs e)
+        private void btnPruebaUploadHtml_Click(object sender, EventArgs e)
         {
             StreamReader sr = new StreamReader("C:\\works\\Uploader V 9.3\\NUnitTests\\FileTest\\Upload - Error - Pdf con Cuit erroneo.html");
             String contenido = sr.ReadToEnd();
@@ -1519,7 +1519,7 @@ namespace Privenex.Privenex.SetiUploader
             DA.InsertError(response.Code, response.Message,64);
         }
 
-        private void button2_Click_10(object sender, EventArgs e)
+        private void btnLlenarGrilla_Click(object sender, EventArgs e)
         {
             llenarGrillas();
         }
@@ -1715,7 +1715,7 @@ namespace Privenex.Privenex.SetiUploader
 
         #endregion
 
-        private void button1_Click_4(object sender, EventArgs e)
+        private void btnPruebaLoginHtml_Click(object sender, EventArgs e)
         {
             StreamReader sr = new StreamReader("C:\\works\\Privenex.SetiUploader\\FileTest\\errorPass.html");
             String contenido = sr.ReadToEnd();
@@ -1994,9 +1994,9 @@ namespace Privenex.Privenex.SetiUploader
         private ToolStripMenuItem mnuContexItemReprocesar;
         private TabPage tabPageInconsistentes;
         private DataGridView gvF3101Inconsistencias;
-        private Button button1;
-        private Button button3;
-        private Button button2;
+        private Button btnPruebaLoginHtml;
+        private Button btnPruebaUploadHtml;
+        private Button btnLlenarGrilla;
         private ToolStripMenuItem mnuContexItemInconsitenteRepro;
         private StatusStrip statusMain;
         private ToolStripStatusLabel toolStripStatusLabel1;
@@ -2074,9 +2074,9 @@ namespace Privenex.Privenex.SetiUploader
             this.label1 = new Label();
             this.txtSearch = new TextBox();
             this.btnSearch = new Button();
-            this.button1 = new Button();
-            this.button3 = new Button();
-            this.button2 = new Button();
+            this.btnPruebaLoginHtml = new Button();
+            this.btnPruebaUploadHtml = new Button();
+            this.btnLlenarGrilla = new Button();
             this.gvF3101 = new DataGridView();
             this.tabPagePendientes = new TabPage();
             this.gvF3101Pendientes = new DataGridView();
@@ -2254,12 +2254,12 @@ namespace Privenex.Privenex.SetiUploader
             this.tabPage1.Controls.Add(this.optContenga);
             this.tabPage1.Controls.Add(this.optTermine);
             this.tabPage1.Controls.Add(this.optEmpieze);
-            this.tabPage1.Controls.Add(this.button1);
+            this.tabPage1.Controls.Add(this.btnPruebaLoginHtml);
             this.tabPage1.Controls.Add(this.label1);
             this.tabPage1.Controls.Add(this.txtSearch);
             this.tabPage1.Controls.Add(this.btnSearch);
-            this.tabPage1.Controls.Add(this.button3);
-            this.tabPage1.Controls.Add(this.button2);
+            this.tabPage1.Controls.Add(this.btnPruebaUploadHtml);
+            this.tabPage1.Controls.Add(this.btnLlenarGrilla);
             this.tabPage1.Controls.Add(this.gvF3101);
             this.tabPage1.Location = new Point(4, 22);
             this.tabPage1.Name = "tabPage1";
@@ -2341,37 +2341,37 @@ namespace Privenex.Privenex.SetiUploader
             this.btnSearch.UseVisualStyleBackColor = true;
             this.btnSearch.Click += new EventHandler(this.btnSearch_Click);
             // 
-            // button1
+            // btnPruebaLoginHtml
             // 
-            this.button1.Location = new Point(363, 192);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(174, 32);
-            this.button1.TabIndex = 13;
-            this.button1.Text = "button1";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new EventHandler(this.button1_Click_4);
+            this.btnPruebaLoginHtml.Location = new Point(363, 192);
+            this.btnPruebaLoginHtml.Name = "btnPruebaLoginHtml";
+            this.btnPruebaLoginHtml.Size = new Size(174, 32);
+            this.btnPruebaLoginHtml.TabIndex = 13;
+            this.btnPruebaLoginHtml.Text = "button1";
+            this.btnPruebaLoginHtml.UseVisualStyleBackColor = true;
+            this.btnPruebaLoginHtml.Click += new EventHandler(this.btnPruebaLoginHtml_Click);
             // 
-            // button3
+            // btnPruebaUploadHtml
             // 
-            this.button3.Location = new Point(367, 130);
-            this.button3.Name = "button3";
-            this.button3.Size = new Size(170, 56);
-            this.button3.TabIndex = 14;
-            this.button3.Text = "Test Conexion";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Visible = false;
-            this.button3.Click += new EventHandler(this.button3_Click_3);
+            this.btnPruebaUploadHtml.Location = new Point(367, 130);
+            this.btnPruebaUploadHtml.Name = "btnPruebaUploadHtml";
+            this.btnPruebaUploadHtml.Size = new Size(170, 56);
+            this.btnPruebaUploadHtml.TabIndex = 14;
+            this.btnPruebaUploadHtml.Text = "Test Conexion";
+            this.btnPruebaUploadHtml.UseVisualStyleBackColor = true;
+            this.btnPruebaUploadHtml.Visible = false;
+            this.btnPruebaUploadHtml.Click += new EventHandler(this.btnPruebaUploadHtml_Click);
             // 
-            // button2
+            // btnLlenarGrilla
             // 
-            this.button2.Location = new Point(384, 92);
-            this.button2.Name = "button2";
-            this.button2.Size = new Size(134, 32);
-            this.button2.TabIndex = 12;
-            this.button2.Text = "Llenar Grilla";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Visible = false;
-            this.button2.Click += new EventHandler(this.button2_Click_10);
+            this.btnLlenarGrilla.Location = new Point(384, 92);
+            this.btnLlenarGrilla.Name = "btnLlenarGrilla";
+            this.btnLlenarGrilla.Size = new Size(134, 32);
+            this.btnLlenarGrilla.TabIndex = 12;
+            this.btnLlenarGrilla.Text = "Llenar Grilla";
+            this.btnLlenarGrilla.UseVisualStyleBackColor = true;
+            this.btnLlenarGrilla.Visible = false;
+            this.btnLlenarGrilla.Click += new EventHandler(this.btnLlenarGrilla_Click);
             // 
             // gvF3101
             // 
@@ -2770,8 +2770,8 @@ namespace Privenex.Privenex.SetiUploader
             this.Name = "frmMain";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Privenex Seti";
-            this.Load += new EventHandler(this.Form1_Load_1);
-            this.Resize += new EventHandler(this.Form1_Resize);
+            this.Load += new EventHandler(this.frmMain_Load);
+            this.Resize += new EventHandler(this.frmMain_Resize);
             this.mnuAdmin.ResumeLayout(false);
             this.Tab.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
