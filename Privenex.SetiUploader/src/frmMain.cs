@@ -155,7 +155,7 @@ namespace Privenex.Privenex.SetiUploader
                 if (rt == null)
                 return false;
 
-                if (rt.Response.Code != 0)
+                if (rt.Response.Code != RESPONSE_CODE.OK)
                 {
                     MessageBox.Show(rt.Response.Message,"Login Error code: "+rt.Response.Code,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                     return false;
