@@ -1724,7 +1724,7 @@ namespace Privenex.Privenex.SetiUploader
             SetiResponse response = SetiParser.parseNewLoginHtml(contenido);
         }
 
-        private void tabPage1_Click(object sender, EventArgs e)
+        private void tabPageTodas_Click(object sender, EventArgs e)
         {
 
         }
@@ -1981,9 +1981,9 @@ namespace Privenex.Privenex.SetiUploader
         private ToolStripMenuItem mnuAdminOpen;
         private ToolStripSeparator toolStripSeparator1;
         private TabControl Tab;
-        private TabPage tabPage1;
+        private TabPage tabPageTodas;
         private TabPage tabPagePendientes;
-        private TabPage tabPage3;
+        private TabPage tabPageErrores;
         private DataGridView gvF3101;
         private DataGridView gvF3101Pendientes;
         private DataGridView gvF3101Error;
@@ -1999,12 +1999,12 @@ namespace Privenex.Privenex.SetiUploader
         private Button btnLlenarGrilla;
         private ToolStripMenuItem mnuContexItemInconsitenteRepro;
         private StatusStrip statusMain;
-        private ToolStripStatusLabel toolStripStatusLabel1;
+        private ToolStripStatusLabel toolStripStatusProcesando;
         private ToolStripStatusLabel toolStripStatusOperacion;
         private ToolStripStatusLabel toolStripStatusFamilia;
         private TextBox txtSearch;
         private Button btnSearch;
-        private Label label1;
+        private Label lblFiltrarOperacion;
         private RadioButton optContenga;
         private RadioButton optTermine;
         private RadioButton optEmpieze;
@@ -2033,7 +2033,7 @@ namespace Privenex.Privenex.SetiUploader
         private RadioButton optCompletaContenga;
         private RadioButton optCompletaTermine;
         private RadioButton optCompletaEmpieze;
-        private Label label2;
+        private Label lblFiltrarOperacionCompletas;
         private TextBox txtFinalizadoSearch;
         private Button btnCompletasSearch;
         private DataGridView gvF3101Completas;
@@ -2066,12 +2066,12 @@ namespace Privenex.Privenex.SetiUploader
             this.mnuBkupDataBase = new ToolStripMenuItem();
             this.mnuAdminRecargarGrilla = new ToolStripMenuItem();
             this.Tab = new TabControl();
-            this.tabPage1 = new TabPage();
+            this.tabPageTodas = new TabPage();
             this.optExacta = new RadioButton();
             this.optContenga = new RadioButton();
             this.optTermine = new RadioButton();
             this.optEmpieze = new RadioButton();
-            this.label1 = new Label();
+            this.lblFiltrarOperacion = new Label();
             this.txtSearch = new TextBox();
             this.btnSearch = new Button();
             this.btnPruebaLoginHtml = new Button();
@@ -2080,7 +2080,7 @@ namespace Privenex.Privenex.SetiUploader
             this.gvF3101 = new DataGridView();
             this.tabPagePendientes = new TabPage();
             this.gvF3101Pendientes = new DataGridView();
-            this.tabPage3 = new TabPage();
+            this.tabPageErrores = new TabPage();
             this.gvF3101Error = new DataGridView();
             this.tabPageInconsistentes = new TabPage();
             this.gvF3101Inconsistencias = new DataGridView();
@@ -2096,7 +2096,7 @@ namespace Privenex.Privenex.SetiUploader
             this.optCompletaContenga = new RadioButton();
             this.optCompletaTermine = new RadioButton();
             this.optCompletaEmpieze = new RadioButton();
-            this.label2 = new Label();
+            this.lblFiltrarOperacionCompletas = new Label();
             this.txtFinalizadoSearch = new TextBox();
             this.btnCompletasSearch = new Button();
             this.gvF3101Completas = new DataGridView();
@@ -2111,7 +2111,7 @@ namespace Privenex.Privenex.SetiUploader
             this.cerrarOperacionCompletaToolStripMenuItem = new ToolStripMenuItem();
             this.abrirFamiliaToolStripMenuItem = new ToolStripMenuItem();
             this.statusMain = new StatusStrip();
-            this.toolStripStatusLabel1 = new ToolStripStatusLabel();
+            this.toolStripStatusProcesando = new ToolStripStatusLabel();
             this.toolStripStatusOperacion = new ToolStripStatusLabel();
             this.toolStripStatusFamilia = new ToolStripStatusLabel();
             this.toolStripStatusBBDD = new ToolStripStatusLabel();
@@ -2119,11 +2119,11 @@ namespace Privenex.Privenex.SetiUploader
             this.toolTip = new ToolTip(this.components);
             this.mnuAdmin.SuspendLayout();
             this.Tab.SuspendLayout();
-            this.tabPage1.SuspendLayout();
+            this.tabPageTodas.SuspendLayout();
             ((ISupportInitialize)(this.gvF3101)).BeginInit();
             this.tabPagePendientes.SuspendLayout();
             ((ISupportInitialize)(this.gvF3101Pendientes)).BeginInit();
-            this.tabPage3.SuspendLayout();
+            this.tabPageErrores.SuspendLayout();
             ((ISupportInitialize)(this.gvF3101Error)).BeginInit();
             this.tabPageInconsistentes.SuspendLayout();
             ((ISupportInitialize)(this.gvF3101Inconsistencias)).BeginInit();
@@ -2233,9 +2233,9 @@ namespace Privenex.Privenex.SetiUploader
             // 
             // Tab
             // 
-            this.Tab.Controls.Add(this.tabPage1);
+            this.Tab.Controls.Add(this.tabPageTodas);
             this.Tab.Controls.Add(this.tabPagePendientes);
-            this.Tab.Controls.Add(this.tabPage3);
+            this.Tab.Controls.Add(this.tabPageErrores);
             this.Tab.Controls.Add(this.tabPageInconsistentes);
             this.Tab.Controls.Add(this.tabRatificar);
             this.Tab.Controls.Add(this.tabRatificadas);
@@ -2248,27 +2248,27 @@ namespace Privenex.Privenex.SetiUploader
             this.Tab.TabIndex = 3;
             this.Tab.Selecting += new TabControlCancelEventHandler(this.tabControl_Selecting);
             // 
-            // tabPage1
+            // tabPageTodas
             // 
-            this.tabPage1.Controls.Add(this.optExacta);
-            this.tabPage1.Controls.Add(this.optContenga);
-            this.tabPage1.Controls.Add(this.optTermine);
-            this.tabPage1.Controls.Add(this.optEmpieze);
-            this.tabPage1.Controls.Add(this.btnPruebaLoginHtml);
-            this.tabPage1.Controls.Add(this.label1);
-            this.tabPage1.Controls.Add(this.txtSearch);
-            this.tabPage1.Controls.Add(this.btnSearch);
-            this.tabPage1.Controls.Add(this.btnPruebaUploadHtml);
-            this.tabPage1.Controls.Add(this.btnLlenarGrilla);
-            this.tabPage1.Controls.Add(this.gvF3101);
-            this.tabPage1.Location = new Point(4, 22);
-            this.tabPage1.Name = "tabPage1";
-            this.tabPage1.Padding = new Padding(3);
-            this.tabPage1.Size = new Size(1029, 352);
-            this.tabPage1.TabIndex = 0;
-            this.tabPage1.Text = "Todas las Oficializaciones";
-            this.tabPage1.UseVisualStyleBackColor = true;
-            this.tabPage1.Click += new EventHandler(this.tabPage1_Click);
+            this.tabPageTodas.Controls.Add(this.optExacta);
+            this.tabPageTodas.Controls.Add(this.optContenga);
+            this.tabPageTodas.Controls.Add(this.optTermine);
+            this.tabPageTodas.Controls.Add(this.optEmpieze);
+            this.tabPageTodas.Controls.Add(this.btnPruebaLoginHtml);
+            this.tabPageTodas.Controls.Add(this.lblFiltrarOperacion);
+            this.tabPageTodas.Controls.Add(this.txtSearch);
+            this.tabPageTodas.Controls.Add(this.btnSearch);
+            this.tabPageTodas.Controls.Add(this.btnPruebaUploadHtml);
+            this.tabPageTodas.Controls.Add(this.btnLlenarGrilla);
+            this.tabPageTodas.Controls.Add(this.gvF3101);
+            this.tabPageTodas.Location = new Point(4, 22);
+            this.tabPageTodas.Name = "tabPageTodas";
+            this.tabPageTodas.Padding = new Padding(3);
+            this.tabPageTodas.Size = new Size(1029, 352);
+            this.tabPageTodas.TabIndex = 0;
+            this.tabPageTodas.Text = "Todas las Oficializaciones";
+            this.tabPageTodas.UseVisualStyleBackColor = true;
+            this.tabPageTodas.Click += new EventHandler(this.tabPageTodas_Click);
             // 
             // optExacta
             // 
@@ -2315,14 +2315,14 @@ namespace Privenex.Privenex.SetiUploader
             this.optEmpieze.Text = "Empieze por";
             this.optEmpieze.UseVisualStyleBackColor = true;
             // 
-            // label1
+            // lblFiltrarOperacion
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(36, 23);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(105, 13);
-            this.label1.TabIndex = 17;
-            this.label1.Text = "Filtrar por Operación:";
+            this.lblFiltrarOperacion.AutoSize = true;
+            this.lblFiltrarOperacion.Location = new Point(36, 23);
+            this.lblFiltrarOperacion.Name = "lblFiltrarOperacion";
+            this.lblFiltrarOperacion.Size = new Size(105, 13);
+            this.lblFiltrarOperacion.TabIndex = 17;
+            this.lblFiltrarOperacion.Text = "Filtrar por Operación:";
             // 
             // txtSearch
             // 
@@ -2410,15 +2410,15 @@ namespace Privenex.Privenex.SetiUploader
             this.gvF3101Pendientes.CellDoubleClick += new DataGridViewCellEventHandler(this.gvF3101Pendientes_CellDoubleClick);
             this.gvF3101Pendientes.CellMouseClick += new DataGridViewCellMouseEventHandler(this.gvF3101Pendientes_CellMouseClick);
             // 
-            // tabPage3
+            // tabPageErrores
             // 
-            this.tabPage3.Controls.Add(this.gvF3101Error);
-            this.tabPage3.Location = new Point(4, 22);
-            this.tabPage3.Name = "tabPage3";
-            this.tabPage3.Size = new Size(1029, 352);
-            this.tabPage3.TabIndex = 2;
-            this.tabPage3.Text = "Oficializaciones con Errores";
-            this.tabPage3.UseVisualStyleBackColor = true;
+            this.tabPageErrores.Controls.Add(this.gvF3101Error);
+            this.tabPageErrores.Location = new Point(4, 22);
+            this.tabPageErrores.Name = "tabPageErrores";
+            this.tabPageErrores.Size = new Size(1029, 352);
+            this.tabPageErrores.TabIndex = 2;
+            this.tabPageErrores.Text = "Oficializaciones con Errores";
+            this.tabPageErrores.UseVisualStyleBackColor = true;
             // 
             // gvF3101Error
             // 
@@ -2532,7 +2532,7 @@ namespace Privenex.Privenex.SetiUploader
             this.tabCompletas.Controls.Add(this.optCompletaContenga);
             this.tabCompletas.Controls.Add(this.optCompletaTermine);
             this.tabCompletas.Controls.Add(this.optCompletaEmpieze);
-            this.tabCompletas.Controls.Add(this.label2);
+            this.tabCompletas.Controls.Add(this.lblFiltrarOperacionCompletas);
             this.tabCompletas.Controls.Add(this.txtFinalizadoSearch);
             this.tabCompletas.Controls.Add(this.btnCompletasSearch);
             this.tabCompletas.Controls.Add(this.gvF3101Completas);
@@ -2589,14 +2589,14 @@ namespace Privenex.Privenex.SetiUploader
             this.optCompletaEmpieze.Text = "Empieze por";
             this.optCompletaEmpieze.UseVisualStyleBackColor = true;
             // 
-            // label2
+            // lblFiltrarOperacionCompletas
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new Point(21, 25);
-            this.label2.Name = "label2";
-            this.label2.Size = new Size(105, 13);
-            this.label2.TabIndex = 28;
-            this.label2.Text = "Filtrar por Operación:";
+            this.lblFiltrarOperacionCompletas.AutoSize = true;
+            this.lblFiltrarOperacionCompletas.Location = new Point(21, 25);
+            this.lblFiltrarOperacionCompletas.Name = "lblFiltrarOperacionCompletas";
+            this.lblFiltrarOperacionCompletas.Size = new Size(105, 13);
+            this.lblFiltrarOperacionCompletas.TabIndex = 28;
+            this.lblFiltrarOperacionCompletas.Text = "Filtrar por Operación:";
             // 
             // txtFinalizadoSearch
             // 
@@ -2709,7 +2709,7 @@ namespace Privenex.Privenex.SetiUploader
             // statusMain
             // 
             this.statusMain.Items.AddRange(new ToolStripItem[] {
-            this.toolStripStatusLabel1,
+            this.toolStripStatusProcesando,
             this.toolStripStatusOperacion,
             this.toolStripStatusFamilia,
             this.toolStripStatusBBDD,
@@ -2721,11 +2721,11 @@ namespace Privenex.Privenex.SetiUploader
             this.statusMain.Text = "statusStrip1";
             this.statusMain.ItemClicked += new ToolStripItemClickedEventHandler(this.statusMain_ItemClicked);
             // 
-            // toolStripStatusLabel1
+            // toolStripStatusProcesando
             // 
-            this.toolStripStatusLabel1.Name = "toolStripStatusLabel1";
-            this.toolStripStatusLabel1.Size = new Size(72, 17);
-            this.toolStripStatusLabel1.Text = "Procesando:";
+            this.toolStripStatusProcesando.Name = "toolStripStatusProcesando";
+            this.toolStripStatusProcesando.Size = new Size(72, 17);
+            this.toolStripStatusProcesando.Text = "Procesando:";
             // 
             // toolStripStatusOperacion
             // 
@@ -2774,12 +2774,12 @@ namespace Privenex.Privenex.SetiUploader
             this.Resize += new EventHandler(this.frmMain_Resize);
             this.mnuAdmin.ResumeLayout(false);
             this.Tab.ResumeLayout(false);
-            this.tabPage1.ResumeLayout(false);
-            this.tabPage1.PerformLayout();
+            this.tabPageTodas.ResumeLayout(false);
+            this.tabPageTodas.PerformLayout();
             ((ISupportInitialize)(this.gvF3101)).EndInit();
             this.tabPagePendientes.ResumeLayout(false);
             ((ISupportInitialize)(this.gvF3101Pendientes)).EndInit();
-            this.tabPage3.ResumeLayout(false);
+            this.tabPageErrores.ResumeLayout(false);
             ((ISupportInitialize)(this.gvF3101Error)).EndInit();
             this.tabPageInconsistentes.ResumeLayout(false);
             ((ISupportInitialize)(this.gvF3101Inconsistencias)).EndInit();
