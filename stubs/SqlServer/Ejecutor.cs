@@ -955,7 +955,7 @@ namespace SqlServerStub
                 hijo.Asignar(n, args[i].Valor);
             }
             var lote = Parsear(sql);
-            var f = hijo.EjecutarLista(lote);
+            hijo.EjecutarLista(lote);
             for (int i = 0; i < args.Count; i++)
             {
                 if (args[i].Salida) { salidas[i.ToString(CultureInfo.InvariantCulture)] = hijo.ValorDe(args[i].Nombre ?? nombres[i]); }
