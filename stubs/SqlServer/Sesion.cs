@@ -189,7 +189,7 @@ namespace SqlServerStub
             }
             if (detalle.Contains("already exists")) { return new ErrorSql(2714, "There is already an object named in the database: " + detalle); }
             if (detalle.Contains("syntax error")) { return new ErrorSql(102, "Incorrect syntax (" + detalle + ").", 15); }
-            if (ex.SqliteErrorCode == 5 || ex.SqliteErrorCode == 6) { return new ErrorSql(1222, "Lock request time out period exceeded.", 16); }
+            if (ex.SqliteErrorCode == SQLitePCL.raw.SQLITE_BUSY || ex.SqliteErrorCode == SQLitePCL.raw.SQLITE_LOCKED) { return new ErrorSql(1222, "Lock request time out period exceeded.", 16); }
             return new ErrorSql(50000, "SQLite: " + detalle);
         }
     }

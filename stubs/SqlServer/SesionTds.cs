@@ -143,7 +143,7 @@ namespace SqlServerStub
             {
                 r.EnvChangeTexto(4, paquete.ToString(CultureInfo.InvariantCulture), "4096");
             }
-            r.Done(0xFD, 0, 0, 0);
+            r.Done(0xFD, RespuestaTds.DoneFinal, 0, 0);
             canal.Escribir(0x04, r.ToArray());
             if (paquete >= 512 && paquete <= 32767) { canal.TamanoPaquete = paquete; }
         }
@@ -169,7 +169,7 @@ namespace SqlServerStub
                 return;
             }
             new Ejecutor(sesion, r, false).EjecutarLote(sentencias);
-            r.Done(0xFD, (ushort)(r.HuboError ? RespuestaTds.DoneError : 0), 0, 0);
+            r.Done(0xFD, r.HuboError ? RespuestaTds.DoneError : RespuestaTds.DoneFinal, 0, 0);
         }
 
         sealed class ParametroRpc
@@ -337,7 +337,7 @@ namespace SqlServerStub
                 case 9: SqlServerStub.Transaccion.Guardar(sesion, nombre()); break;
                 default: throw new ErrorSql(40000, "Distributed transactions are not supported by the SQL Server stand-in.");
             }
-            r.Done(0xFD, 0, 0, 0);
+            r.Done(0xFD, RespuestaTds.DoneFinal, 0, 0);
         }
     }
 }
