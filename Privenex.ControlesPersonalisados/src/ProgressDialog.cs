@@ -12,8 +12,8 @@ namespace Privenex.ControlesPersonalisados
     /// </summary>
     public class ProgressDialog : Form
     {
-        protected readonly ProgressBar progressBar1 = new ProgressBar();
-        protected readonly Label label1 = new Label();
+        protected readonly ProgressBar barraProgreso = new ProgressBar();
+        protected readonly Label lblTexto = new Label();
         private readonly object bloqueo = new object();
         private bool cerrarAlAbrir;
 
@@ -29,14 +29,14 @@ namespace Privenex.ControlesPersonalisados
             StartPosition = posicion;
             ClientSize = new Size(292, 76);
 
-            label1.AutoSize = true;
-            label1.Location = new Point(13, 13);
-            label1.Text = texto;
-            progressBar1.Location = new Point(12, 41);
-            progressBar1.Size = new Size(268, 23);
+            lblTexto.AutoSize = true;
+            lblTexto.Location = new Point(13, 13);
+            lblTexto.Text = texto;
+            barraProgreso.Location = new Point(12, 41);
+            barraProgreso.Size = new Size(268, 23);
 
-            Controls.Add(label1);
-            Controls.Add(progressBar1);
+            Controls.Add(lblTexto);
+            Controls.Add(barraProgreso);
         }
 
         private void EnHiloInterfaz(Control control, Action accion)
@@ -70,24 +70,24 @@ namespace Privenex.ControlesPersonalisados
             }
         }
 
-        public void SetTexto(string texto) => EnHiloInterfaz(label1, () => label1.Text = texto);
+        public void SetTexto(string texto) => EnHiloInterfaz(lblTexto, () => lblTexto.Text = texto);
 
-        public void SetMaximo(int maximo) => EnHiloInterfaz(progressBar1, () =>
+        public void SetMaximo(int maximo) => EnHiloInterfaz(barraProgreso, () =>
         {
-            progressBar1.Minimum = 0;
-            progressBar1.Maximum = maximo;
+            barraProgreso.Minimum = 0;
+            barraProgreso.Maximum = maximo;
         });
 
         /// <summary>
         /// El valor debe estar entre 0 y el último máximo indicado.
         /// </summary>
-        public void ActualizarProgressBar(int valor) => EnHiloInterfaz(progressBar1, () => progressBar1.Value = valor);
+        public void ActualizarProgressBar(int valor) => EnHiloInterfaz(barraProgreso, () => barraProgreso.Value = valor);
 
         /// <summary>
         /// Marquee para trabajos de duración desconocida; Blocks vuelve a la barra normal.
         /// </summary>
-        public void SetIndeterminado(bool esIndeterminado) => EnHiloInterfaz(progressBar1, () =>
-            progressBar1.Style = esIndeterminado ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks);
+        public void SetIndeterminado(bool esIndeterminado) => EnHiloInterfaz(barraProgreso, () =>
+            barraProgreso.Style = esIndeterminado ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks);
     }
 
     /// <summary>
