@@ -41,7 +41,7 @@ namespace Privenex.Coordinador.WebApp.Controllers
 
 			if (TheUser.VirtualMachines.Count() == 1 && !TheUser.Admin
 			    && TheUser.Services.FirstOrDefault()?.Id != null
-			    && TheUser.Services.FirstOrDefault()?.Id != 2)
+			    && TheUser.Services.FirstOrDefault()?.Id != (int)CoordinadorServices.Capacitación)
 			{
 
 				var urlResponse = Shared.TryPullResource(() =>

@@ -73,7 +73,7 @@ namespace Privenex.VMService
 
                 // Only a machine whose state id is 1 is shut down. Any other state is left as it
                 // is.
-                if (MaquinaEstado.ID_MaquinaEstado == 1)
+                if (MaquinaEstado.ID_MaquinaEstado == (int)MaquinasEstado.Encendido)
                 {
                     var MaquinaRensatix = _ListMaquinasMarias.FirstOrDefault(x => x.ID == VmId);
 

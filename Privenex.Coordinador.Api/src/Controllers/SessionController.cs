@@ -257,10 +257,10 @@ namespace Privenex.Coordinador.Api.Controllers
         {
             switch(TheSession.ServiceId)
             {
-                case 1:
+                case (int)CoordinadorServices.Cabina:
                     HandleCabinas(TheSession);
                     break;
-                case 2:
+                case (int)CoordinadorServices.Capacitación:
                     HandleCapacitacion(TheSession);
                     break;
             }
