@@ -128,35 +128,35 @@ namespace Privenex.Coordinador.WebApp.Controllers
 			{
 				var user = Shared.Db.GetUsers(new[] { UserId }).FirstOrDefault();
 				var vm = Shared.Db.GetVirtualMachines(new[] { MachineId }).FirstOrDefault();
-				var m = new VirtualMachineListViewModel()
+				var machineModel = new VirtualMachineListViewModel()
 				{
 					Machine = vm,
 					CurrentSession = null,
 					RelatedUser = user,
 					IsReload = true
 				};
-				var mString = RenderRazorViewToString("_VmList", m);
+				var machineInfo = RenderRazorViewToString("_VmList", machineModel);
 				return Json(new
 				{
-					newMachineInfo = mString,
+					newMachineInfo = machineInfo,
 					newTime = 0
 				});
 			}
 			if (session.Active == CurrentState)
 				return Json("Ok");
-			var user2 = Shared.Db.GetUsers(new[] { session?.UserId ?? 0 }).FirstOrDefault();
-			var vm2 = Shared.Db.GetVirtualMachines(new[] { session?.VirtualMachineId ?? 0 }).FirstOrDefault();
-			var m2 = new VirtualMachineListViewModel()
+			var sessionUser = Shared.Db.GetUsers(new[] { session?.UserId ?? 0 }).FirstOrDefault();
+			var sessionVm = Shared.Db.GetVirtualMachines(new[] { session?.VirtualMachineId ?? 0 }).FirstOrDefault();
+			var sessionModel = new VirtualMachineListViewModel()
 			{
-				Machine = vm2,
+				Machine = sessionVm,
 				CurrentSession = session.Active ? session : null,
-				RelatedUser = user2,
+				RelatedUser = sessionUser,
 				IsReload = true
 			};
-			var mString2 = RenderRazorViewToString("_VmList", m2);
+			var sessionMachineInfo = RenderRazorViewToString("_VmList", sessionModel);
 			return Json(new
 			{
-				newMachineInfo = mString2,
+				newMachineInfo = sessionMachineInfo,
 				newTime = session.Active ? session?.TimeLeftSeconds ?? 0 : 0
 			});
 		}

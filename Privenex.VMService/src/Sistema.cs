@@ -170,12 +170,12 @@ namespace Privenex.VMService
                 else
                 {
                     // Only the first Amount machines are returned.
-                    var z = listMcasMarias.Take(Amount);
+                    var primerasMaquinas = listMcasMarias.Take(Amount);
                     listMcasMarias.ForEach(x =>
                     {
                         Log.Add($"PC asignada: {x.Nombre}");
                     });
-                    return z;
+                    return primerasMaquinas;
                 }
             }
             catch (Exception ex)
@@ -355,24 +355,24 @@ namespace Privenex.VMService
             // Runs only when more non-dedicated machines are out of standby than are powered on.
             if (maquinasEnEspera.Count(x => x.EnEspera == 0) > maquinasEnEspera.Count(x => x.ID_MaquinaEstado == (int)MaquinasEstado.Encendido))
             {
-                // Convert.ToInt32 returns 0 for a missing setting. With j at 0, the
-                // CantidadSobrante >= j check below always returns early, so nothing is started.
-                var j = Convert.ToInt32(ConfigurationManager.AppSettings["CantidadMaquinasEnCola"]);
-                Log.Add($"DEBUG - La cantidad de maquinas en cola seteada es de: {j}");
+                // Convert.ToInt32 returns 0 for a missing setting. With CantidadMaquinasEnCola at 0, the
+                // CantidadSobrante >= CantidadMaquinasEnCola check below always returns early, so nothing is started.
+                var CantidadMaquinasEnCola = Convert.ToInt32(ConfigurationManager.AppSettings["CantidadMaquinasEnCola"]);
+                Log.Add($"DEBUG - La cantidad de maquinas en cola seteada es de: {CantidadMaquinasEnCola}");
                 // Counts standby machines that are still free, whether dedicated or not.
                 int CantidadSobrante = _ListMaquinasMasterTableEstados.Where(x => x.EnEspera == 1 && string.IsNullOrEmpty(x.Token)).ToList().Count();
 
-                if (CantidadSobrante >= j)
+                if (CantidadSobrante >= CantidadMaquinasEnCola)
                 {
                     Log.Add("DEBUG - Ya hay maquinas en espera que satisfacen la cantidad minima seteada");
                     return;
                 }
 
-                // Example: j = 3 with one idle standby machine (CantidadSobrante = 1) gives 3 - 1
+                // Example: CantidadMaquinasEnCola = 3 with one idle standby machine (CantidadSobrante = 1) gives 3 - 1
                 // = 2 machines to start.
-                if ((maquinasEnEspera.Count + j) > maquinasEnEspera.Count(x => x.ID_MaquinaEstado == (int)MaquinasEstado.Encendido))
+                if ((maquinasEnEspera.Count + CantidadMaquinasEnCola) > maquinasEnEspera.Count(x => x.ID_MaquinaEstado == (int)MaquinasEstado.Encendido))
                 {
-                    CantidadMaquinasAEncender = j - CantidadSobrante;
+                    CantidadMaquinasAEncender = CantidadMaquinasEnCola - CantidadSobrante;
                 }
                 else
                 {
