@@ -26,7 +26,6 @@ namespace Privenex.LanviTix.Web.WebApiClient
             try
             {
                 string Url = ConfiguracionGeneral.ObtenerRutaWebApi() + "ArchivoDespacho/PostCargarArchivo";
-                ArchivoDespachoWebApi parametro = ArchivoDespacho;
                 GarneRen.General.Entidades.Web.TipoResultadoWebEnum tipoResultadoWebEnum = GarneRen.General.Entidades.Web.TipoResultadoWebEnum.JSON;
                 // The password is built from the current year and month, so it changes at each
                 // month boundary and both sides must agree on the clock.
@@ -37,7 +36,7 @@ namespace Privenex.LanviTix.Web.WebApiClient
                     ClaveEncriptacion = WebUtilsClaves.Privenex2000
                 };
 
-                respuestaWeb = WebUtils.Post<ResultadoProcesamientoArchivoDespacho>(Url: Url, parametro: parametro,
+                respuestaWeb = WebUtils.Post<ResultadoProcesamientoArchivoDespacho>(Url: Url, parametro: ArchivoDespacho,
                     tipoResultado: tipoResultadoWebEnum, usarCertificadoDigitalCliente: true, Autenticacion: autenticacionUsuario);
 
                 ResultadoProcesamientoArchivoDespacho Resultado = (ResultadoProcesamientoArchivoDespacho)respuestaWeb.Resultado;

@@ -117,7 +117,7 @@ namespace Privenex.Coordinador.Api.Controllers
 				{
 					try
 					{
-						string[] fields = parser.ReadFields();
+						parser.ReadFields();
 					}
 					catch (MalformedLineException e)
 					{
