@@ -178,11 +178,11 @@ namespace Privenex.GenerarTxtRensatix
                     .GetProperties()
                     .Select(p => new
                     {
-                        NombreTabla = p.GetCustomAttribute<CampoTXTRensatixAttribute>()?.NombreCampo,
+                        NombreCampo = p.GetCustomAttribute<CampoTXTRensatixAttribute>()?.NombreCampo,
                         Propiedad = p
                     })
-                    .Where(p => !string.IsNullOrWhiteSpace(p.NombreTabla))
-                    .ToDictionary(p => p.NombreTabla, p => p.Propiedad);
+                    .Where(p => !string.IsNullOrWhiteSpace(p.NombreCampo))
+                    .ToDictionary(p => p.NombreCampo, p => p.Propiedad);
 
                 nombreTabla = typeof(T)
                     .GetCustomAttribute<TablaTXTRensatixAttribute>()
