@@ -1,4 +1,5 @@
 using Privenex.LanviTix.Modelo.Model;
+using Privenex.LanviTix.Modelo.Enum;
 using GarneRen.General.BaseDatos.SQL;
 using GarneRen.General.Entidades.Grilla;
 using Dapper;
@@ -233,21 +234,21 @@ namespace Privenex.LanviTix.Datos.DA
                 // columns are changed and saved.
                 LanviTix_DDT Despachos = Seleccionar(DespachoID: ID, IncluirProcesos: false, IncluirPerfilVentanasRensatix: false).FirstOrDefault();
 
-                Despachos.EstadoValidacionID = 5;
+                Despachos.EstadoValidacionID = (int)EstadoValidacionEnum.Validar;
                 Despachos.ErrorValidacion = "";
                 Despachos.ErrorValidacionAceptado = false;
                 Despachos.EstadoOficializacionID = null;
                 Despachos.ErrorOficializacion = "";
                 Despachos.ErrorOficializacionAceptado = false;
                 Despachos.ValidacionCorrectaAceptada = false;
-                Despachos.TipoValidacionID = 2;
+                Despachos.TipoValidacionID = (int)TipoValidacionEnum.Rapida;
                 // Open processes are finished before the reset state is saved and the history row
                 // is written.
                 ProcesoDespachoDA.FinalizarProcesos(Despachos.ID);
                 Modificar(Despachos);
                 HistorialAccionDA.Insertar(new HistorialAcciones()
                 {
-                    AccionID = 1,
+                    AccionID = (int)AccionEnum.Validacion,
                     LanviTix_DDTID = Despachos.ID,
                     FechaInicio = DateTime.Now
                 });

@@ -1,6 +1,7 @@
 using Privenex.LanviTix.Datos.RensatixDA;
 using Privenex.LanviTix.Modelo.RensatixModel;
 using Privenex.LanviTix.Modelo.Model;
+using Privenex.LanviTix.Modelo.Enum;
 using GarneRen.General.BaseDatos.SQL;
 using Dapper;
 using System;
@@ -64,7 +65,7 @@ namespace Privenex.LanviTix.Datos.DA
                     "Update ProcesoDespacho set EstadoProcesoDespachoID = @EstadoID where ID = @ID", new
                     {
                         ID = ProcesoAux.ID,
-                        EstadoID = 4
+                        EstadoID = (int)EstadoProcesoDespachoEnum.Finalizado
                     });
                 }
             }

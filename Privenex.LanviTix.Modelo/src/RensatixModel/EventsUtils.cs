@@ -1,6 +1,7 @@
 using Privenex.LanviTix.Modelo.RensatixModel.Eventos;
 using Privenex.LanviTix.Modelo.Model;
 using Privenex.LanviTix.Modelo.Ventanas;
+using Privenex.LanviTix.Modelo.Enum;
 using GarneRen.General;
 using GarneRen.General.Entidades.WebService.Enums;
 using System;
@@ -675,7 +676,7 @@ namespace Privenex.LanviTix.Modelo.RensatixModel
         public static string ObtenerRespuestaVentana(RespuestaVentanaRensatix Respuesta, VentanaRensatixEvents VentanaRensatixEvents)
         {
             string Retorno = "";
-            if(Respuesta.VentanaRensatix.TipoVentanaRensatixID==3)
+            if(Respuesta.VentanaRensatix.TipoVentanaRensatixID==(int)TipoVentanaRensatixEnum.ListView)
             {
                 string Opcion = "";
                 if(Respuesta.OpcionVentanaRensatix != null)
@@ -684,11 +685,11 @@ namespace Privenex.LanviTix.Modelo.RensatixModel
                 }
                 Retorno = "LISTVIEW_CLICK(" + VentanaRensatixEvents.ID.ToString() + "," + Respuesta.BotonVentanaRensatix.Nombre + "," + Opcion+",1)";
             }
-            else if (Respuesta.VentanaRensatix.TipoVentanaRensatixID == 2)
+            else if (Respuesta.VentanaRensatix.TipoVentanaRensatixID == (int)TipoVentanaRensatixEnum.MessageBox)
             {
                 Retorno = "MESSAGEBOX_CLICK(" + VentanaRensatixEvents.ID.ToString() +","+ Respuesta.BotonVentanaRensatix.Nombre + ",1)";
             }
-            else if (Respuesta.VentanaRensatix.TipoVentanaRensatixID == 1)
+            else if (Respuesta.VentanaRensatix.TipoVentanaRensatixID == (int)TipoVentanaRensatixEnum.InputBox)
             {
                 // This casts to VentanaRensatix_InputBox, so the window passed in must be one.
                 // Example: "INPUTBOX_ENTER(4,OK,9,20123,1)".
