@@ -42,8 +42,7 @@ namespace Privenex.LanviTix.Datos.DA
         /// </summary>
         public static bool Modificar(DespachoOficializado Despacho)
         {
-            var Resultado = SqlUtils.Modificar(Despacho, ConnectionString.LanviTix());
-            return Resultado;
+            return SqlUtils.Modificar(Despacho, ConnectionString.LanviTix());
         }
 
         /// <summary>

@@ -123,8 +123,7 @@ namespace Privenex.LanviTix.Datos.DA
             orderBy.NombreColumna = "ID";
             orderBy.Tipo = GarneRen.General.BaseDatos.TIpoOrderByEnum.DESC;
             // Limit of 1 with ID descending picks the newest row.
-            ProcesoDespacho ProcesoOriginal = SqlUtils.Seleccionar<ProcesoDespacho>(ProcesoDespacho, ConnectionString.LanviTix(), filtroWheres, 1, orderBy).FirstOrDefault();
-            return ProcesoOriginal;
+            return SqlUtils.Seleccionar<ProcesoDespacho>(ProcesoDespacho, ConnectionString.LanviTix(), filtroWheres, 1, orderBy).FirstOrDefault();
         }
 
         /// <summary>
@@ -173,8 +172,7 @@ namespace Privenex.LanviTix.Datos.DA
                 {
                     // Highest event ID is taken as the latest; null if the process has no events.
                     var eventoPendiente = RensatixDA.EventsDA.SeleccionarPorProcesoID(proceso.ID).OrderByDescending(E => E.ID).FirstOrDefault();
-                    var FechaUltimoEvento = eventoPendiente?.Inserted;
-                    return FechaUltimoEvento;
+                    return eventoPendiente?.Inserted;
                 }
                 return null;
             }

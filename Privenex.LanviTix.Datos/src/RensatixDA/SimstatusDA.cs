@@ -31,8 +31,7 @@ namespace Privenex.LanviTix.Datos.RensatixDA
             {
                 // FechaHoy is sent as a date parameter holding today at midnight, so the
                 // comparison with FechaTelecarga does not depend on the session's date format.
-                List<SimStatus> Lista = conn.Query<SimStatus>("Select * from SimStatus where IdPingType = 1 and IdGrupo = 1 and (FechaTelecarga is null or FechaTelecarga < @FechaHoy)", new { FechaHoy = DateTime.Now.Date }).ToList();
-                return Lista;
+                return conn.Query<SimStatus>("Select * from SimStatus where IdPingType = 1 and IdGrupo = 1 and (FechaTelecarga is null or FechaTelecarga < @FechaHoy)", new { FechaHoy = DateTime.Now.Date }).ToList();
 
             }
         }
