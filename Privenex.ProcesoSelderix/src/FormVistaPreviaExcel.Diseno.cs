@@ -365,7 +365,7 @@ namespace Privenex.ProcesoSelderix
         }
 
         /// <summary>
-        /// Mismo flujo que CargarReporteVEP (FormVistaPreviaExcel.3.cs) para cualquier reporte: la
+        /// Mismo flujo que CargarReporteVEP (FormVistaPreviaExcel.CargarReportes.cs) para cualquier reporte: la
         /// consulta corre fuera del hilo de la pantalla y un error se registra, se muestra y deja la
         /// grilla vacia.
         /// </summary>
