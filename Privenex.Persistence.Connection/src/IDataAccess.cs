@@ -4,7 +4,7 @@ namespace Privenex.Persistence.Connection
     /// Basic create, update, delete and select operations that run inside a transaction supplied by
     /// the caller.
     /// </summary>
-    public interface IDataAccesssssssssss
+    public interface IDataAccess
     {
         void setTransaction(IDaoTransaction trans);
 
