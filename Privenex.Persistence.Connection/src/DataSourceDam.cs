@@ -23,14 +23,14 @@ namespace Privenex.Persistence.Connection
         public string getConnectionString()
         {
             // Creates a new DamNetMain on every call; RutaDac is applied only when it is set.
-            DamNetMain a = new DamNetMain();
+            DamNetMain damNet = new DamNetMain();
             try
             {
                 if (_connectionString == null)
                 {
                     if (_rutaDac != null)
                     {
-                        a.setRutaDAC(_rutaDac);
+                        damNet.setRutaDAC(_rutaDac);
                     }
 
                     // NombreEntidad must be set before the lookup; the empty default counts as not
@@ -41,7 +41,7 @@ namespace Privenex.Persistence.Connection
                         throw new DAOException("Debe definir la entidad previamente a obtener el string de conexión.");
                     }
 
-                    DatosConexionNet dc = a.getDatosConexion(_nombreEntidad);
+                    DatosConexionNet dc = damNet.getDatosConexion(_nombreEntidad);
 
                     // Only entries of type Tipos.NET are accepted; a null entry or any other type
                     // throws.
@@ -99,14 +99,14 @@ namespace Privenex.Persistence.Connection
         {
             SqlConnection sqlConnection = null;
             string conn = "";
-            DamNetMain a = new DamNetMain();
+            DamNetMain damNet = new DamNetMain();
             try
             {
                 if (_connectionString == null)
                 {
                     if (_rutaDac != null)
                     {
-                        a.setRutaDAC(_rutaDac);
+                        damNet.setRutaDAC(_rutaDac);
                     }
 
                     if (_nombreEntidad == "")
@@ -115,7 +115,7 @@ namespace Privenex.Persistence.Connection
                         throw new DAOException("Debe definir la entidad previamente a obtener el string de conexión.");
                     }
 
-                    DatosConexionNet dc = a.getDatosConexion(_nombreEntidad);
+                    DatosConexionNet dc = damNet.getDatosConexion(_nombreEntidad);
 
                     if (dc != null && dc.Tipo == Tipos.NET)
                     {
