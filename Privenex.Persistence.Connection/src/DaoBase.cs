@@ -56,9 +56,7 @@ namespace Privenex.Persistence.Connection
             throw new DAOException("La instancia de la transaccion no ha sido inicializada.");
         }
 
-        SqlTransaction transaction = _daoSqlConn.getTransaction();
-
-        return transaction;
+        return _daoSqlConn.getTransaction();
     }
 
     protected SqlConnection getSqlConnection()
