@@ -69,7 +69,7 @@ namespace Privenex.ProcesoEvritra
         {
             InitializeComponent();
 
-            Text += " - " + Form1.NombreAplicacion;
+            Text += " - " + FormPrincipal.NombreAplicacion;
             lblCaratula.Text = "Caratula " + interno;
             lblDespacho.Text = "Despacho " + despacho;
             gridArticulos.AutoGenerateColumns = false;

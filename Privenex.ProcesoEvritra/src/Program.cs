@@ -25,7 +25,7 @@ namespace Privenex.ProcesoEvritra
                 }
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                Application.Run(new Form1());
+                Application.Run(new FormPrincipal());
             }
         }
     }

@@ -61,7 +61,7 @@ namespace Privenex.ProcesoEvritra.Tests
         }
 
         // The program's main form, run on its own UI thread and driven through its buttons and dialogs.
-        Form1 form1;
+        FormPrincipal form1;
 
         T Esperar<T>(Func<T> buscar, string que) where T : class
         {
@@ -110,7 +110,7 @@ namespace Privenex.ProcesoEvritra.Tests
                 {
                     api.RecibirXml();
                     EscribirDataAccessConfig(sql);
-                    var ajustes = (ApplicationSettingsBase)typeof(Form1).Assembly.GetType("Privenex.ProcesoEvritra.Properties.Settings").GetProperty("Default").GetValue(null);
+                    var ajustes = (ApplicationSettingsBase)typeof(FormPrincipal).Assembly.GetType("Privenex.ProcesoEvritra.Properties.Settings").GetProperty("Default").GetValue(null);
                     ajustes["urlWebService"] = "http://127.0.0.1:" + puertoApi + "/";
                     ajustes["direccionFtp"] = "127.0.0.1:" + ftp.Puerto;
                     ajustes["nombreUsuario"] = "evritra";
@@ -120,7 +120,7 @@ namespace Privenex.ProcesoEvritra.Tests
                     ajustes["unidadDeclaradaDefecto"] = "07";
 
                     var creado = new ManualResetEventSlim();
-                    var ui = new Thread(() => { form1 = new Form1(); form1.HandleCreated += (s, e) => creado.Set(); Application.Run(form1); });
+                    var ui = new Thread(() => { form1 = new FormPrincipal(); form1.HandleCreated += (s, e) => creado.Set(); Application.Run(form1); });
                     ui.SetApartmentState(ApartmentState.STA);
                     ui.Start();
                     Assert.True(creado.Wait(60000));
@@ -192,7 +192,7 @@ namespace Privenex.ProcesoEvritra.Tests
                         string importada = Path.Combine(trabajo, "importada.evritra");
                         File.WriteAllText(importada, "{\"InternoNro\":\"24001EVR000002B\",\"NroCatalogo\":\"CAT1\",\"Articulos\":[{\"LineaNro\":1,\"ArticuloNro\":\"C-300\",\"Descripcion\":\"Filtro\",\"Cantidad\":1,\"Unitario\":9.5,\"Total\":9.5}]}");
                         Clic(pantallaCaratula, "botonAnterior");
-                        var dialogoArchivo = (FileDialog)typeof(Form1).GetField("openFileDialog1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form1);
+                        var dialogoArchivo = (FileDialog)typeof(FormPrincipal).GetField("openFileDialog1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form1);
                         // Without a folder to start in, Mono's dialog opens on ~/Desktop and, where that folder is missing
                         // (a fresh machine), stops at a message box of its own.
                         form1.Invoke(new Action(() => dialogoArchivo.InitialDirectory = trabajo));
@@ -327,14 +327,14 @@ namespace Privenex.ProcesoEvritra.Tests
 
         /// <summary>The main form, once its start (update check, web service warning, carátulas) is over: between the
         /// warning's progress dialog and the load's, no dialog is open, and a click there is lost.</summary>
-        static Form1 Principal() => Esperar(() => Application.OpenForms.Cast<Form>().Any(f => f is Privenex.ControlesPersonalisados.ProgressDialog) ? null
-            : Application.OpenForms.OfType<Form1>().FirstOrDefault(f => f.Visible
+        static FormPrincipal Principal() => Esperar(() => Application.OpenForms.Cast<Form>().Any(f => f is Privenex.ControlesPersonalisados.ProgressDialog) ? null
+            : Application.OpenForms.OfType<FormPrincipal>().FirstOrDefault(f => f.Visible
                 && ((Privenex.ControlesPersonalisados.PantallaPrincipal)f.Controls.Find("pantallaPrincipal1", true).Single()).DataSourceGrillaCaratulas != null));
 
         /// <summary>The main screen's button boton: the dialog T it opens, once its buttons take clicks.</summary>
         static T Abrir<T>(string boton) where T : Form
         {
-            Form1 principal = Principal();
+            FormPrincipal principal = Principal();
             principal.BeginInvoke(new Action(() => ((Button)principal.Controls.Find(boton, true).Single()).PerformClick()));
             T form = Esperar(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible));
             Esperar(() => (Button)form.Invoke(new Func<Button>(() => form.Controls.Find("botonOK", true).OfType<Button>().SingleOrDefault(b => b.CanSelect))));
@@ -357,7 +357,7 @@ namespace Privenex.ProcesoEvritra.Tests
         /// <summary>Crear operación desde archivo with these values, then Aceptar; done when the carátulas are loaded again.</summary>
         public void CrearOperacion(string xml, string interno, string catalogo)
         {
-            Form1 principal = Principal();
+            FormPrincipal principal = Principal();
             var pantalla = (Privenex.ControlesPersonalisados.PantallaPrincipal)principal.Controls.Find("pantallaPrincipal1", true).Single();
             var antes = pantalla.DataSourceGrillaCaratulas;
             Form form = Abrir<FormCrearOperacion>("botonCrearOperacionDesdeArchivo");
@@ -369,7 +369,7 @@ namespace Privenex.ProcesoEvritra.Tests
                 ((Button)form.Controls.Find("botonOK", true).Single()).PerformClick();
             }));
             // Read on the UI thread: the list is loaded again just before the progress dialog closes.
-            Esperar(() => (Form1)principal.Invoke(new Func<Form1>(() => pantalla.DataSourceGrillaCaratulas == antes
+            Esperar(() => (FormPrincipal)principal.Invoke(new Func<FormPrincipal>(() => pantalla.DataSourceGrillaCaratulas == antes
                 || Application.OpenForms.OfType<Privenex.ControlesPersonalisados.ProgressDialog>().Any() ? null : principal)));
         }
 
@@ -388,9 +388,9 @@ namespace Privenex.ProcesoEvritra.Tests
         public void Cerrar()
         {
             // Read as in Esperar: Configuración may still be closing.
-            Form1 principal = null;
+            FormPrincipal principal = null;
             for (var limite = DateTime.Now.AddSeconds(5); principal == null && DateTime.Now < limite; Thread.Sleep(100))
-                try { principal = Application.OpenForms.OfType<Form1>().FirstOrDefault(); } catch (InvalidOperationException) { }
+                try { principal = Application.OpenForms.OfType<FormPrincipal>().FirstOrDefault(); } catch (InvalidOperationException) { }
             principal?.Invoke(new Action(Application.ExitThread));
         }
     }

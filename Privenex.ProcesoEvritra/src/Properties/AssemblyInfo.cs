@@ -1,5 +1,5 @@
 using System.Reflection;
 
-// Form1 muestra la fecha de compilación que sale del build y la revisión automáticos.
+// FormPrincipal muestra la fecha de compilación que sale del build y la revisión automáticos.
 [assembly: AssemblyTitle("Proceso Evritra")]
 [assembly: AssemblyVersion("1.0.*")]

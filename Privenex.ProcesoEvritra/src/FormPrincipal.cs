@@ -18,7 +18,7 @@ using System.Windows.Forms;
 
 
 namespace Privenex.ProcesoEvritra {
-    public partial class Form1 : Form {
+    public partial class FormPrincipal : Form {
 
         public static Version VersionAplicacion = Assembly.GetExecutingAssembly().GetName().Version;
 
@@ -87,7 +87,7 @@ namespace Privenex.ProcesoEvritra {
             }
         }
 
-        public Form1() {
+        public FormPrincipal() {
             InitializeComponent();
             this.Text = NombreAplicacion;
             pantallaPrincipal1.EventoBotonCrearOperacionDesdeArchivo += botonCrearOperacion_Click;
@@ -258,7 +258,7 @@ namespace Privenex.ProcesoEvritra {
             string cadenaXml = upd.loadXmlFromUrl();
             FileXmlUpdate objFileUpdate = upd.parseXml();
 
-            // If Newversion is not a valid version string this throws. Form1_Load catches the
+            // If Newversion is not a valid version string this throws. FormPrincipal_Load catches the
             // exception and logs it as a warning.
             Version versionActual = new Version(objFileUpdate.Newversion);
             Version miVersion = Assembly.GetExecutingAssembly().GetName().Version;
@@ -486,7 +486,7 @@ namespace Privenex.ProcesoEvritra {
             procesoCorriendo = false;
         }
 
-        private async void Form1_Load(object sender, EventArgs e) {
+        private async void FormPrincipal_Load(object sender, EventArgs e) {
             // The machine-wide and per-user config paths are logged because the settings,
             // including the FTP credentials, come from these files.
             Logger.Debug("Path configuracion: " + ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath);

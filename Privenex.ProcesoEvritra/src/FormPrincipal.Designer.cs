@@ -1,5 +1,5 @@
 namespace Privenex.ProcesoEvritra {
-    partial class Form1 {
+    partial class FormPrincipal {
         private System.ComponentModel.IContainer components = null;
 
         protected override void Dispose(bool disposing) {
@@ -65,15 +65,15 @@ namespace Privenex.ProcesoEvritra {
             // 
             this.openFileDialog1.Filter = "Archivos Proceso Evritra|*.evritra";
             // 
-            // Form1
+            // FormPrincipal
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(749, 397);
             this.Controls.Add(this.panel2);
-            this.Name = "Form1";
+            this.Name = "FormPrincipal";
             this.Text = "Proceso Evritra";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.FormPrincipal_Load);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             this.ResumeLayout(false);
