@@ -28,7 +28,7 @@ namespace Privenex.ProcesoSelderix
         /// </summary>
         private void InitializeComponent()
         {
-            this.dataGridView1 = new System.Windows.Forms.DataGridView();
+            this.gridCaratulas = new System.Windows.Forms.DataGridView();
             this.ColInterno = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColReferenciaSelderix = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColFechaAlta = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -36,7 +36,7 @@ namespace Privenex.ProcesoSelderix
             this.ColUsuario = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColTransferido = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColEnviadoAInterlog = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.label1 = new System.Windows.Forms.Label();
+            this.labelBuscar = new System.Windows.Forms.Label();
             this.txtFiltro = new System.Windows.Forms.TextBox();
             this.btnCrearOperacion = new System.Windows.Forms.Button();
             this.btnOficializaciones = new System.Windows.Forms.Button();
@@ -50,20 +50,20 @@ namespace Privenex.ProcesoSelderix
             this.btnReporteREM1 = new System.Windows.Forms.Button();
             this.btnReporteSufijos = new System.Windows.Forms.Button();
             this.btnReporteLiquidacion = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+            this.btnImportarExcelIntervenciones = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.gridCaratulas)).BeginInit();
             this.SuspendLayout();
             // 
-            // dataGridView1
+            // gridCaratulas
             // 
-            this.dataGridView1.AllowUserToAddRows = false;
-            this.dataGridView1.AllowUserToDeleteRows = false;
-            this.dataGridView1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.gridCaratulas.AllowUserToAddRows = false;
+            this.gridCaratulas.AllowUserToDeleteRows = false;
+            this.gridCaratulas.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-            this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.gridCaratulas.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.gridCaratulas.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.gridCaratulas.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.ColInterno,
             this.ColReferenciaSelderix,
             this.ColFechaAlta,
@@ -71,16 +71,16 @@ namespace Privenex.ProcesoSelderix
             this.ColUsuario,
             this.ColTransferido,
             this.ColEnviadoAInterlog});
-            this.dataGridView1.Location = new System.Drawing.Point(148, 37);
-            this.dataGridView1.Name = "dataGridView1";
-            this.dataGridView1.RowHeadersVisible = false;
-            this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridView1.Size = new System.Drawing.Size(555, 408);
-            this.dataGridView1.TabIndex = 0;
-            this.dataGridView1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
-            this.dataGridView1.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellDoubleClick);
-            this.dataGridView1.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridView1_CellFormatting);
-            this.dataGridView1.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.dataGridView1_PreviewKeyDown);
+            this.gridCaratulas.Location = new System.Drawing.Point(148, 37);
+            this.gridCaratulas.Name = "gridCaratulas";
+            this.gridCaratulas.RowHeadersVisible = false;
+            this.gridCaratulas.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.gridCaratulas.Size = new System.Drawing.Size(555, 408);
+            this.gridCaratulas.TabIndex = 0;
+            this.gridCaratulas.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridCaratulas_CellContentClick);
+            this.gridCaratulas.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridCaratulas_CellDoubleClick);
+            this.gridCaratulas.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gridCaratulas_CellFormatting);
+            this.gridCaratulas.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.gridCaratulas_PreviewKeyDown);
             // 
             // ColInterno
             // 
@@ -130,14 +130,14 @@ namespace Privenex.ProcesoSelderix
             this.ColEnviadoAInterlog.HeaderText = "Enviado A Interlog";
             this.ColEnviadoAInterlog.Name = "ColEnviadoAInterlog";
             // 
-            // label1
+            // labelBuscar
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(149, 13);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(40, 13);
-            this.label1.TabIndex = 1;
-            this.label1.Text = "Buscar";
+            this.labelBuscar.AutoSize = true;
+            this.labelBuscar.Location = new System.Drawing.Point(149, 13);
+            this.labelBuscar.Name = "labelBuscar";
+            this.labelBuscar.Size = new System.Drawing.Size(40, 13);
+            this.labelBuscar.TabIndex = 1;
+            this.labelBuscar.Text = "Buscar";
             // 
             // txtFiltro
             // 
@@ -268,21 +268,21 @@ namespace Privenex.ProcesoSelderix
             this.btnReporteLiquidacion.UseVisualStyleBackColor = true;
             this.btnReporteLiquidacion.Click += new System.EventHandler(this.btnReporteLiquidacion_Click);
             // 
-            // button1
+            // btnImportarExcelIntervenciones
             // 
-            this.button1.Location = new System.Drawing.Point(12, 351);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(129, 37);
-            this.button1.TabIndex = 20;
-            this.button1.Text = "Importar intervenciones de artículos";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnImportarExcelIntervenciones.Location = new System.Drawing.Point(12, 351);
+            this.btnImportarExcelIntervenciones.Name = "btnImportarExcelIntervenciones";
+            this.btnImportarExcelIntervenciones.Size = new System.Drawing.Size(129, 37);
+            this.btnImportarExcelIntervenciones.TabIndex = 20;
+            this.btnImportarExcelIntervenciones.Text = "Importar intervenciones de artículos";
+            this.btnImportarExcelIntervenciones.UseVisualStyleBackColor = true;
+            this.btnImportarExcelIntervenciones.Click += new System.EventHandler(this.btnImportarExcelIntervenciones_Click);
             // 
             // FormInternos
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnImportarExcelIntervenciones);
             this.Controls.Add(this.btnReporteLiquidacion);
             this.Controls.Add(this.btnReporteSufijos);
             this.Controls.Add(this.btnReporteREM1);
@@ -296,12 +296,12 @@ namespace Privenex.ProcesoSelderix
             this.Controls.Add(this.btnOficializaciones);
             this.Controls.Add(this.btnCrearOperacion);
             this.Controls.Add(this.txtFiltro);
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.dataGridView1);
+            this.Controls.Add(this.labelBuscar);
+            this.Controls.Add(this.gridCaratulas);
             this.Name = "FormInternos";
             this.Size = new System.Drawing.Size(715, 457);
-            this.Load += new System.EventHandler(this.Form1_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
+            this.Load += new System.EventHandler(this.FormInternos_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.gridCaratulas)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -309,8 +309,8 @@ namespace Privenex.ProcesoSelderix
 
         #endregion
 
-        private System.Windows.Forms.DataGridView dataGridView1;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.DataGridView gridCaratulas;
+        private System.Windows.Forms.Label labelBuscar;
         private System.Windows.Forms.TextBox txtFiltro;
         private System.Windows.Forms.Button btnCrearOperacion;
         private System.Windows.Forms.Button btnOficializaciones;
@@ -331,6 +331,6 @@ namespace Privenex.ProcesoSelderix
         private System.Windows.Forms.Button btnReporteREM1;
         private System.Windows.Forms.Button btnReporteSufijos;
         private System.Windows.Forms.Button btnReporteLiquidacion;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnImportarExcelIntervenciones;
     }
 }

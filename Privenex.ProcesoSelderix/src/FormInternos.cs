@@ -17,11 +17,11 @@ namespace Privenex.ProcesoSelderix {
 		/// </summary>
 		public FormInternos() {
 			InitializeComponent();
-			dataGridView1.AutoGenerateColumns = false;
+			gridCaratulas.AutoGenerateColumns = false;
 			labelDevolucionesQueFaltan.Visible = false;
 		}
 
-		private async void Form1_Load( object sender, EventArgs e) {
+		private async void FormInternos_Load( object sender, EventArgs e) {
 		} 
 		/// <summary>
 		/// Replaces the whole view. Any filter typed earlier is not reapplied until the search text
@@ -31,7 +31,7 @@ namespace Privenex.ProcesoSelderix {
 		{
 			 
 			caratulas = new BindingListView<CaratulaSelderix>(lista);
-			dataGridView1.DataSource = caratulas;
+			gridCaratulas.DataSource = caratulas;
 		}
 
 		/// <summary>
@@ -90,10 +90,10 @@ namespace Privenex.ProcesoSelderix {
 		/// Header clicks report a negative index and are ignored. Rows are ObjectView wrappers, so
 		/// the entity is reached through .Object.
 		/// </summary>
-		private void dataGridView1_CellDoubleClick( object sender, DataGridViewCellEventArgs e) {
+		private void gridCaratulas_CellDoubleClick( object sender, DataGridViewCellEventArgs e) {
 			if (e.ColumnIndex >= 0 && e.RowIndex >= 0 ) {
 					 
-				ObjectView<CaratulaSelderix> marcaRow = (ObjectView<CaratulaSelderix>)this.dataGridView1.Rows[e.RowIndex].DataBoundItem;
+				ObjectView<CaratulaSelderix> marcaRow = (ObjectView<CaratulaSelderix>)this.gridCaratulas.Rows[e.RowIndex].DataBoundItem;
 
 	            if (this.EventoSeleccionarCaratula != null) EventoSeleccionarCaratula(sender, new CaratulaSelderixEventArgs(marcaRow.Object.Interno));
 			}
@@ -102,10 +102,10 @@ namespace Privenex.ProcesoSelderix {
 		/// <summary>
 		/// Enter opens the first selected row, mirroring a double click.
 		/// </summary>
-		private void dataGridView1_PreviewKeyDown( object sender, PreviewKeyDownEventArgs e) {
-			if ( e.KeyCode == Keys.Return && this.dataGridView1.SelectedRows.Count > 0 ) {
+		private void gridCaratulas_PreviewKeyDown( object sender, PreviewKeyDownEventArgs e) {
+			if ( e.KeyCode == Keys.Return && this.gridCaratulas.SelectedRows.Count > 0 ) {
 					 
-				ObjectView<CaratulaSelderix> marcaRow = (ObjectView<CaratulaSelderix>)this.dataGridView1.SelectedRows[0].DataBoundItem;
+				ObjectView<CaratulaSelderix> marcaRow = (ObjectView<CaratulaSelderix>)this.gridCaratulas.SelectedRows[0].DataBoundItem;
 
 	            if (this.EventoSeleccionarCaratula != null) EventoSeleccionarCaratula(sender, new CaratulaSelderixEventArgs(marcaRow.Object.Interno));
 			}
@@ -116,9 +116,9 @@ namespace Privenex.ProcesoSelderix {
 		/// FormattingApplied stops the grid from trying to convert the string back to the bool
 		/// property.
 		/// </summary>
-		void dataGridView1_CellFormatting( object sender, DataGridViewCellFormattingEventArgs e) {
+		void gridCaratulas_CellFormatting( object sender, DataGridViewCellFormattingEventArgs e) {
 			if (e.ColumnIndex == ColTransferido.Index) {
-				var caratula = ((ObjectView<CaratulaSelderix>) dataGridView1.Rows[e.RowIndex].DataBoundItem).Object;
+				var caratula = ((ObjectView<CaratulaSelderix>) gridCaratulas.Rows[e.RowIndex].DataBoundItem).Object;
 				if (caratula.Transferido) {
 					e.Value = "Sí";
 					e.FormattingApplied = true;
@@ -164,11 +164,11 @@ namespace Privenex.ProcesoSelderix {
 		/// CommitEdit is needed because a checkbox click leaves the cell in edit mode. Without it,
 		/// the bound CaratulaSelderix would still hold the old value when it is saved.
 		/// </summary>
-		private void dataGridView1_CellContentClick( object sender, DataGridViewCellEventArgs e) {
+		private void gridCaratulas_CellContentClick( object sender, DataGridViewCellEventArgs e) {
 			if (e.ColumnIndex == 6) {
-				this.dataGridView1.CommitEdit( DataGridViewDataErrorContexts.Commit );
+				this.gridCaratulas.CommitEdit( DataGridViewDataErrorContexts.Commit );
 
-				var marcaRow = (ObjectView<CaratulaSelderix>) this.dataGridView1.Rows[e.RowIndex].DataBoundItem;
+				var marcaRow = (ObjectView<CaratulaSelderix>) this.gridCaratulas.Rows[e.RowIndex].DataBoundItem;
 
 				// Each tick saves at once through a short-lived data access object. The entity is
 				// passed as it is bound to the grid, and changes are persisted before the object
@@ -218,7 +218,7 @@ namespace Privenex.ProcesoSelderix {
 
 		public event EventHandler EventoVerReporteLiquidacion;
 
-		private void button1_Click(object sender, EventArgs e) {
+		private void btnImportarExcelIntervenciones_Click(object sender, EventArgs e) {
 			if (EventoImportarExcelIntervenciones != null) EventoImportarExcelIntervenciones(sender, e);
 		}
 

@@ -180,7 +180,7 @@ namespace Privenex.ProcesoSelderix.Tests
             var internos = new List<string>();
             Pantalla.Correr(() => new FormPrincipal(), form =>
             {
-                var grilla = (DataGridView)form.Controls.Find("dataGridView1", true).Single();
+                var grilla = (DataGridView)form.Controls.Find("gridCaratulas", true).Single();
                 if (internos.Count == 0 && form.Enabled && grilla.Rows.Count > 0)
                 {
                     internos.AddRange(grilla.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].FormattedValue));
