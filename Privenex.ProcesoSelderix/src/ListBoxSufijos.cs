@@ -29,20 +29,20 @@ namespace Privenex.ProcesoSelderix
 			this.InitializeComponent();
 			this.messageText.Text = mensaje;
 			this.listaSufijos = listaSufijos;
-			this.listBox1.DataSource = (object) listaSufijos;
+			this.listBox1.DataSource = listaSufijos;
 			this.listBox1.FormattingEnabled = true;
 			this.listBox1.DisplayMember = "SUFIJO";
 			this.listBox1.ValueMember = "SUFIJO";
 			// An empty default keeps the selection the data binding starts with.
 			if (valorDefecto != "")
 			{
-				this.listBox1.SelectedValue = (object) valorDefecto;
+				this.listBox1.SelectedValue = valorDefecto;
 			}
 			this.listBox1.Format += delegate(object s, ListControlConvertEventArgs e)
 			{
 				// Single throws unless exactly one suffix matches, so SUFIJO values must be unique
 				// in the list.
-				Sufijo sufijo1 = listaSufijos.Where<Sufijo>((Func<Sufijo, bool>) (a => a.SUFIJO == (string) e.Value)).Single<Sufijo>();
+				Sufijo sufijo1 = listaSufijos.Where<Sufijo>(a => a.SUFIJO == (string) e.Value).Single<Sufijo>();
  	            string aux1 = e.Value + " - " + sufijo1.DETALLE;
 				e.Value = aux1;
 			};
