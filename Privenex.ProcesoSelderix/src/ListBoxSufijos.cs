@@ -22,29 +22,28 @@ namespace Privenex.ProcesoSelderix
 
 		private Label messageText;
 
-		private ListBox listBox1;
+		private ListBox listBoxSufijos;
 
 		private ListBoxSufijos(string mensaje, List<Sufijo> listaSufijos, string valorDefecto)
 		{
 			this.InitializeComponent();
 			this.messageText.Text = mensaje;
 			this.listaSufijos = listaSufijos;
-			this.listBox1.DataSource = listaSufijos;
-			this.listBox1.FormattingEnabled = true;
-			this.listBox1.DisplayMember = "SUFIJO";
-			this.listBox1.ValueMember = "SUFIJO";
+			this.listBoxSufijos.DataSource = listaSufijos;
+			this.listBoxSufijos.FormattingEnabled = true;
+			this.listBoxSufijos.DisplayMember = "SUFIJO";
+			this.listBoxSufijos.ValueMember = "SUFIJO";
 			// An empty default keeps the selection the data binding starts with.
 			if (valorDefecto != "")
 			{
-				this.listBox1.SelectedValue = valorDefecto;
+				this.listBoxSufijos.SelectedValue = valorDefecto;
 			}
-			this.listBox1.Format += delegate(object s, ListControlConvertEventArgs e)
+			this.listBoxSufijos.Format += delegate(object s, ListControlConvertEventArgs e)
 			{
 				// Single throws unless exactly one suffix matches, so SUFIJO values must be unique
 				// in the list.
-				Sufijo sufijo1 = listaSufijos.Where<Sufijo>(a => a.SUFIJO == (string) e.Value).Single<Sufijo>();
- 	            string aux1 = e.Value + " - " + sufijo1.DETALLE;
-				e.Value = aux1;
+				Sufijo sufijo = listaSufijos.Where<Sufijo>(a => a.SUFIJO == (string) e.Value).Single<Sufijo>();
+				e.Value = e.Value + " - " + sufijo.DETALLE;
 			};
 		}
 
@@ -52,11 +51,11 @@ namespace Privenex.ProcesoSelderix
 		{
 			using (ListBoxSufijos listBoxInput = new ListBoxSufijos(mensaje, listaSufijos, valorDefecto))
 			{
-				DialogResult dialogResult1 = listBoxInput.ShowDialog();
+				DialogResult resultado = listBoxInput.ShowDialog();
 				// Read even on Cancel; -1 when nothing is selected, otherwise an index into
 				// listaSufijos.
-				seleccion = listBoxInput.listBox1.SelectedIndex;
-				return dialogResult1;
+				seleccion = listBoxInput.listBoxSufijos.SelectedIndex;
+				return resultado;
 			}
 		}
 
@@ -68,17 +67,17 @@ namespace Privenex.ProcesoSelderix
 		{
 			if (keyData == Keys.Up)
 			{
-				if (this.listBox1.SelectedIndex > 0)
+				if (this.listBoxSufijos.SelectedIndex > 0)
 				{
-					this.listBox1.SelectedIndex--;
+					this.listBoxSufijos.SelectedIndex--;
 				}
 				return true;
 			}
 			if (keyData == Keys.Down)
 			{
-				if (this.listBox1.SelectedIndex < this.listBox1.Items.Count - 1)
+				if (this.listBoxSufijos.SelectedIndex < this.listBoxSufijos.Items.Count - 1)
 				{
-					this.listBox1.SelectedIndex++;
+					this.listBoxSufijos.SelectedIndex++;
 				}
 				return true;
 			}
@@ -98,14 +97,14 @@ namespace Privenex.ProcesoSelderix
 		private void InitializeComponent()
 		{
 			this.panel1 = new Panel();
-			this.listBox1 = new ListBox();
+			this.listBoxSufijos = new ListBox();
 			this.botonCancelar = new Button();
 			this.botonOK = new Button();
 			this.messageText = new Label();
 			this.panel1.SuspendLayout();
 			base.SuspendLayout();
 			this.panel1.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-			this.panel1.Controls.Add(this.listBox1);
+			this.panel1.Controls.Add(this.listBoxSufijos);
 			this.panel1.Controls.Add(this.botonCancelar);
 			this.panel1.Controls.Add(this.botonOK);
 			this.panel1.Controls.Add(this.messageText);
@@ -113,12 +112,12 @@ namespace Privenex.ProcesoSelderix
 			this.panel1.Name = "panel1";
 			this.panel1.Size = new System.Drawing.Size(314, 283);
 			this.panel1.TabIndex = 0;
-			this.listBox1.FormattingEnabled = true;
-			this.listBox1.HorizontalScrollbar = true;
-			this.listBox1.Location = new System.Drawing.Point(19, 35);
-			this.listBox1.Name = "listBox1";
-			this.listBox1.Size = new System.Drawing.Size(281, 199);
-			this.listBox1.TabIndex = 12;
+			this.listBoxSufijos.FormattingEnabled = true;
+			this.listBoxSufijos.HorizontalScrollbar = true;
+			this.listBoxSufijos.Location = new System.Drawing.Point(19, 35);
+			this.listBoxSufijos.Name = "listBoxSufijos";
+			this.listBoxSufijos.Size = new System.Drawing.Size(281, 199);
+			this.listBoxSufijos.TabIndex = 12;
 			this.botonCancelar.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
 			this.botonCancelar.CausesValidation = false;
 			this.botonCancelar.DialogResult = DialogResult.Cancel;
