@@ -32,7 +32,7 @@ namespace Privenex.ProcesoEvritra
         private Button btnGenerarCUSRES;
         private Button btnCerrar;
         private CustomSplitContainer customSplitContainer1;
-        private Label label1;
+        private Label labelFechaLiberacion;
         private DateTimePicker pickerFechaLiberacion;
         private Button btnSeleccionarDespacho;
         private DataGridViewTextBoxColumn ColNroItem;
@@ -407,7 +407,7 @@ namespace Privenex.ProcesoEvritra
         {
             this.btnGenerarCUSRES = new Button();
             this.btnCerrar = new Button();
-            this.label1 = new Label();
+            this.labelFechaLiberacion = new Label();
             this.pickerFechaLiberacion = new DateTimePicker();
             this.btnSeleccionarDespacho = new Button();
             this.customSplitContainer1 = new CustomSplitContainer();
@@ -458,15 +458,15 @@ namespace Privenex.ProcesoEvritra
             this.btnCerrar.Text = "Cerrar";
             this.btnCerrar.UseVisualStyleBackColor = true;
             // 
-            // label1
+            // labelFechaLiberacion
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new Point(15, 9);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(127, 16);
-            this.label1.TabIndex = 8;
-            this.label1.Text = "Fecha de liberación";
+            this.labelFechaLiberacion.AutoSize = true;
+            this.labelFechaLiberacion.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.labelFechaLiberacion.Location = new Point(15, 9);
+            this.labelFechaLiberacion.Name = "labelFechaLiberacion";
+            this.labelFechaLiberacion.Size = new Size(127, 16);
+            this.labelFechaLiberacion.TabIndex = 8;
+            this.labelFechaLiberacion.Text = "Fecha de liberación";
             // 
             // pickerFechaLiberacion
             // 
@@ -668,7 +668,7 @@ namespace Privenex.ProcesoEvritra
             this.ClientSize = new Size(957, 402);
             this.Controls.Add(this.btnSeleccionarDespacho);
             this.Controls.Add(this.pickerFechaLiberacion);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.labelFechaLiberacion);
             this.Controls.Add(this.customSplitContainer1);
             this.Controls.Add(this.btnCerrar);
             this.Controls.Add(this.btnGenerarCUSRES);

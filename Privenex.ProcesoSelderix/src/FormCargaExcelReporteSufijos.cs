@@ -19,10 +19,10 @@ namespace Privenex.ProcesoSelderix
 		private MaskedTextBox txtPrimeraFila;
 		private Button btnArchivoExcel;
 		private TextBox txtArchivoExcel;
-		private Label label1;
+		private Label labelArchivoExcel;
 		private Button btnCargarDatos;
 		private DataGridView grillaExcel;
-		private Label label6;
+		private Label labelFilaEncabezado;
 		private OpenFileDialog openFileDialog1;
 
 		public FormCargaExcelReporteSufijos()
@@ -265,10 +265,10 @@ namespace Privenex.ProcesoSelderix
 			this.txtPrimeraFila = new MaskedTextBox();
 			this.btnArchivoExcel = new Button();
 			this.txtArchivoExcel = new TextBox();
-			this.label1 = new Label();
+			this.labelArchivoExcel = new Label();
 			this.btnCargarDatos = new Button();
 			this.grillaExcel = new DataGridView();
-			this.label6 = new Label();
+			this.labelFilaEncabezado = new Label();
 			this.openFileDialog1 = new OpenFileDialog();
 			((System.ComponentModel.ISupportInitialize)(this.grillaExcel)).BeginInit();
 			this.SuspendLayout();
@@ -300,14 +300,14 @@ namespace Privenex.ProcesoSelderix
 			this.txtArchivoExcel.Size = new System.Drawing.Size(174, 20);
 			this.txtArchivoExcel.TabIndex = 29;
 			// 
-			// label1
+			// labelArchivoExcel
 			// 
-			this.label1.AutoSize = true;
-			this.label1.Location = new System.Drawing.Point(9, 12);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(72, 13);
-			this.label1.TabIndex = 28;
-			this.label1.Text = "Archivo Excel";
+			this.labelArchivoExcel.AutoSize = true;
+			this.labelArchivoExcel.Location = new System.Drawing.Point(9, 12);
+			this.labelArchivoExcel.Name = "labelArchivoExcel";
+			this.labelArchivoExcel.Size = new System.Drawing.Size(72, 13);
+			this.labelArchivoExcel.TabIndex = 28;
+			this.labelArchivoExcel.Text = "Archivo Excel";
 			// 
 			// btnCargarDatos
 			// 
@@ -335,14 +335,14 @@ namespace Privenex.ProcesoSelderix
 			this.grillaExcel.Size = new System.Drawing.Size(410, 344);
 			this.grillaExcel.TabIndex = 26;
 			// 
-			// label6
+			// labelFilaEncabezado
 			// 
-			this.label6.AutoSize = true;
-			this.label6.Location = new System.Drawing.Point(12, 51);
-			this.label6.Name = "label6";
-			this.label6.Size = new System.Drawing.Size(102, 13);
-			this.label6.TabIndex = 32;
-			this.label6.Text = "Fila del encabezado";
+			this.labelFilaEncabezado.AutoSize = true;
+			this.labelFilaEncabezado.Location = new System.Drawing.Point(12, 51);
+			this.labelFilaEncabezado.Name = "labelFilaEncabezado";
+			this.labelFilaEncabezado.Size = new System.Drawing.Size(102, 13);
+			this.labelFilaEncabezado.TabIndex = 32;
+			this.labelFilaEncabezado.Text = "Fila del encabezado";
 			// 
 			// openFileDialog1
 			// 
@@ -353,11 +353,11 @@ namespace Privenex.ProcesoSelderix
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(652, 398);
-			this.Controls.Add(this.label6);
+			this.Controls.Add(this.labelFilaEncabezado);
 			this.Controls.Add(this.txtPrimeraFila);
 			this.Controls.Add(this.btnArchivoExcel);
 			this.Controls.Add(this.txtArchivoExcel);
-			this.Controls.Add(this.label1);
+			this.Controls.Add(this.labelArchivoExcel);
 			this.Controls.Add(this.btnCargarDatos);
 			this.Controls.Add(this.grillaExcel);
 			this.Name = "FormCargaExcelReporteSufijos";

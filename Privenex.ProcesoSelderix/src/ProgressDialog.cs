@@ -15,18 +15,18 @@ namespace Privenex.ProcesoSelderix
 
         private ProgressBar progressBar1;
 
-        private Label label1;
+        private Label labelMensaje;
 
         public ProgressDialog()
         {
             this.InitializeComponent();
-            this.label1.Text = "Espere...";
+            this.labelMensaje.Text = "Espere...";
         }
 
         public ProgressDialog(string texto, FormStartPosition posicion)
         {
             this.InitializeComponent();
-            this.label1.Text = texto;
+            this.labelMensaje.Text = texto;
             base.StartPosition = posicion;
         }
 
@@ -106,24 +106,24 @@ namespace Privenex.ProcesoSelderix
         private void InitializeComponent()
         {
             this.progressBar1 = new ProgressBar();
-            this.label1 = new Label();
+            this.labelMensaje = new Label();
             base.SuspendLayout();
             this.progressBar1.Location = new Point(12, 41);
             this.progressBar1.Name = "progressBar1";
             this.progressBar1.Size = new Size(268, 23);
             this.progressBar1.TabIndex = 0;
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(13, 13);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(49, 13);
-            this.label1.TabIndex = 1;
-            this.label1.Text = "Espere...";
-            this.label1.TextAlign = ContentAlignment.MiddleLeft;
+            this.labelMensaje.AutoSize = true;
+            this.labelMensaje.Location = new Point(13, 13);
+            this.labelMensaje.Name = "labelMensaje";
+            this.labelMensaje.Size = new Size(49, 13);
+            this.labelMensaje.TabIndex = 1;
+            this.labelMensaje.Text = "Espere...";
+            this.labelMensaje.TextAlign = ContentAlignment.MiddleLeft;
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new Size(292, 76);
             base.ControlBox = false;
-            base.Controls.Add(this.label1);
+            base.Controls.Add(this.labelMensaje);
             base.Controls.Add(this.progressBar1);
             base.FormBorderStyle = FormBorderStyle.FixedDialog;
             base.MaximizeBox = false;
