@@ -56,11 +56,11 @@ namespace Privenex.ProcesoEvritra {
 
         private void botonReingresarSufijos_Click(object sender, EventArgs e) {
             if (AccesoDatos.ValidarNCM(textBoxNCM.Text)) {
-                string unidad1 = "";
-                string unidad2 = "";
+                string unidadEstadistica = "";
+                string unidadEspecifica = "";
                 // Feeds the current suffix text in as defaults. Units obtained here are discarded
                 // and the unit boxes are not refreshed.
-                IngresarSufijos(textBoxNCM.Text, ref unidad1, ref unidad2, textBoxSufijos.Text);
+                IngresarSufijos(textBoxNCM.Text, ref unidadEstadistica, ref unidadEspecifica, textBoxSufijos.Text);
             } else {
                 MostrarMensajes.MostrarError("El ncm ingresado no es válido", this);
             }

@@ -76,44 +76,44 @@ namespace Privenex.ProcesoEvritra
 
             // The two editable columns bind to NroItemRensatix and NroSubitemRensatix, so an article can
             // also be assigned by typing. Item starts at 1 and subitem at 0, both capped at 9999.
-            DataGridViewNumericUpDownColumn c1 = new DataGridViewNumericUpDownColumn();
+            DataGridViewNumericUpDownColumn columnaItem = new DataGridViewNumericUpDownColumn();
 
-            c1.DefaultCellStyle.Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold);
-            c1.DefaultCellStyle.ForeColor = Color.Blue;
-            c1.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            c1.DataPropertyName = "NroItemRensatix";
+            columnaItem.DefaultCellStyle.Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold);
+            columnaItem.DefaultCellStyle.ForeColor = Color.Blue;
+            columnaItem.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            columnaItem.DataPropertyName = "NroItemRensatix";
 
-            c1.DecimalPlaces = 0;
-            c1.Minimum = 1;
-            c1.Maximum = 9999;
-            c1.Increment = 1;
-            c1.Hexadecimal = false;
-            c1.ThousandsSeparator = false;
-            c1.HeaderText = "Nro. Item";
+            columnaItem.DecimalPlaces = 0;
+            columnaItem.Minimum = 1;
+            columnaItem.Maximum = 9999;
+            columnaItem.Increment = 1;
+            columnaItem.Hexadecimal = false;
+            columnaItem.ThousandsSeparator = false;
+            columnaItem.HeaderText = "Nro. Item";
 
-            c1.ReadOnly = false;
+            columnaItem.ReadOnly = false;
 
-            DataGridViewNumericUpDownColumn c2 = new DataGridViewNumericUpDownColumn();
+            DataGridViewNumericUpDownColumn columnaSubitem = new DataGridViewNumericUpDownColumn();
 
-            c2.DefaultCellStyle.Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold);
-            c2.DefaultCellStyle.ForeColor = Color.Blue;
-            c2.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            c2.DataPropertyName = "NroSubitemRensatix";
-            c2.HeaderText = "Nro. Subitem";
+            columnaSubitem.DefaultCellStyle.Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold);
+            columnaSubitem.DefaultCellStyle.ForeColor = Color.Blue;
+            columnaSubitem.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            columnaSubitem.DataPropertyName = "NroSubitemRensatix";
+            columnaSubitem.HeaderText = "Nro. Subitem";
 
-            c2.DecimalPlaces = 0;
-            c2.Minimum = 0;
-            c2.Maximum = 9999;
-            c2.Increment = 1;
-            c2.ThousandsSeparator = false;
-            c2.Hexadecimal = false;
-            c2.ReadOnly = false;
+            columnaSubitem.DecimalPlaces = 0;
+            columnaSubitem.Minimum = 0;
+            columnaSubitem.Maximum = 9999;
+            columnaSubitem.Increment = 1;
+            columnaSubitem.ThousandsSeparator = false;
+            columnaSubitem.Hexadecimal = false;
+            columnaSubitem.ReadOnly = false;
 
            
             // Added after InitializeComponent, so these columns appear to the right of the
             // designer columns.
-            gridArticulos.Columns.Add( c1 );
-            gridArticulos.Columns.Add( c2 );
+            gridArticulos.Columns.Add( columnaItem );
+            gridArticulos.Columns.Add( columnaSubitem );
 
             this.interno = interno;
             this.despacho = despacho;
