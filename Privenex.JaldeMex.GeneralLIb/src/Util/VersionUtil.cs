@@ -45,8 +45,8 @@ namespace Privenex.JaldeMex.GeneralLIb.Util
         public static string CurrentAssemblyVersion()
         {
             // Reports the version of the caller's assembly, not this library's version.
-            var ass = Assembly.GetCallingAssembly();
-            FileVersionInfo fvi = FileVersionInfo.GetVersionInfo(ass.Location);
+            var assembly = Assembly.GetCallingAssembly();
+            FileVersionInfo fvi = FileVersionInfo.GetVersionInfo(assembly.Location);
 
             return fvi.FileVersion;
         }

@@ -19,23 +19,23 @@ namespace Privenex.JaldeMex.GeneralLIb.DA.QueryCreators
         /// <returns>a string to add to the query as columns names</returns>
         public static string Concat(IList<string> Columns)
         {
-            // An empty list is not handled: count2 becomes -1, the loop is skipped and Columns[-1]
+            // An empty list is not handled: count becomes -1, the loop is skipped and Columns[-1]
             // throws.
-            int count2 = Columns.Count;
+            int count = Columns.Count;
 
-            if (count2 == 1)
+            if (count == 1)
                 return Columns[0];
 
-            count2--;
+            count--;
 
             string result = string.Empty;
 
             // Every column except the last gets a trailing ", ", so ["[a]","[b]","[c]"] gives
             // "[a], [b], [c]".
-            for (int x = 0; x < count2; x++)
+            for (int x = 0; x < count; x++)
                 result += $"{Columns[x]}, ";
 
-            return result += Columns[count2];
+            return result += Columns[count];
 
         }
 
@@ -48,19 +48,19 @@ namespace Privenex.JaldeMex.GeneralLIb.DA.QueryCreators
         public static string ConcatFunction(FuncKind Func, IList<string> Columns)
         {
             string function = Func.ToString();
-            int count2 = Columns.Count;
+            int count = Columns.Count;
 
-            if (count2 == 1)
+            if (count == 1)
                 return $"{function}({Columns[0]})";
 
-            count2--;
+            count--;
 
             string result = string.Empty;
 
-            for (int x = 0; x < count2; x++)
+            for (int x = 0; x < count; x++)
                 result += $"{function}({Columns[x]}), ";
 
-            return result += $"{function}({Columns[count2]})";
+            return result += $"{function}({Columns[count]})";
 
         }
 
