@@ -303,12 +303,12 @@ namespace Privenex.LibProcesoSelderix
 
                             Logs.logger.Debug("Creando fila item");
                             //Item
-                            var interno2 = item.Interno;
-                            if (!interno2.EndsWith("D01"))
-                                interno2 += "D01";
+                            var carpeta = item.Interno;
+                            if (!carpeta.EndsWith("D01"))
+                                carpeta += "D01";
                             var filaItem = new Entidades.Excel.FilaReporteImpoItem()
                             {
-                                Carpeta = interno2,
+                                Carpeta = carpeta,
                                 FechaOficializacion = caratulaRensatixCorrespondiente.FECHA_OFICIALIZACION,
                                 Despacho = caratulaRensatixCorrespondiente.DESPACHO,
                                 Aduana = caratulaRensatixCorrespondiente.DescCodAduana,
