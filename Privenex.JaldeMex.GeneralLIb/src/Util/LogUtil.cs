@@ -132,10 +132,10 @@ namespace Privenex.JaldeMex.GeneralLIb.Util
             LogsUtils.Configuracion.RutaCarpetaLogs = 
                 ConfigurationManager.AppSettings["RutaCarpetaLogs"];
             // Agrego info de version
-            var ass = Assembly.GetCallingAssembly();
+            var assembly = Assembly.GetCallingAssembly();
             // Reads the version of the assembly that called ConfigurarLog, not this library's
             // version.
-            FileVersionInfo fvi = FileVersionInfo.GetVersionInfo(ass.Location);
+            FileVersionInfo fvi = FileVersionInfo.GetVersionInfo(assembly.Location);
             LogsUtils.Loguear($"--- Inicio --- {ProjectName} versión {fvi.FileVersion}");
             // Uses the CompressLogs defaults: Logs under the base directory, older than five days,
             // at least five files.
