@@ -30,14 +30,12 @@ namespace Privenex.ProcesoSelderix
 				checkbox.CheckState = CheckState.Indeterminate;
 				return;
 			}
-			bool? valor1 = valor;
-			if ((!valor1.GetValueOrDefault() ? false : valor1.HasValue))
+			if ((!valor.GetValueOrDefault() ? false : valor.HasValue))
 			{
 				checkbox.CheckState = CheckState.Checked;
 				return;
 			}
-			valor1 = valor;
-			if ((valor1.GetValueOrDefault() ? false : valor1.HasValue))
+			if ((valor.GetValueOrDefault() ? false : valor.HasValue))
 			{
 				checkbox.CheckState = CheckState.Unchecked;
 			}
@@ -162,9 +160,7 @@ namespace Privenex.ProcesoSelderix
 
 		public static string ToString(this decimal? value, IFormatProvider formatProvider)
 		{
-			string str;
-			str = (!value.HasValue ? "" : value.Value.ToString(formatProvider));
-			return str;
+			return (!value.HasValue ? "" : value.Value.ToString(formatProvider));
 		}
 
 		/// <summary>
