@@ -83,7 +83,7 @@ namespace Privenex.ProcesoSelderix
 				this.grillaExcel.Columns.Add(c);
 			}
 
-			var row2 = new DataGridViewRow();
+			var filaCampos = new DataGridViewRow();
 			var renglonCampos = MetodosExtension.GetEnumList(typeof(CampoReporteSufijos));
 			for (int i = 0; i < maximaColumna; i++)
 			{
@@ -91,9 +91,9 @@ namespace Privenex.ProcesoSelderix
 				c.DataSource = renglonCampos;
 				c.ValueMember = "Key";
 				c.DisplayMember = "Value";
-				row2.Cells.Add(c);
+				filaCampos.Cells.Add(c);
 			}
-			this.grillaExcel.Rows.Add(row2);
+			this.grillaExcel.Rows.Add(filaCampos);
 
 			DataFormatter formatter = new DataFormatter();
 			// The evaluator lets DataFormatter show formula results instead of the formula text.

@@ -427,8 +427,8 @@ namespace Privenex.ProcesoSelderix
                                 {
                                     BeginInvoke((Action)(() =>
                                     {
-                                        Form formulario1 = new FormUnirUserControl(new FormListadoArticulosErrorNcm(erroresNcm), new FormListadoAlertasIntervenciones(interno, alertasIntervenciones));
-                                        formulario1.ShowDialog(this);
+                                        Form formulario = new FormUnirUserControl(new FormListadoArticulosErrorNcm(erroresNcm), new FormListadoAlertasIntervenciones(interno, alertasIntervenciones));
+                                        formulario.ShowDialog(this);
                                     }));
 
                                     // This return leaves only the lambda. It has no effect beyond
@@ -448,8 +448,8 @@ namespace Privenex.ProcesoSelderix
                                 {
                                     BeginInvoke((Action)(() =>
                                     {
-                                        Form formulario1 = new FormUnirUserControl(new FormListadoArticulosErrorNcm(erroresNcm), new FormListadoNcmEstampilla(advEstampilla), new FormListadoAlertasIntervenciones(interno, alertasIntervenciones));
-                                        formulario1.ShowDialog(this);
+                                        Form formulario = new FormUnirUserControl(new FormListadoArticulosErrorNcm(erroresNcm), new FormListadoNcmEstampilla(advEstampilla), new FormListadoAlertasIntervenciones(interno, alertasIntervenciones));
+                                        formulario.ShowDialog(this);
                                     }));
 
                                     return;
