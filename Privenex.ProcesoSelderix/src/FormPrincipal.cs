@@ -400,7 +400,7 @@ namespace Privenex.ProcesoSelderix
 
                 try
                 {
-                    Action xd = () =>
+                    Action importar = () =>
                     {
                         var documento = XML.CargarDocumentoDeArchivo(pathArchivo);
 
@@ -472,7 +472,7 @@ namespace Privenex.ProcesoSelderix
 
                     // Exceptions thrown inside the lambda come back through this await and are
                     // caught below, on the UI thread.
-                    await TaskEx.Run(xd);
+                    await TaskEx.Run(importar);
                 }
                 catch (Exception ex)
                 {
