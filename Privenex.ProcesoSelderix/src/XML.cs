@@ -508,16 +508,16 @@ namespace Privenex.ProcesoSelderix
                                     // lookup, even if the catalogue code was chosen for the
                                     // article.
                                     var ncmValidado = ncmXmlValido ? ncmAValidarXml : ncmAValidarCatalogo;
-                                    var ud = zaltano.ObtenerUnidadEstadisticaNcm(ncmValidado);
+                                    var unidadEstadistica = zaltano.ObtenerUnidadEstadisticaNcm(ncmValidado);
 
-                                    if (!string.IsNullOrWhiteSpace(ud))
+                                    if (!string.IsNullOrWhiteSpace(unidadEstadistica))
                                     {
-                                        articulo.UnidadEstadistica = ud;
-                                        if (ud == articulo.UnidadDeclarada)
+                                        articulo.UnidadEstadistica = unidadEstadistica;
+                                        if (unidadEstadistica == articulo.UnidadDeclarada)
                                         {
                                             articulo.CantidadEstadistica = articulo.Cantidad;
                                         }
-                                        else if (ud == "01")
+                                        else if (unidadEstadistica == "01")
                                         {
                                             articulo.CantidadEstadistica = articulo.KgNeto;
                                         }
@@ -792,16 +792,16 @@ namespace Privenex.ProcesoSelderix
                             if (ncmXmlValido || ncmCatalogoValido)
                             {
                                 var ncmValido = ncmXmlValido ? ncmAValidarXml : ncmAValidarCatalogo;
-                                var ud = zaltano.ObtenerUnidadEstadisticaNcm(ncmValido);
+                                var unidadEstadistica = zaltano.ObtenerUnidadEstadisticaNcm(ncmValido);
 
-                                if (!string.IsNullOrWhiteSpace(ud))
+                                if (!string.IsNullOrWhiteSpace(unidadEstadistica))
                                 {
-                                    articulo.UnidadEstadistica = ud;
-                                    if (ud == articulo.UnidadDeclarada)
+                                    articulo.UnidadEstadistica = unidadEstadistica;
+                                    if (unidadEstadistica == articulo.UnidadDeclarada)
                                     {
                                         articulo.CantidadEstadistica = articulo.Cantidad;
                                     }
-                                    else if (ud == "01")
+                                    else if (unidadEstadistica == "01")
                                     {
                                         articulo.CantidadEstadistica = articulo.KgNeto;
                                     }
@@ -875,10 +875,10 @@ namespace Privenex.ProcesoSelderix
 
                 // Every text element under text_data must have a type attribute, or the lookup
                 // throws.
-                var porttoDestino = procEmbarque.Elements("text").FirstOrDefault(e => e.Attribute("type").Value == "PORTO_DESTINO");
-                if (porttoDestino != null)
+                var portoDestino = procEmbarque.Elements("text").FirstOrDefault(e => e.Attribute("type").Value == "PORTO_DESTINO");
+                if (portoDestino != null)
                 {
-                    ret.PuertoDestino = porttoDestino.Element("text_description").Value;
+                    ret.PuertoDestino = portoDestino.Element("text_description").Value;
                 }
 
                 var via = procEmbarque.Elements("text").FirstOrDefault(e => e.Attribute("type").Value == "VIA_TRANSPORTE");
@@ -968,15 +968,15 @@ namespace Privenex.ProcesoSelderix
                     aduanaReturn.AgregarElemento("monto_fob", caratulaRensatix.MONTO_FOB, 2);
                     aduanaReturn.AgregarElemento("base_imponible", caratulaRensatix.BASE_IMPONIBLE, 2);
 
-                    var impostDosp = new XElement("imposto_desp");
+                    var impostoDesp = new XElement("imposto_desp");
                     // Fixed concept and values, written the same for every SIMI return.
-                    impostDosp.AgregarElemento("codigo_arancel", "500");
-                    impostDosp.AgregarElemento("base_calculo", 0M, 6);
-                    impostDosp.AgregarElemento("aliquota", 10M, 2);
-                    impostDosp.AgregarElemento("valor", 10M, 2);
-                    impostDosp.AgregarElemento("taxa_moeda", caratulaRensatix.COTIZACION_PAGOS, 2);
-                    impostDosp.AgregarElemento("moeda", "USD");
-                    aduanaReturn.Add(impostDosp);
+                    impostoDesp.AgregarElemento("codigo_arancel", "500");
+                    impostoDesp.AgregarElemento("base_calculo", 0M, 6);
+                    impostoDesp.AgregarElemento("aliquota", 10M, 2);
+                    impostoDesp.AgregarElemento("valor", 10M, 2);
+                    impostoDesp.AgregarElemento("taxa_moeda", caratulaRensatix.COTIZACION_PAGOS, 2);
+                    impostoDesp.AgregarElemento("moeda", "USD");
+                    aduanaReturn.Add(impostoDesp);
 
                     Program.log.Debug("Buscando ids linea");
                     var idsLinea = selderixImpo.dados_embarque.First().aduana.First().lineas_documento.Select(l => l.id_linha);
