@@ -417,12 +417,12 @@ namespace Privenex.ProcesoSelderix
                                 // XML code.
                                 if (!string.IsNullOrWhiteSpace(catalogo))
                                 {
-                                    var ac = zaltano.BuscarArticuloDeCatalogo(catalogo, articulo.ArticuloNro);
+                                    var articuloCatalogo = zaltano.BuscarArticuloDeCatalogo(catalogo, articulo.ArticuloNro);
 
-                                    articulo.EnCatalogo = ac != null;
-                                    if (ac != null)
+                                    articulo.EnCatalogo = articuloCatalogo != null;
+                                    if (articuloCatalogo != null)
                                     {
-                                        ncmCatalogoValido = MetodosNCM.ValidarNCM(ac.ncm, ref ncmAValidarCatalogo);
+                                        ncmCatalogoValido = MetodosNCM.ValidarNCM(articuloCatalogo.ncm, ref ncmAValidarCatalogo);
 
                                         if (ncmXmlValido && ((ncmCatalogoValido && (ncmAValidarXml != ncmAValidarCatalogo))))
                                         {
@@ -431,11 +431,11 @@ namespace Privenex.ProcesoSelderix
                                             // NCM without asking.
                                             if (configValue == null || configValue == "1") // valor default si el parametro no existe
                                             {
-                                                FormElegirNcmSelderixOCatalogo.Mostrar(articulo.ArticuloNro, articulo.Ncm, articulo.Sufijos, ac.ncm, ac.Sufijos, out bool seEligioNcmCatalogo);
+                                                FormElegirNcmSelderixOCatalogo.Mostrar(articulo.ArticuloNro, articulo.Ncm, articulo.Sufijos, articuloCatalogo.ncm, articuloCatalogo.Sufijos, out bool seEligioNcmCatalogo);
                                                 if (seEligioNcmCatalogo)
                                                 {
-                                                    articulo.Ncm = ac.ncm;
-                                                    articulo.Sufijos = ac.Sufijos;
+                                                    articulo.Ncm = articuloCatalogo.ncm;
+                                                    articulo.Sufijos = articuloCatalogo.Sufijos;
                                                 }
                                             }
                                         }
@@ -449,7 +449,7 @@ namespace Privenex.ProcesoSelderix
                                             {
                                                 Codigo = articulo.ArticuloNro,
                                                 NCMXml = articulo.Ncm,
-                                                NCMCatalogo = ac.ncm
+                                                NCMCatalogo = articuloCatalogo.ncm
                                             });
                                             articulos.Add(articulo);
                                             continue;
@@ -459,8 +459,8 @@ namespace Privenex.ProcesoSelderix
                                             // This branch is reached when the catalogue NCM
                                             // matches the XML one or is itself invalid; in both
                                             // cases the catalogue code and suffixes are written.
-                                            articulo.Ncm = ac.ncm;
-                                            articulo.Sufijos = ac.Sufijos;
+                                            articulo.Ncm = articuloCatalogo.ncm;
+                                            articulo.Sufijos = articuloCatalogo.Sufijos;
                                         }
 
                                         // PaisOrigen is normally already set from the mapping. The
@@ -468,18 +468,18 @@ namespace Privenex.ProcesoSelderix
                                         // value.
                                         if (string.IsNullOrWhiteSpace(articulo.PaisOrigen))
                                         {
-                                            Program.log.Debug(string.Concat("Pais origen encontrado en catalogo, es ", ac.IdPais));
-                                            articulo.PaisOrigen = ac.IdPais;
+                                            Program.log.Debug(string.Concat("Pais origen encontrado en catalogo, es ", articuloCatalogo.IdPais));
+                                            articulo.PaisOrigen = articuloCatalogo.IdPais;
                                         }
 
                                         if (string.IsNullOrWhiteSpace(articulo.PaisProcedencia))
                                         {
-                                            articulo.PaisProcedencia = ac.idpaisproc;
+                                            articulo.PaisProcedencia = articuloCatalogo.idpaisproc;
                                         }
 
                                         // The catalogue unit always overrides the unit mapped from
                                         // the XML.
-                                        articulo.UnidadDeclarada = ac.IdUnidad;
+                                        articulo.UnidadDeclarada = articuloCatalogo.IdUnidad;
                                     }
                                     else
                                     {
@@ -722,23 +722,23 @@ namespace Privenex.ProcesoSelderix
                             if (!string.IsNullOrWhiteSpace(catalogo))
                             {
                                 Program.log.Debug($"Buscando articulo nro {articulo.ArticuloNro} en catalogo {catalogo}");
-                                var ac = zaltano.BuscarArticuloDeCatalogo(catalogo, articulo.ArticuloNro);
+                                var articuloCatalogo = zaltano.BuscarArticuloDeCatalogo(catalogo, articulo.ArticuloNro);
 
-                                articulo.EnCatalogo = ac != null;
-                                if (ac != null)
+                                articulo.EnCatalogo = articuloCatalogo != null;
+                                if (articuloCatalogo != null)
                                 {
                                     Program.log.Debug($"Se encontro {articulo.ArticuloNro} en catalogo {catalogo}");
-                                    ncmCatalogoValido = MetodosNCM.ValidarNCM(ac.ncm, ref ncmAValidarCatalogo);
+                                    ncmCatalogoValido = MetodosNCM.ValidarNCM(articuloCatalogo.ncm, ref ncmAValidarCatalogo);
                                     if (ncmXmlValido && ((ncmCatalogoValido && (ncmAValidarXml != ncmAValidarCatalogo))))
                                     {
                                         var configValue = ConfigurationManager.AppSettings["ElegirNCM"];
                                         if (configValue == null || configValue == "1") // valor default si el parametro no existe
                                         {
-                                            FormElegirNcmSelderixOCatalogo.Mostrar(articulo.ArticuloNro, articulo.Ncm, articulo.Sufijos, ac.ncm, ac.Sufijos, out bool seEligioNcmCatalogo);
+                                            FormElegirNcmSelderixOCatalogo.Mostrar(articulo.ArticuloNro, articulo.Ncm, articulo.Sufijos, articuloCatalogo.ncm, articuloCatalogo.Sufijos, out bool seEligioNcmCatalogo);
                                             if (seEligioNcmCatalogo)
                                             {
-                                                articulo.Ncm = ac.ncm;
-                                                articulo.Sufijos = ac.Sufijos;
+                                                articulo.Ncm = articuloCatalogo.ncm;
+                                                articulo.Sufijos = articuloCatalogo.Sufijos;
                                             }
                                         }
                                     }
@@ -749,7 +749,7 @@ namespace Privenex.ProcesoSelderix
                                         {
                                             Codigo = articulo.ArticuloNro,
                                             NCMXml = articulo.Ncm,
-                                            NCMCatalogo = ac.ncm
+                                            NCMCatalogo = articuloCatalogo.ncm
                                         });
                                         // Error and not-in-catalogue articles go straight onto the
                                         // caratula, so they are stored without Validar.
@@ -758,22 +758,22 @@ namespace Privenex.ProcesoSelderix
                                     }
                                     else
                                     {
-                                        articulo.Ncm = ac.ncm;
-                                        articulo.Sufijos = ac.Sufijos;
+                                        articulo.Ncm = articuloCatalogo.ncm;
+                                        articulo.Sufijos = articuloCatalogo.Sufijos;
                                     }
 
                                     if (string.IsNullOrWhiteSpace(articulo.PaisOrigen))
                                     {
-                                        Program.log.Debug(string.Concat("Pais origen encontrado en catalogo, es ", ac.IdPais));
-                                        articulo.PaisOrigen = ac.IdPais;
+                                        Program.log.Debug(string.Concat("Pais origen encontrado en catalogo, es ", articuloCatalogo.IdPais));
+                                        articulo.PaisOrigen = articuloCatalogo.IdPais;
                                     }
 
                                     if (string.IsNullOrWhiteSpace(articulo.PaisProcedencia))
                                     {
-                                        articulo.PaisProcedencia = ac.idpaisproc;
+                                        articulo.PaisProcedencia = articuloCatalogo.idpaisproc;
                                     }
 
-                                    articulo.UnidadDeclarada = ac.IdUnidad;
+                                    articulo.UnidadDeclarada = articuloCatalogo.IdUnidad;
                                 }
                                 else
                                 {
