@@ -326,19 +326,19 @@ namespace Privenex.LibProcesoSelderix
                     dt.Rows.Add(i);
                 }
 
-                var r = con.QueryMultiple(@"ExcelSelderixEstadoActual", new { Internos = dt.AsTableValuedParameter("dbo.ListaString") }, 
+                var resultados = con.QueryMultiple(@"ExcelSelderixEstadoActual", new { Internos = dt.AsTableValuedParameter("dbo.ListaString") }, 
                     commandType: CommandType.StoredProcedure);
 
                 // The reads must follow the order in which the stored procedure returns its result
                 // sets. Reordering them, or adding a result set in the procedure without adding a
                 // read here, maps rows onto the wrong types.
-                caratulas = r.Read<CaratulaCaratulaRET>().ToList();
-                simis = r.Read<CaratulaCaratulaRET>().ToList();
-                caratulasBultos = r.Read<CaratulaBultosRET>().ToList();
-                items = r.Read<ItemsArticulosRET>().ToList();
-                liqCaratula = r.Read<CaratulaLiquidacionItemRET>().ToList();
-                infCompItems = r.Read<ItemsInfComplementariaRET>().ToList();
-                itemsLiq = r.Read<ItemsLiquidacionItemRET>().ToList();
+                caratulas = resultados.Read<CaratulaCaratulaRET>().ToList();
+                simis = resultados.Read<CaratulaCaratulaRET>().ToList();
+                caratulasBultos = resultados.Read<CaratulaBultosRET>().ToList();
+                items = resultados.Read<ItemsArticulosRET>().ToList();
+                liqCaratula = resultados.Read<CaratulaLiquidacionItemRET>().ToList();
+                infCompItems = resultados.Read<ItemsInfComplementariaRET>().ToList();
+                itemsLiq = resultados.Read<ItemsLiquidacionItemRET>().ToList();
 
                 // Channel and channel date are filled in with one extra query per declaration, so
                 // the number of round trips grows with the number of declarations returned.
@@ -540,11 +540,11 @@ namespace Privenex.LibProcesoSelderix
 			using (SqlConnection con = new SqlConnection(ConnectionString))
 			{
 				con.Open();
-				var r = con.QueryFirst("ProcesoSelderixBuscarDatosParaXmlInfoExpo", new { Interno = Interno }, commandType: CommandType.StoredProcedure);
-				FechaOfic = r.FechaOfic;
-				FechaLiberacion = r.FechaLiberacion;
-				Canal = r.Canal;
-				FechaCanal = r.FechaCanal;
+				var datos = con.QueryFirst("ProcesoSelderixBuscarDatosParaXmlInfoExpo", new { Interno = Interno }, commandType: CommandType.StoredProcedure);
+				FechaOfic = datos.FechaOfic;
+				FechaLiberacion = datos.FechaLiberacion;
+				Canal = datos.Canal;
+				FechaCanal = datos.FechaCanal;
 			}
 		}
 
