@@ -37,10 +37,10 @@ namespace Privenex.ProcesoEvritra
         private Button btnSeleccionarDespacho;
         private DataGridViewTextBoxColumn ColNroItem;
         private DataGridViewTextBoxColumn ColNroSubitem;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn6;
+        private DataGridViewTextBoxColumn ColCantidadDeclarada;
+        private DataGridViewTextBoxColumn ColPrecioUnitario;
+        private DataGridViewTextBoxColumn ColPrecioTotal;
+        private DataGridViewTextBoxColumn ColPosicionArancelaria;
         private DataGridViewTextBoxColumn ColSufijos;
 
         private IContainer components = null;
@@ -422,10 +422,10 @@ namespace Privenex.ProcesoEvritra
             this.gridSubitems = new DataGridView();
             this.ColNroItem = new DataGridViewTextBoxColumn();
             this.ColNroSubitem = new DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn3 = new DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn4 = new DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn5 = new DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn6 = new DataGridViewTextBoxColumn();
+            this.ColCantidadDeclarada = new DataGridViewTextBoxColumn();
+            this.ColPrecioUnitario = new DataGridViewTextBoxColumn();
+            this.ColPrecioTotal = new DataGridViewTextBoxColumn();
+            this.ColPosicionArancelaria = new DataGridViewTextBoxColumn();
             this.ColSufijos = new DataGridViewTextBoxColumn();
             this.lblDespacho = new Label();
             ((ISupportInitialize)(this.customSplitContainer1)).BeginInit();
@@ -587,10 +587,10 @@ namespace Privenex.ProcesoEvritra
             this.gridSubitems.Columns.AddRange(new DataGridViewColumn[] {
             this.ColNroItem,
             this.ColNroSubitem,
-            this.dataGridViewTextBoxColumn3,
-            this.dataGridViewTextBoxColumn4,
-            this.dataGridViewTextBoxColumn5,
-            this.dataGridViewTextBoxColumn6,
+            this.ColCantidadDeclarada,
+            this.ColPrecioUnitario,
+            this.ColPrecioTotal,
+            this.ColPosicionArancelaria,
             this.ColSufijos});
             this.gridSubitems.Location = new Point(3, 19);
             this.gridSubitems.Name = "gridSubitems";
@@ -615,33 +615,33 @@ namespace Privenex.ProcesoEvritra
             this.ColNroSubitem.Name = "ColNroSubitem";
             this.ColNroSubitem.ReadOnly = true;
             // 
-            // dataGridViewTextBoxColumn3
+            // ColCantidadDeclarada
             // 
-            this.dataGridViewTextBoxColumn3.DataPropertyName = "CantidadDeclarada";
-            this.dataGridViewTextBoxColumn3.HeaderText = "Cantidad";
-            this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
-            this.dataGridViewTextBoxColumn3.ReadOnly = true;
+            this.ColCantidadDeclarada.DataPropertyName = "CantidadDeclarada";
+            this.ColCantidadDeclarada.HeaderText = "Cantidad";
+            this.ColCantidadDeclarada.Name = "ColCantidadDeclarada";
+            this.ColCantidadDeclarada.ReadOnly = true;
             // 
-            // dataGridViewTextBoxColumn4
+            // ColPrecioUnitario
             // 
-            this.dataGridViewTextBoxColumn4.DataPropertyName = "PrecioUnitario";
-            this.dataGridViewTextBoxColumn4.HeaderText = "Precio Unitario";
-            this.dataGridViewTextBoxColumn4.Name = "dataGridViewTextBoxColumn4";
-            this.dataGridViewTextBoxColumn4.ReadOnly = true;
+            this.ColPrecioUnitario.DataPropertyName = "PrecioUnitario";
+            this.ColPrecioUnitario.HeaderText = "Precio Unitario";
+            this.ColPrecioUnitario.Name = "ColPrecioUnitario";
+            this.ColPrecioUnitario.ReadOnly = true;
             // 
-            // dataGridViewTextBoxColumn5
+            // ColPrecioTotal
             // 
-            this.dataGridViewTextBoxColumn5.DataPropertyName = "PrecioTotal";
-            this.dataGridViewTextBoxColumn5.HeaderText = "Precio Total";
-            this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
-            this.dataGridViewTextBoxColumn5.ReadOnly = true;
+            this.ColPrecioTotal.DataPropertyName = "PrecioTotal";
+            this.ColPrecioTotal.HeaderText = "Precio Total";
+            this.ColPrecioTotal.Name = "ColPrecioTotal";
+            this.ColPrecioTotal.ReadOnly = true;
             // 
-            // dataGridViewTextBoxColumn6
+            // ColPosicionArancelaria
             // 
-            this.dataGridViewTextBoxColumn6.DataPropertyName = "PosicionArancelaria";
-            this.dataGridViewTextBoxColumn6.HeaderText = "Posicion Arancelaria";
-            this.dataGridViewTextBoxColumn6.Name = "dataGridViewTextBoxColumn6";
-            this.dataGridViewTextBoxColumn6.ReadOnly = true;
+            this.ColPosicionArancelaria.DataPropertyName = "PosicionArancelaria";
+            this.ColPosicionArancelaria.HeaderText = "Posicion Arancelaria";
+            this.ColPosicionArancelaria.Name = "ColPosicionArancelaria";
+            this.ColPosicionArancelaria.ReadOnly = true;
             // 
             // ColSufijos
             // 
