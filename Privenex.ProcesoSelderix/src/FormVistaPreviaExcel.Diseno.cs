@@ -219,7 +219,7 @@ namespace Privenex.ProcesoSelderix
                 NumeroSILIBEGA = Columna("NumeroSILIBEGA", "Numero SI", "NumeroSi"),
                 CarpetaLIBEGA = Columna("CarpetaLIBEGA", "Carpeta", "Carpeta"),
                 ProveedorLIBEGA = Columna("ProveedorLIBEGA", "Proveedor", "Proveedor"),
-                dataGridViewTextBoxColumn4 = Columna("dataGridViewTextBoxColumn4", "Forwarder", "Forwarder"),
+                ForwarderLIBEGA = Columna("ForwarderLIBEGA", "Forwarder", "Forwarder"),
                 FechaArriboLIBEGA = Columna("FechaArriboLIBEGA", "Fecha Arribo", "FechaArribo"),
                 FechaOficializacionLIBEGA = Columna("FechaOficializacionLIBEGA", "Fecha Oficializacion", "FechaOficializacion"),
                 FechaLiberacionLIBEGA = Columna("FechaLiberacionLIBEGA", "Fecha Liberacion", "FechaLiberacion"),

@@ -115,7 +115,7 @@ namespace Privenex.ProcesoSelderix
         private DataGridViewTextBoxColumn NumeroSILIBEGA;
         private DataGridViewTextBoxColumn CarpetaLIBEGA;
         private DataGridViewTextBoxColumn ProveedorLIBEGA;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
+        private DataGridViewTextBoxColumn ForwarderLIBEGA;
         private DataGridViewTextBoxColumn FechaArriboLIBEGA;
         private DataGridViewTextBoxColumn FechaOficializacionLIBEGA;
         private DataGridViewTextBoxColumn FechaLiberacionLIBEGA;
