@@ -21,10 +21,10 @@ namespace Privenex.ProcesoSelderix
             customSplitContainer1 = new CustomSplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, FixedPanel = FixedPanel.Panel1, Name = "customSplitContainer1" };
             flowLayoutPanel1 = new FlowLayoutPanel { Dock = DockStyle.Fill, Name = "flowLayoutPanel1" };
             panel1 = new Panel { Size = new Size(470, 34), Name = "panel1" };
-            label1 = new Label { Text = "Reportes", Location = new Point(3, 9), AutoSize = true, Font = new Font(Font, FontStyle.Bold), Name = "label1" };
-            label2 = new Label { Text = "Desde", Location = new Point(80, 9), AutoSize = true, Name = "label2" };
+            labelReportes = new Label { Text = "Reportes", Location = new Point(3, 9), AutoSize = true, Font = new Font(Font, FontStyle.Bold), Name = "labelReportes" };
+            labelDesde = new Label { Text = "Desde", Location = new Point(80, 9), AutoSize = true, Name = "labelDesde" };
             dateFechaDesde = new DateTimePicker { Format = DateTimePickerFormat.Short, Location = new Point(125, 5), Width = 110, Value = DateTime.Today.AddMonths(-1), Name = "dateFechaDesde" };
-            label3 = new Label { Text = "Hasta", Location = new Point(250, 9), AutoSize = true, Name = "label3" };
+            labelHasta = new Label { Text = "Hasta", Location = new Point(250, 9), AutoSize = true, Name = "labelHasta" };
             dateFechaHasta = new DateTimePicker { Format = DateTimePickerFormat.Short, Location = new Point(295, 5), Width = 110, Value = DateTime.Today.AddDays(1), Name = "dateFechaHasta" };
             panel2 = new Panel { Size = new Size(330, 34), Name = "panel2" };
             btnBuscar = new Button { Text = "Buscar", Location = new Point(3, 5), Width = 75, Name = "btnBuscar" };
@@ -33,7 +33,7 @@ namespace Privenex.ProcesoSelderix
             tabControl = new TabControl { Dock = DockStyle.Fill, Name = "tabControl" };
             saveFileDialog1 = new SaveFileDialog { Filter = "Archivos Excel|*.xlsx", DefaultExt = "xlsx" };
 
-            panel1.Controls.AddRange(new Control[] { label1, label2, dateFechaDesde, label3, dateFechaHasta });
+            panel1.Controls.AddRange(new Control[] { labelReportes, labelDesde, dateFechaDesde, labelHasta, dateFechaHasta });
             panel2.Controls.AddRange(new Control[] { btnBuscar, btnExportarExcel, btnVolver });
             flowLayoutPanel1.Controls.AddRange(new Control[] { panel1, panel2 });
             customSplitContainer1.Panel1.Controls.Add(flowLayoutPanel1);

@@ -28,10 +28,10 @@ namespace Privenex.ProcesoSelderix
         private FlowLayoutPanel flowLayoutPanel1;
         private Panel panel1;
         private DateTimePicker dateFechaHasta;
-        private Label label3;
+        private Label labelHasta;
         private DateTimePicker dateFechaDesde;
-        private Label label2;
-        private Label label1;
+        private Label labelDesde;
+        private Label labelReportes;
         private Panel panel2;
         private Button btnVolver;
         private Button btnBuscar;
