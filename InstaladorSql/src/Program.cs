@@ -14,16 +14,16 @@ namespace InstaladorSql
             // Splits on lines holding only GO, case-insensitive, because GO is a client batch
             // separator SQL Server rejects inside a command. A GO with anything else on its line
             // stays in the batch.
-            string[] lines = Regex.Split(File.ReadAllText(nombreArchivo), "^\\s*GO\\s*$",
+            string[] batches = Regex.Split(File.ReadAllText(nombreArchivo), "^\\s*GO\\s*$",
                      RegexOptions.Multiline | RegexOptions.IgnoreCase);
             using (SqlConnection conn = new SqlConnection(connectionString))
             {
                 conn.Open();
                 // Batches run in file order on one connection with no transaction, so a failing
                 // batch leaves earlier ones applied.
-                foreach (string line in lines)
-                    if (line.Trim() != "")
-                        using (SqlCommand cmd = new SqlCommand(line, conn)) { cmd.ExecuteNonQuery(); }
+                foreach (string batch in batches)
+                    if (batch.Trim() != "")
+                        using (SqlCommand cmd = new SqlCommand(batch, conn)) { cmd.ExecuteNonQuery(); }
             }
         }
 
@@ -38,10 +38,10 @@ namespace InstaladorSql
                 Console.WriteLine("Las tablas para el proceso Evritra se crearon exitosamente");
                 Logger.Info("Las tablas para el proceso Evritra se crearon exitosamente");
             }
-            catch (Exception exe)
+            catch (Exception ex)
             {
                 // Failure is only logged, nothing printed to the console.
-                Logger.Fatal("Error al crear las tablas para el proceso Evritra", exe);
+                Logger.Fatal("Error al crear las tablas para el proceso Evritra", ex);
             }
         }
     }
