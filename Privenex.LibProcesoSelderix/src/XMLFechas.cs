@@ -80,9 +80,7 @@ namespace Privenex.LibProcesoSelderix
                     datas.Add(data);
                 }
 
-                var document = new XDocument(root);
-
-                return document;
+                return new XDocument(root);
             }
         }
 

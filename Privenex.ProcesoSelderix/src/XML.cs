@@ -1028,8 +1028,7 @@ namespace Privenex.ProcesoSelderix
                     fullOficialContent.Add(new XElement("detalle", archivoI.Root));
 
                     root.Add(fullOficialContent);
-                    var xml = new XDocument(root);
-                    return xml;
+                    return new XDocument(root);
                 }
 
             }
