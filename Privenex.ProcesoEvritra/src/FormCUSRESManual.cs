@@ -32,15 +32,15 @@ namespace Privenex.ProcesoEvritra
         private Button btnGenerarCUSRES;
         private Button btnCerrar;
         private CustomSplitContainer customSplitContainer1;
-        private Label label1;
+        private Label labelFechaLiberacion;
         private DateTimePicker pickerFechaLiberacion;
         private Button btnSeleccionarDespacho;
         private DataGridViewTextBoxColumn ColNroItem;
         private DataGridViewTextBoxColumn ColNroSubitem;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn6;
+        private DataGridViewTextBoxColumn ColCantidadDeclarada;
+        private DataGridViewTextBoxColumn ColPrecioUnitario;
+        private DataGridViewTextBoxColumn ColPrecioTotal;
+        private DataGridViewTextBoxColumn ColPosicionArancelaria;
         private DataGridViewTextBoxColumn ColSufijos;
 
         private IContainer components = null;
@@ -69,51 +69,51 @@ namespace Privenex.ProcesoEvritra
         {
             InitializeComponent();
 
-            Text += " - " + Form1.NombreAplicacion;
+            Text += " - " + FormPrincipal.NombreAplicacion;
             lblCaratula.Text = "Caratula " + interno;
             lblDespacho.Text = "Despacho " + despacho;
             gridArticulos.AutoGenerateColumns = false;
 
             // The two editable columns bind to NroItemRensatix and NroSubitemRensatix, so an article can
             // also be assigned by typing. Item starts at 1 and subitem at 0, both capped at 9999.
-            DataGridViewNumericUpDownColumn c1 = new DataGridViewNumericUpDownColumn();
+            DataGridViewNumericUpDownColumn columnaItem = new DataGridViewNumericUpDownColumn();
 
-            c1.DefaultCellStyle.Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold);
-            c1.DefaultCellStyle.ForeColor = Color.Blue;
-            c1.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            c1.DataPropertyName = "NroItemRensatix";
+            columnaItem.DefaultCellStyle.Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold);
+            columnaItem.DefaultCellStyle.ForeColor = Color.Blue;
+            columnaItem.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            columnaItem.DataPropertyName = "NroItemRensatix";
 
-            c1.DecimalPlaces = 0;
-            c1.Minimum = 1;
-            c1.Maximum = 9999;
-            c1.Increment = 1;
-            c1.Hexadecimal = false;
-            c1.ThousandsSeparator = false;
-            c1.HeaderText = "Nro. Item";
+            columnaItem.DecimalPlaces = 0;
+            columnaItem.Minimum = 1;
+            columnaItem.Maximum = 9999;
+            columnaItem.Increment = 1;
+            columnaItem.Hexadecimal = false;
+            columnaItem.ThousandsSeparator = false;
+            columnaItem.HeaderText = "Nro. Item";
 
-            c1.ReadOnly = false;
+            columnaItem.ReadOnly = false;
 
-            DataGridViewNumericUpDownColumn c2 = new DataGridViewNumericUpDownColumn();
+            DataGridViewNumericUpDownColumn columnaSubitem = new DataGridViewNumericUpDownColumn();
 
-            c2.DefaultCellStyle.Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold);
-            c2.DefaultCellStyle.ForeColor = Color.Blue;
-            c2.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            c2.DataPropertyName = "NroSubitemRensatix";
-            c2.HeaderText = "Nro. Subitem";
+            columnaSubitem.DefaultCellStyle.Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold);
+            columnaSubitem.DefaultCellStyle.ForeColor = Color.Blue;
+            columnaSubitem.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            columnaSubitem.DataPropertyName = "NroSubitemRensatix";
+            columnaSubitem.HeaderText = "Nro. Subitem";
 
-            c2.DecimalPlaces = 0;
-            c2.Minimum = 0;
-            c2.Maximum = 9999;
-            c2.Increment = 1;
-            c2.ThousandsSeparator = false;
-            c2.Hexadecimal = false;
-            c2.ReadOnly = false;
+            columnaSubitem.DecimalPlaces = 0;
+            columnaSubitem.Minimum = 0;
+            columnaSubitem.Maximum = 9999;
+            columnaSubitem.Increment = 1;
+            columnaSubitem.ThousandsSeparator = false;
+            columnaSubitem.Hexadecimal = false;
+            columnaSubitem.ReadOnly = false;
 
            
             // Added after InitializeComponent, so these columns appear to the right of the
             // designer columns.
-            gridArticulos.Columns.Add( c1 );
-            gridArticulos.Columns.Add( c2 );
+            gridArticulos.Columns.Add( columnaItem );
+            gridArticulos.Columns.Add( columnaSubitem );
 
             this.interno = interno;
             this.despacho = despacho;
@@ -407,7 +407,7 @@ namespace Privenex.ProcesoEvritra
         {
             this.btnGenerarCUSRES = new Button();
             this.btnCerrar = new Button();
-            this.label1 = new Label();
+            this.labelFechaLiberacion = new Label();
             this.pickerFechaLiberacion = new DateTimePicker();
             this.btnSeleccionarDespacho = new Button();
             this.customSplitContainer1 = new CustomSplitContainer();
@@ -422,10 +422,10 @@ namespace Privenex.ProcesoEvritra
             this.gridSubitems = new DataGridView();
             this.ColNroItem = new DataGridViewTextBoxColumn();
             this.ColNroSubitem = new DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn3 = new DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn4 = new DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn5 = new DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn6 = new DataGridViewTextBoxColumn();
+            this.ColCantidadDeclarada = new DataGridViewTextBoxColumn();
+            this.ColPrecioUnitario = new DataGridViewTextBoxColumn();
+            this.ColPrecioTotal = new DataGridViewTextBoxColumn();
+            this.ColPosicionArancelaria = new DataGridViewTextBoxColumn();
             this.ColSufijos = new DataGridViewTextBoxColumn();
             this.lblDespacho = new Label();
             ((ISupportInitialize)(this.customSplitContainer1)).BeginInit();
@@ -458,15 +458,15 @@ namespace Privenex.ProcesoEvritra
             this.btnCerrar.Text = "Cerrar";
             this.btnCerrar.UseVisualStyleBackColor = true;
             // 
-            // label1
+            // labelFechaLiberacion
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new Point(15, 9);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(127, 16);
-            this.label1.TabIndex = 8;
-            this.label1.Text = "Fecha de liberación";
+            this.labelFechaLiberacion.AutoSize = true;
+            this.labelFechaLiberacion.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.labelFechaLiberacion.Location = new Point(15, 9);
+            this.labelFechaLiberacion.Name = "labelFechaLiberacion";
+            this.labelFechaLiberacion.Size = new Size(127, 16);
+            this.labelFechaLiberacion.TabIndex = 8;
+            this.labelFechaLiberacion.Text = "Fecha de liberación";
             // 
             // pickerFechaLiberacion
             // 
@@ -587,10 +587,10 @@ namespace Privenex.ProcesoEvritra
             this.gridSubitems.Columns.AddRange(new DataGridViewColumn[] {
             this.ColNroItem,
             this.ColNroSubitem,
-            this.dataGridViewTextBoxColumn3,
-            this.dataGridViewTextBoxColumn4,
-            this.dataGridViewTextBoxColumn5,
-            this.dataGridViewTextBoxColumn6,
+            this.ColCantidadDeclarada,
+            this.ColPrecioUnitario,
+            this.ColPrecioTotal,
+            this.ColPosicionArancelaria,
             this.ColSufijos});
             this.gridSubitems.Location = new Point(3, 19);
             this.gridSubitems.Name = "gridSubitems";
@@ -615,33 +615,33 @@ namespace Privenex.ProcesoEvritra
             this.ColNroSubitem.Name = "ColNroSubitem";
             this.ColNroSubitem.ReadOnly = true;
             // 
-            // dataGridViewTextBoxColumn3
+            // ColCantidadDeclarada
             // 
-            this.dataGridViewTextBoxColumn3.DataPropertyName = "CantidadDeclarada";
-            this.dataGridViewTextBoxColumn3.HeaderText = "Cantidad";
-            this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
-            this.dataGridViewTextBoxColumn3.ReadOnly = true;
+            this.ColCantidadDeclarada.DataPropertyName = "CantidadDeclarada";
+            this.ColCantidadDeclarada.HeaderText = "Cantidad";
+            this.ColCantidadDeclarada.Name = "ColCantidadDeclarada";
+            this.ColCantidadDeclarada.ReadOnly = true;
             // 
-            // dataGridViewTextBoxColumn4
+            // ColPrecioUnitario
             // 
-            this.dataGridViewTextBoxColumn4.DataPropertyName = "PrecioUnitario";
-            this.dataGridViewTextBoxColumn4.HeaderText = "Precio Unitario";
-            this.dataGridViewTextBoxColumn4.Name = "dataGridViewTextBoxColumn4";
-            this.dataGridViewTextBoxColumn4.ReadOnly = true;
+            this.ColPrecioUnitario.DataPropertyName = "PrecioUnitario";
+            this.ColPrecioUnitario.HeaderText = "Precio Unitario";
+            this.ColPrecioUnitario.Name = "ColPrecioUnitario";
+            this.ColPrecioUnitario.ReadOnly = true;
             // 
-            // dataGridViewTextBoxColumn5
+            // ColPrecioTotal
             // 
-            this.dataGridViewTextBoxColumn5.DataPropertyName = "PrecioTotal";
-            this.dataGridViewTextBoxColumn5.HeaderText = "Precio Total";
-            this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
-            this.dataGridViewTextBoxColumn5.ReadOnly = true;
+            this.ColPrecioTotal.DataPropertyName = "PrecioTotal";
+            this.ColPrecioTotal.HeaderText = "Precio Total";
+            this.ColPrecioTotal.Name = "ColPrecioTotal";
+            this.ColPrecioTotal.ReadOnly = true;
             // 
-            // dataGridViewTextBoxColumn6
+            // ColPosicionArancelaria
             // 
-            this.dataGridViewTextBoxColumn6.DataPropertyName = "PosicionArancelaria";
-            this.dataGridViewTextBoxColumn6.HeaderText = "Posicion Arancelaria";
-            this.dataGridViewTextBoxColumn6.Name = "dataGridViewTextBoxColumn6";
-            this.dataGridViewTextBoxColumn6.ReadOnly = true;
+            this.ColPosicionArancelaria.DataPropertyName = "PosicionArancelaria";
+            this.ColPosicionArancelaria.HeaderText = "Posicion Arancelaria";
+            this.ColPosicionArancelaria.Name = "ColPosicionArancelaria";
+            this.ColPosicionArancelaria.ReadOnly = true;
             // 
             // ColSufijos
             // 
@@ -668,7 +668,7 @@ namespace Privenex.ProcesoEvritra
             this.ClientSize = new Size(957, 402);
             this.Controls.Add(this.btnSeleccionarDespacho);
             this.Controls.Add(this.pickerFechaLiberacion);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.labelFechaLiberacion);
             this.Controls.Add(this.customSplitContainer1);
             this.Controls.Add(this.btnCerrar);
             this.Controls.Add(this.btnGenerarCUSRES);

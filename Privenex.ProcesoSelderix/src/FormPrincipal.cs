@@ -400,7 +400,7 @@ namespace Privenex.ProcesoSelderix
 
                 try
                 {
-                    Action xd = () =>
+                    Action importar = () =>
                     {
                         var documento = XML.CargarDocumentoDeArchivo(pathArchivo);
 
@@ -427,8 +427,8 @@ namespace Privenex.ProcesoSelderix
                                 {
                                     BeginInvoke((Action)(() =>
                                     {
-                                        Form formulario1 = new FormUnirUserControl(new FormListadoArticulosErrorNcm(erroresNcm), new FormListadoAlertasIntervenciones(interno, alertasIntervenciones));
-                                        formulario1.ShowDialog(this);
+                                        Form formulario = new FormUnirUserControl(new FormListadoArticulosErrorNcm(erroresNcm), new FormListadoAlertasIntervenciones(interno, alertasIntervenciones));
+                                        formulario.ShowDialog(this);
                                     }));
 
                                     // This return leaves only the lambda. It has no effect beyond
@@ -448,8 +448,8 @@ namespace Privenex.ProcesoSelderix
                                 {
                                     BeginInvoke((Action)(() =>
                                     {
-                                        Form formulario1 = new FormUnirUserControl(new FormListadoArticulosErrorNcm(erroresNcm), new FormListadoNcmEstampilla(advEstampilla), new FormListadoAlertasIntervenciones(interno, alertasIntervenciones));
-                                        formulario1.ShowDialog(this);
+                                        Form formulario = new FormUnirUserControl(new FormListadoArticulosErrorNcm(erroresNcm), new FormListadoNcmEstampilla(advEstampilla), new FormListadoAlertasIntervenciones(interno, alertasIntervenciones));
+                                        formulario.ShowDialog(this);
                                     }));
 
                                     return;
@@ -472,7 +472,7 @@ namespace Privenex.ProcesoSelderix
 
                     // Exceptions thrown inside the lambda come back through this await and are
                     // caught below, on the UI thread.
-                    await TaskEx.Run(xd);
+                    await TaskEx.Run(importar);
                 }
                 catch (Exception ex)
                 {
