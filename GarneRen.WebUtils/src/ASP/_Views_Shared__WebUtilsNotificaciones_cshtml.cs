@@ -8,7 +8,7 @@ namespace ASP
 {
     /// <summary>
     /// Notificaciones del usuario (WebUtilsNotificacion/ObtenerNotificaciones), escrita a partir de la vista de la
-    /// versión 2.5.1 (GarneRen.WebUtils.2.5.1/Views/Shared/_WebUtilsNotificaciones.cshtml): icono y color del tipo,
+    /// versión 2.5.1 (src/GarneRen/WebUtils/Views/Shared/_WebUtilsNotificaciones.cshtml): icono y color del tipo,
     /// fecha, mensaje y objeto; las no vistas resaltadas.
     /// </summary>
     [PageVirtualPath("~/Views/Shared/_WebUtilsNotificaciones.cshtml")]
