@@ -1228,70 +1228,70 @@ namespace GarneRen.WebUtils.Controllers
 
                 ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook();
                 ClosedXML.Excel.IXLWorksheet worksheet = wb.Worksheets.Add("Contactos");
-                DataSet dsCountries = new DataSet();
-                DataTable dtCountries = new DataTable();
-                dsCountries.Tables.Add(dtCountries);
+                DataSet dsContactos = new DataSet();
+                DataTable dtContactos = new DataTable();
+                dsContactos.Tables.Add(dtContactos);
                 DataColumn Usuario = new DataColumn();
                 Usuario.ColumnName = "Usuario";
-                dtCountries.Columns.Add(Usuario);
+                dtContactos.Columns.Add(Usuario);
                 DataColumn CUIL = new DataColumn();
                 CUIL.ColumnName = "CUIL";
-                dtCountries.Columns.Add(CUIL);
+                dtContactos.Columns.Add(CUIL);
                 DataColumn Nombre = new DataColumn();
                 Nombre.ColumnName = "Nombre";
-                dtCountries.Columns.Add(Nombre);
+                dtContactos.Columns.Add(Nombre);
                 DataColumn Apellido = new DataColumn();
                 Apellido.ColumnName = "Apellido";
-                dtCountries.Columns.Add(Apellido);
+                dtContactos.Columns.Add(Apellido);
                 DataColumn Email = new DataColumn();
                 Email.ColumnName = "Email";
-                dtCountries.Columns.Add(Email);
+                dtContactos.Columns.Add(Email);
                 DataColumn FechaIngreso = new DataColumn();
                 FechaIngreso.ColumnName = "Fecha Ingreso";
-                dtCountries.Columns.Add(FechaIngreso);
+                dtContactos.Columns.Add(FechaIngreso);
                 DataColumn FechaEgreso = new DataColumn();
                 FechaEgreso.ColumnName = "Fecha Egreso";
-                dtCountries.Columns.Add(FechaEgreso);
+                dtContactos.Columns.Add(FechaEgreso);
 
 
 
-                foreach (UtilidadesUsuario Usuarioo in ListaContactos.Usuarios)
+                foreach (UtilidadesUsuario Contacto in ListaContactos.Usuarios)
                 {
-                    DataRow drCountries = dtCountries.NewRow();
-                    drCountries[0] = Usuarioo.UserName;
-                    if (Usuarioo.Persona != null)
+                    DataRow drContacto = dtContactos.NewRow();
+                    drContacto[0] = Contacto.UserName;
+                    if (Contacto.Persona != null)
                     {
-                        drCountries[1] = Usuarioo.Persona.CodigoUnicoIdentificacion;
-                        drCountries[2] = Usuarioo.Persona.Nombre;
-                        drCountries[3] = Usuarioo.Persona.Apellido;
-                        if (Usuarioo.Persona.Emails != null)
+                        drContacto[1] = Contacto.Persona.CodigoUnicoIdentificacion;
+                        drContacto[2] = Contacto.Persona.Nombre;
+                        drContacto[3] = Contacto.Persona.Apellido;
+                        if (Contacto.Persona.Emails != null)
                         {
-                            foreach (string Mail in Usuarioo.Persona.Emails)
+                            foreach (string Mail in Contacto.Persona.Emails)
                             {
                                 if (Mail != null && Mail.Trim() != "")
                                 {
-                                    if (drCountries[4] != null && drCountries[4].ToString() != "")
+                                    if (drContacto[4] != null && drContacto[4].ToString() != "")
                                     {
-                                        drCountries[4] += ", ";
+                                        drContacto[4] += ", ";
                                     }
-                                    drCountries[4] += Mail;
+                                    drContacto[4] += Mail;
                                 }
                             } 
                         }
 
-                        foreach (UtilidadesOrganizacionPersona OrganizacionPersona in Usuarioo.Persona.Organizaciones ?? Enumerable.Empty<UtilidadesOrganizacionPersona>())
+                        foreach (UtilidadesOrganizacionPersona OrganizacionPersona in Contacto.Persona.Organizaciones ?? Enumerable.Empty<UtilidadesOrganizacionPersona>())
                         {
                             if(UsuarioSesion.Organizaciones != null && UsuarioSesion.Organizaciones.Any(OP => OP.CUIT == OrganizacionPersona.CUIT))
                             {
-                                drCountries[5] = string.Format("{0:dd-MM-yyyy}", OrganizacionPersona.FechaIngreso);
-                                drCountries[6] = string.Format("{0:dd-MM-yyyy}", OrganizacionPersona.FechaEgreso);
+                                drContacto[5] = string.Format("{0:dd-MM-yyyy}", OrganizacionPersona.FechaIngreso);
+                                drContacto[6] = string.Format("{0:dd-MM-yyyy}", OrganizacionPersona.FechaEgreso);
                             }
                         }
                     }
-                    dtCountries.Rows.InsertAt(drCountries, dtCountries.Rows.Count);
+                    dtContactos.Rows.InsertAt(drContacto, dtContactos.Rows.Count);
                 }
 
-                var tabla = worksheet.Cell(1, 1).InsertTable(dsCountries.Tables[0]);
+                var tabla = worksheet.Cell(1, 1).InsertTable(dsContactos.Tables[0]);
                 worksheet.Columns().AdjustToContents();
 
                 MemoryStream stream = new MemoryStream();
