@@ -58,8 +58,7 @@ namespace GarneRen.General
             RNGCryptoServiceProvider RNG = new RNGCryptoServiceProvider();
             byte[] Bytes = new byte[32];
             RNG.GetBytes(Bytes);
-            var Base64Token = Convert.ToBase64String(Bytes);
-            return Base64Token;
+            return Convert.ToBase64String(Bytes);
         }
 
         /// <summary>

@@ -155,9 +155,7 @@ namespace GarneRen.General
                 {
                     if (ValoresConFormato == null || ValoresConFormato == true)
                     {       //Crea tabla con valores formateados
-                        DataSet DS = reader.AsDataSet();
-
-                        return DS;
+                        return reader.AsDataSet();
                     }
                     else
                     {
@@ -183,9 +181,7 @@ namespace GarneRen.General
                 {
                     if (ValoresConFormato == null || ValoresConFormato == true)
                     {       //Crea tabla con valores formateados
-                        DataSet DS = reader.AsDataSet();
-
-                        return DS;
+                        return reader.AsDataSet();
                     }
                     else
                     {

@@ -98,9 +98,7 @@ namespace GarneRen.General
                             segundos = int.Parse(H[2]);
                         }
 
-                        DateTime Fecha = new DateTime(ano, mes, dia, horas, minutos, segundos);
-
-                        return Fecha;
+                        return new DateTime(ano, mes, dia, horas, minutos, segundos);
 
                     }
                     else
@@ -163,8 +161,7 @@ namespace GarneRen.General
                                 horas = 0;
                             }
                         }
-                        DateTime Fecha = new DateTime(ano, mes, dia, horas, minutos, segundos);
-                        return Fecha;
+                        return new DateTime(ano, mes, dia, horas, minutos, segundos);
                     }
                     else
                     {

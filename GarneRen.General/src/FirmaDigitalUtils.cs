@@ -172,8 +172,7 @@ namespace GarneRen.General
             X509Certificate2Collection scollection = X509Certificate2UI.SelectFromCollection(fcollection, "Certificados de usuarios disponibles.", Mensaje, X509SelectionFlag.SingleSelection);
             if (scollection.Count > 0)
             {
-                X509Certificate2 X509Certificado = scollection[0];
-                return X509Certificado;
+                return scollection[0];
             }
             return null;
         }

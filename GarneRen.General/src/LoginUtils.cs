@@ -113,8 +113,7 @@ namespace GarneRen.General
             {
                 try
                 {
-                    var Usuario_ = (UtilidadesUsuario)Respuesta.Resultado;
-                    return Usuario_;
+                    return (UtilidadesUsuario)Respuesta.Resultado;
                 }
                 catch (Exception)
                 {
@@ -146,8 +145,7 @@ namespace GarneRen.General
             {
                 try
                 {
-                    var UsuarioLogueado = (UtilidadesUsuario)Respuesta.Resultado;
-                    return UsuarioLogueado;
+                    return (UtilidadesUsuario)Respuesta.Resultado;
                 }
                 catch (Exception)
                 {
@@ -171,8 +169,7 @@ namespace GarneRen.General
             {
                 try
                 {
-                    var Usuario_ = (UtilidadesUsuario)Respuesta.Resultado;
-                    return Usuario_;
+                    return (UtilidadesUsuario)Respuesta.Resultado;
                 }
                 catch (Exception)
                 {
@@ -214,8 +211,7 @@ namespace GarneRen.General
             {
                 try
                 {
-                    var Persona = (UtilidadesPersona)Respuesta.Resultado;
-                    return Persona;
+                    return (UtilidadesPersona)Respuesta.Resultado;
                 }
                 catch (Exception)
                 {
@@ -235,8 +231,7 @@ namespace GarneRen.General
             {
                 try
                 {
-                    var Usuario = (UtilidadesUsuario)Respuesta.Resultado;
-                    return Usuario;
+                    return (UtilidadesUsuario)Respuesta.Resultado;
                 }
                 catch (Exception)
                 {
@@ -256,8 +251,7 @@ namespace GarneRen.General
             {
                 try
                 {
-                    var Usuario = (List<UtilidadesUsuario>)Respuesta.Resultado;
-                    return Usuario;
+                    return (List<UtilidadesUsuario>)Respuesta.Resultado;
                 }
                 catch (Exception)
                 {
@@ -390,8 +384,7 @@ namespace GarneRen.General
             {
                 try
                 {
-                    var ImportadoresExportadores = (List<UtilidadesImportadorExportador>)Respuesta.Resultado;
-                    return ImportadoresExportadores;
+                    return (List<UtilidadesImportadorExportador>)Respuesta.Resultado;
                 }
                 catch (Exception)
                 {
@@ -410,8 +403,7 @@ namespace GarneRen.General
             {
                 try
                 {
-                    List<UtilidadesDespachante> Despachantes = (List<UtilidadesDespachante>)Respuesta.Resultado;
-                    return Despachantes;
+                    return (List<UtilidadesDespachante>)Respuesta.Resultado;
                 }
                 catch (Exception)
                 {
@@ -444,8 +436,7 @@ namespace GarneRen.General
             {
                 try
                 {
-                    int ReporteID = (int)Respuesta.Resultado;
-                    return ReporteID;
+                    return (int)Respuesta.Resultado;
                 }
                 catch (Exception)
                 {
@@ -463,8 +454,7 @@ namespace GarneRen.General
             {
                 try
                 {
-                    List<UtilidadesNovedadAplicacion> Novedades = (List<UtilidadesNovedadAplicacion>)Respuesta.Resultado;
-                    return Novedades;
+                    return (List<UtilidadesNovedadAplicacion>)Respuesta.Resultado;
                 }
                 catch (Exception)
                 {
@@ -482,8 +472,7 @@ namespace GarneRen.General
             {
                 try
                 {
-                    int Cantidad = (int)Respuesta.Resultado;
-                    return Cantidad;
+                    return (int)Respuesta.Resultado;
                 }
                 catch (Exception)
                 {
@@ -506,8 +495,7 @@ namespace GarneRen.General
             {
                 try
                 {
-                    List<UtilidadesDespachante> Despachantes = (List<UtilidadesDespachante>)Respuesta.Resultado;
-                    return Despachantes;
+                    return (List<UtilidadesDespachante>)Respuesta.Resultado;
                 }
                 catch (Exception)
                 {
@@ -525,8 +513,7 @@ namespace GarneRen.General
             {
                 try
                 {
-                    var ImportadoresExportadores = (List<UtilidadesImportadorExportador>)Respuesta.Resultado;
-                    return ImportadoresExportadores;
+                    return (List<UtilidadesImportadorExportador>)Respuesta.Resultado;
                 }
                 catch (Exception)
                 {
@@ -1206,8 +1193,7 @@ namespace GarneRen.General
                 {
                     if (Respuesta.Resultado != null)
                     {
-                        bool OK = (bool)Respuesta.Resultado;
-                        return OK;
+                        return (bool)Respuesta.Resultado;
                     }
                 }
 
@@ -1227,9 +1213,7 @@ namespace GarneRen.General
             string CadenaOriginal = "LOGIN" + "|" + DiaFecha + "|" + Usuario + "|" + Contraseña;
 
             string Encriptado = SeguridadUtils.Encriptar(CadenaOriginal, WebUtilsClaves.Privenex2000);
-            string Codificado = HttpServerUtility.UrlTokenEncode(System.Text.Encoding.UTF8.GetBytes(Encriptado));
-
-            return Codificado;
+            return HttpServerUtility.UrlTokenEncode(System.Text.Encoding.UTF8.GetBytes(Encriptado));
         }
 
         public static string ObtenerCadenaAutenticacion(string Usuario)
@@ -1239,9 +1223,7 @@ namespace GarneRen.General
             string CadenaOriginal = "LOGIN" + "|" + DiaFecha + "|" + Usuario;
 
             string Encriptado = SeguridadUtils.Encriptar(CadenaOriginal, WebUtilsClaves.Privenex2000);
-            string Codificado = HttpServerUtility.UrlTokenEncode(System.Text.Encoding.UTF8.GetBytes(Encriptado));
-
-            return Codificado;
+            return HttpServerUtility.UrlTokenEncode(System.Text.Encoding.UTF8.GetBytes(Encriptado));
         }
 
         public static string ObtenerCadenaAutenticacionAlritro(string Usuario)
@@ -1251,9 +1233,7 @@ namespace GarneRen.General
             string CadenaOriginal = "LOGIN" + "|" + DiaFecha + "|" + Usuario + "|" + "<CLAVE>";
 
             string Encriptado = SeguridadUtils.Encriptar(CadenaOriginal, WebUtilsClaves.Alritro);
-            string Codificado = HttpServerUtility.UrlTokenEncode(System.Text.Encoding.UTF8.GetBytes(Encriptado));
-
-            return Codificado;
+            return HttpServerUtility.UrlTokenEncode(System.Text.Encoding.UTF8.GetBytes(Encriptado));
         }
 
         public static string ObtenerUsuarioCadenaAutenticacion(string CadenaAutenticacion)
@@ -1268,9 +1248,7 @@ namespace GarneRen.General
                 if (CadenaDescifrada != null) { Partes = CadenaDescifrada.Split('|'); };
                 string Login = Partes[0];
                 string Fecha = Partes[1];
-                string Usuario = Partes[2];
-
-                return Usuario;
+                return Partes[2];
             }
             catch (Exception)
             {

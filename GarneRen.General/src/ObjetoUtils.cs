@@ -348,8 +348,7 @@ namespace GarneRen.General
             // Trato de obtener el valor de la propiedad
             try
             {
-                object respuesta = Objeto.GetType().GetProperty(NombrePropiedad).GetValue(Objeto, null);
-                return respuesta;
+                return Objeto.GetType().GetProperty(NombrePropiedad).GetValue(Objeto, null);
             }
             catch (Exception)
             {

@@ -21,8 +21,7 @@ namespace GarneRen.General.Imagen
             // The stream is left open on purpose. GDI+ may read from it again for as long as the
             // Image lives, so closing it here can make later drawing or saving fail.
             MemoryStream ms = new MemoryStream(byteArrayIn);
-            Image returnImage = Image.FromStream(ms);
-            return returnImage;
+            return Image.FromStream(ms);
         }
         
         /// <summary>

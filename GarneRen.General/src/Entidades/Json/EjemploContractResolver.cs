@@ -13,9 +13,7 @@ namespace GarneRen.General.Entidades.Json
     {
         protected override JsonProperty CreateProperty(MemberInfo Member, MemberSerialization MemberSerialization)
         {
-            JsonProperty Propiedad = base.CreateProperty(Member, MemberSerialization);
-
-            return Propiedad;
+            return base.CreateProperty(Member, MemberSerialization);
         }
     }
 }
