@@ -37,8 +37,7 @@ namespace GarneRen.General.BaseDatos.Utilidades
                 Inicializar();
                 using (IDbConnection conn = new SqlConnection(SesionUtilidades.ConnectionStringPrincipal))
                 {
-                    List<WebUtilsMantenimientoTabla> tablas = conn.Query<WebUtilsMantenimientoTabla>("Select * from WebUtilsMantenimientoTabla").ToList();
-                    return tablas;
+                    return conn.Query<WebUtilsMantenimientoTabla>("Select * from WebUtilsMantenimientoTabla").ToList();
                 }
             }
             else
