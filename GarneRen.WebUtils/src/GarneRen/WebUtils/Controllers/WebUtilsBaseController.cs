@@ -112,8 +112,7 @@ namespace GarneRen.WebUtils.Controllers
 
         public UtilidadesUsuario ObtenerUsuarioLogueado()
         {
-            UtilidadesUsuario Usuario = (UtilidadesUsuario)Session["WebUtilsUsuario"];
-            return Usuario;
+            return (UtilidadesUsuario)Session["WebUtilsUsuario"];
         }
         public void RegistrarInicioActividad(string Proyecto, string Controlador, string Accion, int? UserId, bool Ajax, string CodigoUnicoIdentificacion, string IP, string GeoLocalizacionLatitud, string GeoLocalizacionLongitud, string GeoLocalizacionPrecision, string GeoLocalizacionAltitud, string GeoLocalizacionPrecisionAltitud, string GeoLocalizacionHeading, string GeoLocalizacionVelocidad, string Navegador, string VersionNavegador, string SistemOperativo)
         {

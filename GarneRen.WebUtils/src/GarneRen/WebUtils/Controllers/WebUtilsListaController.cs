@@ -453,9 +453,7 @@ namespace GarneRen.WebUtils.Controllers
 
             WebUtilsExcelController ControllerExcel = new WebUtilsExcelController();
 
-            JsonResult JsonExcel = ControllerExcel.DescargarExcel(Libro);
-
-            return JsonExcel;
+            return ControllerExcel.DescargarExcel(Libro);
         }
 
         public ParametrosVistaParcialLista_Filas ObtenerFilas(ParametrosVistaParcialLista_Filas ParametrosFilas, List<WebUtilsParametro_Query_Store> Parametros, bool Primero, int? OrigenID)
@@ -712,8 +710,7 @@ namespace GarneRen.WebUtils.Controllers
                 }
             }
 
-            ActionResult Resultado = PartialView("~/Views/Shared/_Lista_Filas.cshtml", ParametrosFilas);
-            return Resultado;
+            return PartialView("~/Views/Shared/_Lista_Filas.cshtml", ParametrosFilas);
         }
 
         public ActionResult ActualizacionObjetos(WebUtilsListaParametrosModificarObjeto Parametros)
@@ -791,8 +788,7 @@ namespace GarneRen.WebUtils.Controllers
                 Parametros.Objeto = ObjetoUtils.ObtenerObjetoDeDynamic(Fila, ParametrosFilas.ParametrosLista.TipoObjeto);
             }
 
-            ActionResult Resultado = PartialView("~/Views/Shared/_Lista_Modificar.cshtml", Parametros);
-            return Resultado;
+            return PartialView("~/Views/Shared/_Lista_Modificar.cshtml", Parametros);
         }
 
         public JsonResult ModificarObjetoBaseDatos(ParametrosModificarObjetoLista Parametros)

@@ -36,8 +36,7 @@ namespace GarneRen.WebUtils.Controllers
                 ParametrosVista.BloqueInicio = ParametrosObtenerNotificaciones.BloqueInicio;
             }
 
-            var V = base.PartialView("~/Views/Shared/_WebUtilsNotificaciones.cshtml", ParametrosVista);
-            return V;
+            return base.PartialView("~/Views/Shared/_WebUtilsNotificaciones.cshtml", ParametrosVista);
         }
 
         public JsonResult ObtenerCantidadNoVistas()

@@ -48,8 +48,7 @@ namespace GarneRen.WebUtils.Controllers
                 }
             }
 
-            var V = base.PartialView("~/Views/General/_Reportes.cshtml", ParametrosVista);
-            return V;
+            return base.PartialView("~/Views/General/_Reportes.cshtml", ParametrosVista);
         }
 
         public ActionResult ObtenerReportesSoporte_Vista()

@@ -102,10 +102,7 @@ namespace GarneRen.WebUtils.Utils {
 				respuesta.Content = new StringContent(content, Encoding.UTF8, "application/json");
 			}
 
-			ResponseMessageResult ret = new ResponseMessageResult(respuesta);
-
-			IHttpActionResult result = ret;
-			return result;
+			return new ResponseMessageResult(respuesta);
 		}
 	}
 }
