@@ -586,7 +586,7 @@ namespace GarneRen.General.BaseDatos.Utilidades
 					var FechaHasta = Reporte.FechaHastaAutoProcesamiento.Value;
 					// The level IDs 1, 2 and 3 are expected to match the Dia, Mes and Año rows
 					// that Inicializar inserts in that order.
-					if (Reporte.WebUtilsNivelProcesamientoReporteID == 1) //Dia
+					if (Reporte.WebUtilsNivelProcesamientoReporteID == (int)WebUtilsNivelProcesamientoReporteEnum.Dia)
 					{
 						// The start is cut back to midnight. Because of that, the day of
 						// FechaHasta is included whenever FechaHasta carries a time after
@@ -634,7 +634,7 @@ namespace GarneRen.General.BaseDatos.Utilidades
 
 						}
 					}
-					else if (Reporte.WebUtilsNivelProcesamientoReporteID == 2) //Mes
+					else if (Reporte.WebUtilsNivelProcesamientoReporteID == (int)WebUtilsNivelProcesamientoReporteEnum.Mes)
 					{
 						// The start moves back to the first of its month. For example, 15 Jan to 3
 						// Mar produces January, February and March.
@@ -672,7 +672,7 @@ namespace GarneRen.General.BaseDatos.Utilidades
 							}
 						}
 					}
-					else if (Reporte.WebUtilsNivelProcesamientoReporteID == 3) //Año
+					else if (Reporte.WebUtilsNivelProcesamientoReporteID == (int)WebUtilsNivelProcesamientoReporteEnum.Año)
 					{
 						// The start moves back to 1 January, so every year from the start year to
 						// the end year gets a request.
