@@ -167,8 +167,8 @@ namespace GarneRen.General
             // none.
             X509Store store = new X509Store(StoreLocation.CurrentUser);
             store.Open(OpenFlags.OpenExistingOnly);
-            X509Certificate2Collection collection = (X509Certificate2Collection)store.Certificates;
-            X509Certificate2Collection fcollection = (X509Certificate2Collection)collection.Find(X509FindType.FindByTimeValid, DateTime.Now, false);
+            X509Certificate2Collection collection = store.Certificates;
+            X509Certificate2Collection fcollection = collection.Find(X509FindType.FindByTimeValid, DateTime.Now, false);
             X509Certificate2Collection scollection = X509Certificate2UI.SelectFromCollection(fcollection, "Certificados de usuarios disponibles.", Mensaje, X509SelectionFlag.SingleSelection);
             if (scollection.Count > 0)
             {

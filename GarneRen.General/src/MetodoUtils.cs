@@ -32,7 +32,7 @@ namespace GarneRen.General
 
             // Ejecuto el método
             var result = (string)the_type.InvokeMember(
-                    (string)Metodo,
+                    Metodo,
                     BindingFlags.Static | BindingFlags.Public | BindingFlags.InvokeMethod,
                     null,
                     null,

@@ -34,7 +34,7 @@ namespace GarneRen.General.PDF
 
                 foreach (var Elemento in HtmlWorker.ParseToList(new StringReader(HTML ?? ""), null))
                 {
-                    Documento.Add((IElement)Elemento);
+                    Documento.Add(Elemento);
                 }
 
                 Documento.Close();
