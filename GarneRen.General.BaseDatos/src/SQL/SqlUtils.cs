@@ -75,7 +75,7 @@ namespace GarneRen.General.BaseDatos.SQL
 
                             if (atrSql != null)
                             {
-                                SqlAttribute atr = atrSql as SqlAttribute;
+                                SqlAttribute atr = atrSql;
                                 if (atr != null)
                                 {
                                     // An explicit TipoSQL on the attribute takes priority over the
@@ -126,7 +126,7 @@ namespace GarneRen.General.BaseDatos.SQL
                             {
                                 if (atrSql != null)
                                 {
-                                    SqlAttribute atr = atrSql as SqlAttribute;
+                                    SqlAttribute atr = atrSql;
                                     if (atr != null)
                                     {
                                         if (atr.TipoSQL != null)
