@@ -125,8 +125,7 @@ namespace SqlServerStub
             }
         }
 
-        string Texto(TSqlFragment f) { return EscribirEnTexto(f); }
-        string EscribirEnTexto(TSqlFragment f) { var sb = new StringBuilder(); Escribir(f, sb); return sb.ToString(); }
+        string Texto(TSqlFragment f) { var sb = new StringBuilder(); Escribir(f, sb); return sb.ToString(); }
 
         void Escribir(TSqlFragment f, StringBuilder sb)
         {
