@@ -88,6 +88,18 @@ namespace Privenex.LanviTix.Datos.Tests
         }
 
         [Fact]
+        public void DespachoDA_SeleccionarDevuelveLosProcesosDelDespacho()
+        {
+            LanviTix_DDTDA.Insertar(new LanviTix_DDT { IDDT = "24001IC04000007P", CDDTAGR = "20555555556" });
+            int id = DespachoDA.Seleccionar(NroDespacho: "24001IC04000007P", IncluirProcesos: false, IncluirPerfilVentanasRensatix: false).Single().ID;
+            ProcesoDespachoDA.Insertar(new ProcesoDespacho { FechaCreado = DateTime.Now, EstadoProcesoDespachoID = 1, LanviTix_DDTID = id });
+
+            var despacho = DespachoDA.Seleccionar(DespachoID: id, IncluirPerfilVentanasRensatix: false).Single();
+
+            Assert.Equal(1, Assert.Single(despacho.Procesos).EstadoProcesoDespachoID);
+        }
+
+        [Fact]
         public void DespachoDA_ValidacionNocturnaReencolaLosDespachosMarcados()
         {
             LanviTix_DDTDA.Insertar(new LanviTix_DDT { IDDT = "24001IC04000009N", CDDTAGR = "20444444445", EstadoValidacionID = 3, ErrorValidacion = "Falta el NCM" });

@@ -90,7 +90,7 @@ namespace Privenex.LanviTix.Datos.DA
             {
                 if (IncluirProcesos ?? true)
                 {
-                    ProcesoDespachoDA.Seleccionar(Despacho.ID);
+                    Despacho.Procesos = ProcesoDespachoDA.Seleccionar(Despacho.ID);
                 }
 
                 if (IncluirPerfilVentanasRensatix ?? true)

@@ -68,6 +68,12 @@ namespace Privenex.LanviTix.Modelo.Model
         [SqlAttribute(Actualizable = false)]
         public virtual PerfilVentanasRensatix PerfilVentanasRensatix { get; set; }
         /// <summary>
+        /// The dispatch's processes, loaded by DespachoDA.Seleccionar unless IncluirProcesos is
+        /// false; not persisted.
+        /// </summary>
+        [NotMapped]
+        public List<ProcesoDespacho> Procesos { get; set; }
+        /// <summary>
         /// These collections are filled in the constructor so XML loading and ToWebApi callers
         /// never meet a null list, even when the file has no records of that kind.
         /// </summary>
