@@ -46,17 +46,18 @@ namespace Privenex.LanviTix.Datos.Migrations
                 "dbo.Proceso",
                 c => new
                     {
-                        ID = c.Int(nullable: false),
+                        ID = c.Int(nullable: false, identity: true),
                         FechaInicio = c.DateTime(nullable: false),
-                        FechaFin = c.DateTime(),
+                        FechaFinPlaneado = c.DateTime(),
                         TiempoEjecucion = c.Long(nullable: false),
                         ArchivoDespachoID = c.Int(),
                         EstadoProcesoArchivoDespachoID = c.Int(),
+                        TotalRegistros = c.Int(),
                         LanviTix_DDTID = c.Int(),
                         EstadoProcesoDespachoID = c.Int(),
                         ConversionLicenciaID = c.Int(),
                         EstadoProcesoConversionLicenciaID = c.Int(),
-                        LogError = c.String(nullable: false, maxLength: 128),
+                        Observacion = c.String(nullable: false, maxLength: 128),
                     })
                 .PrimaryKey(t => t.ID);
             
