@@ -28,9 +28,14 @@ namespace Privenex.LanviTix.Datos.Migrations
                     })
                 .PrimaryKey(t => t.ID);
             
-            // Non-nullable with no default, so existing rows get zero, which no status ID matches.
-            AddColumn("dbo.ProcesoDespacho", "EstadoProcesoDespachoID", c => c.Int(nullable: false));
-            AddColumn("dbo.ProcesoArchivoDespacho", "EstadoProcesoArchivoDespachoID", c => c.Int(nullable: false));
+            // The new status tables get the states of EstadoProcesoDespachoEnum and
+            // EstadoProcesoConversionLicenciaEnum, so existing process rows can point at one.
+            Sql("SET IDENTITY_INSERT dbo.EstadoProcesoDespacho ON; INSERT INTO dbo.EstadoProcesoDespacho (ID, Nombre) VALUES (1, 'Pendiente'), (2, 'IniciandoSesion'), (3, 'Procesando'), (4, 'Finalizado'); SET IDENTITY_INSERT dbo.EstadoProcesoDespacho OFF");
+            Sql("SET IDENTITY_INSERT dbo.EstadoProcesoConversionLicencia ON; INSERT INTO dbo.EstadoProcesoConversionLicencia (ID, Nombre) VALUES (1, 'Pendiente'), (2, 'IniciandoSesion'), (3, 'Cargando'), (4, 'Finalizado'); SET IDENTITY_INSERT dbo.EstadoProcesoConversionLicencia OFF");
+            // Existing processes are taken as finished: Finalizado is 4 for dispatches and 1014
+            // for dispatch files.
+            AddColumn("dbo.ProcesoDespacho", "EstadoProcesoDespachoID", c => c.Int(nullable: false, defaultValue: 4));
+            AddColumn("dbo.ProcesoArchivoDespacho", "EstadoProcesoArchivoDespachoID", c => c.Int(nullable: false, defaultValue: 1014));
             CreateIndex("dbo.ProcesoDespacho", "EstadoProcesoDespachoID");
             CreateIndex("dbo.ProcesoArchivoDespacho", "EstadoProcesoArchivoDespachoID");
             // This foreign key fails to create if any existing row holds an ID absent from the

@@ -6,9 +6,9 @@ namespace Privenex.LanviTix.Datos.Migrations
     {
         public override void Up()
         {
-            // Existing rows get zero, so the foreign key below fails unless a status with that ID
-            // exists.
-            AddColumn("dbo.ProcesoConversionLicencia", "EstadoProcesoConversionLicenciaID", c => c.Int(nullable: false));
+            // Existing processes are taken as finished (Finalizado, 4, seeded by InitialCreate40),
+            // so the foreign key below finds their status.
+            AddColumn("dbo.ProcesoConversionLicencia", "EstadoProcesoConversionLicenciaID", c => c.Int(nullable: false, defaultValue: 4));
             CreateIndex("dbo.ProcesoConversionLicencia", "EstadoProcesoConversionLicenciaID");
             // Cascade delete removes conversion processes when their status row is deleted.
             AddForeignKey("dbo.ProcesoConversionLicencia", "EstadoProcesoConversionLicenciaID", "dbo.EstadoProcesoConversionLicencia", "ID", cascadeDelete: true);
