@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -13,8 +15,10 @@ using GarneRen.General.Entidades.SQL;
 using GarneRen.WebUtils;
 using GarneRen.WebUtils.Controllers;
 using GarneRen.WebUtils.Entidades;
+using GarneRen.WebUtils.Entidades.ListaEnlazada;
 using GarneRen.WebUtils.Entidades.Parametros;
 using GarneRen.WebUtils.Utils;
+using Privenex.Tests.Shared;
 using Xunit;
 
 namespace GarneRen.WebUtils.Tests
@@ -69,12 +73,55 @@ namespace GarneRen.WebUtils.Tests
             vista.View.Render(new ViewContext(contextoControlador, vista.View, new ViewDataDictionary(modelo), new TempDataDictionary(), html), html);
             return new[] { html.ToString(), (string)contexto.Session["Proyecto"] };
         }
+
+        /// <summary>Muestra la vista parcial con el modelo y devuelve la página y el controlador que sigue en la misma sesión.</summary>
+        private static string Mostrar<T>(string Vista, object Modelo, out T Controlador) where T : Controller, new()
+        {
+            var contexto = new HttpContext(new SimpleWorkerRequest("Pruebas/Index", "", new StringWriter()));
+            SessionStateUtility.AddHttpSessionStateToContext(contexto, new HttpSessionStateContainer("sesion", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            HttpContext.Current = contexto;
+            RazorGeneratorMvcStart.Start();
+            var datosRuta = new RouteData();
+            datosRuta.Values["controller"] = "Pruebas";
+            Controlador = new T();
+            Controlador.ControllerContext = new ControllerContext(new HttpContextWrapper(contexto), datosRuta, Controlador);
+
+            ViewEngineResult vista = ViewEngines.Engines.FindView(Controlador.ControllerContext, Vista, null);
+            var html = new StringWriter();
+            vista.View.Render(new ViewContext(Controlador.ControllerContext, vista.View, new ViewDataDictionary(Modelo), new TempDataDictionary(), html), html);
+            return html.ToString();
+        }
+
+        private static WebUtilsStoredProcedure DespachosPorCuit()
+        {
+            return new WebUtilsStoredProcedure { Nombre = "DespachosPorCuit", Parametros = new List<WebUtilsParametroStoredProcedure> { new WebUtilsParametroStoredProcedure { Nombre = "Desde", Valor = 1 } } };
+        }
+
+        public string[] MostrarListaEnlazadaYBuscar(string ConnectionString)
+        {
+            WebUtilsListaEnlazadaController controlador;
+            string pagina = Mostrar("~/Views/Shared/_ListaEnlazada.cshtml", new ParametrosVistaParcialListaEnlazada { ID = "Cuits", ConnectionString = ConnectionString, StoredProcedure = DespachosPorCuit() }, out controlador);
+
+            var lista = (ResultadoListaEnlazada)((PartialViewResult)controlador.SeleccionarStoredProcedure("Sin despachos", "Cuits", "", 0, 1)).Model;
+            var excel = (WebUtilsDescarga)controlador.DescargarExcelStoredProcedure("Cuits", "Sin despachos", "Cuits", 0).Data;
+            return new[] { pagina, string.Join(",", lista.Resultados.Select(r => ((IDictionary<string, object>)r)["Cuit"])), excel.NombreArchivoDescarga };
+        }
+
+        public string[] MostrarGraficoTortaEnlazadoYBuscar(string ConnectionString)
+        {
+            WebUtilsGraficoTortaEnlazadoController controlador;
+            string pagina = Mostrar("~/Views/Shared/_WebUtilsGraficoTortaEnlazado.cshtml", new ParametrosVistaParcialWebUtilsGraficoTortaEnlazado { ID = "Cuits", ConnectionString = ConnectionString, StoredProcedure = DespachosPorCuit() }, out controlador);
+
+            var grafico = (ParametrosVistaParcialWebUtilsGraficoTorta)((PartialViewResult)controlador.SeleccionarStoredProcedure("Sin despachos", "Despachos", 0, 0, true, "Cuits")).Model;
+            return new[] { pagina, string.Join(",", grafico.Valores.Select(v => v.Key + "=" + v.Value)) };
+        }
     }
 
     public class WebUtilsTests
     {
-        [Fact]
-        public void ElMotorDeVistasEncuentraElLoginPrecompiladoYLoMuestraConSuModelo()
+        /// <summary>Ejecuta la prueba dentro de un sitio ASP.NET hecho con los ensamblados de la prueba.</summary>
+        private static void EnSitio(Action<SitioPrueba> Prueba)
         {
             string sitio = Path.Combine(Path.GetTempPath(), "SitioWebUtils" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(sitio, "bin"));
@@ -83,8 +130,19 @@ namespace GarneRen.WebUtils.Tests
             File.WriteAllText(Path.Combine(sitio, "Web.config"), "<configuration><system.web><compilation debug=\"true\" /></system.web></configuration>");
             try
             {
-                var host = (SitioPrueba)ApplicationHost.CreateApplicationHost(typeof(SitioPrueba), "/", sitio);
+                Prueba((SitioPrueba)ApplicationHost.CreateApplicationHost(typeof(SitioPrueba), "/", sitio));
+            }
+            finally
+            {
+                try { Directory.Delete(sitio, true); } catch (IOException) { }
+            }
+        }
 
+        [Fact]
+        public void ElMotorDeVistasEncuentraElLoginPrecompiladoYLoMuestraConSuModelo()
+        {
+            EnSitio(host =>
+            {
                 string[] resultado = host.MostrarLogin("operador.prueba");
 
                 Assert.NotNull(resultado);
@@ -92,11 +150,49 @@ namespace GarneRen.WebUtils.Tests
                 Assert.Contains("operador.prueba", resultado[0]);
                 Assert.Contains("function MostrarCargandoGeneral()", resultado[0]);
                 Assert.Contains("txtChatAnonimoNombre", resultado[0]);
-            }
-            finally
+            });
+        }
+
+        /// <summary>Una base del stand-in de SQL Server con el stored procedure que dan a la lista y al gráfico enlazados.</summary>
+        private static SqlServerStandIn BaseDespachos()
+        {
+            var sql = SqlServerStandIn.Iniciar(null);
+            using (var db = new SqlConnection(sql.CadenaConexion("master")))
             {
-                try { Directory.Delete(sitio, true); } catch (IOException) { }
+                db.Open();
+                new SqlCommand("CREATE TABLE Despachos (ID int, Cuit varchar(11)); INSERT INTO Despachos VALUES (1, '30712345670'), (2, '30712345670'), (3, '30798765430')", db).ExecuteNonQuery();
+                new SqlCommand("CREATE PROCEDURE DespachosPorCuit @Desde int AS SELECT Cuit, Cuit AS WebUtilsDescripcion, count(*) AS WebUtilsCantidad FROM Despachos WHERE ID >= @Desde GROUP BY Cuit ORDER BY Cuit", db).ExecuteNonQuery();
             }
+            return sql;
+        }
+
+        [Fact]
+        public void LaListaEnlazadaNoPoneLaConexionEnLaPaginaYBuscaYDescargaConLaDeLaSesion()
+        {
+            using (var sql = BaseDespachos())
+                EnSitio(host =>
+                {
+                    string[] resultado = host.MostrarListaEnlazadaYBuscar(sql.CadenaConexion("master"));
+
+                    Assert.Contains("function BuscarResultadosListaEnlazadaCuits(Pagina)", resultado[0]);
+                    Assert.DoesNotContain(sql.CadenaConexion("master"), resultado[0]);
+                    Assert.Equal("30712345670,30798765430", resultado[1]);
+                    Assert.Equal("Cuits.xlsx", resultado[2]);
+                });
+        }
+
+        [Fact]
+        public void ElGraficoTortaEnlazadoNoPoneLaConexionEnLaPaginaYGraficaConLaDeLaSesion()
+        {
+            using (var sql = BaseDespachos())
+                EnSitio(host =>
+                {
+                    string[] resultado = host.MostrarGraficoTortaEnlazadoYBuscar(sql.CadenaConexion("master"));
+
+                    Assert.Contains("function BuscarResultadosGraficoTortaEnlazadoCuits()", resultado[0]);
+                    Assert.DoesNotContain(sql.CadenaConexion("master"), resultado[0]);
+                    Assert.Equal("30712345670=2,30798765430=1", resultado[1]);
+                });
         }
 
         private static ParametrosVistaParcialLista_Filas FilasDeTabla(params WebUtilsParametro_Query_Store[] ParametrosQuery)

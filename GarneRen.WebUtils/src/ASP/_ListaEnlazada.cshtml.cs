@@ -55,7 +55,8 @@ namespace ASP
   
     bool ConsultarAlCargar = Model.ConsultarAlCargar;
     string ID = Model.ID;
-    string ConnectionString = Model.ConnectionString;
+    // El controlador toma la conexión, el stored procedure y sus parámetros de la sesión, por el ID: la conexión no va a la página
+    Session["WebUtilsListaEnlazada_" + ID] = Model;
     string NombreExcel = Model.NombreExcel;
     string MensajeSinResultados = Model.MensajeSinResultados;
     int CantidadPorPagina = Model.CantidadPorPagina;
@@ -136,15 +137,6 @@ WriteLiteral("\r\n\r\n                    var Parametros = {};\r\n\r\n          
             
             #line 52 "..\..\Views\Shared\_ListaEnlazada.cshtml"
                                                   Write(StoredProcedure.Nombre);
-
-            
-            #line default
-            #line hidden
-WriteLiteral("\';\r\n                    Parametros.ConnectionString = \'");
-
-            
-            #line 53 "..\..\Views\Shared\_ListaEnlazada.cshtml"
-                                              Write(ConnectionString);
 
             
             #line default
@@ -288,11 +280,11 @@ WriteLiteral("() {\r\n\r\n        var Parametros = {};\r\n\r\n        Parametros
             
             #line default
             #line hidden
-WriteLiteral("\';\r\n        Parametros.ConnectionString = \'");
+WriteLiteral("\';\r\n        Parametros.ID = \'");
 
             
             #line 94 "..\..\Views\Shared\_ListaEnlazada.cshtml"
-                                          Write(ConnectionString);
+                                          Write(ID);
 
             
             #line default

@@ -29,6 +29,8 @@ namespace ASP
         }
         public override void Execute()
         {
+    // El controlador toma la conexión, el stored procedure y sus parámetros de la sesión, por el ID: la conexión no va a la página
+    Session["WebUtilsGraficoTortaEnlazado_" + Model.ID] = Model;
 WriteLiteral("\r\n");
 
 WriteLiteral("\r\n\r\n<script>\r\n\r\n     $(document).ready(function () {\r\n\r\n");
@@ -132,16 +134,7 @@ WriteLiteral("\r\n\r\n                    var Parametros = {};\r\n\r\n          
             
             #line default
             #line hidden
-WriteLiteral("';\r\n                    Parametros.ConnectionString = \'");
-
-            
-            #line 37 "..\..\Views\Shared\_WebUtilsGraficoTortaEnlazado.cshtml"
-                                                    Write(Model.ConnectionString);
-
-            
-            #line default
-            #line hidden
-WriteLiteral("\';\r\n                    Parametros.MensajeSinResultados = \'");
+WriteLiteral("';\r\n                    Parametros.MensajeSinResultados = \'");
 
             
             #line 38 "..\..\Views\Shared\_WebUtilsGraficoTortaEnlazado.cshtml"

@@ -18,9 +18,14 @@ namespace GarneRen.WebUtils.Controllers
     public class WebUtilsGraficoLineasEnlazadoController : WebUtilsBaseUtilidadesController
     {
         // GET: WebUtilsGraficoLineasEnlazado
-        public ActionResult SeleccionarStoredProcedure(string NombreStoredProcedure, string ConnectionString, List<WebUtilsParametroStoredProcedure> Parametros, string MensajeSinResultados, string Titulo, int Ancho, int Alto, bool MostrarSinCantidad, string ID, string TituloCantidad)
+        public ActionResult SeleccionarStoredProcedure(string MensajeSinResultados, string Titulo, int Ancho, int Alto, bool MostrarSinCantidad, string ID, string TituloCantidad)
         {
             ParametrosVistaParcialWebUtilsGraficoLineas ParametrosGraficoLineas = null;
+            // La conexión, el stored procedure y sus parámetros son los del gráfico que la vista dejó en la sesión
+            ParametrosVistaParcialWebUtilsGraficoLineasEnlazado Grafico = (ParametrosVistaParcialWebUtilsGraficoLineasEnlazado)Session["WebUtilsGraficoLineasEnlazado_" + ID];
+            string NombreStoredProcedure = Grafico.StoredProcedure.Nombre;
+            string ConnectionString = Grafico.ConnectionString;
+            List<WebUtilsParametroStoredProcedure> Parametros = Grafico.StoredProcedure.Parametros;
 
             using (IDbConnection dbConnection = new SqlConnection(ConnectionString))
             {

@@ -8,6 +8,7 @@ using System.Data.SqlClient;
 using RazorGenerator.Mvc;
 using GarneRen.WebUtils.Entidades.ListaEnlazada;
 using GarneRen.WebUtils.Entidades;
+using GarneRen.WebUtils.Entidades.Parametros;
 using ClosedXML.Excel;
 using System.IO;
 
@@ -15,11 +16,16 @@ namespace GarneRen.WebUtils.Controllers
 {
     public class WebUtilsListaEnlazadaController : WebUtilsBaseUtilidadesController
     {
-        public ActionResult SeleccionarStoredProcedure(string NombreStoredProcedure, string ConnectionString, List<WebUtilsParametroStoredProcedure> Parametros, string MensajeSinResultados, string ID, string FuncionClickFila, int? CantidadPorPagina, int? Pagina)
+        public ActionResult SeleccionarStoredProcedure(string MensajeSinResultados, string ID, string FuncionClickFila, int? CantidadPorPagina, int? Pagina)
         {
             ResultadoListaEnlazada response = new ResultadoListaEnlazada();
             try
             {
+                // La conexión, el stored procedure y sus parámetros son los de la lista que la vista dejó en la sesión
+                ParametrosVistaParcialListaEnlazada ListaEnlazada = (ParametrosVistaParcialListaEnlazada)Session["WebUtilsListaEnlazada_" + ID];
+                string NombreStoredProcedure = ListaEnlazada.StoredProcedure.Nombre;
+                string ConnectionString = ListaEnlazada.ConnectionString;
+                List<WebUtilsParametroStoredProcedure> Parametros = new List<WebUtilsParametroStoredProcedure>(ListaEnlazada.StoredProcedure.Parametros);
                 if(CantidadPorPagina != null && CantidadPorPagina != 0)
                 {
                     Parametros = Parametros ?? new List<WebUtilsParametroStoredProcedure>();
@@ -64,11 +70,16 @@ namespace GarneRen.WebUtils.Controllers
             return PartialView("~/Views/Shared/_ListaEnlazada_Resultado.cshtml", response);
         }
 
-        public JsonResult DescargarExcelStoredProcedure(string NombreStoredProcedure, string ConnectionString, List<WebUtilsParametroStoredProcedure> Parametros, string MensajeSinResultados, string NombreExcel, int CantidadPorPagina)
+        public JsonResult DescargarExcelStoredProcedure(string ID, string MensajeSinResultados, string NombreExcel, int CantidadPorPagina)
         {
             WebUtilsDescarga response = new WebUtilsDescarga();
             try
             {
+                ParametrosVistaParcialListaEnlazada ListaEnlazada = (ParametrosVistaParcialListaEnlazada)Session["WebUtilsListaEnlazada_" + ID];
+                string NombreStoredProcedure = ListaEnlazada.StoredProcedure.Nombre;
+                string ConnectionString = ListaEnlazada.ConnectionString;
+                List<WebUtilsParametroStoredProcedure> Parametros = new List<WebUtilsParametroStoredProcedure>(ListaEnlazada.StoredProcedure.Parametros);
+
                 DataSet ds = new DataSet();
 
                 DataTable buffer = new DataTable();
