@@ -198,6 +198,27 @@ namespace GarneRen.WebUtils.Sitio.Tests
         }
 
         [Fact]
+        public void ElPdfPorRutaSeAbreDesdeLaCarpetaDelSitioYNoDeOtra()
+        {
+            var cookies = sitio.Ingresar();
+            Directory.CreateDirectory(Path.Combine(sitio.Web.Carpeta, "Archivos"));
+            string delSitio = Path.Combine(sitio.Web.Carpeta, "Archivos", "despacho.pdf"), deOtraCarpeta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            File.WriteAllText(delSitio, Pdf);
+            File.WriteAllText(deOtraCarpeta, Pdf);
+            try
+            {
+                Assert.Equal("1", sitio.Get("WebUtilsArchivoPDF/ObtenerCantidadPaginas?RutaArchivo=Archivos/despacho.pdf", cookies));
+                Assert.StartsWith("\"iVBORw0KGgo", sitio.Post("WebUtilsArchivoPDF/ObtenerPaginaArchivo", "Pagina=1&RutaArchivo=" + Uri.EscapeDataString(delSitio), cookies));
+                Assert.Equal(HttpStatusCode.NotFound, sitio.Web.Get("WebUtilsArchivoPDF/ObtenerCantidadPaginas?RutaArchivo=" + Uri.EscapeDataString(deOtraCarpeta), cookies).Estado);
+                Assert.Equal(HttpStatusCode.NotFound, sitio.Web.Post("WebUtilsArchivoPDF/ObtenerPaginaArchivo", "Pagina=1&RutaArchivo=" + Uri.EscapeDataString(deOtraCarpeta), cookies).Estado);
+            }
+            finally
+            {
+                File.Delete(deOtraCarpeta);
+            }
+        }
+
+        [Fact]
         public void LasDescargasExcelFuncionanDespuesDeUnaImagenDePdf()
         {
             var cookies = sitio.Ingresar();
@@ -211,11 +232,12 @@ namespace GarneRen.WebUtils.Sitio.Tests
             Assert.Contains("\"ArchivoBase64\":\"UEsDB", sitio.Post("WebUtilsLista/DescargarExcelStoredProcedure", "ID=ListaWebUtilsReportes&Pagina=1&Primero=true", cookies));
         }
 
+        const string Pdf = "%PDF-1.1\n1 0 obj<</Type/Catalog/Pages 2 0 R>>endobj\n2 0 obj<</Type/Pages/Kids[3 0 R]/Count 1>>endobj\n"
+            + "3 0 obj<</Type/Page/Parent 2 0 R/MediaBox[0 0 200 100]>>endobj\ntrailer<</Root 1 0 R>>\n%%EOF\n";
+
         string ImagenDePagina(CookieContainer cookies)
         {
-            string pdf = "%PDF-1.1\n1 0 obj<</Type/Catalog/Pages 2 0 R>>endobj\n2 0 obj<</Type/Pages/Kids[3 0 R]/Count 1>>endobj\n"
-                + "3 0 obj<</Type/Page/Parent 2 0 R/MediaBox[0 0 200 100]>>endobj\ntrailer<</Root 1 0 R>>\n%%EOF\n";
-            return sitio.Post("WebUtilsArchivoPDF/ObtenerPaginaArchivo", "Pagina=1&ArchivoBase64=" + Uri.EscapeDataString(Convert.ToBase64String(Encoding.ASCII.GetBytes(pdf))), cookies);
+            return sitio.Post("WebUtilsArchivoPDF/ObtenerPaginaArchivo", "Pagina=1&ArchivoBase64=" + Uri.EscapeDataString(Convert.ToBase64String(Encoding.ASCII.GetBytes(Pdf))), cookies);
         }
 
         [Fact]

@@ -2,6 +2,8 @@ using GarneRen.General;
 using GarneRen.General.Entidades.WebService.Enums;
 using GarneRen.General.PDF;
 using GarneRen.WebUtils.Entidades;
+using System;
+using System.IO;
 using System.Web;
 using System.Web.Mvc;
 
@@ -16,7 +18,7 @@ namespace GarneRen.WebUtils.Controllers
 
             if (ArchivoPDF.RutaArchivo != null)
             {
-                archivoPDF = System.IO.File.ReadAllBytes(ArchivoPDF.RutaArchivo);
+                archivoPDF = System.IO.File.ReadAllBytes(RutaArchivoDelSitio(ArchivoPDF.RutaArchivo));
             }
             else if (ArchivoPDF.ArchivoBase64 != null)
             {
@@ -31,7 +33,19 @@ namespace GarneRen.WebUtils.Controllers
 
         public JsonResult ObtenerCantidadPaginas(string RutaArchivo)
         {
-            return Json(PDFUtils.CantidadPaginas(RutaArchivo), JsonRequestBehavior.AllowGet);
+            return Json(PDFUtils.CantidadPaginas(RutaArchivoDelSitio(RutaArchivo)), JsonRequestBehavior.AllowGet);
+        }
+
+        // La ruta completa del archivo, relativa a la carpeta del sitio o absoluta dentro de ella; fuera de ella no se abre
+        private string RutaArchivoDelSitio(string RutaArchivo)
+        {
+            string raiz = Path.GetFullPath(Server.MapPath("~/")).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            string ruta = Path.GetFullPath(Path.Combine(raiz, RutaArchivo));
+            if (!ruta.StartsWith(raiz, StringComparison.OrdinalIgnoreCase))
+            {
+                throw new HttpException(404, "Archivo no encontrado");
+            }
+            return ruta;
         }
 
         public JsonResult ObtenerCantidadPaginasBase64(string ArchivoBase64)
