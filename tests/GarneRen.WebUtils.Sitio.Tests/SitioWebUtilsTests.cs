@@ -95,6 +95,24 @@ namespace GarneRen.WebUtils.Sitio.Tests
         }
 
         [Fact]
+        public void LaClaveSeRestableceSoloDesdeElEnlaceDelMail()
+        {
+            const string ingreso = "Usuario=operador%40privenex.example&Proyecto=GarneRen.WebUtils&Password=";
+            Assert.Equal("false", sitio.Post("WebUtilsLogin/RestablecerPassword?UserId=2", "Password=Otra.2024", new CookieContainer()));
+            Assert.Contains("\"UserId\":2", sitio.Post("WebUtilsLogin/Login", ingreso + "Operador.2024", new CookieContainer()));
+
+            // The link of the "forgot password" mail opens the reset form, from which the password is changed.
+            sitio.Get("WebUtilsLogin/OlvidoPassword?Email=operador%40privenex.example", new CookieContainer());
+            string mail;
+            using (var db = sitio.Conexion())
+                mail = db.QuerySingle<string>("SELECT CuerpoMail FROM WebUtilsNotificacion WHERE UserIdReceptor = 2 AND CuerpoMail LIKE '%RestablecerClave=%'");
+            var cookies = new CookieContainer();
+            Assert.Contains("RestablecerPassword?UserId=' + 2,", sitio.Get("Account/Login?RestablecerClave=" + mail.Split(new[] { "RestablecerClave=" }, StringSplitOptions.None)[1].Split('\'')[0], cookies));
+            Assert.Equal("true", sitio.Post("WebUtilsLogin/RestablecerPassword?UserId=2", "Password=Otra.2024", cookies));
+            Assert.Contains("\"UserId\":2", sitio.Post("WebUtilsLogin/Login", ingreso + "Otra.2024", new CookieContainer()));
+        }
+
+        [Fact]
         public void LaConfiguracionDeMailsMuestraLaPlantillaComoImagenYLosTiposConfigurables()
         {
             var cookies = sitio.Ingresar();

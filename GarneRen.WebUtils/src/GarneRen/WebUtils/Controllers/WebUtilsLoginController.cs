@@ -1523,6 +1523,11 @@ namespace GarneRen.WebUtils.Controllers
         {
             try
             {
+                if (Session[WebUtilsSession.ObtenerSessionUserIdRestablecerClave()] as int? != UserId)
+                {
+                    return Json(false, JsonRequestBehavior.AllowGet);
+                }
+
                 LoginUtils.CambiarContraseña(UserId, Password, false);
                 return Json(true, JsonRequestBehavior.AllowGet);
             }

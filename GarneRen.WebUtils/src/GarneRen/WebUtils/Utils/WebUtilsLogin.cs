@@ -150,6 +150,7 @@ namespace GarneRen.WebUtils.Utils
                     UtilidadesUsuario Usuario = LoginUtils.ObtenerUsuarioPersona(int.Parse(Valores[0]));
 
                     ParametrosLogin.UsuarioRestablecerPassword = Usuario;
+                    HttpContext.Current.Session[WebUtilsSession.ObtenerSessionUserIdRestablecerClave()] = Usuario?.UserId;
                 }
 
             }

@@ -178,5 +178,10 @@ namespace GarneRen.WebUtils.Utils
         {
             return "WebUtilsListas";
         }
+
+        public static string ObtenerSessionUserIdRestablecerClave()
+        {
+            return "WebUtilsUserIdRestablecerClave";
+        }
     }
 }
