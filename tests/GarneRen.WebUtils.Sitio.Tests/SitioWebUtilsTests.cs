@@ -113,6 +113,17 @@ namespace GarneRen.WebUtils.Sitio.Tests
         }
 
         [Fact]
+        public void ElAutenticadorDeUnaPersonaSoloLoRegeneraSuSesion()
+        {
+            const string ruta = "WebUtilsLogin/ObtenerGoogleAuthenticator?CodigoUnicoIdentificacion=27123456780&EmisorID=1";
+            var cookies = sitio.Ingresar();
+            string codigo = sitio.Get(ruta + "&Regenerar=false", cookies).Split(new[] { "\"CodigoInstalacion\":" }, StringSplitOptions.None)[1].Split(',')[0];
+
+            Assert.Equal("", sitio.Get(ruta, new CookieContainer()));
+            Assert.Contains("\"CodigoInstalacion\":" + codigo + ",", sitio.Get(ruta + "&Regenerar=false", cookies));
+        }
+
+        [Fact]
         public void LaConfiguracionDeMailsMuestraLaPlantillaComoImagenYLosTiposConfigurables()
         {
             var cookies = sitio.Ingresar();

@@ -1704,6 +1704,12 @@ namespace GarneRen.WebUtils.Controllers
 
         public JsonResult ObtenerGoogleAuthenticator(string CodigoUnicoIdentificacion, int EmisorID, bool Regenerar = true)
         {
+            UtilidadesUsuario UsuarioSesion = (UtilidadesUsuario)Session["WebUtilsUsuario"];
+            if (UsuarioSesion == null || UsuarioSesion.Persona == null || UsuarioSesion.Persona.CodigoUnicoIdentificacion != CodigoUnicoIdentificacion)
+            {
+                return Json(null, JsonRequestBehavior.AllowGet);
+            }
+
             bool Nuevo = false;
             UtilidadesGoogleAuthenticator Google = null;
             List<UtilidadesGoogleAuthenticator> Googles = null;
