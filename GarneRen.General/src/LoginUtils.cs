@@ -341,7 +341,7 @@ namespace GarneRen.General
 
         public static void ModificarUsuarioPersonaFisica(UtilidadesNuevoUsuarioPersonaFisica NuevoUsuario)
         {
-            AutenticacionUsuario Autenticacion = new AutenticacionUsuario() { Usuario = "Prueba", Contraseña = "<PASSWORD>", ClaveEncriptacion = "" };
+            AutenticacionUsuario Autenticacion = new AutenticacionUsuario() { Usuario = System.Configuration.ConfigurationManager.AppSettings["UsuarioApiLoginPersonaFisica"], Contraseña = System.Configuration.ConfigurationManager.AppSettings["ClaveApiLoginPersonaFisica"], ClaveEncriptacion = "" };
             //del mismo proyecto
             RespuestaWeb Respuesta = WebUtils.Post<UtilidadesUsuario>(LoginUtils.ObtenerUrlLogin() + "api/Usuario/PostModificarUsuarioFirmaElectronicaPersonaFisica", NuevoUsuario, TipoResultado: TipoResultadoWebEnum.String, Autenticacion: Autenticacion, UtilizaCacheID: false);
         }
@@ -1796,7 +1796,7 @@ namespace GarneRen.General
         {
             try
             {
-                RespuestaWeb Respuesta = WebUtils.Get<ResultadoWebApi>(LoginUtils.ObtenerUrlLogin() + "api/Prueba/GetPruebaConLogin", TipoResultado: TipoResultadoWebEnum.String, Autenticacion: new AutenticacionUsuario() { Usuario = "Torlevex", Contraseña = "<PASSWORD>", ClaveEncriptacion = WebUtilsClaves.Torlevex }, UtilizaCacheID: false);
+                RespuestaWeb Respuesta = WebUtils.Get<ResultadoWebApi>(LoginUtils.ObtenerUrlLogin() + "api/Prueba/GetPruebaConLogin", TipoResultado: TipoResultadoWebEnum.String, Autenticacion: new AutenticacionUsuario() { Usuario = System.Configuration.ConfigurationManager.AppSettings["UsuarioApiLoginPrueba"], Contraseña = System.Configuration.ConfigurationManager.AppSettings["ClaveApiLoginPrueba"], ClaveEncriptacion = WebUtilsClaves.Torlevex }, UtilizaCacheID: false);
 
                 return (string)Respuesta.Resultado;
             }

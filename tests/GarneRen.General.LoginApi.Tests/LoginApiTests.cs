@@ -1,5 +1,10 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using GarneRen.General;
 using GarneRen.General.Entidades.Login;
 using Privenex.Tests.Shared;
@@ -81,6 +86,49 @@ namespace GarneRen.General.LoginApi.Tests
             ServicioUtils.IniciarServicio(Parametros);
 
             Assert.True(Ejecutado.Wait(15000), api.Servidor.Salida);
+        }
+
+        /// <summary>The request line and headers that a call sends to a listener at the address it is given (it gets no answer).</summary>
+        static string PedidoEnviado(Action<string> Llamada)
+        {
+            var Escucha = new TcpListener(IPAddress.Loopback, 0);
+            Escucha.Start();
+            var Pedido = Task.Run(() =>
+            {
+                using (var Cliente = Escucha.AcceptTcpClient())
+                using (var Lector = new StreamReader(Cliente.GetStream(), Encoding.ASCII))
+                {
+                    string Texto = "";
+                    for (string Linea = Lector.ReadLine(); !string.IsNullOrEmpty(Linea); Linea = Lector.ReadLine()) Texto += Linea + "\n";
+                    return Texto;
+                }
+            });
+            Llamada("127.0.0.1:" + ((IPEndPoint)Escucha.LocalEndpoint).Port);
+            Escucha.Stop();
+            return Pedido.Result;
+        }
+
+        /// <summary>The Basic credentials (user:password) that a call to the Login API sends.</summary>
+        static string CredencialesEnviadas(Action Llamada)
+        {
+            string Pedido = PedidoEnviado(Direccion => { Configuracion.Poner("UrlApiLogin", "http://" + Direccion + "/"); Llamada(); });
+            return Encoding.UTF8.GetString(Convert.FromBase64String(Pedido.Split(new[] { "Authorization: Basic " }, StringSplitOptions.None)[1].Split('\n')[0]));
+        }
+
+        [Fact]
+        public void ModificarUsuarioPersonaFisicaYPrueba_SeAutenticanConLasCuentasConfiguradas()
+        {
+            Configuracion.Poner("UsuarioApiLoginPersonaFisica", "altas.personas");
+            Configuracion.Poner("UsuarioApiLoginPrueba", "prueba.login");
+            try
+            {
+                Assert.StartsWith("altas.personas:", CredencialesEnviadas(() => LoginUtils.ModificarUsuarioPersonaFisica(new UtilidadesNuevoUsuarioPersonaFisica())));
+                Assert.StartsWith("prueba.login:", CredencialesEnviadas(() => LoginUtils.Prueba()));
+            }
+            finally
+            {
+                api.Servidor.ApuntarConfiguracion();
+            }
         }
 
         [Fact]
