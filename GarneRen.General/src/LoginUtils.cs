@@ -1187,7 +1187,7 @@ namespace GarneRen.General
                 L.username = Usuario;
                 L.password = Contraseña;
 
-                RespuestaWeb Respuesta = WebUtils.Post<bool>("http://api.oauth-mock.example/MockOauth/Login", L, UtilizaCacheAplicacion: false, TipoResultado: TipoResultadoWebEnum.String, UtilizaCacheUsuarioContraseña: true, UtilizaCacheClavePrivada: true, UtilizaCacheID: false);
+                RespuestaWeb Respuesta = WebUtils.Post<bool>("https://api.oauth-mock.example/MockOauth/Login", L, UtilizaCacheAplicacion: false, TipoResultado: TipoResultadoWebEnum.String, UtilizaCacheUsuarioContraseña: true, UtilizaCacheClavePrivada: true, UtilizaCacheID: false);
 
                 if (Respuesta != null)
                 {

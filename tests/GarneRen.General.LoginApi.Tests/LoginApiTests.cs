@@ -132,6 +132,20 @@ namespace GarneRen.General.LoginApi.Tests
         }
 
         [Fact]
+        public void LoginOAUTH_EnviaLasCredencialesCifradas()
+        {
+            try
+            {
+                string Pedido = PedidoEnviado(Direccion => { GarneRen.General.Sesion.SesionUtilidades.Proxy = new GarneRen.General.Entidades.Web.Proxy { Direccion = "http://" + Direccion }; LoginUtils.LoginOAUTH("ana", "Clave.2024"); });
+                Assert.StartsWith("CONNECT api.oauth-mock.example:443 ", Pedido);
+            }
+            finally
+            {
+                GarneRen.General.Sesion.SesionUtilidades.Proxy = null;
+            }
+        }
+
+        [Fact]
         public void DatosGenericos_AduanasFiltradasPorTermino()
         {
             Assert.Equal(3, DatosGenericosUtils.ObtenerAduanas().Count);
