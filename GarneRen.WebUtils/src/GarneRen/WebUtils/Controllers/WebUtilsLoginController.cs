@@ -1523,6 +1523,11 @@ namespace GarneRen.WebUtils.Controllers
         {
             try
             {
+                if (Session[WebUtilsSession.ObtenerSessionUserIdRestablecerClave()] as int? != UserId)
+                {
+                    return Json(false, JsonRequestBehavior.AllowGet);
+                }
+
                 LoginUtils.CambiarContraseña(UserId, Password, false);
                 return Json(true, JsonRequestBehavior.AllowGet);
             }
@@ -1699,6 +1704,12 @@ namespace GarneRen.WebUtils.Controllers
 
         public JsonResult ObtenerGoogleAuthenticator(string CodigoUnicoIdentificacion, int EmisorID, bool Regenerar = true)
         {
+            UtilidadesUsuario UsuarioSesion = (UtilidadesUsuario)Session["WebUtilsUsuario"];
+            if (UsuarioSesion == null || UsuarioSesion.Persona == null || UsuarioSesion.Persona.CodigoUnicoIdentificacion != CodigoUnicoIdentificacion)
+            {
+                return Json(null, JsonRequestBehavior.AllowGet);
+            }
+
             bool Nuevo = false;
             UtilidadesGoogleAuthenticator Google = null;
             List<UtilidadesGoogleAuthenticator> Googles = null;
