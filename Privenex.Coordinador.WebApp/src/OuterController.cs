@@ -31,7 +31,7 @@ namespace Privenex.Coordinador.WebApp.Controllers
 		{
 			var machine = GetVmFromToken(Token);
 			SetViewBag(machine?.IP ?? Ip, Inner, Token);
-			var files = Shared.Db.GetIpFiles(machine?.IP ?? Ip).Where(x => System.IO.File.Exists(x.FilePath));
+			var files = Shared.Db.GetIpFiles(machine?.IP).Where(x => System.IO.File.Exists(x.FilePath));
 			return View("ListFiles", files);
 		}
 
@@ -48,10 +48,10 @@ namespace Privenex.Coordinador.WebApp.Controllers
 		{
 			var machine = GetVmFromToken(Token);
 			SetViewBag(machine?.IP ?? Ip, Inner, Token);
-			var result = Shared.TryPullResource(() => Shared.Coordinador.DownloadFiles(machine?.IP ?? Ip, FileName)).ApiResponse;
+			var result = Shared.TryPullResource(() => Shared.Coordinador.DownloadFiles(machine?.IP ?? Ip, FileName, Token)).ApiResponse;
 			if (result == null)
 				return RedirectToAction("ListFiles", new { Ip, Inner, Token });
-			Shared.TryPullResource(() => Shared.Coordinador.ConfirmDownload(machine?.IP ?? Ip, FileName));
+			Shared.TryPullResource(() => Shared.Coordinador.ConfirmDownload(machine?.IP ?? Ip, FileName, Token));
 			ViewBag.DownloadFinished = true;
 			return File(result, MimeMapping.GetMimeMapping(FileName), FileName);
 		}
@@ -61,7 +61,7 @@ namespace Privenex.Coordinador.WebApp.Controllers
 		{
 			var machine = GetVmFromToken(Token);
 			SetViewBag(machine?.IP ?? Ip, Inner, Token);
-			Shared.TryPullResource(() => Shared.Coordinador.DeleteFile(machine?.IP ?? Ip, FileName));
+			Shared.TryPullResource(() => Shared.Coordinador.DeleteFile(machine?.IP ?? Ip, FileName, Token));
 			return RedirectToAction("ListFiles", new { Ip, Inner, Token });
 		}
 

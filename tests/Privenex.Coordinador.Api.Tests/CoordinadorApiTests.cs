@@ -107,17 +107,35 @@ namespace Privenex.Coordinador.Api.Tests
             {
                 db.Execute("INSERT INTO Coordinador_VmFiles (FileName, FilePath, VmId, Hash) VALUES ('despacho.txt', @archivo, 1, 'abc')", new { archivo });
                 db.Execute("INSERT INTO Coordinador_VmFiles (FileName, FilePath, VmId, Hash) VALUES ('borrado.txt', '/no/existe.txt', 1, 'def')");
+                db.Execute("INSERT INTO Coordinador_Sessions (Token, ServiceId, UserId, VirtualMachineId, DurationSeconds, Active) VALUES ('anterior', 2, 1, 2, 600, 0)");
             }
 
-            Assert.Equal((HttpStatusCode.OK, "despacho.txt|abc"), sitio.Api.Get("api/File/VmListFiles?Ip=10.0.0.1"));
-            Assert.Equal((HttpStatusCode.BadRequest, "Empty"), sitio.Api.Get("api/File/VmListFiles?Ip=10.0.0.9"));
+            Assert.Equal((HttpStatusCode.OK, "despacho.txt|abc"), sitio.Api.Get("api/File/VmListFiles?Ip=10.0.0.1&Token=activo"));
+            Assert.Equal((HttpStatusCode.BadRequest, "Empty"), sitio.Api.Get("api/File/VmListFiles?Ip=10.0.0.2&Token=anterior"));
+        }
+
+        [Fact]
+        public void FileRutasPidenElTokenDeUnaSesionDeLaMaquina()
+        {
+            string archivo = Path.Combine(sitio.Api.Carpeta, "factura.txt");
+            File.WriteAllText(archivo, "[DDT]");
+            using (var db = sitio.Conexion())
+                db.Execute("INSERT INTO Coordinador_VmFiles (FileName, FilePath, VmId, Hash) VALUES ('factura.txt', @archivo, 1, 'fac')", new { archivo });
+
+            // The IP alone neither reads nor deletes the machine's files.
+            Assert.Equal((HttpStatusCode.BadRequest, "Invalid token."), sitio.Api.Get("api/File/VmDownload?Ip=10.0.0.1&FileName=factura.txt"));
+            Assert.Equal((HttpStatusCode.BadRequest, "Invalid token."), sitio.Api.Get("api/File/VmDelete?Ip=10.0.0.1&FileName=factura.txt"));
+            Assert.True(File.Exists(archivo));
+            // The token of one of its sessions (an ended one here) does.
+            Assert.Equal((HttpStatusCode.OK, "[DDT]"), sitio.Api.Get("api/File/VmDownload?Ip=10.0.0.1&FileName=factura.txt&Token=terminado"));
+            Assert.Equal((HttpStatusCode.OK, "Deleted factura.txt"), sitio.Api.Get("api/File/VmDelete?Ip=10.0.0.1&FileName=factura.txt&Token=terminado"));
         }
 
         [Fact]
         public void FileVmUploadNoGuardaUnArchivoBinarioComoCsv()
         {
             using (var cliente = new HttpClient())
-            using (var formulario = new MultipartFormDataContent { { new StringContent("10.0.0.1"), "Ip" }, { new StringContent("True"), "Inner" } })
+            using (var formulario = new MultipartFormDataContent { { new StringContent("10.0.0.1"), "Ip" }, { new StringContent("True"), "Inner" }, { new StringContent("activo"), "Token" } })
             {
                 formulario.Add(new ByteArrayContent(new byte[] { 0x50, 0x4B, 0x03, 0x04, 0x14, 0x00, 0x00, 0x00 }), "files", "datos.zip");
                 var respuesta = cliente.PostAsync(sitio.Api.Url + "api/File/VmUpload", formulario).Result;

@@ -43,6 +43,8 @@ namespace Privenex.Coordinador.WebApp.Tests
                         db.Execute("INSERT INTO VMS_MaquinasRensatix (Nombre, IP) VALUES (@Nombre, @IP)", new { Nombre = "VM" + i, IP = "10.0.0." + i });
                         db.Execute("INSERT INTO VMS_MaquinasMasterTableEstado (ID_MaquinaRensatix, ID_MaquinaEstado) VALUES (@i, 2)", new { i });
                     }
+                    // Ended sessions on VM1 and VM2, whose tokens reach the machines' files.
+                    db.Execute("INSERT INTO Coordinador_Sessions (Token, ServiceId, UserId, VirtualMachineId, DurationSeconds, Active) VALUES ('terminado1', 2, 1, 1, 600, 0), ('terminado2', 2, 1, 2, 600, 0)");
                     foreach (var (login, admin, maquinas) in new[] { (1, true, new[] { 1, 2 }), (2, false, new[] { 3 }) })
                     {
                         int id = db.QuerySingle<int>("INSERT INTO Coordinador_Users (Username, Admin, LoginUtilsId) VALUES (@login, @admin, @login); SELECT CAST(SCOPE_IDENTITY() AS int)", new { login, admin });
@@ -136,15 +138,15 @@ namespace Privenex.Coordinador.WebApp.Tests
         [Fact]
         public void OuterUploadFilesSubeLosArchivosALaApi()
         {
-            Subir("10.0.0.1", "factura.pdf", "%PDF-1.4\n%%EOF");
+            Subir("terminado1", "factura.pdf", "%PDF-1.4\n%%EOF");
 
             Assert.True(File.Exists(Path.Combine(sitio.Api.Carpeta, "App_Data", "Archivos", "10001", "factura.pdf")));
         }
 
-        /// <summary>Uploads a file to the machine of the IP as the browser does from Outer/UploadFiles.</summary>
-        void Subir(string ip, string nombre, string contenido)
+        /// <summary>Uploads a file to the machine of the session's token as the browser does from Outer/UploadFiles.</summary>
+        void Subir(string token, string nombre, string contenido)
         {
-            var (estado, pagina) = sitio.Web.Get("Outer/UploadFiles?Ip=" + ip);
+            var (estado, pagina) = sitio.Web.Get("Outer/UploadFiles?Token=" + token);
             Assert.True(estado == HttpStatusCode.OK, pagina + sitio.Web.Salida);
             Assert.Contains("<input type=\"hidden\" name=\"Inner\" value=\"True\" />", pagina);
 
@@ -166,10 +168,10 @@ namespace Privenex.Coordinador.WebApp.Tests
         {
             string carpeta = Path.Combine(sitio.Api.Carpeta, "App_Data", "Archivos", "10002");
             foreach (string nombre in new[] { "bajar.txt", "borrar.txt" })
-                Subir("10.0.0.2", nombre, "[DDT] " + nombre);
+                Subir("terminado2", nombre, "[DDT] " + nombre);
 
-            Assert.Equal((HttpStatusCode.OK, "[DDT] bajar.txt"), sitio.Web.Get("Outer/Download?Ip=10.0.0.2&FileName=bajar.txt"));
-            var (estado, _) = sitio.Web.Get("Outer/Delete?Ip=10.0.0.2&FileName=borrar.txt");
+            Assert.Equal((HttpStatusCode.OK, "[DDT] bajar.txt"), sitio.Web.Get("Outer/Download?Token=terminado2&FileName=bajar.txt"));
+            var (estado, _) = sitio.Web.Get("Outer/Delete?Token=terminado2&FileName=borrar.txt");
             Assert.Equal(HttpStatusCode.Found, estado);
 
             Assert.False(File.Exists(Path.Combine(carpeta, "bajar.txt")) || File.Exists(Path.Combine(carpeta, "borrar.txt")));
@@ -180,18 +182,18 @@ namespace Privenex.Coordinador.WebApp.Tests
         [Fact]
         public void OuterListFilesListaLosArchivosDeLaMaquinaDelToken()
         {
-            Subir("10.0.0.1", "despacho.txt", "[DDT]");
-            using (var db = sitio.Conexion())
-                db.Execute("INSERT INTO Coordinador_Sessions (Token, ServiceId, UserId, VirtualMachineId, DurationSeconds, Active) VALUES ('terminado', 2, 1, 1, 600, 0)");
+            Subir("terminado1", "despacho.txt", "[DDT]");
 
-            var (estado, pagina) = sitio.Web.Get("Outer/ListFiles?Token=terminado");
+            var (estado, pagina) = sitio.Web.Get("Outer/ListFiles?Token=terminado1");
 
             Assert.True(estado == HttpStatusCode.OK, pagina + sitio.Web.Salida);
             Assert.Contains("Archivos de la máquina 10.0.0.1", pagina);
             Assert.Contains("<td>despacho.txt</td>", pagina);
+            // The IP alone lists none of them.
+            Assert.DoesNotContain("<td>despacho.txt</td>", sitio.Web.Get("Outer/ListFiles?Ip=10.0.0.1").Item2);
 
             // A link with only the token downloads the file of the token's machine.
-            Assert.Equal((HttpStatusCode.OK, "[DDT]"), sitio.Web.Get("Outer/Download?Token=terminado&FileName=despacho.txt"));
+            Assert.Equal((HttpStatusCode.OK, "[DDT]"), sitio.Web.Get("Outer/Download?Token=terminado1&FileName=despacho.txt"));
         }
     }
 }

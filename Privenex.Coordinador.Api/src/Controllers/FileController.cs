@@ -21,8 +21,11 @@ namespace Privenex.Coordinador.Api.Controllers
 	{
 		[HttpGet]
 		[ActionName("VmListFiles")]
-		public HttpResponseMessage GetFilesByIp(string Ip)
+		public HttpResponseMessage GetFilesByIp(string Ip, string Token = null)
 		{
+			if (FileControllerFilters.InvalidToken(Ip, Token))
+				return BadRequestResponse("Invalid token.");
+
 			var ipFiles = GetIpFiles(Ip);
 
 			if (ipFiles.None())
@@ -47,8 +50,11 @@ namespace Privenex.Coordinador.Api.Controllers
 			var ip    = provider.FormData["Ip"];
 			var inner = provider.FormData["Inner"];
 
-			if (FileControllerFilters.InvalidUploadRequest(ip, out var errorMessage))
+			if (FileControllerFilters.InvalidUploadRequest(ip, provider.FormData["Token"], out var errorMessage))
+			{
+				provider.FileData.ToList().ForEach(x => File.Delete(x.LocalFileName));
 				return BadRequestResponse(errorMessage);
+			}
 			
 			var ipDir  = GetIpDir(ip);
             
@@ -138,8 +144,11 @@ namespace Privenex.Coordinador.Api.Controllers
 
 		[HttpGet]
 		[ActionName("VmDownload")]
-		public HttpResponseMessage DownloadFile(string Ip, string FileName)
+		public HttpResponseMessage DownloadFile(string Ip, string FileName, string Token = null)
 		{
+			if (FileControllerFilters.InvalidToken(Ip, Token))
+				return BadRequestResponse("Invalid token.");
+
 			var file = GetIpFiles(Ip).FirstOrDefault(x => x.FileName == FileName);
 
 			if (file == null)
@@ -158,8 +167,11 @@ namespace Privenex.Coordinador.Api.Controllers
 
 		[HttpGet]
 		[ActionName("VmConfirm")]
-		public HttpResponseMessage ConfirmFileDownload(string Ip, string FileName)
+		public HttpResponseMessage ConfirmFileDownload(string Ip, string FileName, string Token = null)
 		{
+			if (FileControllerFilters.InvalidToken(Ip, Token))
+				return BadRequestResponse("Invalid token.");
+
 			var file = GetIpFiles(Ip).FirstOrDefault(x => x.FileName == FileName);
 
 			if (file == null)
@@ -175,8 +187,11 @@ namespace Privenex.Coordinador.Api.Controllers
 
 		[HttpGet]
 		[ActionName("VmDelete")]
-		public HttpResponseMessage DeleteFile(string Ip, string FileName)
+		public HttpResponseMessage DeleteFile(string Ip, string FileName, string Token = null)
 		{
+			if (FileControllerFilters.InvalidToken(Ip, Token))
+				return BadRequestResponse("Invalid token.");
+
 			var file = GetIpFiles(Ip).FirstOrDefault(x => x.FileName == FileName);
 
 			if (file == null)

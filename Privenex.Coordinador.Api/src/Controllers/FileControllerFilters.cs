@@ -177,7 +177,7 @@ namespace Privenex.Coordinador.Api.Controllers
 			return true;
 		}
 
-		public static bool InvalidUploadRequest(string Ip, out string ErrorMessage)
+		public static bool InvalidUploadRequest(string Ip, string Token, out string ErrorMessage)
 		{
 			ErrorMessage = null;
 
@@ -203,7 +203,24 @@ namespace Privenex.Coordinador.Api.Controllers
 				return true;
 			}
 
+			if (InvalidToken(Ip, Token))
+			{
+				ErrorMessage = "Invalid token.";
+				LogUtil.Log(ErrorMessage);
+				return true;
+			}
+
 			return false;
+		}
+
+		/// <summary>
+		/// A machine's files are reached only with the token of one of its sessions, active or ended.
+		/// </summary>
+		public static bool InvalidToken(string Ip, string Token)
+		{
+			var session = string.IsNullOrWhiteSpace(Token) ? null : Shared.Db.GetSessionByToken(Token, true);
+
+			return session == null || session.VirtualMachineId != Shared.Db.GetVirtualMachineByIp(Ip)?.ID;
 		}
 	}
 }

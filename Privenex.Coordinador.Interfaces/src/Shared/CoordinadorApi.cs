@@ -57,13 +57,13 @@ namespace Privenex.Coordinador.Interfaces.Shared
             return Get($"Session/Reset?Token={Uri.EscapeDataString(Token ?? "")}", x => x);
         }
 
-        public CoordinadorApiResponse<byte[]> DownloadFiles(string Ip, string FileName)
+        public CoordinadorApiResponse<byte[]> DownloadFiles(string Ip, string FileName, string Token)
         {
             try
             {
                 using (var client = new WebClient())
                 {
-                    return new CoordinadorApiResponse<byte[]>(client.DownloadData(ApiUrl + FileQuery("VmDownload", Ip, FileName)));
+                    return new CoordinadorApiResponse<byte[]>(client.DownloadData(ApiUrl + FileQuery("VmDownload", Ip, FileName, Token)));
                 }
             }
             catch (WebException ex)
@@ -72,19 +72,19 @@ namespace Privenex.Coordinador.Interfaces.Shared
             }
         }
 
-        public CoordinadorApiResponse<string> ConfirmDownload(string Ip, string FileName)
+        public CoordinadorApiResponse<string> ConfirmDownload(string Ip, string FileName, string Token)
         {
-            return Get(FileQuery("VmConfirm", Ip, FileName), x => x);
+            return Get(FileQuery("VmConfirm", Ip, FileName, Token), x => x);
         }
 
-        public CoordinadorApiResponse<string> DeleteFile(string Ip, string FileName)
+        public CoordinadorApiResponse<string> DeleteFile(string Ip, string FileName, string Token)
         {
-            return Get(FileQuery("VmDelete", Ip, FileName), x => x);
+            return Get(FileQuery("VmDelete", Ip, FileName, Token), x => x);
         }
 
-        static string FileQuery(string Action, string Ip, string FileName)
+        static string FileQuery(string Action, string Ip, string FileName, string Token)
         {
-            return $"File/{Action}?Ip={Uri.EscapeDataString(Ip ?? "")}&FileName={Uri.EscapeDataString(FileName ?? "")}";
+            return $"File/{Action}?Ip={Uri.EscapeDataString(Ip ?? "")}&FileName={Uri.EscapeDataString(FileName ?? "")}&Token={Uri.EscapeDataString(Token ?? "")}";
         }
 
         CoordinadorApiResponse<T> Get<T>(string Query, Func<string, T> Read)
