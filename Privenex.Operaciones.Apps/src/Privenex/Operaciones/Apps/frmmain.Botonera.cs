@@ -717,9 +717,9 @@ namespace Privenex.Operaciones.Apps
         {
             BorrarDA Reproceso = new BorrarDA();
             string value = Privenex.Operaciones.Apps.Prompt.ShowDialog("Ingrese la clave para Reprocesar los despachos", "Clave");
-            // The database action runs only when the typed key matches. Any other input, including
-            // cancel, only shows a message.
-            if (value == "privenex2000")
+            // The database action runs only when the typed key matches the appSetting ClaveDespachos.
+            // Any other input, including cancel, only shows a message.
+            if (value == System.Configuration.ConfigurationManager.AppSettings["ClaveDespachos"])
             {
                 Reproceso.ReprocesarItems(value);
                 MessageBox.Show("Ya se encuentra lista base para reprocesar los ");
@@ -734,9 +734,9 @@ namespace Privenex.Operaciones.Apps
         {
             BorrarDA DatosBasicos = new BorrarDA();
             string value = Privenex.Operaciones.Apps.Prompt.ShowDialog("Ingrese la clave para borrar los despachos", "Clave");
-            // Runs the database wipe only when the typed key matches. The same key is also passed
-            // on to the data layer.
-            if (value == "privenex2000")
+            // Runs the database wipe only when the typed key matches the appSetting ClaveDespachos.
+            // The same key is also passed on to the data layer.
+            if (value == System.Configuration.ConfigurationManager.AppSettings["ClaveDespachos"])
             {
                 DatosBasicos.BorrarBaseDeDatos(value);
                 MessageBox.Show("Se borró la base de datos.");
