@@ -51,10 +51,7 @@ namespace Privenex.Coordinador.Api.Controllers
 			var inner = provider.FormData["Inner"];
 
 			if (FileControllerFilters.InvalidUploadRequest(ip, provider.FormData["Token"], out var errorMessage))
-			{
-				provider.FileData.ToList().ForEach(x => File.Delete(x.LocalFileName));
 				return BadRequestResponse(errorMessage);
-			}
 			
 			var ipDir  = GetIpDir(ip);
             
