@@ -47,15 +47,21 @@ namespace GarneRen.WebUtils.Tests
         {
         }
 
-        public string[] MostrarLogin(string Usuario)
+        /// <summary>Una petición a la ruta, con su sesión, como la del sitio, y el motor de vistas precompiladas.</summary>
+        private static HttpContext NuevoContexto(string Ruta)
         {
-            var salida = new StringWriter();
-            var contexto = new HttpContext(new SimpleWorkerRequest("Account/Login", "", salida));
+            var contexto = new HttpContext(new SimpleWorkerRequest(Ruta, "", new StringWriter()));
             SessionStateUtility.AddHttpSessionStateToContext(contexto, new HttpSessionStateContainer("sesion", new SessionStateItemCollection(),
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
             HttpContext.Current = contexto;
 
             RazorGeneratorMvcStart.Start();
+            return contexto;
+        }
+
+        public string[] MostrarLogin(string Usuario)
+        {
+            var contexto = NuevoContexto("Account/Login");
 
             var datosRuta = new RouteData();
             datosRuta.Values["controller"] = "Account";
@@ -77,11 +83,7 @@ namespace GarneRen.WebUtils.Tests
         /// <summary>Muestra la vista parcial con el modelo y devuelve la página y el controlador que sigue en la misma sesión.</summary>
         private static string Mostrar<T>(string Vista, object Modelo, out T Controlador) where T : Controller, new()
         {
-            var contexto = new HttpContext(new SimpleWorkerRequest("Pruebas/Index", "", new StringWriter()));
-            SessionStateUtility.AddHttpSessionStateToContext(contexto, new HttpSessionStateContainer("sesion", new SessionStateItemCollection(),
-                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-            HttpContext.Current = contexto;
-            RazorGeneratorMvcStart.Start();
+            var contexto = NuevoContexto("Pruebas/Index");
             var datosRuta = new RouteData();
             datosRuta.Values["controller"] = "Pruebas";
             Controlador = new T();
