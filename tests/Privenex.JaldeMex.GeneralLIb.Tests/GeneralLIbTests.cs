@@ -4,6 +4,7 @@ using System.Text;
 using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Clauses;
 using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.ClauseBuilders;
 using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Queries;
+using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Queries.Implementations;
 using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.QueryBuilders;
 using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.StatementBuilders;
 using Privenex.JaldeMex.GeneralLIb.Util;
@@ -31,6 +32,17 @@ public class GeneralLIbTests
 
 		var sinBaja = new QueryBuilder(Conexion).Select().From("Usuario").Where("Activo", SqlComparision.Equal, true).And("FechaBaja", null);
 		Assert.Equal(System.DBNull.Value, sinBaja.Parameters[1].Value);
+	}
+
+	class Filtro : DbParam { public override object Value { get; set; } }
+
+	[Fact]
+	public void QueryCreators_WhereConParametroFiltraSuColumna()
+	{
+		var consulta = new QueryBuilder(Conexion).Select().From("Sesion").Where(new Filtro { Name = "UserId", Value = 7 });
+
+		Assert.Equal("SELECT * FROM [Coordinador].[dbo].[Sesion] WHERE [UserId] = @ConditionValue", consulta.Query.QueryString);
+		Assert.Equal("ConditionValue", consulta.Parameters.Single().ParameterName);
 	}
 
 	[Fact]

@@ -42,16 +42,15 @@ namespace Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Clauses
         public static SelectWhereQuery Where(this IWhereable Builder,
             IDBParam Param, Parentheses parentheses = Parentheses.None)
         {
-            // In this overload the column text is fixed as [ConditionColumn] and the parameter is
-            // named "Name", so the text refers to @ConditionValue while the only parameter added
-            // is "Name".
+            // The column is the param's Name and its Comparision the operator, as in the overload
+            // below.
             var ConditionalClause = Switcher.SwitchParentheses(parentheses,
-                "[ConditionColumn] = @ConditionValue");
+                "[" + QuoteName(Param.Name) + "] " + Param.Comparision.ToDescriptionString() + " @ConditionValue");
 
             var Query = new SelectWhereQuery()
             {
                 Query = new Queries.Implementations.SqlCommand() { QueryString = Builder.Query.QueryString + " WHERE " + ConditionalClause },
-                Parameters = new List<SqlParameter>() { new SqlParameter() { ParameterName = "Name", Value = Param.Value ?? DBNull.Value } },
+                Parameters = new List<SqlParameter>() { new SqlParameter() { ParameterName = "ConditionValue", Value = Param.Value ?? DBNull.Value } },
                 ConditionCount = 1
             };
 
