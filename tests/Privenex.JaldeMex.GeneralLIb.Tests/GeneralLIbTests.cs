@@ -3,11 +3,13 @@ using System.Linq;
 using System.Text;
 using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Clauses;
 using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.ClauseBuilders;
+using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Executers;
 using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Queries;
 using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Queries.Implementations;
 using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.QueryBuilders;
 using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.StatementBuilders;
 using Privenex.JaldeMex.GeneralLIb.Util;
+using Privenex.Tests.Shared;
 using Xunit;
 
 public class GeneralLIbTests
@@ -56,6 +58,16 @@ public class GeneralLIbTests
 
 		var ordenVarias = new QueryBuilder(Conexion).Select().From("Sesion").OrderBy(OrderByDirection.DESC, "Inicio", "Id");
 		Assert.Equal("SELECT * FROM [Coordinador].[dbo].[Sesion] ORDER BY [Inicio] DESC, [Id] DESC", ordenVarias.Query.QueryString);
+	}
+
+	[Fact]
+	public void ExNonQuery_EnviaLosParametrosDelSet()
+	{
+		using (var sql = SqlServerStandIn.Iniciar(new[] { "Coordinador=sql/Coordinador.sql" }))
+		{
+			string cs = sql.CadenaConexion("Coordinador");
+			Assert.Equal(4, new QueryBuilder(cs).Update("Coordinador_Services").Set("ServiceLifeSpanSeconds", 60).ExNonQuery(cs));
+		}
 	}
 
 	[Fact]

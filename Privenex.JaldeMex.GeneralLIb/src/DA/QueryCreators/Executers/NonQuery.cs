@@ -1,5 +1,7 @@
 using System.Data.SqlClient;
+using System.Linq;
 using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Queries;
+using Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Queries.Interfaces;
 
 namespace Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Executers
 {
@@ -18,6 +20,10 @@ namespace Privenex.JaldeMex.GeneralLIb.DA.QueryCreators.Executers
             {
                 using (var SqlComm = new SqlCommand(Builder.Query.QueryString, con))
                 {
+                    if (Builder.Query.Parameters != null)
+                        SqlComm.Parameters.AddRange(Builder.Query.Parameters.ToArray());
+                    if (Builder is IUQuery Update)
+                        SqlComm.Parameters.AddRange(Update.SqlParameters.ToArray());
                     con.Open();
                     return SqlComm.ExecuteNonQuery();
                 }
