@@ -447,7 +447,7 @@ namespace Privenex.LibProcesoSelderix
         {
             if(!string.IsNullOrWhiteSpace(despacho))
             {
-                if(!this.db.DespachosDevueltos.Any(d=>d.Despacho==despacho))
+                if(!this.db.DespachosDevueltos.Local.Any(d=>d.Despacho==despacho) && !this.db.DespachosDevueltos.Any(d=>d.Despacho==despacho))
                 {
                     this.db.DespachosDevueltos.Add(new DespachosDevueltosSelderix()
                     {
@@ -462,7 +462,7 @@ namespace Privenex.LibProcesoSelderix
         {
             if (!string.IsNullOrWhiteSpace(despacho))
             {
-                if (!this.db.DespachosDevueltos.Any(d => d.Despacho == despacho))
+                if (!this.db.DespachosDevueltos.Local.Any(d => d.Despacho == despacho) && !this.db.DespachosDevueltos.Any(d => d.Despacho == despacho))
                 {
                     this.db.DespachosDevueltos.Add(new DespachosDevueltosSelderix()
                     {

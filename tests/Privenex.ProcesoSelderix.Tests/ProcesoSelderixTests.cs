@@ -144,6 +144,21 @@ namespace Privenex.ProcesoSelderix.Tests
             Assert.Single(Directory.GetFiles(carpetaDevoluciones));
         }
 
+        [Fact]
+        public void MarcarDespacho_DosVecesAntesDeGuardar_QuedaUnaFilaConElPrimerResultado()
+        {
+            using (var da = new ProcesoSelderixDA())
+            {
+                da.MarcarDespachoDevueltoCorrectamente("24001SIMI000888K");
+                da.MarcarDespachoNoSePuedeDevolver("24001SIMI000888K", "Sin RET");
+                da.GuardarCambios();
+            }
+            using (var db = new ContextoDb(standIns.Internos))
+            {
+                Assert.True(db.DespachosDevueltos.Single(d => d.Despacho == "24001SIMI000888K").DevolucionCorrecta);
+            }
+        }
+
         [DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr nombre);
         [DllImport("libX11")] static extern int XSendEvent(IntPtr display, IntPtr ventana, bool propagar, IntPtr mascara, long[] evento);
         [DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
