@@ -160,12 +160,12 @@ namespace Privenex.ZaltanoMongo.DA
                         case TipoSeccionMascara.TIPO:
                             if (!string.IsNullOrWhiteSpace(CodigoTipo))
                             {
-                                // Looks up the type by code. If no type with this code exists,
-                                // tipo is null and the next line throws.
+                                // Looks up the type by code. If no type with this code is stored,
+                                // the code given, which the mask lists, goes into the name.
                                 var tipo = await (await db.GetCollectionClientePrivenex<TipoOperacion>(NroClientePrivenex))
                                     .Find(session, t => t.EmpresaId == EmpresaId && t.Codigo == CodigoTipo)
                                     .FirstOrDefaultAsync(cancellation);
-                                nombreReemplazado += tipo.Codigo;
+                                nombreReemplazado += tipo?.Codigo ?? CodigoTipo;
                                 break;
                             }
                             else

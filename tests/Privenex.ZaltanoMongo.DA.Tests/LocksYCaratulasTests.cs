@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -63,6 +64,27 @@ public class LocksYCaratulasTests
 
 		await ana.DeleteCaratula("E1", "AB-002", ct); // sin subitems: también va a la papelera
 		Assert.Equal("AB-002", Assert.Single(await ana.BusquedaCaratulasEliminadas("E1", null, null, null, null, null, ct)).Carpeta);
+	}
+
+	[Fact]
+	public async Task CarpetaAutonumerica_MascaraConTipoSinTipoDeOperacionGrabado()
+	{
+		using var mongo = new MongoStandIn();
+		var ana = mongo.Servicio(7, "sesion-ana");
+		await (await mongo.Db.GetCollectionClientePrivenex<MascaraCarpeta>(MongoStandIn.NroCliente)).InsertOneAsync(new MascaraCarpeta
+		{
+			EmpresaId = "E1", Codigo = "M1", LongitudContador = 4,
+			CodigosTipo = new List<MascaraCarpeta.CodigoTipoMascara> { new MascaraCarpeta.CodigoTipoMascara { Nombre = "IMP" } },
+			Secciones = new List<MascaraCarpeta.SeccionMascara>
+			{
+				new MascaraCarpeta.SeccionMascara { Tipo = TipoSeccionMascara.TIPO },
+				new MascaraCarpeta.SeccionMascara { Tipo = TipoSeccionMascara.SEPARADORES, Formato = "-" },
+				new MascaraCarpeta.SeccionMascara { Tipo = TipoSeccionMascara.CONTADOR }
+			}
+		});
+
+		Assert.Equal("IMP-0001", (await ana.CrearCaratulaAutonumerico("E1", "IMP", ct)).nombreCarpeta);
+		Assert.Equal("IMP-0002", (await ana.CrearCaratulaAutonumerico("E1", "IMP", ct)).nombreCarpeta);
 	}
 
 	[Fact]
