@@ -51,11 +51,11 @@ namespace Privenex.ZaltanoMongo.DA.Models.MOA
         {
             get
             {
-                // These four destinations always give null. Every other destination, including
-                // null, returns VencimientoTemporal unchanged.
+                // Only these four destinations carry VencimientoTemporal. Every other destination,
+                // including null, gives null.
                 if (Destinacion == "SIMI" || Destinacion == "SIRA" || Destinacion == "IC04" || Destinacion == "IC06")
-                    return null;
-                else return VencimientoTemporal;
+                    return VencimientoTemporal;
+                else return null;
             }
         }
         public DateTime? VencimientoTemporal { get; set; }
