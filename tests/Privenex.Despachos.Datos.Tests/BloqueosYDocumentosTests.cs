@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Xml.Linq;
 using Dapper;
 using Privenex.Despachos.Datos.DA.Despacho_Caratula;
 using Privenex.Despachos.Datos.DA.Despacho_Items;
+using Privenex.Despachos.Datos.DA.Rensatix;
 using Privenex.Despachos.Modelo.Model.Despacho;
 using Privenex.Tests.Shared;
 using Xunit;
@@ -96,6 +99,31 @@ namespace Privenex.Despachos.Datos.Tests
                 Assert.Equal(new DateTime?[] { new DateTime(2024, 3, 1) }, db.Query<DateTime?>(sql, new { nro = "24001IC04000006F" }));
                 Assert.Equal(new DateTime?[] { new DateTime(2024, 3, 5) }, db.Query<DateTime?>(sql, new { nro = "24001IC04000007G" }));
             }
+        }
+
+        [Fact]
+        public void LiquidacionTomaElMontoConPuntoDecimalYDejaPendienteElQueNoSeLee()
+        {
+            using (var db = Conexion())
+            {
+                db.Execute("insert into Despacho (NroDespacho, EsSALIParcial) values ('24001IC04000008H', 0)");
+                db.Execute("insert into Rensatix_LIT (NroDespacho, CLITTAX, CLITTYP, MLIT) values ('24001IC04000008H', '010', 'P', '120.5'), ('24001IC04000008H', '011', 'P', 'X')");
+            }
+            baseDespachos.Ejecutar(ActualizarLiquidacionesEnEsAR);
+            using (var db = Conexion())
+            {
+                Assert.Equal(new[] { 120.5f }, db.Query<float>("select MontoConcepto from Despacho_Liquidacion where NroDespacho = '24001IC04000008H'"));
+                Assert.Equal(new[] { "011" }, db.Query<string>("select CLITTAX from Rensatix_LIT where NroDespacho = '24001IC04000008H' and FechaTransferido is null"));
+            }
+        }
+
+        /// <summary>The LIT job under es-AR, the culture of the service's machines.</summary>
+        static void ActualizarLiquidacionesEnEsAR()
+        {
+            var cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-AR");
+            try { Rensatix_LITDA.ActualizarPendientes(); }
+            finally { Thread.CurrentThread.CurrentCulture = cultura; }
         }
 
         static void AgregarBloqueoAutoAlSegundoDespacho()

@@ -62,14 +62,17 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
                             d.CodigoConcepto = item.CLITTAX;
                             d.NroLinea = n.ToString();
                             d.TipoObligacion = item.CLITTYP;
-                            // An unparsable amount is swallowed and the row is still inserted with
-                            // the default MontoConcepto.
+                            // Rensatix amounts use '.' as the decimal separator. An unparsable amount
+                            // is logged and its line is neither inserted nor marked transferred, so it
+                            // stays pending for the next run.
                             try
                             {
-                                d.MontoConcepto = float.Parse(item.MLIT);
+                                d.MontoConcepto = float.Parse(item.MLIT, System.Globalization.CultureInfo.InvariantCulture);
                             }
                             catch (Exception ex)
                             {
+                                LogsUtils.Loguear("Monto de liquidación no válido: " + item.MLIT + " del Despacho: " + item.NroDespacho, TipoLogEnum.Error, ex.ToString());
+                                continue;
                             }
                             d.MotivoGarantia = item.CLITMOT;
                             d.FechaVencimientoMotivo = item.DLITVEN;
@@ -80,9 +83,9 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
                             n++;
                         }
 
-                        // Sums the 'P' type amounts. A value such as ".5" is first prefixed to
-                        // "0.5"; an empty MLIT would throw on Substring.
-                        List<string> totalLiquidacion = L.Where(x => x.CLITTYP.Trim().ToUpper() == "P").Select(x => x.MLIT).ToList();
+                        // Sums the 'P' type amounts that parse (the others stay pending). A value
+                        // such as ".5" is first prefixed to "0.5".
+                        List<string> totalLiquidacion = L.Where(x => x.CLITTYP.Trim().ToUpper() == "P" && float.TryParse(x.MLIT, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float monto)).Select(x => x.MLIT).ToList();
 
                         float totalLiq = 0;
 
@@ -95,7 +98,7 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
                                 d = "0" + item;
                             }
 
-                            totalLiq += float.Parse(d);
+                            totalLiq += float.Parse(d, System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
 
