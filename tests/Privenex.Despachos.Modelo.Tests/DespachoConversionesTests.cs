@@ -42,5 +42,16 @@ namespace Privenex.Despachos.Modelo.Tests
             Assert.True(vista.TieneFactura);
             Assert.False(new Despacho().ToView().TieneFactura);
         }
+
+        [Fact]
+        public void SuspensivaConProrrogaSinDiasAutorizadosVenceDesdeLaOficializacion()
+        {
+            var despacho = new Despacho { FechaOficializacion = new DateTime(2020, 1, 10), CantidadDiasProrrogaDestinacionSuspensiva = 30 };
+
+            var fila = despacho.ToDespachoSuspensivasLista();
+
+            Assert.Equal(new DateTime(2020, 1, 10), fila.FechaVencimiento);
+            Assert.Equal(new DateTime(2020, 2, 9), fila.FechaVencimientoProrroga);
+        }
     }
 }

@@ -1470,7 +1470,7 @@ namespace Privenex.Despachos.Modelo.Model.Despacho
             // never set for it.
             if (this.CantidadDiasProrrogaDestinacionSuspensiva != null && this.CantidadDiasProrrogaDestinacionSuspensiva != 0)
             {
-                _Prorroga = this.CantidadDiasAutorizadosDestinacionSuspensiva.Value + this.CantidadDiasProrrogaDestinacionSuspensiva.Value;
+                _Prorroga = _Dias + this.CantidadDiasProrrogaDestinacionSuspensiva.Value;
             }
             // Without an official date neither due date can be derived, so both stay unset.
             if (DespachoViewLista.FechaOficializacion != null)
