@@ -14,7 +14,7 @@ namespace Privenex.Despachos.Datos.DA
     {
         /// <summary>
         /// When Paginador is null, the paging parameters are omitted and the procedure's defaults
-        /// apply. NrosDespacho and Aduanas are accepted but never sent to the procedure.
+        /// apply.
         /// </summary>
         public static List<ReintegroViewLista> Seleccionar(List<string> NrosDespacho = null, List<string> ImpoExpo = null, List<string> Despachantes = null, List<string> Aduanas = null, Paginador Paginador = null)
         {
@@ -30,6 +30,14 @@ namespace Privenex.Despachos.Datos.DA
             if (ImpoExpo != null && ImpoExpo.Count > 0)
             {
                 Parametros.Add(new SqlParameter { ParameterName = "ImpoExpo", Value = String.Join(",", ImpoExpo), Direction = ParameterDirection.Input });
+            }
+            if (NrosDespacho != null && NrosDespacho.Count > 0)
+            {
+                Parametros.Add(new SqlParameter { ParameterName = "NrosDespacho", Value = String.Join(",", NrosDespacho), Direction = ParameterDirection.Input });
+            }
+            if (Aduanas != null && Aduanas.Count > 0)
+            {
+                Parametros.Add(new SqlParameter { ParameterName = "Aduanas", Value = String.Join(",", Aduanas), Direction = ParameterDirection.Input });
             }
             if (Paginador != null)
             {
