@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using GarneRen.General;
+using GarneRen.General.Controles;
+using GarneRen.General.Entidades;
 using GarneRen.General.Entidades.Enums;
 using GarneRen.General.Entidades.JSON;
 using Xunit;
@@ -45,5 +47,27 @@ public class UtilidadesGeneralesTests
         var Objeto = new FilaConCodigos() { Nombre = "Ana", Codigos = new List<string>() { "IC04" } };
         Assert.Contains("\"Codigos\":[", JsonUtils.ConvertirObjetoJson(Objeto, FormatoJsonEnum.Ejemplo));
         Assert.Contains("[\"IC04\"]", JsonUtils.ConvertirObjetoJson(Objeto, FormatoJsonEnum.Completo));
+    }
+
+    [Fact]
+    public void ctrlLista_DescargarYEliminarLlamanASuFuncionConElObjetoDeLaFila()
+    {
+        var Llamados = new List<string>();
+        var Lista = new ctrlLista();
+        Lista.ParametrosLista = new ParametrosLista() { Objetos = new List<object>() { new Fila() { ID = 4, Nombre = "Ana" } }, MostrarBotonDescargar = true, MostrarBotonEliminar = true };
+        Lista.ParametrosLista.FuncionClickBotonDescargar = P => Llamados.Add("Descargar " + ((Fila)P[0]).Nombre);
+        Lista.ParametrosLista.FuncionClickBotonEliminar = P => Llamados.Add("Eliminar " + ((Fila)P[0]).Nombre);
+        Lista.CargarObjetos();
+
+        var Pendientes = new Stack<System.Windows.Forms.Control>(new[] { Lista });
+        while (Pendientes.Count > 0)
+        {
+            foreach (System.Windows.Forms.Control Control in Pendientes.Pop().Controls)
+            {
+                if (Control is ctrlBotonCirculo) typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Control.Controls[0], new object[] { EventArgs.Empty });
+                else Pendientes.Push(Control);
+            }
+        }
+        Assert.Equal(new List<string>() { "Descargar Ana", "Eliminar Ana" }, Llamados);
     }
 }

@@ -351,12 +351,14 @@ namespace GarneRen.General.Controles
                 if (this.ParametrosLista.MostrarBotonDescargar)
                 {
                     ctrlBotonCirculo btnDescargar = new ctrlBotonCirculo(GarneRen.FontAwesome.IconType.Download, "", "#326a85", "#659db8", "#4e89a6", "#ffffff", "#ffffff", "#ffffff", new List<object>() { Objeto });
+                    btnDescargar.FuncionClick = this.ParametrosLista.FuncionClickBotonDescargar;
                     FilaObjeto.Controls.Add(btnDescargar);
                 }
 
                 if (this.ParametrosLista.MostrarBotonEliminar)
                 {
                     ctrlBotonCirculo btnEliminar = new ctrlBotonCirculo(GarneRen.FontAwesome.IconType.TrashO, "", "#326a85", "#659db8", "#4e89a6", "#ffffff", "#ffffff", "#ffffff", new List<object>() { Objeto });
+                    btnEliminar.FuncionClick = this.ParametrosLista.FuncionClickBotonEliminar;
                     FilaObjeto.Controls.Add(btnEliminar);
                 }
 

@@ -44,5 +44,7 @@ namespace GarneRen.General.Entidades
         public bool MostrarBotonDescargar { get; set; }
 
         public ctrlBotonCirculo.FuncionClickBoton FuncionClickBotonModificar { get; set; }
+        public ctrlBotonCirculo.FuncionClickBoton FuncionClickBotonDescargar { get; set; }
+        public ctrlBotonCirculo.FuncionClickBoton FuncionClickBotonEliminar { get; set; }
     }
 }
