@@ -79,19 +79,8 @@ namespace GarneRen.General
             doc.LoadXml(firma);
 
             System.Xml.XmlNode sig = doc.ChildNodes[0];
-            System.Xml.XmlNodeList nodelist = sig.ChildNodes;
-            System.Xml.XmlNode objeto = null;
-            foreach (System.Xml.XmlNode item in nodelist)
-            {
-                // If several Object children exist, the last one is kept. If none exists, objeto
-                // stays null and RemoveChild throws.
-                if (item.Name== "Object")
-                {
-                    objeto = item;
-                }
-            }
-            //RemoveChild(objecto) para que no aparesca al final
-            sig.RemoveChild(objeto);
+            // The Object with Id COD stays inside the signature: the reference #COD points at it,
+            // and without it the saved signature could not be verified.
             //agregar al xml en la posicion que indique
             System.Xml.XmlNode xmlenfactura = xmlDoc.ChildNodes[1].ChildNodes[0].ChildNodes[0].ChildNodes[0];
             xmlenfactura.InnerXml = xmlenfactura.InnerXml + sig.OuterXml;
