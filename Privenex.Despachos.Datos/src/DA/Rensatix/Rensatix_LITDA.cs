@@ -85,7 +85,7 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
 
                         // Sums the 'P' type amounts that parse (the others stay pending). A value
                         // such as ".5" is first prefixed to "0.5".
-                        List<string> totalLiquidacion = L.Where(x => x.CLITTYP.Trim().ToUpper() == "P" && float.TryParse(x.MLIT, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float monto)).Select(x => x.MLIT).ToList();
+                        List<string> totalLiquidacion = L.Where(x => x.CLITTYP.Trim().ToUpper() == "P" && float.TryParse(x.MLIT, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out _)).Select(x => x.MLIT).ToList();
 
                         float totalLiq = 0;
 
