@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using GarneRen.General.Entidades.Grilla;
 using LanviTixApi;
@@ -67,6 +68,24 @@ namespace Privenex.LanviTix.Datos.Tests
             Assert.True(resultado.HasFatalErrors);
             Assert.Equal("Se encontró 1 error en el archivo.", resultado.UserResultMessage);
             Assert.Equal(antes, DespachoDA.ObtenerUltimoIdDdt(conexion));
+        }
+
+        [Fact]
+        public void SimTxtDA_SiFallaElInsertDeUnaUnidadNoDejaNadaEscrito()
+        {
+            using (var servidor = SqlServerStandIn.Iniciar(new[] { "LanviTix=sql/LanviTix.sql" }))
+            using (var conn = new SqlConnection(servidor.CadenaConexion("LanviTix")))
+            {
+                conn.Open();
+                // The subitems' table lacks a column of the file, so their insert fails after the DDT and the item.
+                new SqlCommand("ALTER TABLE LanviTix_SBT DROP COLUMN QSBTUNTDCL", conn).ExecuteNonQuery();
+
+                var resultado = SimTxtDA.Insert(SimTxtInsertData.FromFile(SimTxtTests.EscribirTxt(SimTxtTests.Txt)), servidor.CadenaConexion("LanviTix"));
+
+                Assert.True(resultado.HasFatalErrors);
+                Assert.Equal(0, (int)new SqlCommand("SELECT COUNT(*) FROM LanviTix_DDT", conn).ExecuteScalar());
+                Assert.Equal(0, (int)new SqlCommand("SELECT COUNT(*) FROM LanviTix_ART", conn).ExecuteScalar());
+            }
         }
 
         [Fact]

@@ -11,7 +11,7 @@ namespace Privenex.LanviTix.Datos.DA
 {
     /// <summary>
     /// Writes one parsed declaration file: the single [ddt] unit first, then every other unit
-    /// linked to the new DDT row.
+    /// linked to the new DDT row, all in one transaction.
     /// </summary>
     public static class SimTxtDA
     {
@@ -37,9 +37,14 @@ namespace Privenex.LanviTix.Datos.DA
                 ProccessErrors();
                 return result;
             }
+            // The DDT and its units are written in one transaction, which is rolled back (when it is
+            // disposed) unless every unit is parsed and inserted.
+            using var conn = new SqlConnection(ConnStr);
+            conn.Open();
+            using var tran = conn.BeginTransaction();
             // Only the DDT insert asks for SCOPE_IDENTITY, because the other units need its id as
             // their foreign key.
-            try { result.DDTID = Insert(DDT, ConnStr, true); }
+            try { result.DDTID = Insert(DDT, tran, true); }
             catch (Exception ex)
             {
                 LogError(ex, DDT, 1);
@@ -68,26 +73,29 @@ namespace Privenex.LanviTix.Datos.DA
                 result.ErrorCollections.Add($"{unit.RawTableName}_{index}_{unit.Nart}", unit.TableErrors);
                 result.FatalErrorCollections.Add($"{unit.RawTableName}_{index}_{unit.Nart}", unit.FatalErrors);
             }
-            // Every child is parsed before any child is inserted, so a fatal error in one leaves
-            // only the DDT row written.
+            // Every child is parsed before any child is inserted; a fatal error in one rolls the
+            // DDT row back too.
             if (result.HasFatalErrors)
             {
                 ProccessErrors();
+                result.DDTID = 0;
                 return result;
             }
             var index2 = 1;
             foreach (var unit in InsertData.Where(x => x.RawTableName.ToLower() != "[ddt]"))
             {
                 index2++;
-                // Rows inserted so far stay in place after a failure; the loop stops at the first
-                // exception and nothing is rolled back.
-                try { allRowsInserted += Insert(unit, ConnStr); }
+                // The first exception stops the import and rolls back the DDT and the units
+                // inserted so far.
+                try { allRowsInserted += Insert(unit, tran); }
                 catch (Exception ex)
                 {
                     LogError(ex, unit, index2);
-                    break;
+                    result.DDTID = 0;
+                    return result;
                 }
             }
+            tran.Commit();
             return result;
             // index is 1-based over the whole input, so index - 1 picks the unit's position in
             // InsertData only when the [ddt] unit comes first.
@@ -111,27 +119,25 @@ namespace Privenex.LanviTix.Datos.DA
         /// Returns -1 if the table is missing; otherwise the new identity when SelectScopeId is
         /// set, else the affected row count.
         /// </summary>
-        private static int Insert(SimTxtInsertData InsertData, string ConnStr = null, bool SelectScopeId = false)
+        private static int Insert(SimTxtInsertData InsertData, IDbTransaction Tran, bool SelectScopeId = false)
         {
             int qres;
-            if (!TableExists(InsertData.DatabaseReadyTableName, ConnStr)) { return -1; }
-            using (IDbConnection conn = new SqlConnection(ConnStr ?? ConnectionString.LanviTix()))
+            if (!TableExists(InsertData.DatabaseReadyTableName, Tran)) { return -1; }
+            IDbConnection conn = Tran.Connection;
+            // Columns with a repeated name keep only their first value, matching the column
+            // list BuildQueryString builds.
+            var parameters = new DynamicParameters(InsertData.Values
+                .DistinctBy(x => x.Item2)
+                .ToDictionary(x => x.Item2, x => x.Item3));
+            if (SelectScopeId)
             {
-                // Columns with a repeated name keep only their first value, matching the column
-                // list BuildQueryString builds.
-                var parameters = new DynamicParameters(InsertData.Values
-                    .DistinctBy(x => x.Item2)
-                    .ToDictionary(x => x.Item2, x => x.Item3));
-                if (SelectScopeId)
-                {
-                    // Both statements go in one batch on one connection so that SCOPE_IDENTITY
-                    // sees this insert.
-                    return conn.Query<int>($"{BuildQueryString(InsertData, new[] { "ID" })}" +
-                        $"SELECT CAST(SCOPE_IDENTITY() as int)", parameters)
-                        .FirstOrDefault();
-                }
-                qres = conn.Execute(BuildQueryString(InsertData, new[] { "ID" }), parameters);
+                // Both statements go in one batch on one connection so that SCOPE_IDENTITY
+                // sees this insert.
+                return conn.Query<int>($"{BuildQueryString(InsertData, new[] { "ID" })}" +
+                    $"SELECT CAST(SCOPE_IDENTITY() as int)", parameters, Tran)
+                    .FirstOrDefault();
             }
+            qres = conn.Execute(BuildQueryString(InsertData, new[] { "ID" }), parameters, Tran);
             return qres;
         }
         /// <summary>
@@ -151,17 +157,14 @@ namespace Privenex.LanviTix.Datos.DA
                 $"({string.Join(", ", InsertData.Values.DistinctBy(x => x.Item2).Where(x => !IgnoreFields.Any(y => y.ToLower() == x.Item2.ToLower())).Select(x => x.Item2))}) " +
                 $"VALUES ({string.Join(", ", InsertData.Values.DistinctBy(x => x.Item2).Where(x => !IgnoreFields.Any(y => y.ToLower() == x.Item2.ToLower())).Select(x => $"@{x.Item2}"))});";
         }
-        private static bool TableExists(string TableName, string ConnStr = null)
+        private static bool TableExists(string TableName, IDbTransaction Tran)
         {
             if (string.IsNullOrWhiteSpace(TableName)) { return false; }
-            using (IDbConnection conn = new SqlConnection(ConnStr ?? ConnectionString.LanviTix()))
-            {
-                // Matches on the table name only, ignoring schema; a name found in two schemas
-                // counts 2 and is treated as missing.
-                var result = conn.Query<int>("SELECT COUNT(*) as Exist from INFORMATION_SCHEMA.TABLES where table_name = @TableName", new { TableName })
-                    .FirstOrDefault();
-                return result == 1;
-            }
+            // Matches on the table name only, ignoring schema; a name found in two schemas
+            // counts 2 and is treated as missing.
+            var result = Tran.Connection.Query<int>("SELECT COUNT(*) as Exist from INFORMATION_SCHEMA.TABLES where table_name = @TableName", new { TableName }, Tran)
+                .FirstOrDefault();
+            return result == 1;
         }
     }
 }
