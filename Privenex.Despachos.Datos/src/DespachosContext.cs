@@ -23,6 +23,15 @@ namespace Privenex.Despachos.Datos
 			// such as the 240-second MOA reads, still override it.
 			Dapper.SqlMapper.Settings.CommandTimeout = 120; //timeout dapper
 		}
+		/// <summary>
+		/// The same settings over an open connection that the caller keeps, so that the context
+		/// can join a transaction of that connection.
+		/// </summary>
+		public DespachosContext(System.Data.Common.DbConnection Conexion) : base(Conexion, false)
+		{
+			((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext.CommandTimeout = 120; //tiempo sql (DATABASE)
+			Dapper.SqlMapper.Settings.CommandTimeout = 120; //timeout dapper
+		}
         public System.Data.Entity.DbSet<Privenex.Despachos.Modelo.Model.Maestras.Aduanas> Aduanas { get; set; }
         public System.Data.Entity.DbSet<Privenex.Despachos.Modelo.Model.Maestras.Conceptos> Conceptos { get; set; }        
         public System.Data.Entity.DbSet<Privenex.Despachos.Modelo.Model.Despacho.Despacho> Despacho { get; set; }	

@@ -117,6 +117,24 @@ namespace Privenex.Despachos.Datos.Tests
             }
         }
 
+        [Fact]
+        public void CancelacionQueNoSeGuardaDejaLosItemsAnterioresYLasFilasPendientes()
+        {
+            using (var db = Conexion())
+            {
+                db.Execute("create procedure SeleccionarCancelacionesPendientesTransferir as select distinct NroDespacho from Rensatix_DCN where FechaTransferido is null");
+                db.Execute("insert into Item_Cancelaciones (NroDespacho, Item, DeclaracionCancelada, SubItemCancelado, ItemCancelado) values ('24001IC04000009J', '3', '23001IC04000001A', '1', '3')");
+                // The second row names no cancelled subitem, part of the item's key, so its item is not saved.
+                db.Execute("insert into Rensatix_DCN (NroDespacho, NDCNART, IDCNAPU, NDCNARTAPU, NDCNSBTAPU) values ('24001IC04000009J', '1', '23001IC04000001A', '1', '1'), ('24001IC04000009J', '2', '23001IC04000001A', '2', null)");
+            }
+            baseDespachos.Ejecutar(Rensatix_DCNDA.ActualizarPendientes);
+            using (var db = Conexion())
+            {
+                Assert.Equal(new[] { "3" }, db.Query<string>("select Item from Item_Cancelaciones where NroDespacho = '24001IC04000009J'"));
+                Assert.Equal(2, db.ExecuteScalar<int>("select count(*) from Rensatix_DCN where NroDespacho = '24001IC04000009J' and FechaTransferido is null"));
+            }
+        }
+
         /// <summary>The LIT job under es-AR, the culture of the service's machines.</summary>
         static void ActualizarLiquidacionesEnEsAR()
         {

@@ -28,12 +28,13 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
 
         /// <summary>
         /// Rebuilds the cancellation items of each pending dispatch number from all its raw rows,
-        /// then marks those rows transferred.
+        /// then marks those rows transferred, in one transaction per dispatch number.
         /// </summary>
         public static void ActualizarPendientes()
         {
-            using (IDbConnection db = new SqlConnection(ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString))
+            using (SqlConnection db = new SqlConnection(ConfigurationManager.ConnectionStrings["DespachosContext"].ConnectionString))
             {
+                db.Open();
                 var despachos = db.Query<string>("SeleccionarCancelacionesPendientesTransferir", commandType: CommandType.StoredProcedure).ToList();
 
                 foreach (var despacho in despachos)
@@ -45,22 +46,25 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
                         
 
                         // Existing items are deleted first, so the rebuild replaces them instead
-                        // of duplicating them. This step and the inserts run outside any
-                        // transaction.
-                        db.Query("delete from Item_Cancelaciones where NroDespacho = @NroDespacho", new { NroDespacho = despacho }, commandType: null,
+                        // of duplicating them. This step, the inserts and the marking run in one
+                        // transaction, which is rolled back (when it is disposed) unless all succeed.
+                        using var tran = db.BeginTransaction();
+                        db.Query("delete from Item_Cancelaciones where NroDespacho = @NroDespacho", new { NroDespacho = despacho }, tran, commandType: null,
                             buffered: true, commandTimeout: null);
 
-                        var Rensatix_DCNs = db.Query<Rensatix_DCN>("Select * from Rensatix_DCN where NroDespacho = @NroDespacho", new { NroDespacho = despacho }, commandType: null,
+                        var Rensatix_DCNs = db.Query<Rensatix_DCN>("Select * from Rensatix_DCN where NroDespacho = @NroDespacho", new { NroDespacho = despacho }, tran, commandType: null,
                             buffered: true, commandTimeout: null).ToList();
 
+                        var fallo = false;
                         foreach (var Rensatix_DCN in Rensatix_DCNs)
                         {
-                            // A fresh context per item lets one failed insert be logged without
-                            // affecting the others.
-                            using (DespachosContext dContext = new DespachosContext())
+                            // A fresh context per item, on the connection and in the transaction
+                            // above, lets each failed insert be logged.
+                            using (DespachosContext dContext = new DespachosContext(db))
                             {
                                 try
                                 {
+                                    dContext.Database.UseTransaction(tran);
                                     var item = new Item_Cancelaciones();
                                     try
                                     {
@@ -102,16 +106,19 @@ namespace Privenex.Despachos.Datos.DA.Rensatix
                                 catch (Exception ex)
                                 {
                                     GarneRen.General.LogsUtils.Loguear(ex.Message, GarneRen.General.Entidades.WebService.Enums.TipoLogEnum.Error, ex.ToString());
+                                    fallo = true;
                                 }
 
                             }
                         }
 
-                        // Rows are marked transferred even when some item inserts failed, so those
-                        // items are not retried.
+                        // When an item insert failed, the deleted and inserted items are rolled back
+                        // and the rows stay pending, so the next run retries them.
+                        if (fallo) { continue; }
                         db.Query("Update Rensatix_DCN set FechaTransferido = getdate() where NroDespacho = @NroDespacho", 
-                            new { NroDespacho = despacho }, commandType: null,
+                            new { NroDespacho = despacho }, tran, commandType: null,
                             buffered: true, commandTimeout: null);
+                        tran.Commit();
                     }
 
                 }
