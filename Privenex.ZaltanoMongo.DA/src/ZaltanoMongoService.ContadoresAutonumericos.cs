@@ -260,17 +260,16 @@ namespace Privenex.ZaltanoMongo.DA
                     var filter = MongoDB.Driver.Builders<CaratulaZaltano>.Filter.Eq(c => c.Carpeta, numeroCarpeta)
                                & MongoDB.Driver.Builders<CaratulaZaltano>.Filter.Eq(c => c.EmpresaId, EmpresaId);
                     var update = MongoDB.Driver.Builders<CaratulaZaltano>.Update.Set(c => c.numeroPackingList, contador.AutonumericoCaratula);
-                    // This synchronous update does not get the session, so it runs outside the
-                    // transaction. It also does not fail when no folder matches.
-                    collecionCaratula.UpdateOne(filter, update);
+                    // The update runs in the session, so the folder keeps the number only when the
+                    // counter is committed with it. It does not fail when no folder matches.
+                    await collecionCaratula.UpdateOneAsync(session, filter, update, cancellationToken: cancellation);
 
                     var contadores = await db.GetCollectionClientePrivenex<ContadorAutonumerico>(NroClientePrivenex);
-                    // A value of 1 means the counter was just created here and has no Id yet, so
-                    // it is inserted. The insert passes no session, so it too runs outside the
-                    // transaction.
-                    if (contador.AutonumericoCaratula == 1)
+                    // A counter without Id was just created here, so it is inserted, in the same
+                    // transaction; a stored one (also one reset to 0) is replaced.
+                    if (contador.Id == null)
                     {
-                        await contadores.InsertOneAsync(contador, null, cancellation);
+                        await contadores.InsertOneAsync(session, contador, null, cancellation);
                     }
                     else
                     {

@@ -88,6 +88,21 @@ public class LocksYCaratulasTests
 	}
 
 	[Fact]
+	public async Task PackingList_TrasResetearElContadorA0VuelveAlNumero1()
+	{
+		using var mongo = new MongoStandIn();
+		var ana = mongo.Servicio(7, "sesion-ana");
+		Assert.True(await ana.ObtenerLock("E1", "PL-001", null, TipoLock.Caratula, ct));
+		Assert.True((await ana.CrearCaratula(new CrearCaratulaModel { EmpresaId = "E1", Carpeta = "PL-001" }, ct)).success);
+		Assert.Equal(1, (await ana.GenerarNumeroPackingList("E1", "PL-001", ct)).numeroPackingList);
+		Assert.Equal(2, (await ana.GenerarNumeroPackingList("E1", "PL-001", ct)).numeroPackingList);
+
+		await ana.ResetearNumeracionAutonumerico("E1", "PKGLST", 0, ct);
+		Assert.Equal(1, (await ana.GenerarNumeroPackingList("E1", "PL-001", ct)).numeroPackingList);
+		Assert.Equal(1, (await ana.GetCaratula("E1", "PL-001", ct)).numeroPackingList);
+	}
+
+	[Fact]
 	public async Task Sesiones_AlRenovarLosTokensConservaElProyecto()
 	{
 		using var mongo = new MongoStandIn();
