@@ -10,7 +10,10 @@ using Dapper;
 using Privenex.Despachos.Datos.DA.Despacho_Caratula;
 using Privenex.Despachos.Datos.DA.Despacho_Items;
 using Privenex.Despachos.Datos.DA.Rensatix;
+using Privenex.Despachos.Datos.DA.SoporteDA.Helpers;
+using Privenex.Despachos.Modelo.Enums;
 using Privenex.Despachos.Modelo.Model.Despacho;
+using Privenex.Despachos.Modelo.Model.Soporte.Items;
 using Privenex.Tests.Shared;
 using Xunit;
 
@@ -114,6 +117,18 @@ namespace Privenex.Despachos.Datos.Tests
             {
                 Assert.Equal(new[] { 120.5f }, db.Query<float>("select MontoConcepto from Despacho_Liquidacion where NroDespacho = '24001IC04000008H'"));
                 Assert.Equal(new[] { "011" }, db.Query<string>("select CLITTAX from Rensatix_LIT where NroDespacho = '24001IC04000008H' and FechaTransferido is null"));
+            }
+        }
+
+        [Fact]
+        public void CuentaNoTransferidosDeUnSoporteItemUsaSuTablaYSusFlags()
+        {
+            var item = new SoporteItem { Tabla = "Item_Documentos", FlagDefaultValue = new Dictionary<string, object> { { FlagsItemsEnum.TransferidoItem, new DateTime(2024, 3, 1) } } };
+            var consulta = QueryBuilder.SelectCountNoTransferidos(item);
+            Assert.StartsWith("SELECT COUNT(*) FROM [Despachos].[dbo].[Item_Documentos] WHERE TransferidoItem IS NULL", consulta.Item1);
+            using (var db = Conexion())
+            {
+                Assert.True(db.ExecuteScalar<int>(consulta.Item1, consulta.Item2) >= 0);
             }
         }
 

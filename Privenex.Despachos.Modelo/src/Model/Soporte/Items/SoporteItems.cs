@@ -7,13 +7,13 @@ namespace Privenex.Despachos.Modelo.Model.Soporte.Items
     public class SoporteItem : BaseTablaSoporte
     {
         /// <summary>
-        /// These members hide the base members. Reads through BaseTablaSoporte or ITablaSoporte
-        /// return the base values instead.
+        /// These members hide the base members and store their values in them, so reads through
+        /// BaseTablaSoporte or ITablaSoporte see the same values.
         /// </summary>
-        public new string Tabla { get; set; }
-        public new IDictionary<string, object> FlagDefaultValue { get; set; }
-        public new int CountPendientes { get; set; }
-        public new IPseudoEnum FlagsGrupo { get; set; }
+        public new string Tabla { get { return base.Tabla; } set { base.Tabla = value; } }
+        public new IDictionary<string, object> FlagDefaultValue { get { return base.FlagDefaultValue; } set { base.FlagDefaultValue = value; } }
+        public new int CountPendientes { get { return base.CountPendientes; } set { base.CountPendientes = value; } }
+        public new IPseudoEnum FlagsGrupo { get { return base.FlagsGrupo; } set { base.FlagsGrupo = value; } }
         /// <summary>
         /// Not set by the constructor, so it is null until assigned.
         /// </summary>
