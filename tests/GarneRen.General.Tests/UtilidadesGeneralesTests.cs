@@ -10,6 +10,7 @@ using GarneRen.General.Controles;
 using GarneRen.General.Entidades;
 using GarneRen.General.Entidades.Enums;
 using GarneRen.General.Entidades.JSON;
+using GarneRen.General.Entidades.Login;
 using Xunit;
 
 public class FilaConCodigos
@@ -37,6 +38,14 @@ public class UtilidadesGeneralesTests
     public void SonIguales_PrimerObjetoNuloNoEsIgualAOtro()
     {
         Assert.False(ObjetoUtils.SonIguales(null, new Fila() { ID = 1 }));
+    }
+
+    [Fact]
+    public void TieneAutorizacion_AplicacionQueElUsuarioNoTieneDaFalso()
+    {
+        var Usuario = new UtilidadesUsuario();
+        Usuario.Aplicaciones.Add(new UtilidadesAplicacion() { ID = 1 });
+        Assert.False(Usuario.TieneAutorizacion("Home", "Index", 2));
     }
 
     [Fact]

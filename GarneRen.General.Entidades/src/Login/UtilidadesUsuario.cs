@@ -663,15 +663,15 @@ namespace GarneRen.General.Entidades.Login
         }
 
         /// <summary>
-        /// Only the first application with the matching ID is checked. First() throws when the user
-        /// has no application with that ID. Controller and action names are compared trimmed but
+        /// Only the first application with the matching ID is checked; a user without an application
+        /// with that ID is not authorized. Controller and action names are compared trimmed but
         /// case-sensitively.
         /// </summary>
         public bool TieneAutorizacion(string Controlador, string Accion, int AplicacionID)
         {
             if (Aplicaciones != null)
             {
-                foreach (UtilidadesRolAplicacion Rol in Aplicaciones.Where(A => A.ID == AplicacionID).First().Roles)
+                foreach (UtilidadesRolAplicacion Rol in Aplicaciones.Where(A => A.ID == AplicacionID).Take(1).SelectMany(A => A.Roles))
                 {
                     foreach (var Modulo in Rol.Modulos)
                     {
