@@ -10,7 +10,10 @@ using Dapper;
 using Privenex.Despachos.Datos.DA.Despacho_Caratula;
 using Privenex.Despachos.Datos.DA.Despacho_Items;
 using Privenex.Despachos.Datos.DA.Rensatix;
+using Privenex.Despachos.Datos.DA.SoporteDA.Helpers;
+using Privenex.Despachos.Modelo.Enums;
 using Privenex.Despachos.Modelo.Model.Despacho;
+using Privenex.Despachos.Modelo.Model.Soporte.Items;
 using Privenex.Tests.Shared;
 using Xunit;
 
@@ -132,6 +135,18 @@ namespace Privenex.Despachos.Datos.Tests
             {
                 Assert.Equal(new[] { "3" }, db.Query<string>("select Item from Item_Cancelaciones where NroDespacho = '24001IC04000009J'"));
                 Assert.Equal(2, db.ExecuteScalar<int>("select count(*) from Rensatix_DCN where NroDespacho = '24001IC04000009J' and FechaTransferido is null"));
+            }
+        }
+
+        [Fact]
+        public void CuentaNoTransferidosDeUnSoporteItemUsaSuTablaYSusFlags()
+        {
+            var item = new SoporteItem { Tabla = "Item_Documentos", FlagDefaultValue = new Dictionary<string, object> { { FlagsItemsEnum.TransferidoItem, new DateTime(2024, 3, 1) } } };
+            var consulta = QueryBuilder.SelectCountNoTransferidos(item);
+            Assert.StartsWith("SELECT COUNT(*) FROM [Despachos].[dbo].[Item_Documentos] WHERE TransferidoItem IS NULL", consulta.Item1);
+            using (var db = Conexion())
+            {
+                Assert.True(db.ExecuteScalar<int>(consulta.Item1, consulta.Item2) >= 0);
             }
         }
 
