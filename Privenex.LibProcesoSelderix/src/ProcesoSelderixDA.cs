@@ -182,8 +182,9 @@ namespace Privenex.LibProcesoSelderix
 
         /// <summary>
         /// Replaces a cover sheet that has the same Interno. For an existing import, the customs
-        /// document number from its first shipment XML is kept as ReferenciaSelderixAnterior on the
-        /// new sheet, so later lookups by that document still find it. The old sheet and its XML
+        /// document number from its first shipment XML (for a direct import without one, its own
+        /// ReferenciaSelderixAnterior) is kept as ReferenciaSelderixAnterior on the new sheet, so
+        /// later lookups by that document still find it. The old sheet and its XML
         /// rows are only marked for removal; nothing is written until SaveChanges.
         /// </summary>
         public void AgregarCaratula(CaratulaSelderix caratula)
@@ -197,9 +198,9 @@ namespace Privenex.LibProcesoSelderix
             {
                 if(exist.TipoOperacion == TipoOperacion.Importacion)
                 {
-                    // Assumes the existing import has at least one SelderixImpo with shipment and
-                    // customs data; First() throws if any of those collections is empty.
-                    caratula.ReferenciaSelderixAnterior = exist.SelderixImpo.First().dados_embarque.First().aduana.First().nr_despacho_documento;
+                    // A direct import has no SelderixImpo (or no shipment and customs data): its
+                    // own ReferenciaSelderixAnterior is carried over instead.
+                    caratula.ReferenciaSelderixAnterior = exist.SelderixImpo?.FirstOrDefault()?.dados_embarque?.FirstOrDefault()?.aduana?.FirstOrDefault()?.nr_despacho_documento ?? exist.ReferenciaSelderixAnterior;
                 }
                 this.db.CaratulasSelderix.Remove(exist);
                 if(exist.SelderixImpo != null)

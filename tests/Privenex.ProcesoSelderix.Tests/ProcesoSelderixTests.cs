@@ -159,6 +159,25 @@ namespace Privenex.ProcesoSelderix.Tests
             }
         }
 
+        [Fact]
+        public void AgregarCaratula_SobreUnaImpoDirectaSinXml_LaReemplazaYConservaSuReferencia()
+        {
+            using (var db = new ContextoDb(standIns.Internos))
+            {
+                db.CaratulasSelderix.Add(new CaratulaSelderix { Interno = "S-7001", FechaCreacion = DateTime.Now, FechaRecepcionDeSelderix = DateTime.Now, TipoOperacion = TipoOperacion.Importacion, ReferenciaSelderixAnterior = "24001SIMI000999K" });
+                db.SaveChanges();
+            }
+            using (var da = new ProcesoSelderixDA())
+            {
+                da.AgregarCaratula(new CaratulaSelderix { Interno = "S-7001", FechaCreacion = DateTime.Now, FechaRecepcionDeSelderix = DateTime.Now, TipoOperacion = TipoOperacion.Importacion });
+                da.GuardarCambios();
+            }
+            using (var da = new ProcesoSelderixDA())
+            {
+                Assert.Equal("S-7001", da.BuscarCaratulaSelderixDeDocumentoImpo("24001SIMI000999K").Interno);
+            }
+        }
+
         [DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr nombre);
         [DllImport("libX11")] static extern int XSendEvent(IntPtr display, IntPtr ventana, bool propagar, IntPtr mascara, long[] evento);
         [DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
