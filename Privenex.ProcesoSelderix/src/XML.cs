@@ -1121,14 +1121,15 @@ namespace Privenex.ProcesoSelderix
                             var taxExpenses = new XElement("tax_expenses");
 
                             // Benefit rows are grouped by concept. The coefficient is taken from
-                            // the first row, and the amounts are summed, e.g. 10 and 15 give 25.
+                            // the first row, and the base amounts and amounts are summed, e.g. 10
+                            // and 15 give 25.
                             var gastosAgrupados = itemsRensatixBeneficios.GroupBy(i => i.CODIGO_CONCEPTO);
 
                             foreach (var agrupado in gastosAgrupados)
                             {
                                 var conceptoGasto = new XElement("tax_expense");
                                 conceptoGasto.AgregarElemento("code", agrupado.Key);
-                                conceptoGasto.AgregarElemento("calculation_basis", agrupado.First().COEFICIENTE_APLICADO, 6);
+                                conceptoGasto.AgregarElemento("calculation_basis", agrupado.Sum(i => i.MONTO_BASE) * porcentaje, 6);
                                 conceptoGasto.AgregarElemento("rate", agrupado.First().COEFICIENTE_APLICADO, 6);
                                 conceptoGasto.AgregarElemento("amount", agrupado.Sum(i => i.MONTO) * porcentaje, 2);
                                 conceptoGasto.AgregarElemento("currency_rate", caratulaRensatix.COTIZACION_PAGOS, 2);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -176,6 +177,33 @@ namespace Privenex.ProcesoSelderix.Tests
             {
                 Assert.Equal("S-7001", da.BuscarCaratulaSelderixDeDocumentoImpo("24001SIMI000999K").Interno);
             }
+        }
+
+        [Fact]
+        public void DevolucionExpo_ConBeneficios_LaBaseDeCalculoEsLaSumaDeLosMontosBase()
+        {
+            string despacho = "24001EC01000555K", carpetaRet = Path.Combine(standIns.Carpeta, "RET");
+            Directory.CreateDirectory(carpetaRet);
+            Configuracion.Poner("PathArchivosRET", carpetaRet);
+            List<ArticuloErrorNCM> erroresNcm;
+            List<ArticuloAdvertenciaNcmEstampilla> advertencias;
+            List<AlertaIntervencion> alertas;
+            Assert.True(XML.ImportarExpo("S-7101", "", DateTime.Now, XDocument.Parse(@"<DOCUMENTO><request_id>701</request_id><doc_id>9101</doc_id><doc_type>EXPO</doc_type>
+  <customs_document><customs_doc_shipping_number>EXP-55</customs_doc_shipping_number><shipping_process><invoice><invoice_number>F-1</invoice_number></invoice></shipping_process></customs_document></DOCUMENTO>"),
+                out erroresNcm, out advertencias, out alertas));
+            using (var con = new SqlConnection(standIns.ProcesoXml))
+            {
+                con.Execute("INSERT INTO CARATULA_CARATULA (DESPACHO, TIPO_IMPO_EXPO, IDENTIFICADOR_PROPIO, COTIZACION_PAGOS) VALUES (@despacho, 'E', 'S-7101', 870.5)", new { despacho });
+                con.Execute("INSERT INTO ITEMS_BENEFICIOS_REINTEGROS (IDN_DESPACHO, IDN_ITEM, NRO_LINEA, CODIGO_CONCEPTO, MONTO, MONTO_BASE, COEFICIENTE_APLICADO) VALUES (@despacho, @item, 1, 'REIN', @monto, @montoBase, 0.03)",
+                    new[] { new { despacho, item = "0001", monto = 30m, montoBase = 1000m }, new { despacho, item = "0002", monto = 15m, montoBase = 500m } });
+            }
+            new XElement("CABECERA").Save(Path.Combine(carpetaRet, "C" + despacho + ".RET"));
+            new XElement("DETALLE").Save(Path.Combine(carpetaRet, "I" + despacho + ".RET"));
+
+            var argumentos = new object[] { despacho, null };
+            var documento = ((List<XDocument>)typeof(XML).GetMethod("GenerarArchivosDevolucionExpo", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, argumentos)).Single();
+            var gasto = documento.Root.Element("customs_document").Element("tax_expenses").Element("tax_expense");
+            Assert.Equal(new[] { "1500.000000", "0.030000", "45.00" }, new[] { "calculation_basis", "rate", "amount" }.Select(e => (string)gasto.Element(e)));
         }
 
         [DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr nombre);
