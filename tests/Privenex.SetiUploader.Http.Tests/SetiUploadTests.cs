@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Text;
 using Privenex.SetiUploader.Http;
@@ -40,6 +41,26 @@ namespace Privenex.SetiUploader.Http.Tests
 
                 Assert.Equal(ResultadoUpload.OK, seti.getTicket(acuse));
                 Assert.Contains("Acuse de recibo de DJ", File.ReadAllText(acuse));
+            }
+        }
+
+        /// <summary>
+        /// Una descarga que no se puede escribir (la carpeta de destino no existe) llega al
+        /// llamador como error, no como 0 bytes leidos.
+        /// </summary>
+        [Fact]
+        public void DownloadFile_sin_poder_escribir_el_destino_avisa_el_error()
+        {
+            string origen = Path.GetTempFileName();
+            File.WriteAllText(origen, "%PDF-1.4\n%%EOF\n");
+            try
+            {
+                Assert.ThrowsAny<IOException>(() => new HttpSeti().downloadFile(new Uri(origen).AbsoluteUri,
+                    Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "ticket.pdf")));
+            }
+            finally
+            {
+                File.Delete(origen);
             }
         }
     }

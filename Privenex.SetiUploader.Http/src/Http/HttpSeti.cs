@@ -1912,7 +1912,8 @@ namespace Privenex.SetiUploader.Http
 		}
 		#endregion
 		/// <summary>
-		/// Descarga el archivo especificado por url y lo coloca en localFilename
+		/// Descarga el archivo especificado por url y lo coloca en localFilename. Un error de red o
+		/// de disco se propaga al llamador (el archivo puede quedar incompleto).
 		/// </summary>
 		/// <param name="remoteFilename"></param>
 		/// <param name="localFilename"></param>
@@ -1949,6 +1950,7 @@ namespace Privenex.SetiUploader.Http
 			catch (Exception e)
 			{
 				Console.WriteLine(e.Message);
+				throw;
 			}
 			finally
 			{
