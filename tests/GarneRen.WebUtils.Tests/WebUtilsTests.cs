@@ -110,6 +110,12 @@ namespace GarneRen.WebUtils.Tests
             return new[] { pagina, string.Join(",", lista.Resultados.Select(r => ((IDictionary<string, object>)r)["Cuit"])), excel.NombreArchivoDescarga };
         }
 
+        public string MostrarEncabezadoLogin(string SubDirectorioWeb)
+        {
+            ControladorPrueba controlador;
+            return Mostrar("~/Views/Shared/_EncabezadoLogin.cshtml", new ParametrosVistaParcialEncabezadoLogin { SubDirectorioWeb = SubDirectorioWeb, MostrarMenu = false }, out controlador);
+        }
+
         public string[] MostrarGraficoTortaEnlazadoYBuscar(string ConnectionString)
         {
             WebUtilsGraficoTortaEnlazadoController controlador;
@@ -152,6 +158,18 @@ namespace GarneRen.WebUtils.Tests
                 Assert.Contains("operador.prueba", resultado[0]);
                 Assert.Contains("function MostrarCargandoGeneral()", resultado[0]);
                 Assert.Contains("txtChatAnonimoNombre", resultado[0]);
+            });
+        }
+
+        [Fact]
+        public void ElEncabezadoPideLasNotificacionesDentroDelSubdirectorioDelSitio()
+        {
+            EnSitio(host =>
+            {
+                string pagina = host.MostrarEncabezadoLogin("Sitio");
+
+                Assert.Contains("NavegarAjax('/Sitio/WebUtilsNotificacion/ObtenerNotificaciones'", pagina);
+                Assert.Contains("NavegarAjax('/Sitio/WebUtilsNotificacion/ObtenerCantidadNoVistas'", pagina);
             });
         }
 

@@ -137,7 +137,15 @@ WriteLiteral("/WebUtilsAsincronico/EnviarConexion\', null, function (Resultado) 
             
             #line default
             #line hidden
-WriteLiteral("/WebUtilsLogin/CerrarSesion\');\r\n    }\r\n\r\n    function WebUtilsMostrarNotificaciones() {\r\n\r\n        WebUtilsMostrarVentanaCargando(\'Cargando notificaciones\');\r\n\r\n        NavegarAjax(\'/WebUtilsNotificacion/ObtenerNotificaciones\', null, function (Notificaciones) {\r\n            WebUtilsCerrarVentanaCargando();\r\n\r\n            divWebUtilsListaNotificaciones.innerHTML = \'\';\r\n            $(\'#divWebUtilsListaNotificaciones\').html(Notificaciones);\r\n\r\n            /*WebUtilsMostrarVentana(\'divWebUtilsListaNotificaciones\', 400, 300, \'Notificaciones\');*/\r\n\r\n            WebUtilsMostrarVentanaGeneral({ div: \'divWebUtilsListaNotificaciones\', Ancho: 400, Alto: 300, BackgroundColor: \'#e3e3e3\', Titulo: \'Notificaciones\' });\r\n\r\n        }, \'application/json; charset=utf-8\', null, \'html\', \'POST\');\r\n\r\n    }\r\n\r\n    function WebUtilsObtenerCantidadNotificacionesNoVistas() {\r\n        if (document.getElementById(\'WebUtilsIconoNotificaciones\') != null) {\r\n            NavegarAjax(\'/WebUtilsNotificacion/ObtenerCantidadNoVistas\', null, function (Cantidad) {\r\n\r\n                WebUtilsNotificacionesBotonWebUtilsIconoNotificaciones(Cantidad);\r\n\r\n            });\r\n        }\r\n\r\n\r\n    }\r\n\r\n</script>\r\n\r\n");
+WriteLiteral("/WebUtilsLogin/CerrarSesion\');\r\n    }\r\n\r\n    function WebUtilsMostrarNotificaciones() {\r\n\r\n        WebUtilsMostrarVentanaCargando(\'Cargando notificaciones\');\r\n\r\n        NavegarAjax(\'");
+
+            Write(SubDirectorioWeb);
+
+WriteLiteral("/WebUtilsNotificacion/ObtenerNotificaciones\', null, function (Notificaciones) {\r\n            WebUtilsCerrarVentanaCargando();\r\n\r\n            divWebUtilsListaNotificaciones.innerHTML = \'\';\r\n            $(\'#divWebUtilsListaNotificaciones\').html(Notificaciones);\r\n\r\n            /*WebUtilsMostrarVentana(\'divWebUtilsListaNotificaciones\', 400, 300, \'Notificaciones\');*/\r\n\r\n            WebUtilsMostrarVentanaGeneral({ div: \'divWebUtilsListaNotificaciones\', Ancho: 400, Alto: 300, BackgroundColor: \'#e3e3e3\', Titulo: \'Notificaciones\' });\r\n\r\n        }, \'application/json; charset=utf-8\', null, \'html\', \'POST\');\r\n\r\n    }\r\n\r\n    function WebUtilsObtenerCantidadNotificacionesNoVistas() {\r\n        if (document.getElementById(\'WebUtilsIconoNotificaciones\') != null) {\r\n            NavegarAjax(\'");
+
+            Write(SubDirectorioWeb);
+
+WriteLiteral("/WebUtilsNotificacion/ObtenerCantidadNoVistas\', null, function (Cantidad) {\r\n\r\n                WebUtilsNotificacionesBotonWebUtilsIconoNotificaciones(Cantidad);\r\n\r\n            });\r\n        }\r\n\r\n\r\n    }\r\n\r\n</script>\r\n\r\n");
 
 
     string ColorAplicacion = AplicacionUtils.ObtenerColorHexadecimal(Model.Aplicacion);
