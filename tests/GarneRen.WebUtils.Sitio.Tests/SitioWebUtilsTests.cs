@@ -221,6 +221,22 @@ namespace GarneRen.WebUtils.Sitio.Tests
         }
 
         [Fact]
+        public void OrdenarPorUnaColumnaFueraDelReporteNoLaAgregaALasBusquedasSiguientes()
+        {
+            var cookies = sitio.Ingresar();
+            const string busqueda = "GrillaNombre=Despachos&ReporteID=1&ConnectionString=WebUtils&Pagina=1&TamanioPagina=10"
+                + "&CamposBusqueda[0].Tipo=1&CamposBusqueda[0].TipoBusqueda=4&CamposBusqueda[0].Valor=IC04&CamposBusqueda[0].Columnas[0]=Numero&CamposBusqueda[0].TablaID=1"
+                + "&ColumnasOrder[0].Tabla=Despachos&ColumnasOrder[0].Columna=";
+
+            sitio.Get("WebUtilsLogin/ObtenerGrilla?GrillaID=1", cookies);
+            string ordenada = sitio.Post("WebUtilsGrillaEnlazada/Buscar", busqueda + "CuitImportadorExportador", cookies);
+            Assert.InRange(ordenada.IndexOf("30712345670"), 0, ordenada.IndexOf("30798765430"));
+            string siguiente = sitio.Post("WebUtilsGrillaEnlazada/Buscar", busqueda + "Numero", cookies);
+            Assert.InRange(siguiente.IndexOf("24001IC04000123A"), 0, siguiente.IndexOf("24073IC04000456B"));
+            Assert.DoesNotContain("Despachos-CuitImportadorExportador", siguiente);
+        }
+
+        [Fact]
         public void LaPaginaDeUnPdfSeConvierteEnImagen()
         {
             Assert.StartsWith("\"iVBORw0KGgo", ImagenDePagina(sitio.Ingresar()));

@@ -128,7 +128,7 @@ namespace GarneRen.WebUtils.Controllers
                                     {
                                         NombreDescriptivo = NombreColumna;
                                     }
-                                    UtilidadesColumnaTablaAplicacion ColumnaReporte = Reporte.Tablas.Where(T => T.Nombre == NombreTabla).FirstOrDefault().Columnas.Where(C => C.Nombre == NombreColumna).FirstOrDefault();
+                                    UtilidadesColumnaTablaAplicacion ColumnaReporte = Reporte.Tablas.Where(T => T.Nombre == NombreTabla).FirstOrDefault()?.Columnas.Where(C => C.Nombre == NombreColumna).FirstOrDefault();
                                     if (ColumnaReporte != null)
                                     {
                                         if (ColumnaReporte.Orden != 0)
@@ -754,7 +754,7 @@ namespace GarneRen.WebUtils.Controllers
                         {
                             NombreColumna += COL[i];
                         }
-                        UtilidadesColumnaTablaAplicacion ColumnaReporte = Reporte.Tablas.Where(T => T.Nombre == NombreTabla).FirstOrDefault().Columnas.Where(C => C.Nombre == NombreColumna).FirstOrDefault();
+                        UtilidadesColumnaTablaAplicacion ColumnaReporte = Reporte.Tablas.Where(T => T.Nombre == NombreTabla).FirstOrDefault()?.Columnas.Where(C => C.Nombre == NombreColumna).FirstOrDefault();
                         if(ColumnaReporte != null)
                         {
                             if (ColumnaReporte.Orden != 0)
@@ -813,7 +813,7 @@ namespace GarneRen.WebUtils.Controllers
                             {
                                 NombreColumna += COL[i3];
                             }
-                            UtilidadesColumnaTablaAplicacion ColumnaReporte = Reporte.Tablas.Where(T => T.Nombre == NombreTabla).FirstOrDefault().Columnas.Where(C => C.Nombre == NombreColumna).FirstOrDefault();
+                            UtilidadesColumnaTablaAplicacion ColumnaReporte = Reporte.Tablas.Where(T => T.Nombre == NombreTabla).FirstOrDefault()?.Columnas.Where(C => C.Nombre == NombreColumna).FirstOrDefault();
                             if (ColumnaReporte != null)
                             {
                                 if (ColumnaReporte.Orden != 0)
@@ -988,13 +988,15 @@ namespace GarneRen.WebUtils.Controllers
             UtilidadesAplicacion Aplicacion = Usuario.Aplicaciones.Where(A => A.Proyecto == Proyecto).FirstOrDefault();
             UtilidadesGrillaAplicacion Grilla = Aplicacion.Grillas.Where(G => G.Nombre.ToUpper() == Busqueda.GrillaNombre.ToUpper()).FirstOrDefault();
             UtilidadesReporteAplicacion Reporte = Grilla.Reportes.Where(R => R.ID == Busqueda.ReporteID).FirstOrDefault();
+            // Copia de las tablas del reporte de la sesión: las columnas de ordenamiento se agregan solo a esta consulta
+            List<UtilidadesTablaAplicacion> TablasReporte = Reporte.Tablas.Select(T => new UtilidadesTablaAplicacion { ID = T.ID, Nombre = T.Nombre, NombreDescriptivo = T.NombreDescriptivo, Raiz = T.Raiz, Columnas = T.Columnas.ToList() }).ToList();
             string Columnas = " ";
             bool Comma = true;
             if (Busqueda.ColumnasOrder != null)
             {
                 foreach (WebUtilsColumnaOrder ColumnaOrder in Busqueda.ColumnasOrder)
                 {
-                    UtilidadesTablaAplicacion Tabla = Reporte.Tablas.Where(T => T.Nombre == ColumnaOrder.Tabla).FirstOrDefault();
+                    UtilidadesTablaAplicacion Tabla = TablasReporte.Where(T => T.Nombre == ColumnaOrder.Tabla).FirstOrDefault();
                     bool ColumnaDeLaGrilla = Grilla.Tablas.Any(T => T.Nombre == ColumnaOrder.Tabla && T.Columnas.Any(C => C.Nombre == ColumnaOrder.Columna));
                     if (Tabla != null)
                     {
@@ -1009,18 +1011,18 @@ namespace GarneRen.WebUtils.Controllers
                     }
                     else if (ColumnaDeLaGrilla)
                     {
-                        UtilidadesTablaAplicacion NuevaTabla = new UtilidadesTablaAplicacion();
+                        UtilidadesTablaAplicacion NuevaTabla = new UtilidadesTablaAplicacion { Columnas = new List<UtilidadesColumnaTablaAplicacion>() };
                         NuevaTabla.Nombre = ColumnaOrder.Tabla;
                         NuevaTabla.ID = Grilla.Tablas.Where(T => T.Nombre == ColumnaOrder.Tabla).FirstOrDefault().ID;
                         UtilidadesColumnaTablaAplicacion NuevaColumna = new UtilidadesColumnaTablaAplicacion();
                         NuevaColumna.Nombre = ColumnaOrder.Columna;
                         NuevaTabla.Columnas.Add(NuevaColumna);
-                        Reporte.Tablas.Add(NuevaTabla);
+                        TablasReporte.Add(NuevaTabla);
                     }
                 }
             }
             List<UtilidadesColumnaTablaAplicacion> TodasLasColumnas = new List<UtilidadesColumnaTablaAplicacion>();
-            foreach(UtilidadesTablaAplicacion Tabla in Reporte.Tablas)
+            foreach(UtilidadesTablaAplicacion Tabla in TablasReporte)
             {
                 foreach(UtilidadesColumnaTablaAplicacion Columna in Tabla.Columnas)
                 {
@@ -1098,16 +1100,18 @@ namespace GarneRen.WebUtils.Controllers
                 foreach (WebUtilsColumnaOrder ColumnaOrder in Busqueda.ColumnasOrder)
                 {
                     UtilidadesTablaAplicacion Tablaa = Reporte.Tablas.Where(T => T.Nombre == ColumnaOrder.Tabla).FirstOrDefault();
-                    if (Tablaa != null)
+                    // Una columna de la grilla que el reporte no tiene la agrega ObtenerColumnas a la consulta, sin formato
+                    bool ColumnaDeLaGrilla = Grilla.Tablas.Any(T => T.Nombre == ColumnaOrder.Tabla && T.Columnas.Any(C => C.Nombre == ColumnaOrder.Columna));
+                    if (Tablaa != null || ColumnaDeLaGrilla)
                     {
-                        if (Tablaa.Columnas.Any(C => C.Nombre == ColumnaOrder.Columna))
+                        if (ColumnaDeLaGrilla || Tablaa.Columnas.Any(C => C.Nombre == ColumnaOrder.Columna))
                         {
                             if (Columnas != "")
                             {
                                 Columnas += ",";
                             }
-                            UtilidadesColumnaTablaAplicacion ColumnaOrd = Tablaa.Columnas.Where(C => C.Nombre == ColumnaOrder.Columna).FirstOrDefault();
-                            string NombreOrden = "[" + Tablaa.Nombre + "-" + ColumnaOrd.Nombre + "]";
+                            UtilidadesColumnaTablaAplicacion ColumnaOrd = Tablaa?.Columnas.Where(C => C.Nombre == ColumnaOrder.Columna).FirstOrDefault() ?? new UtilidadesColumnaTablaAplicacion { Nombre = ColumnaOrder.Columna };
+                            string NombreOrden = "[" + ColumnaOrder.Tabla + "-" + ColumnaOrd.Nombre + "]";
                             if (Excel)
                             {
                                 Columnas += NombreOrden;
@@ -1159,7 +1163,8 @@ namespace GarneRen.WebUtils.Controllers
             }
             else
             {
-                Columnas += newid + " desc ";
+                // Cada columna de fecha ya lleva su " desc"
+                Columnas += newid;
             }
             return Columnas;
         }
